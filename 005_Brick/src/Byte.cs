@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Immutable;
+using System.Linq.Expressions;
+
+namespace Brick
+{
+	public class Byte
+	{
+
+	}
+}

@@ -1,0 +1,155 @@
+namespace Brick
+{
+    /// <summary>
+    /// None of these fields is ever assigned, so all of them are null. They exist only so calls
+    /// that pass a color to Pastel compile.
+    /// </summary>
+    public class Color
+    {
+        public static Color MediumAquamarine;
+        public static Color MediumBlue;
+        public static Color MediumOrchid;
+        public static Color MediumPurple;
+        public static Color MediumSeaGreen;
+        public static Color MediumSlateBlue;
+        public static Color MediumSpringGreen;
+        public static Color Maroon;
+        public static Color MediumTurquoise;
+        public static Color MidnightBlue;
+        public static Color MintCream;
+        public static Color MistyRose;
+        public static Color Moccasin;
+        public static Color NavajoWhite;
+        public static Color Navy;
+        public static Color OldLace;
+        public static Color MediumVioletRed;
+        public static Color Magenta;
+        public static Color Linen;
+        public static Color LimeGreen;
+        public static Color LavenderBlush;
+        public static Color LawnGreen;
+        public static Color LemonChiffon;
+        public static Color LightBlue;
+        public static Color LightCoral;
+        public static Color LightCyan;
+        public static Color LightGoldenrodYellow;
+        public static Color LightGray;
+        public static Color LightGreen;
+        public static Color LightPink;
+        public static Color LightSalmon;
+        public static Color LightSeaGreen;
+        public static Color LightSkyBlue;
+        public static Color LightSlateGray;
+        public static Color LightSteelBlue;
+        public static Color LightYellow;
+        public static Color Lime;
+        public static Color Olive;
+        public static Color OliveDrab;
+        public static Color Orange;
+        public static Color OrangeRed;
+        public static Color Silver;
+        public static Color SkyBlue;
+        public static Color SlateBlue;
+        public static Color SlateGray;
+        public static Color Snow;
+        public static Color SpringGreen;
+        public static Color SteelBlue;
+        public static Color Tan;
+        public static Color Teal;
+        public static Color Thistle;
+        public static Color Tomato;
+        public static Color Transparent;
+        public static Color Turquoise;
+        public static Color Violet;
+        public static Color Wheat;
+        public static Color White;
+        public static Color WhiteSmoke;
+        public static Color Sienna;
+        public static Color Lavender;
+        public static Color SeaShell;
+        public static Color SandyBrown;
+        public static Color Orchid;
+        public static Color PaleGoldenrod;
+        public static Color PaleGreen;
+        public static Color PaleTurquoise;
+        public static Color PaleVioletRed;
+        public static Color PapayaWhip;
+        public static Color PeachPuff;
+        public static Color Peru;
+        public static Color Pink;
+        public static Color Plum;
+        public static Color PowderBlue;
+        public static Color Purple;
+        public static Color Red;
+        public static Color RosyBrown;
+        public static Color RoyalBlue;
+        public static Color SaddleBrown;
+        public static Color Salmon;
+        public static Color SeaGreen;
+        public static Color Yellow;
+        public static Color Khaki;
+        public static Color Cyan;
+        public static Color DarkMagenta;
+        public static Color DarkKhaki;
+        public static Color DarkGreen;
+        public static Color DarkGray;
+        public static Color DarkGoldenrod;
+        public static Color DarkCyan;
+        public static Color DarkBlue;
+        public static Color Ivory;
+        public static Color Crimson;
+        public static Color Cornsilk;
+        public static Color CornflowerBlue;
+        public static Color Coral;
+        public static Color Chocolate;
+        public static Color DarkOliveGreen;
+        public static Color Chartreuse;
+        public static Color BurlyWood;
+        public static Color Brown;
+        public static Color BlueViolet;
+        public static Color Blue;
+        public static Color BlanchedAlmond;
+        public static Color Black;
+        public static Color Bisque;
+        public static Color Beige;
+        public static Color Azure;
+        public static Color Aquamarine;
+        public static Color Aqua;
+        public static Color AntiqueWhite;
+        public static Color AliceBlue;
+        public static Color CadetBlue;
+        public static Color DarkOrange;
+        public static Color YellowGreen;
+        public static Color DarkRed;
+        public static Color Indigo;
+        public static Color IndianRed;
+        public static Color DarkOrchid;
+        public static Color Honeydew;
+        public static Color GreenYellow;
+        public static Color Green;
+        public static Color Gray;
+        public static Color Goldenrod;
+        public static Color Gold;
+        public static Color GhostWhite;
+        public static Color Gainsboro;
+        public static Color Fuchsia;
+        public static Color ForestGreen;
+        public static Color HotPink;
+        public static Color Firebrick;
+        public static Color FloralWhite;
+        public static Color DodgerBlue;
+        public static Color DimGray;
+        public static Color DeepSkyBlue;
+        public static Color DeepPink;
+        public static Color DarkViolet;
+        public static Color DarkTurquoise;
+        public static Color DarkSlateGray;
+        public static Color DarkSlateBlue;
+        public static Color DarkSeaGreen;
+        public static Color DarkSalmon;
+        /// <summary>
+        /// Instances carry no data, so every Color is the same apart from its reference.
+        /// </summary>
+        public Color() {}
+    }
+}

@@ -1,0 +1,13 @@
+namespace Brick
+{
+    public static class ConsoleExtensions
+    {
+        /// <summary>
+        /// Returns the input unchanged, so the color argument has no effect.
+        /// </summary>
+        public static string Pastel(this string input, Color color)
+        {
+            return input;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.IO;
+
+namespace Brick
+{
+    public static class ExtensionsIO
+    {
+        public static string GetRelativePath(string relativeTo, string path)
+        {
+            var separator = Path.DirectorySeparatorChar.ToString();
+            var altSeparator = Path.AltDirectorySeparatorChar.ToString();
+            bool endsWithSlash = relativeTo.EndsWith(separator) || relativeTo.EndsWith(altSeparator);
+            // Uri.MakeRelativeUri treats a base without a trailing separator as a file and drops
+            // its last segment, so the separator is appended first.
+            if (!endsWithSlash) relativeTo += separator;
+            var baseUri = new Uri(relativeTo);
+            // The relative URI comes back escaped and with forward slashes, so it is unescaped and
+            // the separators are turned back into the platform's own.
+            string relativeStr = Uri.UnescapeDataString(baseUri.MakeRelativeUri(new Uri(path)).ToString()).Replace(Path.AltDirectorySeparatorChar, Path.DirectorySeparatorChar);
+            return relativeStr;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Brick.Framework;
+using Brick.Framework.Exports;
+
+namespace Brick
+{
+    public class ModelExporter
+    {
+        /// <summary>
+        /// Currently has no effect.
+        /// </summary>
+        public void Export(Model model)
+        {
+
+        }
+    }
+}

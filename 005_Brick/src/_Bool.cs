@@ -1,0 +1,42 @@
+using System.Collections.Immutable;
+using System.Collections.Concurrent;
+
+namespace Brick
+{
+  /// <summary>
+  /// Binds the Core Bool type to the "Bool" namespace and registry entry; setup runs once, guarded
+  /// by a flag.
+  /// </summary>
+  public static class _Bool
+  {
+    private static Type _modelType;
+    public static Type ModelType { get { registerModel(); return _modelType; } }
+    public static TypePath ModelPath = new TypePath("Bool");
+
+    private static bool _isRegistered = false;
+    internal static void registerModel()
+    {
+      if (_isRegistered) return;
+      // Set before the work so re-entrant calls return at once and never add the node twice.
+      _isRegistered = true;
+      var type = Core.BoolType;
+      
+      
+      _modelType = type;
+      
+      _modelType.Doc = "Boolean value";
+      _modelType.LoadState = LoadState.Loaded;
+      var ns = _BrickModule.Instance.GetOrCreateNamespace(Path.Unsafe("Bool"));
+      ns.AddChildNode(type);
+      ns.DefaultModel = type;
+      
+      ModelRegistry.RegisterModel(new TypeRegistration
+      {
+        Path = ModelPath.Path,
+        Class = _modelType.NativeType,
+      });
+      
+    }
+    
+  }
+}

@@ -1,0 +1,141 @@
+namespace agx {
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Wraps a native one-degree-of-freedom constraint and keeps its own handle alongside the base's
+/// upcast one.
+/// </summary>
+public class Constraint1DOF : Constraint {
+  private HandleRef swigCPtr;
+
+  /// <summary>
+  /// The base gets the upcast pointer and this class keeps the original one. With cMemoryOwn false,
+  /// the wrapper never releases the native object.
+  /// </summary>
+  public Constraint1DOF(IntPtr cPtr, bool cMemoryOwn) : base(agxSWIGPINVOKE.Constraint1DOF_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(Constraint1DOF obj) {
+    // Null becomes a zero handle, so native calls receive a null pointer.
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  /// <summary>
+  /// Both handles must change together, or base-class calls would still reach the old object.
+  /// </summary>
+  protected new void ReconfigureSwigPointer(IntPtr cPtr) {
+    swigCPtr = new HandleRef(this, cPtr);
+    base.ReconfigureSwigPointer(agxSWIGPINVOKE.Constraint1DOF_SWIGUpcast(cPtr));
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock(this) {
+      if (isReferencedClass()) {
+        if(swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero))
+        {
+          // Ownership is cleared first, so a second Dispose cannot release the object twice.
+          swigCMemOwn = false;
+
+          try
+          {
+            unreference();
+          }
+          catch (AccessViolationException)
+          {
+            // This can happen while destruction if references are null, something is wrong here.
+          }
+        }
+      } else if(swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
+        swigCMemOwn = false;
+        // Ownership was cleared above, so a repeated Dispose goes straight to the base.
+        throw new MethodAccessException("C++ destructor does not have public access");
+      }
+      base.Dispose(disposing);
+    }
+  }
+
+  public
+  static Constraint1DOF safeCast(Constraint constraint)
+  {
+    IntPtr cPtr = agxSWIGPINVOKE.Constraint1DOF_safeCast(Constraint.getCPtr(constraint));
+    // Zero means the constraint is not one-DOF, and the result is null.
+    Constraint1DOF ret = (cPtr == IntPtr.Zero) ? null : new Constraint1DOF(cPtr, false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public LockController getLock1D() {
+    IntPtr cPtr = agxSWIGPINVOKE.Constraint1DOF_getLock1D__SWIG_0(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
+    LockController ret = null;
+    // Zero means there is no such controller. Otherwise a pooled wrapper is repointed without
+    // taking ownership.
+    if (cPtr != IntPtr.Zero)
+    {
+      ret = LockController.GetObjectPool().GetItem();
+      ret.ReconfigurePooledObject(cPtr, false);
+    }
+    return ret;
+  }
+
+  public TargetSpeedController getMotor1D() {
+    IntPtr cPtr = agxSWIGPINVOKE.Constraint1DOF_getMotor1D__SWIG_0(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
+    TargetSpeedController ret = null;
+    if (cPtr != IntPtr.Zero)
+    {
+      ret = TargetSpeedController.GetObjectPool().GetItem();
+      ret.ReconfigurePooledObject(cPtr, false);
+    }
+    return ret;
+  }
+
+  public ElectricMotorController getElectricMotorController() {
+    IntPtr cPtr = agxSWIGPINVOKE.Constraint1DOF_getElectricMotorController__SWIG_0(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ElectricMotorController ret = null;
+    if (cPtr != IntPtr.Zero)
+    {
+      ret = ElectricMotorController.GetObjectPool().GetItem();
+      ret.ReconfigurePooledObject(cPtr, false);
+    }
+    return ret;
+  }
+
+  public RangeController getRange1D() {
+    IntPtr cPtr = agxSWIGPINVOKE.Constraint1DOF_getRange1D__SWIG_0(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
+    RangeController ret = null;
+    if (cPtr != IntPtr.Zero)
+    {
+      ret = RangeController.GetObjectPool().GetItem();
+      ret.ReconfigurePooledObject(cPtr, false);
+    }
+    return ret;
+  }
+
+  public FrictionController getFrictionController() {
+    IntPtr cPtr = agxSWIGPINVOKE.Constraint1DOF_getFrictionController__SWIG_0(swigCPtr);
+    // This one is not pooled, so each call builds a new non-owning wrapper.
+    FrictionController ret = (cPtr == IntPtr.Zero) ? null : new FrictionController(cPtr, false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public double getAngle() {
+    double ret = agxSWIGPINVOKE.Constraint1DOF_getAngle(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public double getCurrentSpeed() {
+    double ret = agxSWIGPINVOKE.Constraint1DOF_getCurrentSpeed(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+}
+
+}

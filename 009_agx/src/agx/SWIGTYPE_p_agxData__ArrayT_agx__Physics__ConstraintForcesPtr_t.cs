@@ -1,0 +1,27 @@
+namespace agx {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque handle; the wrapper never owns or frees the native array it points to.
+/// </summary>
+public class SWIGTYPE_p_agxData__ArrayT_agx__Physics__ConstraintForcesPtr_t {
+  private HandleRef swigCPtr;
+
+  /// <summary>
+  /// The second argument is ignored; only the pointer is stored.
+  /// </summary>
+  public SWIGTYPE_p_agxData__ArrayT_agx__Physics__ConstraintForcesPtr_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_agxData__ArrayT_agx__Physics__ConstraintForcesPtr_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_agxData__ArrayT_agx__Physics__ConstraintForcesPtr_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+}

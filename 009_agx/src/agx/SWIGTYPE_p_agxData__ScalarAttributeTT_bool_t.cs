@@ -1,0 +1,27 @@
+namespace agx {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque handle; this wrapper neither owns nor frees the native attribute it points to.
+/// </summary>
+public class SWIGTYPE_p_agxData__ScalarAttributeTT_bool_t {
+  private HandleRef swigCPtr;
+
+  /// <summary>
+  /// The second argument is ignored; only the pointer is stored.
+  /// </summary>
+  public SWIGTYPE_p_agxData__ScalarAttributeTT_bool_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_agxData__ScalarAttributeTT_bool_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_agxData__ScalarAttributeTT_bool_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+}

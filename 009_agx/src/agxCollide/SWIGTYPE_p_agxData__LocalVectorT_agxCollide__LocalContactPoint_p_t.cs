@@ -1,0 +1,26 @@
+namespace agxCollide {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque handle to a native pointer. The wrapper never frees it, and the futureUse flag is
+/// ignored.
+/// </summary>
+public class SWIGTYPE_p_agxData__LocalVectorT_agxCollide__LocalContactPoint_p_t {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_agxData__LocalVectorT_agxCollide__LocalContactPoint_p_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_agxData__LocalVectorT_agxCollide__LocalContactPoint_p_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_agxData__LocalVectorT_agxCollide__LocalContactPoint_p_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

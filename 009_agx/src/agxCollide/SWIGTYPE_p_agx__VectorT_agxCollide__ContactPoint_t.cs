@@ -1,0 +1,25 @@
+namespace agxCollide {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Non-owning handle to a native pointer. The futureUse parameter is ignored, and nothing is freed.
+/// </summary>
+public class SWIGTYPE_p_agx__VectorT_agxCollide__ContactPoint_t {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_agx__VectorT_agxCollide__ContactPoint_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_agx__VectorT_agxCollide__ContactPoint_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_agx__VectorT_agxCollide__ContactPoint_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,7 @@
+namespace agxDriveTrain{
+/// <summary>
+/// Has no members, so this class exposes nothing to call.
+/// </summary>
+public class agxDriveTrainSWIG {
+}
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace agxOSG {
+
+/// <summary>
+/// Opaque native pointer handle; it never frees the memory, and futureUse is ignored.
+/// </summary>
+public class SWIGTYPE_p_agxNet__PortRangeRef {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_agxNet__PortRangeRef(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_agxNet__PortRangeRef() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_agxNet__PortRangeRef obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace agxOSG {
+
+/// <summary>
+/// Opaque native pointer handle; it never frees the memory, and futureUse is ignored.
+/// </summary>
+public class SWIGTYPE_p_agxOSG__RenderTarget {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_agxOSG__RenderTarget(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_agxOSG__RenderTarget() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_agxOSG__RenderTarget obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace agxOSG {
+
+/// <summary>
+/// Opaque native pointer handle; it never frees memory, and futureUse is ignored.
+/// </summary>
+public class SWIGTYPE_p_osg__Object {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_osg__Object(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_osg__Object() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_osg__Object obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

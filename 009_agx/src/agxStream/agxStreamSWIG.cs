@@ -1,0 +1,9 @@
+namespace agxStream {
+    using agx;
+
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class agxStreamSWIG {
+    }
+}

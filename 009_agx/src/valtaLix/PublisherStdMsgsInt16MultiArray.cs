@@ -1,0 +1,112 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace valtaLix {
+/// <summary>
+/// Managed handle to a native publisher of Int16 arrays on one topic; dispose it to free the native
+/// side.
+/// </summary>
+public class PublisherStdMsgsInt16MultiArray : agx.CSBase, IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+  /// <summary>
+  /// Wraps an existing native pointer; cMemoryOwn decides whether Dispose releases it or leaves it
+  /// to another owner.
+  /// </summary>
+  public PublisherStdMsgsInt16MultiArray(IntPtr cPtr, bool cMemoryOwn) : base(false) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(PublisherStdMsgsInt16MultiArray obj) {
+    // A null wrapper maps to a zero handle so native calls receive a null pointer instead of
+    // throwing here.
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected void ReconfigureSwigPointer(IntPtr cPtr) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public override int GetHashCode() {
+    return swigCPtr.Handle.GetHashCode();
+  }
+
+  public override bool Equals(object rhs) {
+    PublisherStdMsgsInt16MultiArray lhs = rhs as PublisherStdMsgsInt16MultiArray;
+    if (lhs != null) {
+      // Two wrappers are equal when they point at the same native object, even if they are
+      // distinct managed instances.
+      return swigCPtr.Handle == lhs.swigCPtr.Handle;
+    }
+    return base.Equals(rhs);
+  }
+
+  public static bool operator == (PublisherStdMsgsInt16MultiArray o1, PublisherStdMsgsInt16MultiArray o2) {
+    return ((object)o1 == null) ? ((object)o2 == null) : o1.Equals(o2);
+  }
+
+  public static bool operator != (PublisherStdMsgsInt16MultiArray o1, PublisherStdMsgsInt16MultiArray o2) {
+    return !(o1 == o2);
+  }
+
+  ~PublisherStdMsgsInt16MultiArray() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  /// <summary>
+  /// Clearing swigCMemOwn before releasing makes a second Dispose, or the finalizer after Dispose,
+  /// do nothing.
+  /// </summary>
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+        // Reference-counted objects are released by dropping a reference; others are deleted
+        // outright.
+        if( this.isReferencedClass() ) {
+            if(swigCMemOwn && ( swigCPtr.Handle != IntPtr.Zero )) {
+                swigCMemOwn = false;
+                try {
+                    unreference();
+                } catch (AccessViolationException) {
+              }
+            }
+        }
+      else {
+        if(swigCMemOwn && ( swigCPtr.Handle != IntPtr.Zero )) {
+          swigCMemOwn = false;
+          valtaLixSWIGPINVOKE.delete_PublisherStdMsgsInt16MultiArray(swigCPtr);
+        }
+      }
+    }
+  }
+
+  /// <summary>
+  /// Any native error raised during construction is rethrown here as a managed exception.
+  /// </summary>
+  public PublisherStdMsgsInt16MultiArray(string topic, QOS qos, sbyte inDomainId) : this(valtaLixSWIGPINVOKE.new_PublisherStdMsgsInt16MultiArray__SWIG_0(topic, QOS.getCPtr(qos), inDomainId), true) {
+    if (valtaLixSWIGPINVOKE.SWIGPendingException.Pending) throw valtaLixSWIGPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public PublisherStdMsgsInt16MultiArray(string topic, QOS qos) : this(valtaLixSWIGPINVOKE.new_PublisherStdMsgsInt16MultiArray__SWIG_1(topic, QOS.getCPtr(qos)), true) {
+    if (valtaLixSWIGPINVOKE.SWIGPendingException.Pending) throw valtaLixSWIGPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public PublisherStdMsgsInt16MultiArray(string topic) : this(valtaLixSWIGPINVOKE.new_PublisherStdMsgsInt16MultiArray__SWIG_2(topic), true) {
+    if (valtaLixSWIGPINVOKE.SWIGPendingException.Pending) throw valtaLixSWIGPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void sendMessage(StdMsgsInt16MultiArray msg) {
+    // A null msg is passed as a zero pointer to the native side; native errors are rethrown after
+    // the call.
+    valtaLixSWIGPINVOKE.PublisherStdMsgsInt16MultiArray_sendMessage(swigCPtr, StdMsgsInt16MultiArray.getCPtr(msg));
+    if (valtaLixSWIGPINVOKE.SWIGPendingException.Pending) throw valtaLixSWIGPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+}
+
+}

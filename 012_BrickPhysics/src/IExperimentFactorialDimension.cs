@@ -1,0 +1,16 @@
+namespace Brick.Physics
+{
+    /// <summary>
+    /// A factorial dimension running from Start to Stop; note that NumStep here is a double.
+    /// </summary>
+    public interface IExperimentFactorialDimension : IExperimentDimension, Brick.Core.IObject
+    {
+         
+
+            double Start { get; set; }
+
+            double Stop { get; set; }
+
+            double NumStep { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Brick.Physics
+{
+    /// <summary>
+    /// A dimension sampled uniformly between Min and Max.
+    /// </summary>
+    public interface IExperimentUniformRandomDimension : IExperimentDimension, Brick.Core.IObject
+    {
+         
+
+            double Min { get; set; }
+
+            double Max { get; set; }
+    }
+}

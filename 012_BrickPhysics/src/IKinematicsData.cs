@@ -1,0 +1,12 @@
+namespace Brick.Physics
+{
+    /// <summary>
+    /// Kinematic data whose dimension is held as a long.
+    /// </summary>
+    public interface IKinematicsData : Brick.Core.IObject
+    {
+         
+
+            long Dimension { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+namespace Brick.Physics
+{
+    /// <summary>
+    /// A physical quantity with its SI unit and any other units it can be given in.
+    /// </summary>
+    public interface IQuantity : Brick.Core.IObject
+    {
+         
+
+            string Name { get; set; }
+
+            string Symbol { get; set; }
+
+            Unit SI_unit { get; set; }
+
+            Brick.Core.ObjList< Unit > Units { get; set; }
+
+            string Dimension { get; set; }
+    }
+}

@@ -1,0 +1,137 @@
+using System;
+using System.Linq.Expressions;
+using System.Diagnostics;
+using Brick;
+using Brick.Scene;
+using Brick.Math;
+using Brick.Signal;
+using Brick.ROS;
+
+
+namespace Brick.Robotics
+{
+    public partial class AssistedControlType
+    {
+        public class SequentialInverseDynamics : AssistedControlType , ISequentialInverseDynamics
+        {
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)] static Type _modelType;
+
+            public SequentialInverseDynamics(Object._OnlyAllocate c) : base(c)
+            {
+            }
+
+            public SequentialInverseDynamics()
+            {
+            }
+
+            public new object this[string name]
+            {
+                get { return base[name]; }
+                set { base[name] = value; }
+            }
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)] public override Type _ModelType => ModelType;
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)] public override TypePath _ModelPath => ModelPath;
+
+            public new static SequentialInverseDynamics Create() => ModelType.CreateInstance() as SequentialInverseDynamics;
+
+            public new static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.AssistedControlType.SequentialInverseDynamics"));
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new ModelAttributes _ModelAttributes = new ModelAttributes();
+
+            public new class ModelAttributes : AssistedControlType.ModelAttributes
+            {
+            }
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new Type ModelType { get
+            {
+                registerModel();
+                if(_modelType.LoadState == LoadState.Unloaded)
+                    _initModel((EntityType)_modelType);
+                return _modelType;
+            }}
+
+            static bool _isRegistered = false;
+            static void registerModel()
+            {
+                if(_isRegistered)
+                    return;
+                _isRegistered = true;
+
+                _modelType = new EntityType() {
+                    Name = Brick.Name.Unsafe("SequentialInverseDynamics"), 
+                    DefaultValue = new EntityValue(),
+                    IsAbstract = false,
+                    IsExternal = true,
+                };
+            }
+
+            private static new void _initModel(EntityType t)
+            {
+                t.lDebug("Register compiled model");
+                t.LoadState = LoadState.Initializing;
+
+                t.Doc = "Will listen for instructions for wanted position and orientation for a  specific rigid body, in a specific time. On updated, instructions for a  control path is calculated, adding forces at the controlled joints to reach the wanted position. When the wanted position is reached, all force inputs  will stop. Will not recalibrate path or forces added until after a new  position is set.";
+                t.Origin = (EntityType)AssistedControlType.ModelType;
+                
+                t.CompiledConstructor = typeof(AssistedControlType.SequentialInverseDynamics).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+                t.CompiledPreConstructor = typeof(AssistedControlType.SequentialInverseDynamics).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+                t.CompiledPreInitializer = typeof(AssistedControlType.SequentialInverseDynamics).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                t.CompiledInitializer = typeof(AssistedControlType.SequentialInverseDynamics).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                t.DefaultValue.ValFn = _constructor;
+                t.DefaultValue.Scope = t.Scope;
+                t.DefaultValue.Origin = t.Origin.DefaultValue;
+                t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
+
+                var attr_name = _String.ModelType.CreateValue();
+                attr_name.Val = "SequentialInverseDynamics";
+                attr_name.Name = Brick.Name.Unsafe("name");
+                t.DefaultValue.Set(Brick.Name.Unsafe("name"), attr_name);
+
+                t.LoadState = LoadState.Loaded;
+            }
+
+            public static new SequentialInverseDynamics _preConstructor()
+            {
+                var x = new SequentialInverseDynamics(Object.OnlyAllocate) { _ModelValue = ModelType.DefaultValue };
+                x._preInitialize();
+                return x;
+            }
+
+            public static new SequentialInverseDynamics _constructor()
+            {
+                var x = _preConstructor();
+                x._initialize();
+                x._TriggerOnInit();
+                return x;
+            }
+
+            public new void _defaultAllocator()
+            {
+                base._defaultAllocator();
+            }
+
+            public new void _preInitialize()
+            {
+                base._preInitialize();
+                _name = "SequentialInverseDynamics";
+                _nameFn = null;
+            }
+
+            public new void _initialize()
+            {
+                base._initialize();
+            }
+
+            public override void _TriggerOnInit()
+            {
+                if(_initialized)
+                    return;
+                _initialized = true;
+                _TriggerDynamicChildrenOnInit();
+                OnInit();
+            }
+        }
+    }
+}
