@@ -1,4 +1,4 @@
-using Brick.Expression;
+using Brick.Expressions;
 using Rock.Patterns.Structural;
 using System;
 using System.Collections.Generic;

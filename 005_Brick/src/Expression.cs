@@ -9,9 +9,9 @@ using System.Linq;
 using System.IO;
 using System.Linq.Expressions;
 using System.Reflection;
-using Brick.Expression;
+using Brick.Expressions;
 using Rock.Collections;
-using Expression = Brick.Expression.Expression;
+using Expression = Brick.Expressions.Expression;
 
 
 namespace Brick
@@ -28,12 +28,12 @@ namespace Brick
 		/// Holds the parsed expression only for values with no Origin; copies read it from their
 		/// Origin.
 		/// </summary>
-		private Brick.Expression.Expression _expression;
+		private Brick.Expressions.Expression _expression;
 		internal HashSet<Value> Dependencies;
 		public Expr.Expression LinqBrickAstEvaluate;
 		private SortMark sortMark;
 		
-		public Brick.Expression.Expression Expression
+		public Brick.Expressions.Expression Expression
 		{
 			get
 			{
@@ -200,7 +200,7 @@ namespace Brick
 
 		private void compileRuntimeExpression()
 		{
-			var ctx1 = new Brick.Expression.CompilationContext
+			var ctx1 = new Brick.Expressions.CompilationContext
 			{
 				Value = this,
 				Root = Root
@@ -238,7 +238,7 @@ namespace Brick
 				return;
 			}
 				
-			var ctx1 = new Brick.Expression.CompilationContext
+			var ctx1 = new Brick.Expressions.CompilationContext
 			{
 				Value = this,
 				Root = Root,
@@ -273,7 +273,7 @@ namespace Brick
 
 		private Expr.Expression compileBrickAstExpression(Expr.Expression _this)
 		{
-			var ctx = new Brick.Expression.CompilationContext
+			var ctx = new Brick.Expressions.CompilationContext
 			{
 				Value = this,
 				Root = Root,
@@ -356,7 +356,7 @@ namespace Brick
 				Type = Expression.Type;
 			}
 
-			IsConstEvaluation = Expression is Brick.Expression.Literal || Expression is FnCall call && call.IsConstEvaluation;
+			IsConstEvaluation = Expression is Brick.Expressions.Literal || Expression is FnCall call && call.IsConstEvaluation;
 			
 			// Throws before any binding is built when the expression type cannot be cast to the
 			// declared type.
@@ -391,7 +391,7 @@ namespace Brick
 									var r1 = new ValueRef { Target = expr3.Target, Binding = expr3.ValueBinding, Type = expr3.Type };
 									entity.Set(attr.Name, r1);
 								}
-								else if (expr is Brick.Expression.Literal literal)
+								else if (expr is Brick.Expressions.Literal literal)
 								{
 									var convertedLiteral = ((ScalarType) attr.Type).Literal(Convert.ChangeType(literal.Val, attr.Type.NativeType));
 									entity.Set(attr.Name, convertedLiteral);
@@ -404,7 +404,7 @@ namespace Brick
 						}
 						else if (val is Literal lit && !expr1.Arguments.IsEmpty())
 						{
-							var literal = expr1.Arguments.First() as Brick.Expression.Literal;
+							var literal = expr1.Arguments.First() as Brick.Expressions.Literal;
 							lit.Set(((ScalarType) literal.Type).Literal(Convert.ChangeType(literal.Val, literal.Type.NativeType)));
 							lit.InitResolve();
 						}

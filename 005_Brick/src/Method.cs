@@ -387,8 +387,8 @@ public class Method: Function, IMethod
     {
       return;
     }
-    Brick.Expression.OperatorType op;
-    if (!Brick.Expression.OperatorType.Operators.TryGetValue(this.Name, out op))
+    Brick.Expressions.OperatorType op;
+    if (!Brick.Expressions.OperatorType.Operators.TryGetValue(this.Name, out op))
     {
       return;
     }
@@ -397,13 +397,13 @@ public class Method: Function, IMethod
     // One parameter registers a unary operator and two a binary one; any other count throws.
     if (Parameters.Count == 1)
     {
-      op.FnGroup.Functions.Add(new Brick.Expression.UnaryFunction((Name)op.Name, ReturnType, parameters.ElementAt(0).Type,
+      op.FnGroup.Functions.Add(new Brick.Expressions.UnaryFunction((Name)op.Name, ReturnType, parameters.ElementAt(0).Type,
         val => System.Linq.Expressions.Expression.Call(MethodImplementation, val)));
       return;
     }
     if (Parameters.Count == 2)
     {
-      op.FnGroup.Functions.Add(new Brick.Expression.BinaryFunction((Name)op.Name, ReturnType, parameters.ElementAt(0).Type, parameters.ElementAt(1).Type,
+      op.FnGroup.Functions.Add(new Brick.Expressions.BinaryFunction((Name)op.Name, ReturnType, parameters.ElementAt(0).Type, parameters.ElementAt(1).Type,
         (lhs, rhs) => System.Linq.Expressions.Expression.Call(MethodImplementation, lhs, rhs)));
       return;
     }

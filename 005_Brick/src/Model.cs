@@ -124,7 +124,7 @@ namespace Brick
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static Task AutoReloadInitalizationTask { get; private set; }
 
-        public Action Loader;
+        public System.Action Loader;
         public LoadState LoadState;
         public bool IsReloading;
         public Version Version;

@@ -1171,6 +1171,27 @@ namespace Brick
         }
 
 
+        /// <summary>
+        /// Registers a compiled model class as its registerModel does: the type named name in the
+        /// namespace at file (a path inside this module), bound to cls, loaded by init on first use,
+        /// and filed in the ModelRegistry under path. A type that already stands there is only bound.
+        /// </summary>
+        public EntityType RegisterCompiledType(string file, string name, System.Type cls, TypePath path, System.Action<EntityType> init, bool isDefault = true)
+        {
+            var ns = GetOrCreateNamespace(Brick.Path.Unsafe(file));
+            var t = ns.GetChildNode<EntityType>(Brick.Name.Unsafe(name));
+            if (t != null) t.NativeType = cls;
+            else
+            {
+                t = new EntityType { Name = Brick.Name.Unsafe(name), NativeType = cls, LoadState = LoadState.Uninitialized };
+                t.Loader = () => init(t);
+                ns.AddChildNode(t);
+                if (isDefault) ns.DefaultModel = t;
+            }
+            ModelRegistry.RegisterModel(new TypeRegistration { Path = path.Path, Class = cls });
+            return t;
+        }
+
         public Brick.ScannableNamespace GetOrCreateNamespace(Brick.Path path)
         {
             ScannableNamespace parent = ApiRoot;

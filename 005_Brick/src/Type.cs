@@ -661,6 +661,8 @@ namespace Brick
         /// from GenericParameters throws. The same parameter list always yields the same instance
         /// object.
         /// </summary>
+        public Type GetGenericInstance(params Type[] typeArgs) => GetGenericInstance((IEnumerable<Type>)typeArgs);
+
         public Type GetGenericInstance(IEnumerable<Type> parameters)
         {
             Load();

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Brick.Framework;
 using Brick.Framework.Exports;
-using Brick.Expression;
+using Brick.Expressions;
 
 namespace Brick
 {

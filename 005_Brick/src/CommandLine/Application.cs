@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using CommandLine;
 using CommandLine.Text;
 using Serilog;
-using Brick.Expression;
+using Brick.Expressions;
 using Brick.Format;
 
 namespace Brick.CommandLine

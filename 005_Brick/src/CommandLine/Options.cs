@@ -1,6 +1,6 @@
 using System;
 using CommandLine;
-using Brick.Expression;
+using Brick.Expressions;
 using Serilog;
 
 namespace Brick.CommandLine
@@ -25,7 +25,7 @@ namespace Brick.CommandLine
             }
             else
             {
-                if (Expression.Expression.Parse<T>(value, out var parsed, out var error))
+                if (Expressions.Expression.Parse<T>(value, out var parsed, out var error))
                 {
                     Serilog.Log.Information($"Applying environment variable {name} = {parsed}");
                     return parsed;

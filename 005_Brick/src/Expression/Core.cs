@@ -2,7 +2,7 @@ using System.Linq.Expressions;
 
 using LinqExpression = System.Linq.Expressions.Expression;
 
-namespace Brick.Expression
+namespace Brick.Expressions
 {
     /// <summary>
     /// Built-in operators. Each operator registers a function group holding one overload per

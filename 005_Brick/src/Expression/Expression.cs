@@ -1,4 +1,4 @@
-namespace Brick.Expression;
+namespace Brick.Expressions;
 
 using Name=Brick.Name;
 using Type=Brick.Type;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 
-namespace Brick.Expression
+namespace Brick.Expressions
 {
     /// <summary>
     /// Converts expression trees to nested dictionaries. Each node holds "kind", "type", and its

@@ -6,7 +6,7 @@ using Pidgin.Expression;
 using Operator = Pidgin.Expression.Operator;
 using OtherParser = Pidgin.Parser;
 
-namespace Brick.Expression
+namespace Brick.Expressions
 {
     /// <summary>
     /// Defines a recursive descent parser for parsing expressions in Brick

@@ -7,7 +7,7 @@ using System.Linq.Expressions;
 
 using LinqExpression = System.Linq.Expressions.Expression;
 
-namespace Brick.Expression
+namespace Brick.Expressions
 {
     /// <summary>
     /// Call node: a function path plus arguments, optionally with a target instance for a method

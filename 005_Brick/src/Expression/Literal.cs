@@ -3,7 +3,7 @@ using System.Linq.Expressions;
 
 using LinqExpression = System.Linq.Expressions.Expression;
 
-namespace Brick.Expression
+namespace Brick.Expressions
 {
     public class Literal : Expression
     {

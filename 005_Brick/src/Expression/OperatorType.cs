@@ -1,4 +1,4 @@
-namespace Brick.Expression;
+namespace Brick.Expressions;
 
 using System.Collections.Generic;
 using Name=Brick.Name;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 using LinqExpression = System.Linq.Expressions.Expression;
 
-namespace Brick.Expression
+namespace Brick.Expressions
 {
     /// <summary>
     /// Reference to a named value or attribute, resolved by path against the model.
