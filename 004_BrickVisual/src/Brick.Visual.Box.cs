@@ -15,7 +15,7 @@ namespace Brick.Visual
         {
             public Attribute lengths;
         }
-        public static TypePath ModelPath = new TypePath(Brick.Core.Path.Unsafe("Visual.Box"));
+        public static TypePath ModelPath = new TypePath(Brick.Path.Unsafe("Visual.Box"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         static Type _modelType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -25,6 +25,7 @@ namespace Brick.Visual
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Func<Brick.Math.Vec3> _lengthsFn;
         static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Box", "Box", typeof(Box), ModelPath, _initModel); }
         public Box(_OnlyAllocate a) : base(a) { }
         public Box() { }
         public new object this[string name] { get { return base[name]; } set { base[name] = value; } }
@@ -45,9 +46,9 @@ namespace Brick.Visual
             get
             {
                 registerModel();
-                // Registration runs once per load: after _initModel sets LoadState to Complete,
+                // Registration runs once per load: after _initModel sets LoadState to Loaded,
                 // later reads skip straight to the cached type.
-                if ((_modelType as Brick.Scene.Model).LoadState == LoadState.Raw)
+                if ((_modelType as Brick.Model).LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -58,9 +59,9 @@ namespace Brick.Visual
         private static void _initModel(EntityType t)
         {
             t.lDebug("Register compiled model");
-            // The Registering state is set before any attribute is added, so a re-entrant read of
+            // The Loading state is set before any attribute is added, so a re-entrant read of
             // ModelType during setup does not start _initModel a second time.
-            t.LoadState = LoadState.Registering;
+            t.LoadState = LoadState.Loading;
             t.Doc = "";
             // The base type is resolved first, so the Shape model is fully registered before Box
             // points its Origin and default value at it.
@@ -79,7 +80,7 @@ namespace Brick.Visual
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
             _ModelAttributes.lengths = new Attribute { Name = "lengths", Type = Brick.Math.Vec3.ModelType }; t.AddAttribute(_ModelAttributes.lengths);
-            t.LoadState = LoadState.Complete;
+            t.LoadState = LoadState.Loaded;
         }
 
         public Brick.Math.Vec3 Lengths

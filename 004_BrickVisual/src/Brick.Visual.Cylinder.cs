@@ -16,7 +16,7 @@ namespace Brick.Visual
             public Attribute length;
             public Attribute radius;
         }
-        public static TypePath ModelPath = new TypePath(Brick.Core.Path.Unsafe("Visual.Cylinder"));
+        public static TypePath ModelPath = new TypePath(Brick.Path.Unsafe("Visual.Cylinder"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         static Type _modelType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -30,6 +30,7 @@ namespace Brick.Visual
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Func<double> _radiusFn;
         static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Cylinder", "Cylinder", typeof(Cylinder), ModelPath, _initModel); }
         public Cylinder(_OnlyAllocate a) : base(a) { }
         public Cylinder() { }
         public new object this[string name] { get { return base[name]; } set { base[name] = value; } }
@@ -50,9 +51,9 @@ namespace Brick.Visual
             get
             {
                 registerModel();
-                // The type is built once: a Raw state triggers setup, and setup ends by marking
-                // the type Complete.
-                if ((_modelType as Brick.Scene.Model).LoadState == LoadState.Raw)
+                // The type is built once: an Uninitialized state triggers setup, and setup ends by marking
+                // the type Loaded.
+                if ((_modelType as Brick.Model).LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -63,9 +64,9 @@ namespace Brick.Visual
         private static void _initModel(EntityType t)
         {
             t.lDebug("Register compiled model");
-            // Registering is set first, so recursion into ModelType during setup does not
+            // Loading is set first, so recursion into ModelType during setup does not
             // initialise the type twice.
-            t.LoadState = LoadState.Registering;
+            t.LoadState = LoadState.Loading;
             t.Doc = "";
             t.Origin = (EntityType)Shape.ModelType;
 
@@ -83,7 +84,7 @@ namespace Brick.Visual
             // unlike File's scaling.
             _ModelAttributes.length = new Attribute { Name = "length", Type = _Real.ModelType }; t.AddAttribute(_ModelAttributes.length);
             _ModelAttributes.radius = new Attribute { Name = "radius", Type = _Real.ModelType }; t.AddAttribute(_ModelAttributes.radius);
-            t.LoadState = LoadState.Complete;
+            t.LoadState = LoadState.Loaded;
         }
 
         public double Length

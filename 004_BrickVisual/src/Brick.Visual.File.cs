@@ -16,7 +16,7 @@ namespace Brick.Visual
             public Attribute filepath;
             public Attribute scaling;
         }
-        public static TypePath ModelPath = new TypePath(Brick.Core.Path.Unsafe("Visual.File"));
+        public static TypePath ModelPath = new TypePath(Brick.Path.Unsafe("Visual.File"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         static Type _modelType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -30,6 +30,7 @@ namespace Brick.Visual
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Func<Brick.Math.Vec3> _scalingFn;
         static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("File", "File", typeof(File), ModelPath, _initModel); }
 
         public string AbsoluteFilepath
         {
@@ -61,7 +62,7 @@ namespace Brick.Visual
             get
             {
                 registerModel();
-                if ((_modelType as Brick.Scene.Model).LoadState == LoadState.Raw)
+                if ((_modelType as Brick.Model).LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -72,9 +73,9 @@ namespace Brick.Visual
         private static void _initModel(EntityType t)
         {
             t.lDebug("Register compiled model");
-            // The Registering state guards against re-entrant setup while the base type and
+            // The Loading state guards against re-entrant setup while the base type and
             // attributes are resolved.
-            t.LoadState = LoadState.Registering;
+            t.LoadState = LoadState.Loading;
             t.Doc = "";
             t.Origin = (EntityType)Shape.ModelType;
 
@@ -94,7 +95,7 @@ namespace Brick.Visual
             // attribute is optional in the model.
             _ModelAttributes.scaling.Value = new Null(Brick.Math.Vec3.ModelType) { Name = "scaling" };
             t.AddAttribute(_ModelAttributes.scaling);
-            t.LoadState = LoadState.Complete;
+            t.LoadState = LoadState.Loaded;
         }
 
         public string Filepath

@@ -3,15 +3,12 @@ using System;
 using System.IO;
 using S = System;
 using System.Linq;
-using R = Brick.Runtime;
-using Brick.Core;
+using R = Brick;
 using Brick.Math;
-using Attribute = Brick.Core.Attribute;
-using static Brick.Math.Math;
+using Attribute = Brick.Attribute;
 using _System_Math = System.Math;
-using Color = Brick.Math.Color;
-using Type = Brick.Core.Type;
-using Path = Brick.Core.Path;
+using Type = Brick.Type;
+using Path = Brick.Path;
 namespace Brick.Visual {
    /*! \class Plane Visual/Sources/Plane.brick:33
     *  \brief A plane defined by the plane equation: ax + by + cz + d = 0. The width of the two plane directions can be set with the width attribute.
@@ -33,6 +30,7 @@ namespace Brick.Visual {
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       public new static ModelAttributes _ModelAttributes = new ModelAttributes();
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Plane", "Plane", typeof(Plane), ModelPath, _initModel); }
       public Plane(_OnlyAllocate a) : base(a) {}
       /// <summary> Cast object into Plane, or null </summary>
       public static Plane Create() { return ModelType.CreateInstance() as Plane; }
@@ -52,7 +50,7 @@ namespace Brick.Visual {
             // Registration alone leaves the type unloaded. The attributes and constructors are
             // filled in on first access, and only once, because _initModel moves the state off
             // unloaded.
-            if (_modelType.LoadState == LoadState.unloaded) _initModel((EntityType)_modelType);
+            if (_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
             return _modelType;
          }
       }
@@ -62,7 +60,7 @@ namespace Brick.Visual {
          t.lDebug("Register compiled model");
          // The state is marked as loading before Shape.ModelType is touched below, so a re-entrant
          // read of ModelType during the base lookup does not start a second _initModel.
-         t.LoadState = LoadState.loading;
+         t.LoadState = LoadState.Loading;
          t.Doc = "A plane defined by the plane equation: ax + by + cz + d = 0. The width of the two plane directions can be set with the width attribute.";
          // The base type must be loaded first. This line forces Shape's model to initialise before
          // Plane's default value takes its origin from it.
@@ -143,7 +141,7 @@ namespace Brick.Visual {
          }
          // Loaded is set only after every attribute is added. An exception before this point
          // leaves the type stuck in loading.
-         t.LoadState = LoadState.loaded;
+         t.LoadState = LoadState.Loaded;
       }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       public double _a;

@@ -3,15 +3,12 @@ using System;
 using System.IO;
 using S = System;
 using System.Linq;
-using R = Brick.Runtime;
-using Brick.Core;
+using R = Brick;
 using Brick.Math;
-using Attribute = Brick.Core.Attribute;
-using static Brick.Math.Math;
+using Attribute = Brick.Attribute;
 using _System_Math = System.Math;
-using Color = Brick.Math.Color;
-using Type = Brick.Core.Type;
-using Path = Brick.Core.Path;
+using Type = Brick.Type;
+using Path = Brick.Path;
 namespace Brick.Visual {
    /*! \class Shape Visual/Sources/Shape.brick:15
     *  \brief Define a surface based shape.
@@ -32,6 +29,7 @@ namespace Brick.Visual {
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       public new static ModelAttributes _ModelAttributes = new ModelAttributes();
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Shape", "Shape", typeof(Shape), ModelPath, _initModel); }
       public Shape(_OnlyAllocate a) : base(a) {}
       /// <summary> Cast object into Shape, or null </summary>
       public static Shape Create() { return ModelType.CreateInstance() as Shape; }
@@ -48,12 +46,60 @@ namespace Brick.Visual {
             registerModel();
             // Shape follows the same lazy-load rule as Plane, so subclasses can rely on it being
             // loaded when they read it as their origin.
-            if (_modelType.LoadState == LoadState.unloaded) _initModel((EntityType)_modelType);
+            if (_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
             return _modelType;
          }
       }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       private static Type _modelType;
+      private static void _initModel(EntityType t) {
+         t.lDebug("Register compiled model");
+         t.LoadState = LoadState.Loading;
+         t.Doc = "Define a surface based shape.";
+         t.Origin = (EntityType)Brick.Scene.Node.ModelType;
+         t.CompiledConstructor = typeof(Shape).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+         t.CompiledPreConstructor = typeof(Shape).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+         t.CompiledPreInitializer = typeof(Shape).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+         t.CompiledInitializer = typeof(Shape).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+         t.DefaultValue.ValFn = _constructor;
+         t.DefaultValue.Scope = t.Scope;
+         t.DefaultValue.Origin = t.Origin.DefaultValue;
+         t.DefaultValue.LinqDataInitializer = S::Linq.Expressions.Expression.Call(t.CompiledConstructor);
+         {
+            // The default colour is white, as _initialize binds it.
+            var color = new Attribute { Name = Name.Unsafe("color"), Type = Vec3.ModelType };
+            _ModelAttributes.color = color;
+            color.Value = ExpressionValue.Parse(Vec3.ModelType, "Vec3(1,1,1)", t);
+            color.Value.Name = Name.Unsafe("color");
+            t.AddAttribute(color);
+         }
+         {
+            var texture = new Attribute { Name = Name.Unsafe("texture"), Type = _String.ModelType };
+            _ModelAttributes.texture = texture;
+            texture.Value = _String.ModelType.CreateValue();
+            texture.Value.Val = "";
+            texture.Value.Name = Name.Unsafe("texture");
+            t.AddAttribute(texture);
+         }
+         {
+            var smoothness = new Attribute { Name = Name.Unsafe("smoothness"), Type = _Real.ModelType };
+            _ModelAttributes.smoothness = smoothness;
+            smoothness.Value = _Real.ModelType.CreateValue();
+            smoothness.Value.Val = 0;
+            smoothness.Value.Name = Name.Unsafe("smoothness");
+            t.AddAttribute(smoothness);
+         }
+         {
+            var metallic = new Attribute { Name = Name.Unsafe("metallic"), Type = _Real.ModelType };
+            _ModelAttributes.metallic = metallic;
+            metallic.Value = _Real.ModelType.CreateValue();
+            metallic.Value.Val = 0;
+            metallic.Value.Name = Name.Unsafe("metallic");
+            t.AddAttribute(metallic);
+         }
+         _ModelAttributes.color.Value.InitResolve();
+         t.LoadState = LoadState.Loaded;
+      }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       public Vec3 _color;
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -35,6 +35,7 @@ namespace Brick.Visual
                 public Attribute radius;
             }
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Sphere", "Sphere", typeof(Sphere), ModelPath, _initModel); }
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static Type ModelType
             {
@@ -43,7 +44,7 @@ namespace Brick.Visual
                     registerModel();
                     // Registration runs on every access, and initialization only while the type is
                     // still unloaded, so repeated reads of ModelType do the setup once.
-                    if (_modelType.LoadState == LoadState.Unloaded)
+                    if (_modelType.LoadState == LoadState.Uninitialized)
                         _initModel((EntityType)_modelType);
                     return _modelType;
                 }

@@ -49,9 +49,9 @@ namespace Brick.Visual
                     Visual.Sphere.registerModel();
                 Instance.RegTime = new TimeMetric("reg", regtime.Elapsed);Instance.AddMetric(Instance.RegTime);
                 Instance.InitTime = new TimeMetric("init", waitingtime.Elapsed);Instance.AddMetric(Instance.InitTime);
-                // Completed is set only after all shape models are registered and metrics
+                // Initialized is set only after all shape models are registered and metrics
                 // recorded.
-                Instance.InitState = Module.InitializationState.Completed;
+                Instance.InitState = Module.InitializationState.Initialized;
             }
         }
     } // class
@@ -60,6 +60,8 @@ namespace Brick.Visual
 //###########################################################################
 namespace Brick.Visual
 {
+    public interface IBox : IShape {
+    }
     public interface ICylinder : IShape {
         double Length {get; set;}
         double Radius {get; set;}

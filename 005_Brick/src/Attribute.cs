@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
-using Brick.Runtime;
 
 namespace Brick
 {
@@ -143,7 +142,7 @@ namespace Brick
             return result;
         }
 
-        public override T? As<T>()
+        public override T As<T>()
         {
             // A static attribute can be read as its value; a value bound to a model ref yields the
             // bound model; in every other case the attribute itself is cast.

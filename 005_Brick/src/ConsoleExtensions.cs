@@ -9,5 +9,13 @@ namespace Brick
         {
             return input;
         }
+
+        /// <summary>
+        /// The same for the colors of System.Drawing: the input comes back unchanged.
+        /// </summary>
+        public static string Pastel(this string input, System.Drawing.Color color)
+        {
+            return input;
+        }
     }
 }

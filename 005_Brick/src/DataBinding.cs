@@ -141,7 +141,7 @@ namespace Brick
 				var fn = _sourceFn;
 				// The sentinel stays in place while fn runs, so a getter that reaches itself again
 				// fails instead of recursing forever.
-				_sourceFn = _circularEvaluationSentinel;
+				_sourceFn = _circularEvaluationSentinel<Path>;
 				try {
 					_source = fn();
 				} catch (CircularEvaluationException _e) {
@@ -194,7 +194,7 @@ namespace Brick
 			get {
 				if (_targetFn == null) { return _target; }
 				var fn = _targetFn;
-				_targetFn = _circularEvaluationSentinel;
+				_targetFn = _circularEvaluationSentinel<Path>;
 				try {
 					_target = fn();
 				} catch (CircularEvaluationException _e) {

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Serilog;
+using Microsoft.Extensions.FileSystemGlobbing;
 
 using System.Linq.Expressions;
 

@@ -297,7 +297,7 @@ namespace Brick {
         /// </summary>
         internal override void _Scan(bool recursive = false) {
             // Parse document.
-            Brick.Format.AstNode.ParseNode<Rock.Collections.OrderedDictionary<object, object>, Document>(new Brick.Format.v4.DocumentScanner(this), Declaration, null, this);
+            Brick.Format.AstNode.ParseNode<OrderedDictionary<object, object>, Document>(new Brick.Format.v4.DocumentScanner(this), Declaration, null, this);
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Reflection;
 using System.Runtime.Versioning;
-using Keyboard = Brick.Input.Keyboard;
+using Keyboard = Brick.Keyboard;
 using System.Runtime.Serialization;
 
 
@@ -383,7 +383,7 @@ namespace Brick {
 
             // Every keyboard action declared among the engine's values is registered automatically
             // once it has been initialized.
-            foreach (var value in _Values.OfType<Brick.Input.Keyboard.KeyboardAction>()) {
+            foreach (var value in _Values.OfType<Brick.Keyboard.KeyboardAction>()) {
                 AddKeyboardAction(value);
             }
         }

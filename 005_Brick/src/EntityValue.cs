@@ -8,7 +8,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Collections;
 using System.Collections.Generic;
-using Rock;
 using Rock.Collections;
 
 
@@ -178,14 +177,14 @@ namespace Brick
 
                     if (convertToFunctionExpression)
                     {
-                        dataPropName = "_" + v.Name.Str.decapitalize() + "Fn";
+                        dataPropName = "_" + BaseTemplate.decapitalize(v.Name.Str) + "Fn";
                         linqExpr = Expression.Lambda(linqExpr);
                     }
                     else
                     {
                         // A direct value clears the matching Fn field, so an inherited lazy value
                         // cannot take precedence over it.
-                        dataPropName = "_" + v.Name.Str.decapitalize();
+                        dataPropName = "_" + BaseTemplate.decapitalize(v.Name.Str);
 
                         // Make sure we null out any previous Fn value
                         var propExpr = Expression.PropertyOrField(LinqThis, dataPropName + "Fn");
@@ -575,7 +574,7 @@ namespace Brick
                     foreach (string component in LocalBindRootPath)
                     {
                         it = (EntityValue)it.Get(component);
-                        acc = Expression.PropertyOrField(acc, component.capitalize());
+                        acc = Expression.PropertyOrField(acc, BaseTemplate.capitalize(component));
                         // A Convert is added only when the actual entity type differs from the
                         // declared attribute type, so members of the subtype can be reached.
                         if (it.Type != it.Attribute.Type)
@@ -615,10 +614,10 @@ namespace Brick
                 var this_Param = val.Root.LinqThis;
                 var thisInterfaceCast = Expression.Assign(this_Param, Expression.Convert(rootvThisCtx, this_Param.Type));
                 var linqDispatchExpr2 = Expression.Lambda(Expression.Block(new[] { this_Param }, thisInterfaceCast, Expression.Convert(val.LinqDataInitializer, targetType)));
-                // With ifFastFailReturnNull false, a failed fast compile falls back to the
+                // With ifFastFailedReturnNull false, a failed fast compile falls back to the
                 // standard compiler, so the null check below only catches a compile that still
                 // produced nothing.
-                val.EvalDispatch = linqDispatchExpr2.CompileFast(ifFastFailReturnNull: false);
+                val.EvalDispatch = linqDispatchExpr2.CompileFast(ifFastFailedReturnNull: false);
 
                 if (val.EvalDispatch == null)
                 {

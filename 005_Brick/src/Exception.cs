@@ -1,5 +1,4 @@
 using Brick.Expressions;
-using Rock.Patterns.Structural;
 using System;
 using System.Collections.Generic;
 using System.IO;

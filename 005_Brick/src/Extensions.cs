@@ -59,9 +59,9 @@ namespace Brick
 	        return dateTime == default(DateTime);
         }
         
-        public static Rock.Collections.OrderedDictionary<T1, T2> MergeAssign<T1,T2>(
-	        this Rock.Collections.OrderedDictionary<T1, T2>	lhs, 
-	        Rock.Collections.OrderedDictionary<T1, T2> rhs)
+        public static OrderedDictionary<T1, T2> MergeAssign<T1,T2>(
+	        this OrderedDictionary<T1, T2>	lhs, 
+	        OrderedDictionary<T1, T2> rhs)
         {
 	        if (lhs == null) throw new ArgumentNullException("lhs");
 	        if (rhs == null) throw new ArgumentNullException("rhs");
@@ -71,18 +71,57 @@ namespace Brick
 	        return lhs;
         }
         
-        public static Rock.Collections.OrderedDictionary<T1, T2> ToOrderedDictionary<T1, T2>(this IEnumerable<KeyValuePair<T1, T2>> source)
+        public static OrderedDictionary<T1, T2> ToOrderedDictionary<T1, T2>(this IEnumerable<KeyValuePair<T1, T2>> source)
         {
 	        // Goes through a Dictionary first, so duplicate keys throw, and the order of the
 	        // source may not be kept.
-	        return new Rock.Collections.OrderedDictionary<T1, T2>(source.ToDictionary(entry => entry.Key, entry => entry.Value));
+	        return new OrderedDictionary<T1, T2>(source.ToDictionary(entry => entry.Key, entry => entry.Value));
         }
 
-        public static IEnumerable<(T, int)> WithIndex<T>(this IEnumerable<T> self)
+        public static IEnumerable<(T item, int index)> WithIndex<T>(this IEnumerable<T> self)
         {
 	        return self.Select((item, index) => (item, index));
         }
         
+        /// <summary>
+        /// The unchecked form of Name.Unsafe, for names written in the code.
+        /// </summary>
+        public static Name Unsafe(this string name) => Name.Unsafe(name);
+
+        /// <summary>
+        /// The C# implicit numeric conversions: source type to the types it widens to.
+        /// </summary>
+        private static readonly Dictionary<System.Type, System.Type[]> ImplicitNumericConversions = new()
+        {
+	        { typeof(sbyte),  new[] { typeof(short), typeof(int), typeof(long), typeof(float), typeof(double), typeof(decimal) } },
+	        { typeof(byte),   new[] { typeof(short), typeof(ushort), typeof(int), typeof(uint), typeof(long), typeof(ulong), typeof(float), typeof(double), typeof(decimal) } },
+	        { typeof(short),  new[] { typeof(int), typeof(long), typeof(float), typeof(double), typeof(decimal) } },
+	        { typeof(ushort), new[] { typeof(int), typeof(uint), typeof(long), typeof(ulong), typeof(float), typeof(double), typeof(decimal) } },
+	        { typeof(int),    new[] { typeof(long), typeof(float), typeof(double), typeof(decimal) } },
+	        { typeof(uint),   new[] { typeof(long), typeof(ulong), typeof(float), typeof(double), typeof(decimal) } },
+	        { typeof(long),   new[] { typeof(float), typeof(double), typeof(decimal) } },
+	        { typeof(ulong),  new[] { typeof(float), typeof(double), typeof(decimal) } },
+	        { typeof(char),   new[] { typeof(ushort), typeof(int), typeof(uint), typeof(long), typeof(ulong), typeof(float), typeof(double), typeof(decimal) } },
+	        { typeof(float),  new[] { typeof(double) } },
+        };
+
+        /// <summary>
+        /// Whether a value of type from can be converted to type to: by reference or boxing, by an
+        /// implicit numeric widening, by a user-defined op_Implicit, and, unless implicitly is set,
+        /// also between any two primitive types or by a user-defined op_Explicit.
+        /// </summary>
+        public static bool IsCastableTo(this System.Type from, System.Type to, bool implicitly = false)
+        {
+	        if (to.IsAssignableFrom(from)) return true;
+	        if (ImplicitNumericConversions.TryGetValue(from, out var widened) && widened.Contains(to)) return true;
+	        if (!implicitly && from.IsPrimitive && to.IsPrimitive) return true;
+	        bool hasOperator(System.Type owner, string name) => owner
+		        .GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+		        .Any(m => m.Name == name && m.ReturnType == to && m.GetParameters() is [var p] && p.ParameterType.IsAssignableFrom(from));
+	        return hasOperator(from, "op_Implicit") || hasOperator(to, "op_Implicit")
+		        || (!implicitly && (hasOperator(from, "op_Explicit") || hasOperator(to, "op_Explicit")));
+        }
+
         public static bool IsEmpty<T>(this IEnumerable<T> it)
         {
 	        return !it.Any();

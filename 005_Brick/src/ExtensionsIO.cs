@@ -7,8 +7,8 @@ namespace Brick
     {
         public static string GetRelativePath(string relativeTo, string path)
         {
-            var separator = Path.DirectorySeparatorChar.ToString();
-            var altSeparator = Path.AltDirectorySeparatorChar.ToString();
+            var separator = System.IO.Path.DirectorySeparatorChar.ToString();
+            var altSeparator = System.IO.Path.AltDirectorySeparatorChar.ToString();
             bool endsWithSlash = relativeTo.EndsWith(separator) || relativeTo.EndsWith(altSeparator);
             // Uri.MakeRelativeUri treats a base without a trailing separator as a file and drops
             // its last segment, so the separator is appended first.
@@ -16,7 +16,7 @@ namespace Brick
             var baseUri = new Uri(relativeTo);
             // The relative URI comes back escaped and with forward slashes, so it is unescaped and
             // the separators are turned back into the platform's own.
-            string relativeStr = Uri.UnescapeDataString(baseUri.MakeRelativeUri(new Uri(path)).ToString()).Replace(Path.AltDirectorySeparatorChar, Path.DirectorySeparatorChar);
+            string relativeStr = Uri.UnescapeDataString(baseUri.MakeRelativeUri(new Uri(path)).ToString()).Replace(System.IO.Path.AltDirectorySeparatorChar, System.IO.Path.DirectorySeparatorChar);
             return relativeStr;
         }
     }

@@ -68,7 +68,7 @@ public static class ModelFilePathResolver
         else if (parts is [var path_])
         {
             // If the path was `filepath` (no `typepath` part), it refers to a file.
-            if (File.Exists(path) || path.Contains("/") || path.Contains("\\"))
+            if (System.IO.File.Exists(path) || path.Contains("/") || path.Contains("\\"))
             {
                 return (path, null);
             }

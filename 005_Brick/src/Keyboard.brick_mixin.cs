@@ -1,4 +1,3 @@
-using Brick.Core.Events;
 using System;
 using System.Diagnostics;
 using System.Reflection;

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using Rock.Collections;
-using Rock.Traits;
 
 namespace Brick
 {

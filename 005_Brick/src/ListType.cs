@@ -41,15 +41,15 @@ namespace Brick
                     EntityValue.EvalCompileLinqExpression(ctx, valueItem, typeof(T));
                     // The element is added as a Func<object>, so it goes through the Add overload
                     // that wraps it in a DynamicEntry.
-                    list.Add(valueItem.EvalDispatch);
+                    list.Add((Func<object>)valueItem.EvalDispatch);
                 }
                 else if (valueItem is EntityValue ev)
                 {
                     // Creates the instance and runs its initializer, then registers it with the
                     // context before EvalInitInstance. That order lets references made during
                     // instance init find this value.
-                    var ent = (Object)ev.Type.CompiledPreConstructor(null, null);
-                    ev.Type.CompiledInitializer(ent, null);
+                    var ent = (Object)ev.Type.CompiledPreConstructor.Invoke(null, null);
+                    ev.Type.CompiledInitializer.Invoke(ent, null);
                     ctx.AddDynamicValue(ev, ent);
                     ev.EvalInitInstance(ctx, ent);
                     list.Add((T)(object)ent);                  

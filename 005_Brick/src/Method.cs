@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Text.RegularExpressions;
 using System.Linq;
 using Rock.Collections;
-using Rock.Traits;
 
 namespace Brick
 {

@@ -1,5 +1,3 @@
-using Brick.Framework;
-using Brick.Framework.Exports;
 
 namespace Brick
 {

@@ -9,14 +9,9 @@ using System.Threading.Tasks;
 using Brick;
 using Brick.Format.v4;
 using Brick.Generator;
-using Brick.Regex;
-using Rock;
 using Rock.Collections;
-using Rock.Colors;
-using Rock.Resolve;
 using Serilog;
 using Serilog.Context;
-using static Rock.Exceptions;
 
 namespace Brick
 {
@@ -56,7 +51,7 @@ namespace Brick
             t.lDebug("Register compiled model");
             t.LoadState = LoadState.Loading;
             t.Doc = "A model entity declaration. Data attributes, methods, etc. TODO: doc";
-            t.Origin = Brick.Scope.ModelType;
+            t.Origin = (EntityType)Brick.Scope.ModelType;
             t.CompiledConstructor = typeof(Model).GetMethod("_constructor", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
             t.CompiledPreConstructor = typeof(Model).GetMethod("_preConstructor", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
             t.CompiledPreInitializer = typeof(Model).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -349,8 +344,8 @@ namespace Brick
                 return t;
             }
             if (model == null!)
-                throw new UnresolvedModelException(path: path, context: scope, "");
-            throw new UnresolvedModelException(path: path, context: scope,
+                throw new UnresolvedModelException(path: path, scope: scope, "");
+            throw new UnresolvedModelException(path: path, scope: scope,
                 $", found model with mismatching type: {model.GetType().FullName} (requested: {typeof(T).Name})");
         }
         public static Model AssertGet(TypePath path, Node scope = null) => AssertGet<Model>(path, scope);
@@ -459,7 +454,7 @@ namespace Brick
         /// </summary>
         public static void BuildModels(IEnumerable<Model> models)
         {
-            var globalEx = new Rock.Exceptions.Error(null, "Failed models");
+            var globalEx = new Error(null, "Failed models");
             var failedModules = new HashSet<Module>();
 
             foreach (var model in models.ToList())

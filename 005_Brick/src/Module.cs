@@ -14,10 +14,8 @@ using System.Threading.Tasks;
 using System.Collections.Concurrent;
 using System.Diagnostics.SymbolStore;
 
-using Rock;
+using System.Runtime.Loader;
 using Rock.Collections;
-using static Rock.Info;
-using static Rock.Console;
 
 using SharpYaml;
 using SharpYaml.Serialization;
@@ -156,8 +154,8 @@ namespace Brick
             var meth_Create = new Method(Brick.Name.Unsafe("Create"));
             meth_Create.Doc = "Create a new module";
             meth_Create.IsStatic = true;
-            meth_Create.AddParameter(new Parameter(Brick.Name.Unsafe("path"), (Entity)_String.ModelType));
-            meth_Create.AddParameter(new Parameter(Brick.Name.Unsafe("name"), (Entity)_String.ModelType));
+            meth_Create.AddParameter(new Parameter(Brick.Name.Unsafe("path"), _String.ModelType));
+            meth_Create.AddParameter(new Parameter(Brick.Name.Unsafe("name"), _String.ModelType));
 
             // if there's an operator overload, register it
             meth_Create.handleOperatorMethod();
@@ -167,7 +165,7 @@ namespace Brick
 
             var meth_AddImport = new Method(Brick.Name.Unsafe("AddImport"));
             meth_AddImport.Doc = "Import a module into the current context";
-            meth_AddImport.AddParameter(new Parameter(Brick.Name.Unsafe("path"), (Entity)_String.ModelType));
+            meth_AddImport.AddParameter(new Parameter(Brick.Name.Unsafe("path"), _String.ModelType));
 
             t.AddMethod(meth_AddImport);
 
@@ -721,7 +719,7 @@ namespace Brick
                 Name = Name,
                 ModelScope = this,
                 ParseScope = null,
-                Data = AstNode.VerifyTokenType(eConfig, Name),
+                Data = AstNode.VerifyTokenType<OrderedDictionary<object, object>>(eConfig, Name),
             };
 
             // Imports are cleared so that parsing the config again, as DropCompiledCoreModels

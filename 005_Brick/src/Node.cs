@@ -355,7 +355,7 @@ namespace Brick {
                                 var path = PathInDocument;
                                 // Gives just the file path when the node is the document itself,
                                 // otherwise "file:path"; null when no file is found.
-                                return path.IsEmpty ? FileNode?.Filepath : FileNode?.Filepath + ":" + path;
+                                return path.IsEmpty ? FileNode?.Filepath : FileNode?.Filepath + ":" + path.Str;
                         }
                 }
                 public string LocationInFile => PathInDocument.Str;

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.Loader;
 using Brick.Generator;
 using Python.Runtime;
 using Serilog;

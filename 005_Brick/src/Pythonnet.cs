@@ -88,7 +88,7 @@ spec.loader.exec_module(mspec)";
     }
 
     public static void _exec(string pyExpression) => _exec(pyExpression, DefaultPythonErrorHandler);
-    public static void _eval(Action fn) => _eval(fn, DefaultPythonErrorHandler);
+    public static void _eval(System.Action fn) => _eval(fn, DefaultPythonErrorHandler);
     public static void DefaultPythonErrorHandler(string pyTraceback) => Log.Error($"Python stacktrace: \n{pyTraceback}");
     public static void _exec(string pyExpression, Action<string> onPythonError)
     {
@@ -96,7 +96,7 @@ spec.loader.exec_module(mspec)";
       _eval(() => { PythonEngine.Exec(pyExpression); return; }, onPythonError);
     }
 
-    public static void _eval(Action fn, Action<string> onPythonError)
+    public static void _eval(System.Action fn, Action<string> onPythonError)
     {
       onPythonError = onPythonError ?? DefaultPythonErrorHandler;
 

@@ -109,7 +109,7 @@ namespace Brick
         {
 #pragma warning disable 612, 618
             var result = new Scope(Brick.Object.OnlyAllocate);
-            result._ModelValue = (EntityValue)Scope.ModelType.DefaultValue;
+            result._ModelValue = (EntityValue)Brick.Scope.ModelType.DefaultValue;
             result._preInitialize();
             return result;
 #pragma warning restore 612, 618

@@ -161,7 +161,7 @@ namespace Brick
 #pragma warning disable CS0612 // Type or member is obsolete
         // If the directory itself belongs to a module, only that module's own folder is scanned,
         // not recursively. Otherwise each enabled module found beneath it becomes one suite.
-        var firstMod = Module.LocateFrom(filepath, includeDisabled: false);
+        var firstMod = Module.LocateFrom(filepath);
         if (firstMod != null) {
           // This is just a module, not a collection of modules.
           firstMod.Scan(recursive: false);
@@ -176,7 +176,7 @@ namespace Brick
 #pragma warning restore CS0612 // Type or member is obsolete
       } else if (System.IO.File.Exists(filepath)) {
         // Single module file
-        var moduleDoc = File.FromFilepath(filepath, load: false);
+        var moduleDoc = File.FromFilepath(filepath);
         return new[] { GatherTests(moduleDoc, glob) };
       } else {
         Log.Error("Invalid file path " + filepath);

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Brick.Framework;
-using Brick.Framework.Exports;
 using Brick.Expressions;
 
 namespace Brick

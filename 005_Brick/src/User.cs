@@ -24,7 +24,7 @@ namespace Brick
                 if (_BrickDb != null)
                     return _BrickDb;
 
-                Directory.CreateDirectory(BrickDirectoryPath);
+                System.IO.Directory.CreateDirectory(BrickDirectoryPath);
                 // DateTime values are stored as ticks.
                 _BrickDb = new SQLiteConnection(BrickDbPath, storeDateTimeAsTicks: true);
                 return _BrickDb;

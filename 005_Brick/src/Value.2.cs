@@ -350,7 +350,7 @@ namespace Brick
 
             // Both values must sit under the same root entity.
             if (ev1 != ev2)
-                throw new BrickException(v1, "Does not have a common parent scope with " + v2.Path);
+                throw new BrickException(v1, "Does not have a common parent scope with " + v2.Path.Str);
             Value r1 = v1, r2 = v2;
             // Swaps so that r1 is the deeper value; for example depths 5 and 3 take two steps up
             // before both climb together.
@@ -360,7 +360,7 @@ namespace Brick
                 r1 = z;
             }
 
-            for (int i = 0; i < Math.Abs(p1.NumComponents - p2.NumComponents); i++) {
+            for (int i = 0; i < System.Math.Abs(p1.NumComponents - p2.NumComponents); i++) {
                 r1 = r1.Scope as Value;
             }
 
@@ -792,8 +792,8 @@ namespace Brick
         internal void exportLinqExpressionDebugTree(Expression ex, string directory = "linq-expression-debug")
         {
             var outPath = System.IO.Path.Combine(directory, this.Path.Str + ".txt");
-            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(outPath));
-            File.WriteAllText(outPath, ex.GetDebugView());
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(outPath));
+            System.IO.File.WriteAllText(outPath, ex.GetDebugView());
             Console.WriteLine("Wrote linq debug view to file " + outPath);
         }
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static Brick.Framework.Exports.Extensions;
-using static Brick.Framework.Extensions;
 
 
 
@@ -14,9 +12,9 @@ namespace Brick
         /// <summary>
         /// Starts an ordered mapping; values with no origin get .new with the type's original path.
         /// </summary>
-        public static Rock.Collections.OrderedDictionary<string, object> header(Value value)
+        public static OrderedDictionary<string, object> header(Value value)
         {
-            var result = new Rock.Collections.OrderedDictionary<string, object>();
+            var result = new OrderedDictionary<string, object>();
             if (value.Origin == null)
                 result[".new"] = value.Type.OriginalPath;
 

@@ -85,6 +85,7 @@ public partial class Easing : Object, IEasing, IObject {
     private static Type _modelType;
     public static TypePath ModelPath = new TypePath(Path.Unsafe(@"Math.Easing"), (System.Collections.Generic.IEnumerable<TypePath>)null);
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Easing", "Easing", typeof(Easing), ModelPath, _initModel); }
     /// <summary>
     /// Represents a model for Easing
     ///
@@ -99,7 +100,7 @@ public partial class Easing : Object, IEasing, IObject {
             registerModel();
             // Loading is lazy and runs once: _initModel sets Loading at the start and Loaded at
             // the end, so later reads skip straight to the return.
-            if (_modelType.LoadState == LoadState.NotLoaded) {
+            if (_modelType.LoadState == LoadState.Uninitialized) {
                 _initModel((EntityType)_modelType);
             }
             return _modelType;
@@ -140,9 +141,9 @@ public partial class Easing : Object, IEasing, IObject {
             {
                 var attr = new Attribute();
                 attr.Name = Name.Unsafe(@"value");
-                attr.Type = Brick.Core._Real.ModelType;
+                attr.Type = _Real.ModelType;
                 
-                var value = Brick.Core._Real.ModelType.CreateValue();
+                var value = _Real.ModelType.CreateValue();
                 value.Val = 0;
                 value.Name = Name.Unsafe(@"value");
                 attr.Value = value;
@@ -152,9 +153,9 @@ public partial class Easing : Object, IEasing, IObject {
             {
                 var attr = new Attribute();
                 attr.Name = Name.Unsafe(@"timeStart");
-                attr.Type = Brick.Core._Real.ModelType;
+                attr.Type = _Real.ModelType;
                 
-                var value = Brick.Core._Real.ModelType.CreateValue();
+                var value = _Real.ModelType.CreateValue();
                 value.Val = 0;
                 value.Name = Name.Unsafe(@"timeStart");
                 attr.Value = value;
@@ -166,7 +167,7 @@ public partial class Easing : Object, IEasing, IObject {
                 // it starting undefined in _preInitialize.
                 var attr = new Attribute();
                 attr.Name = Name.Unsafe(@"timeEnd");
-                attr.Type = Brick.Core._Real.ModelType;
+                attr.Type = _Real.ModelType;
                 
                 _ModelAttributes.timeEnd = attr;
                 t.AddAttribute(attr);
@@ -174,9 +175,9 @@ public partial class Easing : Object, IEasing, IObject {
             {
                 var attr = new Attribute();
                 attr.Name = Name.Unsafe(@"valueStart");
-                attr.Type = Brick.Core._Real.ModelType;
+                attr.Type = _Real.ModelType;
                 
-                var value = Brick.Core._Real.ModelType.CreateValue();
+                var value = _Real.ModelType.CreateValue();
                 value.Val = 0;
                 value.Name = Name.Unsafe(@"valueStart");
                 attr.Value = value;
@@ -186,9 +187,9 @@ public partial class Easing : Object, IEasing, IObject {
             {
                 var attr = new Attribute();
                 attr.Name = Name.Unsafe(@"valueEnd");
-                attr.Type = Brick.Core._Real.ModelType;
+                attr.Type = _Real.ModelType;
                 
-                var value = Brick.Core._Real.ModelType.CreateValue();
+                var value = _Real.ModelType.CreateValue();
                 // valueEnd defaults to 1 while valueStart defaults to 0, so an unconfigured curve
                 // runs from 0 to 1.
                 value.Val = 1;
@@ -625,6 +626,16 @@ public partial class Easing : Object, IEasing, IObject {
             _enum.AddEnumCase(@"StrongEaseOut");
             _enum.AddEnumCase(@"StrongEaseInOut");
             return _enum;
+        }
+        
+        internal static void registerModel() {
+            if (_isRegistered) return;
+            _isRegistered = true;
+            // ModelType keeps an instance built by an earlier read, so Easing's style attribute and the namespace share it.
+            ModelType.LoadState = LoadState.Loaded;
+            var ns = _BrickModule.Instance.GetOrCreateNamespace(Path.Unsafe("Easing"));
+            ns.AddChildNode(_modelType);
+            ModelRegistry.RegisterModel(new TypeRegistration { Path = ModelPath.Path, Class = typeof(Easing.EasingStyle) });
         }
     }
     #endregion Model

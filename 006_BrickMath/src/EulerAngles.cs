@@ -115,14 +115,14 @@ public partial class EulerAngles : IObject
 	}
 
 	[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]
-	public static Brick.Math.Type ModelType
+	public static Brick.Type ModelType
 	{
 		get
 		{
 			// Registration must run before the load-state check so _modelType is assigned; the
-			// model itself is built once, on the first access while Unloaded.
+			// model itself is built once, on the first access while Uninitialized.
 			registerModel();
-			if ( _modelType.LoadState == LoadState.Unloaded )
+			if ( _modelType.LoadState == LoadState.Uninitialized )
 			{
 				_initModel( ( EntityType )_modelType );
 			}
@@ -153,7 +153,7 @@ public partial class EulerAngles : IObject
 		// Registers a transformer for Quat, matching the implicit conversion from Quat below.
 		t.AddTransformer( Quat.ModelType );
 		{
-			var member = new Brick.Math.Attribute() { Name = Name.Unsafe( "x" ), Type = _Real.ModelType };
+			var member = new Brick.Attribute() { Name = Name.Unsafe( "x" ), Type = _Real.ModelType };
 			var a = member;
 			_ModelAttributes.x = a;
 			a.Value = _Real.ModelType.CreateValue();
@@ -163,7 +163,7 @@ public partial class EulerAngles : IObject
 			t.AddAttribute( a );
 		}
 		{
-			var member = new Brick.Math.Attribute() { Name = Name.Unsafe( "y" ), Type = _Real.ModelType };
+			var member = new Brick.Attribute() { Name = Name.Unsafe( "y" ), Type = _Real.ModelType };
 			var a = member;
 			_ModelAttributes.y = a;
 			a.Value = _Real.ModelType.CreateValue();
@@ -172,7 +172,7 @@ public partial class EulerAngles : IObject
 			t.AddAttribute( a );
 		}
 		{
-			var member = new Brick.Math.Attribute() { Name = Name.Unsafe( "z" ), Type = _Real.ModelType };
+			var member = new Brick.Attribute() { Name = Name.Unsafe( "z" ), Type = _Real.ModelType };
 			var a = member;
 			_ModelAttributes.z = a;
 			a.Value = _Real.ModelType.CreateValue();
@@ -181,21 +181,21 @@ public partial class EulerAngles : IObject
 			t.AddAttribute( a );
 		}
 		{
-			var m = new Brick.Math.Method( Name.Unsafe( "Degrees" ) ) { Doc = "Create using degrees" };
+			var m = new Brick.Method( Name.Unsafe( "Degrees" ) ) { Doc = "Create using degrees" };
 			m.IsStatic = true;
-			m.AddParameter( new Brick.Math.Parameter( Name.Unsafe( "x" ), _Real.ModelType ) );
-			m.AddParameter( new Brick.Math.Parameter( Name.Unsafe( "y" ), _Real.ModelType ) );
-			m.AddParameter( new Brick.Math.Parameter( Name.Unsafe( "z" ), _Real.ModelType ) );
+			m.AddParameter( new Brick.Parameter( Name.Unsafe( "x" ), _Real.ModelType ) );
+			m.AddParameter( new Brick.Parameter( Name.Unsafe( "y" ), _Real.ModelType ) );
+			m.AddParameter( new Brick.Parameter( Name.Unsafe( "z" ), _Real.ModelType ) );
 			m.ReturnType = ModelType;
 			m.handleOperatorMethod();
 			t.AddMethod( m );
 		}
 		{
-			var m = new Brick.Math.Method( Name.Unsafe( "Radians" ) ) { Doc = "Create using radians" };
+			var m = new Brick.Method( Name.Unsafe( "Radians" ) ) { Doc = "Create using radians" };
 			m.IsStatic = true;
-			m.AddParameter( new Brick.Math.Parameter( Name.Unsafe( "x" ), _Real.ModelType ) );
-			m.AddParameter( new Brick.Math.Parameter( Name.Unsafe( "y" ), _Real.ModelType ) );
-			m.AddParameter( new Brick.Math.Parameter( Name.Unsafe( "z" ), _Real.ModelType ) );
+			m.AddParameter( new Brick.Parameter( Name.Unsafe( "x" ), _Real.ModelType ) );
+			m.AddParameter( new Brick.Parameter( Name.Unsafe( "y" ), _Real.ModelType ) );
+			m.AddParameter( new Brick.Parameter( Name.Unsafe( "z" ), _Real.ModelType ) );
 			m.ReturnType = ModelType;
 			m.handleOperatorMethod();
 			t.AddMethod( m );
@@ -427,6 +427,7 @@ public partial class EulerAngles
 		public Attribute z;
 	}
 	private static bool _isRegistered = false;
+	internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("EulerAngles", "EulerAngles", typeof(EulerAngles), ModelPath, _initModel); }
 	public static new TypePath ModelPath = new TypePath(Path.Unsafe("Math.EulerAngles"), null);
 	/// <summary>
 	/// A null Fn means the stored component is used as is; otherwise the getter evaluates it on
@@ -435,5 +436,5 @@ public partial class EulerAngles
 	[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )] public System.Func<double> _xFn;
 	[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )] public System.Func<double> _yFn;
 	[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )] public System.Func<double> _zFn;
-	[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )] private static Brick.Math.Type _modelType;
+	[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )] private static Brick.Type _modelType;
 }

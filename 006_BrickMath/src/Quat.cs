@@ -457,9 +457,10 @@ namespace Brick.Math
         public static Quat Create() { return ModelType.CreateInstance() as Quat; }
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Quat", "Quat", typeof(Quat), ModelPath, _initModel); }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public static Type ModelType { get { registerModel(); if (_modelType.LoadState == LoadState.Pointer) _initModel((EntityType)_modelType); return _modelType; } }
+        public static Type ModelType { get { registerModel(); if (_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType); return _modelType; } }
 
         private static void _initModel(EntityType t)
         {
@@ -551,7 +552,7 @@ namespace Brick.Math
             tryFromToZXPair.handleOperatorMethod();
             t.AddMethod(tryFromToZXPair);
 
-            t.LoadState = LoadState.Done;
+            t.LoadState = LoadState.Loaded;
         }
 
         // Property x Path:Math.Quat

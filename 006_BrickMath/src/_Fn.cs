@@ -54,4 +54,36 @@ public static class _Fn
 	{
 		return agx.agxMath.Clamp( val, min, max );
 	}
+
+	/// <summary>
+	/// Declares name as a static Math function of one Real returning Real, placed at the module's
+	/// API root and bound to the method of the same name above.
+	/// </summary>
+	private static void register( string name )
+	{
+		var func = new Method( Name.Unsafe( name ) );
+		func.IsFunction = true;
+		func.Doc = "";
+		func.IsStatic = true;
+		func.AddParameter( new Parameter( Name.Unsafe( "val" ), _Real.ModelType ) );
+		func.ReturnType = _Real.ModelType;
+		_BrickModule.Instance.ApiRoot.AddChildNode( func );
+
+		var impl = typeof( _Fn ).GetMethod( name );
+		if ( impl == null ) throw new System.Exception( "Missing implementation for function: " + name );
+		ModelRegistry.RegisterModel( new FunctionRegistration { Path = new Path( "Math." + name ), Method = impl } );
+	}
+
+	internal static void register_Abs() => register( "Abs" );
+	internal static void register_Acos() => register( "Acos" );
+	internal static void register_Asin() => register( "Asin" );
+	internal static void register_Atan() => register( "Atan" );
+	internal static void register_Ceil() => register( "Ceil" );
+	internal static void register_Cos() => register( "Cos" );
+	internal static void register_Exp() => register( "Exp" );
+	internal static void register_Floor() => register( "Floor" );
+	internal static void register_Log() => register( "Log" );
+	internal static void register_Sin() => register( "Sin" );
+	internal static void register_Sqrt() => register( "Sqrt" );
+	internal static void register_Tan() => register( "Tan" );
 }

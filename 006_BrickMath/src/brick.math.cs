@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using Brick;
-using Brick.Core;
 
 namespace Brick.Math
 {
@@ -62,9 +61,9 @@ namespace Brick.Math
         Instance.InitTime = new TimeMetric("init", initSw.Elapsed);
         Instance.AddMetric(Instance.InitTime);
 
-        // Set last, so the state reads RuntimeRegistered only after every type and function has
+        // Set last, so the state reads Initialized only after every type and function has
         // been registered.
-        Instance.InitState = Module.InitializationState.RuntimeRegistered;
+        Instance.InitState = Module.InitializationState.Initialized;
       }
     }
   }

@@ -34,6 +34,7 @@ namespace Brick.Math
     /// Set by registration; ModelType depends on registration having assigned _modelType.
     /// </summary>
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Vec2", "Vec2", typeof(Vec2), ModelPath, _initModel); }
 
     public class ModelAttributes
     {
@@ -77,7 +78,7 @@ namespace Brick.Math
       get
       {
         registerModel();
-        if (_modelType.LoadState == LoadState.NotLoaded)
+        if (_modelType.LoadState == LoadState.Uninitialized)
           _initModel((EntityType)_modelType);
         return _modelType;
       }

@@ -62,6 +62,7 @@ namespace Brick.Math
     public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Vec3", "Vec3", typeof(Vec3), ModelPath, _initModel); }
 
     public class ModelAttributes
     {
@@ -338,10 +339,52 @@ namespace Brick.Math
       get
       {
         registerModel();
-        if (_modelType.LoadState == LoadState.NotLoaded)
+        if (_modelType.LoadState == LoadState.Uninitialized)
           _initModel((EntityType)_modelType);
         return _modelType;
       }
+    }
+
+    /// <summary>
+    /// Wires the constructor hooks and declares x, y and z as reals defaulting to 0; as an array
+    /// primitive, [1, 2, 3] and Math.Vec3(1, 2, 3) fill them by position.
+    /// </summary>
+    private static void _initModel(EntityType t)
+    {
+      t.lDebug("Register compiled model");
+      t.LoadState = LoadState.Loading;
+      t.Doc = "";
+      t.CompiledConstructor = typeof(Vec3).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledPreConstructor = typeof(Vec3).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledPreInitializer = typeof(Vec3).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledInitializer = typeof(Vec3).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.IsArrayPrimitive = true;
+      t.DefaultValue.ValFn = new Func<object>(_constructor);
+      t.DefaultValue.Scope = t.Scope;
+      t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
+
+      var xAttribute = new Attribute { Name = Name.Unsafe("x"), Type = _Real.ModelType };
+      _ModelAttributes.x = xAttribute;
+      xAttribute.Value = _Real.ModelType.CreateValue();
+      xAttribute.Value.Val = 0;
+      xAttribute.Value.Name = Name.Unsafe("x");
+      t.AddAttribute(xAttribute);
+
+      var yAttribute = new Attribute { Name = Name.Unsafe("y"), Type = _Real.ModelType };
+      _ModelAttributes.y = yAttribute;
+      yAttribute.Value = _Real.ModelType.CreateValue();
+      yAttribute.Value.Val = 0;
+      yAttribute.Value.Name = Name.Unsafe("y");
+      t.AddAttribute(yAttribute);
+
+      var zAttribute = new Attribute { Name = Name.Unsafe("z"), Type = _Real.ModelType };
+      _ModelAttributes.z = zAttribute;
+      zAttribute.Value = _Real.ModelType.CreateValue();
+      zAttribute.Value.Val = 0;
+      zAttribute.Value.Name = Name.Unsafe("z");
+      t.AddAttribute(zAttribute);
+
+      t.LoadState = LoadState.Loaded;
     }
 
     public double X

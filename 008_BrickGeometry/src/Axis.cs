@@ -3,9 +3,8 @@ namespace Brick.Geometry {
 	using System.Diagnostics;
 	using System.Linq.Expressions;
 	using System.Reflection;
-	using Core;
 	using Math;
-	using Type = Brick.Core.Type;
+	using Type = Brick.Type;
 	
 	public partial class Axis : Geometry, IAxis {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -17,7 +16,7 @@ namespace Brick.Geometry {
 		public Brick.Math.Vec3 PositionAt(double offset) {
 			throw new Exception("TODO: Implement Geometry.Geometry.Axis.Axis.positionAt");
 		}
-		public Axis(Brick.Core.Object._OnlyAllocate i) : base(i) {}
+		public Axis(Brick.Object._OnlyAllocate i) : base(i) {}
 		public Axis() {}
 		public object this[string name] {
 			get { return base[name]; }
@@ -39,7 +38,7 @@ namespace Brick.Geometry {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public static Type ModelType { get {
 			registerModel();
-			if (_modelType.LoadState is LoadState.None) {
+			if (_modelType.LoadState is LoadState.Uninitialized) {
 				_initModel((EntityType)_modelType);
 			}
 			return _modelType;
@@ -48,13 +47,14 @@ namespace Brick.Geometry {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public static ModelAttributes _ModelAttributes = new ModelAttributes();
 		static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Axis", "Axis", typeof(Axis), ModelPath, _initModel); }
 		public class ModelAttributes : Geometry.ModelAttributes {
-			public Brick.Core.Attribute direction;
+			public Brick.Attribute direction;
 		}
 		
 		static void _initModel(EntityType t) {
 			t.lDebug("Register compiled model");
-			t.LoadState = LoadState.Running;
+			t.LoadState = LoadState.Loading;
 			t.Doc = "";
 			t.Origin = (EntityType)Geometry.ModelType;
 			t.CompiledConstructor = typeof(Axis).GetMethod("_constructor");
@@ -66,7 +66,7 @@ namespace Brick.Geometry {
 			t.DefaultValue.Origin = t.Origin.DefaultValue;
 			t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
 			// attribute initialization
-			var a_direction_Attribute = new Brick.Core.Attribute() {
+			var a_direction_Attribute = new Brick.Attribute() {
 				Name=Name.Unsafe("direction"),
 				Type=Brick.Math.Vec3.ModelType
 			};
@@ -80,7 +80,7 @@ namespace Brick.Geometry {
 			m_positionAt_Method.ReturnType=Brick.Math.Vec3.ModelType;
 			t.AddMethod(m_positionAt_Method);
 			
-			t.LoadState = LoadState.Done;
+			t.LoadState = LoadState.Loaded;
 		}
 		
 		
@@ -108,7 +108,7 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Core.Value _directionModel => _ModelValue?.LocateElement((string)Name.Unsafe("direction"));
+		public Brick.Value _directionModel => _ModelValue?.LocateElement((string)Name.Unsafe("direction"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _directionIsDefault => _directionModel is null || _directionModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -116,7 +116,7 @@ namespace Brick.Geometry {
 
 		
 		public static Axis _preConstructor() {
-			var o = new Axis(Brick.Core.Object.OnlyAllocate){
+			var o = new Axis(Brick.Object.OnlyAllocate){
 				_ModelValue = (EntityValue)ModelType.DefaultValue
 			};
 			o._preInitialize();

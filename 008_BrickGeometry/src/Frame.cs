@@ -3,12 +3,11 @@ namespace Brick.Geometry {
 	using System.Diagnostics;
 	using System.Linq.Expressions;
 	using System.Reflection;
-	using Core;
 	using Math;
 	using Scene;
-	using Type = Brick.Core.Type;
+	using Type = Brick.Type;
 	
-	public partial class Frame : Core.Object, IFrame {
+	public partial class Frame : Brick.Object, IFrame {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		static Type _modelType;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -39,7 +38,7 @@ namespace Brick.Geometry {
 		public Brick.Math.Vec3 VectorToLocal(Brick.Math.Vec3 vec) {
 			throw new Exception("TODO: Implement Geometry.Geometry.Frame.Frame.Frame.vectorToLocal");
 		}
-		public Frame(Brick.Core.Object._OnlyAllocate i) : base(i) {}
+		public Frame(Brick.Object._OnlyAllocate i) : base(i) {}
 		public Frame() : base() {}
 		public object this[string name] {
 			get { return base[name]; }
@@ -61,7 +60,7 @@ namespace Brick.Geometry {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public static Type ModelType { get {
 			registerModel();
-			if (_modelType.LoadState is LoadState.None) {
+			if (_modelType.LoadState is LoadState.Uninitialized) {
 				_initModel((EntityType)_modelType);
 			}
 			return _modelType;
@@ -70,16 +69,17 @@ namespace Brick.Geometry {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public static ModelAttributes _ModelAttributes = new ModelAttributes();
 		static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Frame", "Frame", typeof(Frame), ModelPath, _initModel); }
 		public class ModelAttributes {
-			public Brick.Core.Attribute world;
-			public Brick.Core.Attribute local;
-			public Brick.Core.Attribute parent;
-			public Brick.Core.Attribute children;
+			public Brick.Attribute world;
+			public Brick.Attribute local;
+			public Brick.Attribute parent;
+			public Brick.Attribute children;
 		}
 		
 		static void _initModel(EntityType t) {
 			t.lDebug("Register compiled model");
-			t.LoadState = LoadState.Running;
+			t.LoadState = LoadState.Loading;
 			t.Doc = "";
 			t.CompiledConstructor = typeof(Frame).GetMethod("_constructor");
 			t.CompiledPreConstructor = typeof(Frame).GetMethod("_preConstructor");
@@ -89,7 +89,7 @@ namespace Brick.Geometry {
 			t.DefaultValue.Scope = t.Scope;
 			t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
 			// attribute initialization
-			var a_world_Attribute = new Brick.Core.Attribute() {
+			var a_world_Attribute = new Brick.Attribute() {
 				Name=Name.Unsafe("world"),
 				Type=Brick.Scene.Transform.ModelType
 			};
@@ -99,7 +99,7 @@ namespace Brick.Geometry {
 			a_world_Attribute.Value.Origin = Brick.Scene.Transform.ModelType.DefaultValue;
 			a_world_Attribute.Value.LinqCompiledInitializer = Brick.Scene.Transform._constructor;
 			t.AddAttribute(a_world_Attribute);
-			var a_local_Attribute = new Brick.Core.Attribute() {
+			var a_local_Attribute = new Brick.Attribute() {
 				Name=Name.Unsafe("local"),
 				Type=Brick.Scene.Transform.ModelType
 			};
@@ -109,7 +109,7 @@ namespace Brick.Geometry {
 			a_local_Attribute.Value.Origin = Brick.Scene.Transform.ModelType.DefaultValue;
 			a_local_Attribute.Value.LinqCompiledInitializer = Brick.Scene.Transform._constructor;
 			t.AddAttribute(a_local_Attribute);
-			var a_parent_Attribute = new Brick.Core.Attribute() {
+			var a_parent_Attribute = new Brick.Attribute() {
 				Name=Name.Unsafe("parent"),
 				Type=ModelType,
 				Value=new Null(ModelType)
@@ -117,7 +117,7 @@ namespace Brick.Geometry {
 			_ModelAttributes.parent = a_parent_Attribute;
 			a_parent_Attribute.Value.Name=Name.Unsafe("parent");
 			t.AddAttribute(a_parent_Attribute);
-			var a_children_Attribute = new Brick.Core.Attribute() {
+			var a_children_Attribute = new Brick.Attribute() {
 				Name=Name.Unsafe("children"),
 				Type=_List.ModelType.GetGenericInstance(new[] { ModelType })
 			};
@@ -126,7 +126,7 @@ namespace Brick.Geometry {
 			a_children_Attribute.Value.Name=Name.Unsafe("children");
 			t.AddAttribute(a_children_Attribute);
 			
-			t.LoadState = LoadState.Done;
+			t.LoadState = LoadState.Loaded;
 		}
 		
 		
@@ -154,7 +154,7 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Core.Value _worldModel => _ModelValue?.LocateElement((string)Name.Unsafe("world"));
+		public Brick.Value _worldModel => _ModelValue?.LocateElement((string)Name.Unsafe("world"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _worldIsDefault => _worldModel is null || _worldModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -182,7 +182,7 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Core.Value _localModel => _ModelValue?.LocateElement((string)Name.Unsafe("local"));
+		public Brick.Value _localModel => _ModelValue?.LocateElement((string)Name.Unsafe("local"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _localIsDefault => _localModel is null || _localModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -210,16 +210,16 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Core.Value _parentModel => _ModelValue?.LocateElement((string)Name.Unsafe("parent"));
+		public Brick.Value _parentModel => _ModelValue?.LocateElement((string)Name.Unsafe("parent"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _parentIsDefault => _parentModel is null || _parentModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _parentIsUndefined => _parentFn==_undefinedFn_parent;
-		public Brick.Core.ObjList<Brick.Geometry.Frame> Children {
+		public Brick.ObjList<Brick.Geometry.Frame> Children {
 			get {
 				if (_childrenFn is null) return _children;
 				var t = _childrenFn;
-				_childrenFn=_circularEvaluationSentinel<Core.ObjList<Brick.Geometry.Frame>>;
+				_childrenFn=_circularEvaluationSentinel<Brick.ObjList<Brick.Geometry.Frame>>;
 				try {
 					_children=t();
 				} catch (CircularEvaluationException e) {
@@ -238,7 +238,7 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Core.Value _childrenModel => _ModelValue?.LocateElement((string)Name.Unsafe("children"));
+		public Brick.Value _childrenModel => _ModelValue?.LocateElement((string)Name.Unsafe("children"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _childrenIsDefault => _childrenModel is null || _childrenModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -246,7 +246,7 @@ namespace Brick.Geometry {
 
 		
 		public static Brick.Geometry.Frame _preConstructor() {
-			var o = new Frame(Brick.Core.Object.OnlyAllocate){
+			var o = new Frame(Brick.Object.OnlyAllocate){
 				_ModelValue = (EntityValue)ModelType.DefaultValue
 			};
 			o._preInitialize();
@@ -303,7 +303,7 @@ namespace Brick.Geometry {
 			throw new Exception("Geometry.Frame.parent is undefined");
 		}
 		
-		public static Brick.Core.ObjList<Brick.Geometry.Frame> _undefinedFn_children() {
+		public static Brick.ObjList<Brick.Geometry.Frame> _undefinedFn_children() {
 			throw new Exception("Geometry.Frame.children is undefined");
 		}
 		
@@ -323,8 +323,8 @@ namespace Brick.Geometry {
 			return _val;
 		}
 		
-		public static Brick.Core.ObjList<Brick.Geometry.Frame> _default_children(Brick.Geometry.Frame _this, Brick.Core.ObjList<Brick.Geometry.Frame> _val) {
-			if (_val is null) _val = new Brick.Core.ObjList<Brick.Geometry.Frame>();
+		public static Brick.ObjList<Brick.Geometry.Frame> _default_children(Brick.Geometry.Frame _this, Brick.ObjList<Brick.Geometry.Frame> _val) {
+			if (_val is null) _val = new Brick.ObjList<Brick.Geometry.Frame>();
 			return _val;
 		}
 		

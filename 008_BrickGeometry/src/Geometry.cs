@@ -3,18 +3,17 @@ namespace Brick.Geometry {
 	using System.Diagnostics;
 	using System.Linq.Expressions;
 	using System.Reflection;
-	using Core;
 	using Math;
-	using Type = Brick.Core.Type;
+	using Type = Brick.Type;
 	
-	public partial class Geometry : Core.Object, IGeometry {
+	public partial class Geometry : Brick.Object, IGeometry {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		static Type _modelType;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Brick.Geometry.Frame _frame;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Func<Brick.Geometry.Frame> _frameFn;
-		public Geometry(Brick.Core.Object._OnlyAllocate i) : base(i) {}
+		public Geometry(Brick.Object._OnlyAllocate i) : base(i) {}
 		public Geometry() : base() {}
 		public object this[string name] {
 			get { return base[name]; }
@@ -36,7 +35,7 @@ namespace Brick.Geometry {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public static Type ModelType { get {
 			registerModel();
-			if (_modelType.LoadState is LoadState.None) {
+			if (_modelType.LoadState is LoadState.Uninitialized) {
 				_initModel((EntityType)_modelType);
 			}
 			return _modelType;
@@ -45,13 +44,14 @@ namespace Brick.Geometry {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public static ModelAttributes _ModelAttributes = new ModelAttributes();
 		static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Geometry", typeof(Geometry), ModelPath, _initModel); }
 		public class ModelAttributes {
-			public Brick.Core.Attribute frame;
+			public Brick.Attribute frame;
 		}
 		
 		static void _initModel(EntityType t) {
 			t.lDebug("Register compiled model");
-			t.LoadState = LoadState.Running;
+			t.LoadState = LoadState.Loading;
 			t.Doc = "";
 			t.CompiledConstructor = typeof(Geometry).GetMethod("_constructor");
 			t.CompiledPreConstructor = typeof(Geometry).GetMethod("_preConstructor");
@@ -61,7 +61,7 @@ namespace Brick.Geometry {
 			t.DefaultValue.Scope = t.Scope;
 			t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
 			// attribute initialization
-			var a_frame_Attribute = new Brick.Core.Attribute() {
+			var a_frame_Attribute = new Brick.Attribute() {
 				Name=Name.Unsafe("frame"),
 				Type=Brick.Geometry.Frame.ModelType
 			};
@@ -72,7 +72,7 @@ namespace Brick.Geometry {
 			a_frame_Attribute.Value.LinqCompiledInitializer = Brick.Geometry.Frame._constructor;
 			t.AddAttribute(a_frame_Attribute);
 			
-			t.LoadState = LoadState.Done;
+			t.LoadState = LoadState.Loaded;
 		}
 		
 		
@@ -100,7 +100,7 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Core.Value _frameModel => _ModelValue?.LocateElement((string)Name.Unsafe("frame"));
+		public Brick.Value _frameModel => _ModelValue?.LocateElement((string)Name.Unsafe("frame"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _frameIsDefault => _frameModel is null || _frameModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -108,7 +108,7 @@ namespace Brick.Geometry {
 
 		
 		public static Brick.Geometry.Geometry _preConstructor() {
-			var o = new Geometry(Brick.Core.Object.OnlyAllocate){
+			var o = new Geometry(Brick.Object.OnlyAllocate){
 				_ModelValue = (EntityValue)ModelType.DefaultValue
 			};
 			o._preInitialize();

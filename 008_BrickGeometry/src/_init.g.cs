@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using Brick.Core;
 using Brick.Math;
 namespace Brick.Geometry
 {
-/// <seealso cref="Brick.Core.Module" />
+/// <seealso cref="Brick.Module" />
 public static partial class _BrickModule
 {
     /// <summary>
@@ -57,7 +56,7 @@ public static partial class _BrickModule
             Instance.InitTime = new TimeMetric("init", t0.Elapsed);
             Instance.AddMetric(Instance.InitTime);
 
-            Instance.InitState = Module.InitializationState.Complete;
+            Instance.InitState = Module.InitializationState.Initialized;
         }
     }
 }

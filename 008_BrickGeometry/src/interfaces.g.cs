@@ -1,5 +1,4 @@
 using System;
-using Brick.Core;
 using Brick.Math;
 using Brick.Scene;
 using Brick.Geometry;

@@ -2,13 +2,12 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
-using Brick.Core;
 using Brick.Math;
 using Brick.Scene;
 
 namespace Brick.Geometry
 {
-    public  partial class Sphere : global::Brick.Geometry.Geometry, ISphere, global::Brick.Geometry.IGeometry, global::Brick.Core.IObject
+    public  partial class Sphere : global::Brick.Geometry.Geometry, ISphere, global::Brick.Geometry.IGeometry, global::Brick.IObject
 {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     static Type _modelType = null;
@@ -46,7 +45,7 @@ namespace Brick.Geometry
         {
             registerModel();
             var t = _modelType as EntityType;
-            if (t.LoadState == LoadState.Unloaded) { _initModel(t); }
+            if (t.LoadState == LoadState.Uninitialized) { _initModel(t); }
             return _modelType;
         }
     }
@@ -167,7 +166,7 @@ namespace Brick.Geometry
         {
             throw new System.Exception("Geometry.Sphere.radius is undefined");
         }
-        public static TypePath ModelPath = new TypePath(Path: Path.Unsafe("Geometry.Sphere"), _IncludedPaths: null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Geometry.Sphere"), null);
         /// <inheritdoc />
         public override void _TriggerOnInit()
         {
@@ -183,5 +182,6 @@ namespace Brick.Geometry
         public static Sphere.ModelAttributes _ModelAttributes = new Sphere.ModelAttributes();
 
     static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Sphere", "Sphere", typeof(Sphere), ModelPath, _initModel); }
 }// partial class Sphere
 }

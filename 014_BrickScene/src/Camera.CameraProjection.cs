@@ -1,8 +1,7 @@
 using System;
 using System.Linq.Expressions;
 using Brick.Math;
-using Path = Brick.Untyped.Path;
-using Json = Brick.Json;
+using Path = Brick.Path;
 using System.Runtime.CompilerServices;
 
 namespace Brick.Scene {
@@ -42,6 +41,15 @@ namespace Brick.Scene {
         return t;
       }
 
+      internal static void registerModel() {
+        if (_isRegistered) return;
+        _isRegistered = true;
+        // ModelType keeps an instance built by an earlier read, so Camera's projection attribute and the namespace share it.
+        ModelType.LoadState = LoadState.Loaded;
+        var ns = _BrickModule.Instance.GetOrCreateNamespace(Path.Unsafe("Camera"));
+        ns.AddChildNode(_modelType);
+        ModelRegistry.RegisterModel(new TypeRegistration { Path = ModelPath.Path, Class = typeof(CameraProjection) });
+      }
     }
   }
 }

@@ -2,8 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using Brick.Math;
-using Path = Brick.Untyped.Path;
-using Json = Brick.Json;
+using Path = Brick.Path;
 using System.Runtime.CompilerServices;
 
 namespace Brick.Scene {
@@ -19,6 +18,7 @@ namespace Brick.Scene {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public new static ModelAttributes _ModelAttributes = new ModelAttributes();
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Camera", "ClipPlanes", typeof(ClipPlanes), ModelPath, _initModel, isDefault: false); }
 
       public class ModelAttributes {
         public Attribute near;
@@ -47,7 +47,7 @@ namespace Brick.Scene {
       public static new Type ModelType {
         get {
           ClipPlanes.registerModel();
-          if ((_modelType.LoadState == LoadState.Unloaded))
+          if ((_modelType.LoadState == LoadState.Uninitialized))
             _initModel((EntityType)_modelType);
           return _modelType;
         }

@@ -3,8 +3,7 @@ using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Linq;
 using Brick.Math;
-using Path = Brick.Untyped.Path;
-using Json = Brick.Json;
+using Path = Brick.Path;
 using System.Runtime.CompilerServices;
 
 namespace Brick.Scene {
@@ -20,6 +19,7 @@ namespace Brick.Scene {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public new static ModelAttributes _ModelAttributes = new ModelAttributes();
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Camera", "DepthCamera", typeof(DepthCamera), ModelPath, _initModel, isDefault: false); }
 
       public class ModelAttributes : Camera.ModelAttributes {
       }
@@ -46,7 +46,7 @@ namespace Brick.Scene {
       public static new Type ModelType {
         get {
           DepthCamera.registerModel();
-          if ((_modelType.LoadState == LoadState.Unloaded))
+          if ((_modelType.LoadState == LoadState.Uninitialized))
             _initModel((EntityType)_modelType);
           return _modelType;
         }

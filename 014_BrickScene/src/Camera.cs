@@ -2,8 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using Brick.Math;
-using Path = Brick.Untyped.Path;
-using Json = Brick.Json;
+using Path = Brick.Path;
 using System.Runtime.CompilerServices;
 
 namespace Brick.Scene {
@@ -18,6 +17,7 @@ namespace Brick.Scene {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public new static ModelAttributes _ModelAttributes = new ModelAttributes();
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Camera", "Camera", typeof(Camera), ModelPath, _initModel); }
 
     public class ModelAttributes : Node.ModelAttributes {
       public Attribute projection;
@@ -60,16 +60,92 @@ namespace Brick.Scene {
     public new static Camera Create() => ModelType.CreateInstance() as Camera;
 
     /// <summary>
-    /// Registration runs on every access, and the model is initialized only while still Unloaded,
+    /// Registration runs on every access, and the model is initialized only while still Uninitialized,
     /// so repeated reads reuse one Type.
     /// </summary>
     public static new Type ModelType {
       get {
         Camera.registerModel();
-        if ((_modelType.LoadState == LoadState.Unloaded))
+        if ((_modelType.LoadState == LoadState.Uninitialized))
           _initModel((EntityType)_modelType);
         return _modelType;
       }
+    }
+
+    /// <summary>
+    /// Builds the model once on Node's: projection and field of view default as in _preInitialize,
+    /// up, eye and center as in _initialize, and clip to a ClipPlanes of its own defaults.
+    /// </summary>
+    private static void _initModel(EntityType t) {
+      t.lDebug("Register compiled model");
+      t.LoadState = LoadState.Loading;
+      t.Doc = "";
+      t.Origin = (EntityType)Node.ModelType;
+      t.CompiledConstructor = typeof(Camera).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledPreConstructor = typeof(Camera).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledPreInitializer = typeof(Camera).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledInitializer = typeof(Camera).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.DefaultValue.ValFn = _constructor;
+      t.DefaultValue.Scope = t.Scope;
+      t.DefaultValue.Origin = (Value)t.Origin.DefaultValue;
+      t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
+      var projection = new Attribute {
+        Name = Name.Unsafe("projection"),
+        Type = _CameraProjection.ModelType,
+      };
+      _ModelAttributes.projection = projection;
+      projection.Value = _CameraProjection.ModelType.CreateValue();
+      projection.Value.Val = ((EnumType)_CameraProjection.ModelType).Get("Perspective");
+      projection.Value.Name = Name.Unsafe("projection");
+      t.AddAttribute(projection);
+      var fieldOfView = new Attribute {
+        Name = Name.Unsafe("fieldOfView"),
+        Type = _Real.ModelType,
+      };
+      _ModelAttributes.fieldOfView = fieldOfView;
+      fieldOfView.Value = _Real.ModelType.CreateValue();
+      fieldOfView.Value.Val = 60;
+      fieldOfView.Value.Name = Name.Unsafe("fieldOfView");
+      t.AddAttribute(fieldOfView);
+      var up = new Attribute {
+        Name = Name.Unsafe("up"),
+        Type = Vec3.ModelType,
+      };
+      _ModelAttributes.up = up;
+      up.Value = ExpressionValue.Parse(Vec3.ModelType, "Vec3(0,0,1)", t);
+      up.Value.Name = Name.Unsafe("up");
+      t.AddAttribute(up);
+      var eye = new Attribute {
+        Name = Name.Unsafe("eye"),
+        Type = Vec3.ModelType,
+      };
+      _ModelAttributes.eye = eye;
+      eye.Value = ExpressionValue.Parse(Vec3.ModelType, "Vec3(0,0,0)", t);
+      eye.Value.Name = Name.Unsafe("eye");
+      t.AddAttribute(eye);
+      var center = new Attribute {
+        Name = Name.Unsafe("center"),
+        Type = Vec3.ModelType,
+      };
+      _ModelAttributes.center = center;
+      center.Value = ExpressionValue.Parse(Vec3.ModelType, "Vec3(1,0,0)", t);
+      center.Value.Name = Name.Unsafe("center");
+      t.AddAttribute(center);
+      var clip = new Attribute {
+        Name = Name.Unsafe("clip"),
+        Type = ClipPlanes.ModelType,
+      };
+      _ModelAttributes.clip = clip;
+      clip.Value = ClipPlanes.ModelType.CreateValue();
+      clip.Value.Name = Name.Unsafe("clip");
+      clip.Value.Origin = ClipPlanes.ModelType.DefaultValue;
+      clip.Value.LinqCompiledInitializer = new Func<ClipPlanes>(ClipPlanes._constructor);
+      t.AddAttribute(clip);
+      // The parsed vector defaults are resolved once every attribute is on the type.
+      _ModelAttributes.up.Value.InitResolve();
+      _ModelAttributes.eye.Value.InitResolve();
+      _ModelAttributes.center.Value.InitResolve();
+      t.LoadState = LoadState.Loaded;
     }
 
 

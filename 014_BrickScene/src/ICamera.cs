@@ -16,4 +16,9 @@ namespace Brick.Scene
         Camera.ClipPlanes Clip { get; set; }
                                            
     }
+
+    /// <summary>
+    /// Interface of the depth camera, a camera that adds no members.
+    /// </summary>
+    public interface IDepthCamera : ICamera {}
 } // Brick.Scene

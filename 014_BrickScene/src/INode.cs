@@ -15,4 +15,9 @@ namespace Brick.Scene
         Transform LocalTransform { get; set; }
     }
 
+    /// <summary>
+    /// Interface of the scene root, a node that adds no members.
+    /// </summary>
+    public interface IScene : INode {}
+
 }

@@ -1,4 +1,3 @@
-using Brick.Core;
 using Brick.Math;
 
 namespace Brick.Scene {
@@ -13,7 +12,6 @@ namespace Brick.Scene {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     private static new Type _modelType;
 
-    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public new class ModelAttributes {
       /// <summary>
       /// Attribute handles passed with update events so listeners can tell which property changed.
@@ -75,11 +73,65 @@ namespace Brick.Scene {
       // Registration runs on every access; the type is initialised only while still unloaded, so
       // repeated access does not redo that work.
       registerModel();
-      if (_modelType.LoadState == LoadState.Unloaded) {
+      if (_modelType.LoadState == LoadState.Uninitialized) {
         _initModel((EntityType)_modelType);
       }
       return _modelType;
     } }
+
+    /// <summary>
+    /// Builds the model once: shadow off and the attenuations as in _preInitialize, the colours
+    /// white as in _initialize, and position with no default.
+    /// </summary>
+    private static void _initModel(EntityType t) {
+      t.lDebug("Register compiled model");
+      t.LoadState = LoadState.Loading;
+      t.Doc = "";
+      t.CompiledConstructor = typeof(Light).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledPreConstructor = typeof(Light).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledPreInitializer = typeof(Light).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledInitializer = typeof(Light).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.DefaultValue.ValFn = _constructor;
+      t.DefaultValue.Scope = t.Scope;
+      t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
+      var generateShadow = new Attribute { Name = Name.Unsafe("generateShadow"), Type = _Bool.ModelType };
+      _ModelAttributes.generateShadow = generateShadow;
+      generateShadow.Value = _Bool.ModelType.CreateValue();
+      generateShadow.Value.Val = false;
+      generateShadow.Value.Name = Name.Unsafe("generateShadow");
+      t.AddAttribute(generateShadow);
+      var position = new Attribute { Name = Name.Unsafe("position"), Type = Vec3.ModelType };
+      _ModelAttributes.position = position;
+      t.AddAttribute(position);
+      _ModelAttributes.ambient = colorAttribute(t, "ambient");
+      _ModelAttributes.specular = colorAttribute(t, "specular");
+      _ModelAttributes.diffuse = colorAttribute(t, "diffuse");
+      var quadraticAttenuation = new Attribute { Name = Name.Unsafe("quadraticAttenuation"), Type = _Real.ModelType };
+      _ModelAttributes.quadraticAttenuation = quadraticAttenuation;
+      quadraticAttenuation.Value = _Real.ModelType.CreateValue();
+      quadraticAttenuation.Value.Val = 0.01;
+      quadraticAttenuation.Value.Name = Name.Unsafe("quadraticAttenuation");
+      t.AddAttribute(quadraticAttenuation);
+      var linearAttenuation = new Attribute { Name = Name.Unsafe("linearAttenuation"), Type = _Real.ModelType };
+      _ModelAttributes.linearAttenuation = linearAttenuation;
+      linearAttenuation.Value = _Real.ModelType.CreateValue();
+      linearAttenuation.Value.Val = 0.04;
+      linearAttenuation.Value.Name = Name.Unsafe("linearAttenuation");
+      t.AddAttribute(linearAttenuation);
+      // The parsed colour defaults are resolved once every attribute is on the type.
+      _ModelAttributes.ambient.Value.InitResolve();
+      _ModelAttributes.specular.Value.InitResolve();
+      _ModelAttributes.diffuse.Value.InitResolve();
+      t.LoadState = LoadState.Loaded;
+    }
+
+    private static Attribute colorAttribute(EntityType t, string name) {
+      var a = new Attribute { Name = Name.Unsafe(name), Type = Vec3.ModelType };
+      a.Value = ExpressionValue.Parse(Vec3.ModelType, "Vec3(1,1,1)", t);
+      a.Value.Name = Name.Unsafe(name);
+      t.AddAttribute(a);
+      return a;
+    }
 
     /// <summary>
     /// Whether a shadow should be generated for this `Light`.
@@ -96,11 +148,11 @@ namespace Brick.Scene {
         // Every read with a bound function re-evaluates it and overwrites the cached field; the
         // field alone is returned only once the binding has been cleared.
         _generateShadow = _fn();
-      } catch (Brick.Core.CircularEvaluationException _err) {
+      } catch (CircularEvaluationException _err) {
         // The exception is rethrown tagged with this attribute's model value, so a cycle through
         // several properties reports each one as it unwinds; the inner error is chained only when
         // it carries a value.
-        throw new Brick.Core.CircularEvaluationException(_generateShadowModel, _err.Value != null ? _err : null);
+        throw new CircularEvaluationException(_generateShadowModel, _err.Value != null ? _err : null);
       } finally {
         // The original function is always restored in finally, so after a cycle or any other
         // exception the binding stays in place and the next read evaluates again.
@@ -140,8 +192,8 @@ namespace Brick.Scene {
       _positionFn = new System.Func<Vec3>(_circularEvaluationSentinel<Vec3>);
       try {
         _position = _fn();
-      } catch (Brick.Core.CircularEvaluationException _err) {
-        throw new Brick.Core.CircularEvaluationException(_positionModel, _err.Value != null ? _err : null);
+      } catch (CircularEvaluationException _err) {
+        throw new CircularEvaluationException(_positionModel, _err.Value != null ? _err : null);
       } finally {
         _positionFn = _fn;
       }
@@ -171,8 +223,8 @@ namespace Brick.Scene {
       _ambientFn = new System.Func<Vec3>(_circularEvaluationSentinel<Vec3>);
       try {
         _ambient = _fn();
-      } catch (Brick.Core.CircularEvaluationException _err) {
-        throw new Brick.Core.CircularEvaluationException(_ambientModel, _err.Value != null ? _err : null);
+      } catch (CircularEvaluationException _err) {
+        throw new CircularEvaluationException(_ambientModel, _err.Value != null ? _err : null);
       } finally {
         _ambientFn = _fn;
       }
@@ -202,8 +254,8 @@ namespace Brick.Scene {
       _specularFn = new System.Func<Vec3>(_circularEvaluationSentinel<Vec3>);
       try {
         _specular = _fn();
-      } catch (Brick.Core.CircularEvaluationException _err) {
-        throw new Brick.Core.CircularEvaluationException(_specularModel, _err.Value != null ? _err : null);
+      } catch (CircularEvaluationException _err) {
+        throw new CircularEvaluationException(_specularModel, _err.Value != null ? _err : null);
       } finally {
         _specularFn = _fn;
       }
@@ -233,8 +285,8 @@ namespace Brick.Scene {
       _diffuseFn = new System.Func<Vec3>(_circularEvaluationSentinel<Vec3>);
       try {
         _diffuse = _fn();
-      } catch (Brick.Core.CircularEvaluationException _err) {
-        throw new Brick.Core.CircularEvaluationException(_diffuseModel, _err.Value != null ? _err : null);
+      } catch (CircularEvaluationException _err) {
+        throw new CircularEvaluationException(_diffuseModel, _err.Value != null ? _err : null);
       } finally {
         _diffuseFn = _fn;
       }
@@ -264,8 +316,8 @@ namespace Brick.Scene {
       _quadraticAttenuationFn = new System.Func<double>(_circularEvaluationSentinel<double>);
       try {
         _quadraticAttenuation = _fn();
-      } catch (Brick.Core.CircularEvaluationException _err) {
-        throw new Brick.Core.CircularEvaluationException(_quadraticAttenuationModel, _err.Value != null ? _err : null);
+      } catch (CircularEvaluationException _err) {
+        throw new CircularEvaluationException(_quadraticAttenuationModel, _err.Value != null ? _err : null);
       } finally {
         _quadraticAttenuationFn = _fn;
       }
@@ -295,8 +347,8 @@ namespace Brick.Scene {
       _linearAttenuationFn = new System.Func<double>(_circularEvaluationSentinel<double>);
       try {
         _linearAttenuation = _fn();
-      } catch (Brick.Core.CircularEvaluationException _err) {
-        throw new Brick.Core.CircularEvaluationException(_linearAttenuationModel, _err.Value != null ? _err : null);
+      } catch (CircularEvaluationException _err) {
+        throw new CircularEvaluationException(_linearAttenuationModel, _err.Value != null ? _err : null);
       } finally {
         _linearAttenuationFn = _fn;
       }
@@ -367,7 +419,7 @@ namespace Brick.Scene {
       // The instance is created through the allocate-only constructor and given the type's default
       // model value before pre-initialisation, so the model lookups used in error reporting have
       // something to search.
-      var _self = new Light(Brick.Scene.Object.OnlyAllocate) {
+      var _self = new Light(Object.OnlyAllocate) {
         _ModelValue = (EntityValue)ModelType.DefaultValue
       };
       _self._preInitialize();
@@ -446,6 +498,7 @@ namespace Brick.Scene {
     }
 
     static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Light", "Light", typeof(Light), ModelPath, _initModel); }
 
   }
 

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using Brick;
 using Brick.Math;
-using Brick.Std;
 
 namespace Brick.Scene
 {
@@ -217,8 +216,8 @@ namespace Brick.Scene
             get {
                 registerModel();
                 // The model is initialized only once, when the type is first reached in the
-                // Defined state; after that, LoadState is Initialized and this step is skipped.
-                if (_modelType.LoadState == LoadState.Defined)
+                // Uninitialized state; after that, LoadState is Loaded and this step is skipped.
+                if (_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }
@@ -231,7 +230,7 @@ namespace Brick.Scene
             /// Load serialized or raw values into the type, attributes and methods
             /// These are hardcoded values. ~Might~ be loadable at runtime.
             t.lDebug("Register compiled model");
-            t.LoadState = LoadState.RegisteredByCompiler;
+            t.LoadState = LoadState.Loading;
             t.Doc = @"Base node in scene hierarchy. Subclass attributes of type `Node` are automatically attached as children to the Node transform.";
             t.CompiledConstructor = typeof(Node).GetMethod("_constructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
             t.CompiledPreConstructor = typeof(Node).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
@@ -296,7 +295,7 @@ namespace Brick.Scene
             _ModelAttributes.rotation.Value!.InitResolve();
             _ModelAttributes.localPosition.Value!.InitResolve();
             _ModelAttributes.localRotation.Value!.InitResolve();
-            t.LoadState = LoadState.Initialized;
+            t.LoadState = LoadState.Loaded;
             
         }
         
@@ -318,6 +317,7 @@ namespace Brick.Scene
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static Type _modelType;
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Node", "Node", typeof(Node), ModelPath, _initModel); }
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Transform? _transform;

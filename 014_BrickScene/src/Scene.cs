@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.Reflection;
 using Brick;
 using Brick.Math;
-using Brick.Std;
 
 namespace Brick.Scene
 {
@@ -38,8 +37,8 @@ namespace Brick.Scene
             get {
                 registerModel();
                 // The model is initialized only once, on the first access while the type is in the
-                // Defined state.
-                if (_modelType.LoadState == LoadState.Defined)
+                // Uninitialized state.
+                if (_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }
@@ -52,7 +51,7 @@ namespace Brick.Scene
             /// Load serialized or raw values into the type, attributes and methods
             /// These are hardcoded values. ~Might~ be loadable at runtime.
             t.lDebug("Register compiled model");
-            t.LoadState = LoadState.RegisteredByCompiler;
+            t.LoadState = LoadState.Loading;
             t.Doc = @"";
             // Scene derives its model from Node, so Node's model is forced to initialize first
             // through Node.ModelType.
@@ -67,7 +66,7 @@ namespace Brick.Scene
             // inherited rather than redeclared.
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
-            t.LoadState = LoadState.Initialized;
+            t.LoadState = LoadState.Loaded;
             
         }
         
@@ -86,6 +85,7 @@ namespace Brick.Scene
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static Type _modelType;
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Scene", "Scene", typeof(Scene), ModelPath, _initModel); }
         
         new public static Scene _preConstructor()
         {

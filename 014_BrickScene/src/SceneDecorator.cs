@@ -2,11 +2,7 @@
 
 using System;
 using System.Diagnostics;
-using Path = Brick.Core.Path;
-using Brick.Core;
 using Brick.Math;
-using Brick.Math64;
-using Brick.Time;
 using Serilog;
 using Serilog.Events;
 
@@ -37,6 +33,7 @@ namespace Brick.Scene
     }
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SceneDecorator", "SceneDecorator", typeof(SceneDecorator), ModelPath, _initModel); }
 
     public static SceneDecorator Create()
     {
@@ -242,7 +239,7 @@ namespace Brick.Scene
     {
       // Starts from the type's default model value and marks every attribute undefined before any
       // defaults are applied.
-      var obj = new SceneDecorator(OnlyAllocate) { _ModelValue = ModelType.DefaultValue };
+      var obj = new SceneDecorator(OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
       obj._preInitialize();
       return obj;
     }
@@ -261,14 +258,53 @@ namespace Brick.Scene
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public new static Type ModelType { get {
         registerModel();
-        // A shallowly loaded type is completed on first access, so callers always get an
+        // An uninitialized type is completed on first access, so callers always get an
         // initialized type.
-        if (_modelType.LoadState == LoadState.Shallow)
+        if (_modelType.LoadState == LoadState.Uninitialized)
         {
           var t = _modelType;
-          _initModel(t);
+          _initModel((EntityType)t);
         }
         return _modelType;} }
+
+    /// <summary>
+    /// Builds the model once on Node's: the background colours default as in _initialize, and
+    /// lights to an empty list of Light.
+    /// </summary>
+    private static void _initModel(EntityType t)
+    {
+      t.lDebug("Register compiled model");
+      t.LoadState = LoadState.Loading;
+      t.Doc = "Scene lighting";
+      t.Origin = (EntityType)Node.ModelType;
+      t.CompiledConstructor = typeof(SceneDecorator).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledPreConstructor = typeof(SceneDecorator).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledPreInitializer = typeof(SceneDecorator).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.CompiledInitializer = typeof(SceneDecorator).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+      t.DefaultValue.ValFn = _constructor;
+      t.DefaultValue.Scope = t.Scope;
+      t.DefaultValue.Origin = (Value)t.Origin.DefaultValue;
+      t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
+      var backgroundColor1 = new Attribute { Name = Name.Unsafe("backgroundColor1"), Type = Vec3.ModelType };
+      _ModelAttributes.backgroundColor1 = backgroundColor1;
+      backgroundColor1.Value = ExpressionValue.Parse(Vec3.ModelType, "Vec3(0.44,0.46,0.44)", t);
+      backgroundColor1.Value.Name = Name.Unsafe("backgroundColor1");
+      t.AddAttribute(backgroundColor1);
+      var backgroundColor2 = new Attribute { Name = Name.Unsafe("backgroundColor2"), Type = Vec3.ModelType };
+      _ModelAttributes.backgroundColor2 = backgroundColor2;
+      backgroundColor2.Value = ExpressionValue.Parse(Vec3.ModelType, "Vec3(0.64,0.66,0.69)", t);
+      backgroundColor2.Value.Name = Name.Unsafe("backgroundColor2");
+      t.AddAttribute(backgroundColor2);
+      var lights = new Attribute { Name = Name.Unsafe("lights"), Type = _List.ModelType.GetGenericInstance(new[] { Light.ModelType }) };
+      _ModelAttributes.lights = lights;
+      lights.Value = lights.Type.CreateValue();
+      lights.Value.Name = Name.Unsafe("lights");
+      t.AddAttribute(lights);
+      // The parsed colour defaults are resolved once every attribute is on the type.
+      _ModelAttributes.backgroundColor1.Value.InitResolve();
+      _ModelAttributes.backgroundColor2.Value.InitResolve();
+      t.LoadState = LoadState.Loaded;
+    }
 
     public new void _defaultAllocator()
     {

@@ -1,10 +1,6 @@
 // Brick v. 0.8.29
 
-using Path = Brick.Core.Path;
-using Brick.Core;
 using Brick.Math;
-using Brick.Math64;
-using Brick.Time;
 using Serilog;
 using Serilog.Events;
 

@@ -45,8 +45,8 @@ namespace Brick.Scene
             {
                 registerModel();
                 // registerModel runs on every read; _modelType is assumed set by it. Model setup
-                // runs only while the type is still Virgin, so later reads skip it.
-                if (_modelType!.LoadState == LoadState.Virgin)
+                // runs only while the type is still Uninitialized, so later reads skip it.
+                if (_modelType!.LoadState == LoadState.Uninitialized)
                 {
                     EntityType t = (EntityType)_modelType;
                     _initModel(t);
@@ -56,14 +56,15 @@ namespace Brick.Scene
         }
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Transform", "Transform", typeof(Transform), ModelPath, _initModel); }
 
         private static void _initModel (EntityType t)
         {
             t.lDebug("Register compiled model");
-            // Marked RegisteredCompiled before attributes and methods are added, so a read of
+            // Marked Loading before attributes and methods are added, so a read of
             // ModelType during setup (the Vec3 and Quat attribute types, or TryFromToZXPair
             // returning Transform.ModelType) does not start setup again.
-            t.LoadState = LoadState.RegisteredCompiled;
+            t.LoadState = LoadState.Loading;
             t.Doc = "Transform";
             // Looked up by name with reflection, so renaming _constructor, _preConstructor,
             // _preInitialize or _initialize leaves these null.
@@ -116,8 +117,8 @@ namespace Brick.Scene
                 t.AddMethod(f);
             }
 
-            // Set to Registered only after every attribute and method is added.
-            t.LoadState = LoadState.Registered;
+            // Set to Loaded only after every attribute and method is added.
+            t.LoadState = LoadState.Loaded;
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -218,7 +219,7 @@ namespace Brick.Scene
             if (UseStaticTransformData)
             {
                 agx.AffineMatrix4x4 m = lhs;
-                m = m * rhs;
+                m = m * (agx.AffineMatrix4x4)rhs;
                 return m;
             }
             else

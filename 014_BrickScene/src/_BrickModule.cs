@@ -45,12 +45,6 @@ namespace Brick.Scene
             Light.registerModel();
             Node.registerModel();
             SceneDecorator.registerModel();
-            TestRuntimeCollections.AB.registerModel();
-            TestRuntimeCollections.FoFo.registerModel();
-            TestRuntimeCollections.GenericTypeChild.registerModel();
-            TestRuntimeCollections.GenericTypeChild2.registerModel();
-            TestRuntimeCollections._GenericTypeGenericChild.registerModel();
-            TestRuntimeCollections._GenericTypeTest.registerModel();
             Transform.registerModel();
             // Registration time is a span inside the total init time, measured from separate
             // stopwatches.
@@ -58,8 +52,8 @@ namespace Brick.Scene
             Instance.AddMetric (Instance.RegTime);
             Instance.InitTime = new TimeMetric("init", initWatch.Elapsed);
             Instance.AddMetric (Instance.InitTime);
-            // Marked Done only after every type is registered and metrics recorded.
-            Instance.InitState = Module.InitializationState.Done;
+            // Marked Initialized only after every type is registered and metrics recorded.
+            Instance.InitState = Module.InitializationState.Initialized;
             }
         }
     }

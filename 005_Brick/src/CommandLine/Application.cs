@@ -27,7 +27,7 @@ namespace Brick.CommandLine
 			this.Name = name;
 			this.commands = new List<ICommand>();
 			ForwardedCommandLineArgs = Enumerable.Empty<string>();
-			SerilogConfig.Initialize(Name, useColor: true);
+			SerilogConfig.Initialize(Name, logConsole: true);
 		}
 
 		/// <summary>
@@ -178,7 +178,7 @@ namespace Brick.CommandLine
 
 		public interface ICommand
 		{
-			Type OptionsType { get; }
+			System.Type OptionsType { get; }
 
 			Task Evaluate(object parsedValue);
 			
@@ -187,14 +187,14 @@ namespace Brick.CommandLine
 
 		public class Command<OptionsT> : ICommand
 		{
-			public Type OptionsType { get; }
+			public System.Type OptionsType { get; }
 
 			public Func<OptionsT, Task> Handler { get; }
 
 			/// <summary>
 			/// This constructor sets nothing, so OptionsType and Handler remain null.
 			/// </summary>
-			public Command(Type optionsType)
+			public Command(System.Type optionsType)
 			{
 			}
 

@@ -3,8 +3,6 @@ namespace Brick.Expressions;
 using System.Linq.Expressions;
 using System.Collections.Generic;
 using LinqExpression=System.Linq.Expressions.Expression;
-using Value=Immutable.Value;
-using Brick.Immutable;
 
 /// <summary>
 /// The AST base class for structured brick AST expression
@@ -57,7 +55,7 @@ public abstract class Expression : Node
   {
   }
 
-  internal virtual void GatherDependencies(HashSet<Immutable.Value> deps)
+  internal virtual void GatherDependencies(HashSet<Value> deps)
   {
   }
 }
@@ -103,7 +101,7 @@ public class UnaryOp : Op
   /// <summary> Neg helper </summary>
   public static UnaryOp Neg(Expression operand)
   {
-    return new UnaryOp(Brick.Core.NegOp, operand);
+    return new UnaryOp(Core.NegOp, operand);
   }
 
   internal override void InitResolve(EntityValue root, ExpressionValue scope)
@@ -126,7 +124,7 @@ public class UnaryOp : Op
     return ResolvedFn.Compile(operand);
   }
 
-  internal override void GatherDependencies(HashSet<Immutable.Value> deps)
+  internal override void GatherDependencies(HashSet<Value> deps)
   {
     Operand.GatherDependencies(deps);
   }
@@ -183,22 +181,22 @@ public class BinaryOp : Op
   /// <summary> Add helper </summary>
   public static BinaryOp Add(Expression lhs, Expression rhs)
   {
-    return new BinaryOp(Brick.Core.AddOp, lhs, rhs);
+    return new BinaryOp(Core.AddOp, lhs, rhs);
   }
   /// <summary> Sub helper </summary>
   public static BinaryOp Sub(Expression lhs, Expression rhs)
   {
-    return new BinaryOp(Brick.Core.SubOp, lhs, rhs);
+    return new BinaryOp(Core.SubOp, lhs, rhs);
   }
   /// <summary> Mul helper </summary>
   public static BinaryOp Mul(Expression lhs, Expression rhs)
   {
-    return new BinaryOp(Brick.Core.MulOp, lhs, rhs);
+    return new BinaryOp(Core.MulOp, lhs, rhs);
   }
   /// <summary> Div helper </summary>
   public static BinaryOp Div(Expression lhs, Expression rhs)
   {
-    return new BinaryOp(Brick.Core.DivOp, lhs, rhs);
+    return new BinaryOp(Core.DivOp, lhs, rhs);
   }
 
   /// <summary> Primary constructor </summary>
@@ -236,7 +234,7 @@ public class BinaryOp : Op
     return ResolvedFn.Compile(lhs, rhs);
   }
 
-  internal override void GatherDependencies(HashSet<Immutable.Value> deps)
+  internal override void GatherDependencies(HashSet<Value> deps)
   {
     Lhs.GatherDependencies(deps);
     Rhs.GatherDependencies(deps);

@@ -12,7 +12,7 @@ public class OperatorType
   /// <summary>
   /// Global registry keyed by function group name. It keeps registration order.
   /// </summary>
-  public static Rock.Collections.OrderedDictionary<Name, OperatorType> Operators { get; } = new ();
+  public static OrderedDictionary<Name, OperatorType> Operators { get; } = new ();
 
   public FunctionGroup FnGroup;
   public string Symbol;

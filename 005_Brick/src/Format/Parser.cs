@@ -14,7 +14,7 @@ namespace Brick.Format
         /// Maps CLR token types to the names shown in type-mismatch errors. Types not listed fall
         /// back to their CLR name, so a string reports as "String".
         /// </summary>
-        static Dictionary<Type, string> TokenTypeNameMap
+        static Dictionary<System.Type, string> TokenTypeNameMap
             = new()
         {
             { typeof(bool), "Bool" },
@@ -22,11 +22,11 @@ namespace Brick.Format
             { typeof(long), "Int" },
             { typeof(float), "Real" },
             { typeof(double), "Real" },
-            { typeof(Rock.Collections.OrderedDictionary<object, object>), "Map" },
+            { typeof(OrderedDictionary<object, object>), "Map" },
             { typeof(List<object>), "List" },
         };
 
-        public static string GetTypeName(Type t)
+        public static string GetTypeName(System.Type t)
             => TokenTypeNameMap.GetValueOrDefault(t, t.Name);
 
         [System.Diagnostics.DebuggerHidden]

@@ -94,7 +94,7 @@ namespace Brick.Generator {
         {
             // Files are read in sorted path order so the merged package file comes out the same on
             // every run regardless of file system enumeration order.
-            var paths = Directory.EnumerateFiles(ModuleRoot, "*.proto", SearchOption.AllDirectories)
+            var paths = System.IO.Directory.EnumerateFiles(ModuleRoot, "*.proto", SearchOption.AllDirectories)
                 .OrderBy(f => f);
 
             // Import lines are collected in a set so an import used by several type files appears
@@ -108,7 +108,7 @@ namespace Brick.Generator {
                 if (fileName == Module.ProtobufPackageFilename) continue; // ModulePackage.proto
                 if (fileName == "ModulePackage.proto") continue; // Legacy support
                 if (fileName == "Parser.proto") continue; // Skip system file
-                foreach (var line in File.ReadAllLines(path)) {
+                foreach (var line in System.IO.File.ReadAllLines(path)) {
                     // Per-file package, syntax and option headers are dropped because the package
                     // template rendered in Flush supplies them once for the whole module.
                     if (line.StartsWith("import")) {
@@ -138,7 +138,7 @@ namespace Brick.Generator {
 
         public override void Flush()
         {
-            if (!Directory.Exists(ModuleRoot)) {
+            if (!System.IO.Directory.Exists(ModuleRoot)) {
                 Module.lDebug($"No generated GRPC files to flush");
                 return;
             }
@@ -187,9 +187,9 @@ namespace Brick.Generator {
             // base.Clean does not cover the aggregated package file, so it is deleted separately
             // here.
             var packageFile = ProtobufPackagePath;
-            if (File.Exists(packageFile)) {
+            if (System.IO.File.Exists(packageFile)) {
                 Module.lWarn($"Delete aggregated module protobuf file {packageFile}");
-                File.Delete(packageFile);
+                System.IO.File.Delete(packageFile);
             }
         }
 

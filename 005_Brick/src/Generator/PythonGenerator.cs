@@ -797,9 +797,9 @@ namespace Brick.Generator
 				imports.Add($"from {ModelTemplate.getAutoImport(model)} import {model.Name}");
 
 			string existingUserContent = "";
-			if (File.Exists(filePath))
+			if (System.IO.File.Exists(filePath))
 			{
-				var lines = File.ReadAllLines(filePath);
+				var lines = System.IO.File.ReadAllLines(filePath);
 				var filteredLines = new List<string>(lines.Length);
 				foreach (var (line, index) in lines.WithIndex())
 				{

@@ -1,6 +1,3 @@
-using agx;
-using ObjParser.Types;
-using SharpGLTF.Schema2;
 using System;
 using System.Collections.Generic;
 using System.IO;

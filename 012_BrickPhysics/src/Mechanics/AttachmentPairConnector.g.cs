@@ -86,7 +86,7 @@ public partial class AttachmentPairConnector : Connector, IAttachmentPairConnect
             get
             {
                 registerModel();
-                if(_modelType.LoadState == LoadState.Unloaded) 
+                if(_modelType.LoadState == LoadState.Uninitialized) 
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }  
@@ -126,6 +126,7 @@ public partial class AttachmentPairConnector : Connector, IAttachmentPairConnect
         public static new ModelAttributes _ModelAttributes = new ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairConnector", "AttachmentPairRange", typeof(AttachmentPairRange), ModelPath, _initModel, isDefault: false); }
 
         /// A value representing the minimum value of the range.
         #region Brick.Physics.Mechanics.AttachmentPairConnector.AttachmentPairRange.minValue model property
@@ -256,6 +257,7 @@ public partial class AttachmentPairConnector : Connector, IAttachmentPairConnect
     public static new ModelAttributes _ModelAttributes = new ModelAttributes();
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairConnector", "AttachmentPairConnector", typeof(AttachmentPairConnector), ModelPath, _initModel); }
 
     public object this[string name] {
       get {
@@ -280,7 +282,7 @@ public partial class AttachmentPairConnector : Connector, IAttachmentPairConnect
         get
         {
             registerModel();
-            if(_modelType.LoadState == LoadState.Unloaded) 
+            if(_modelType.LoadState == LoadState.Uninitialized) 
                 _initModel((EntityType)_modelType);
             return _modelType;
         }  

@@ -1,11 +1,6 @@
 using Brick;
-using Brick.Core;
-using Brick.Scene.Drawing;
 using Brick.Math;
-using Brick.Geometry.Procedural;
-using Brick.Core.Drawing;
 using System.Reflection;
-using Math = Brick.Math.Math;
 
 namespace Brick.Physics.Mechanics
 {
@@ -45,9 +40,9 @@ namespace Brick.Physics.Mechanics
                 // The type is registered before LoadState is read, so _modelType is set before
                 // first use.
                 registerModel();
-                // _initModel runs only once, while the state is NotLoaded. It sets Loading at the
+                // _initModel runs only once, while the state is Uninitialized. It sets Loading at the
                 // start, so a re-entrant read during init will not run it a second time.
-                if (_modelType.LoadState == LoadState.NotLoaded) {
+                if (_modelType.LoadState == LoadState.Uninitialized) {
                     _initModel((EntityType)_modelType);
                 }
                 return _modelType;
@@ -277,6 +272,7 @@ namespace Brick.Physics.Mechanics
         /// _modelType.
         /// </summary>
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "AttachmentPairInteraction", typeof(AttachmentPairInteraction), ModelPath, _initModel); }
 
         /// <summary>
         /// Holds the Attribute objects that the setters pass to _triggerUpdateEvent, so listeners
@@ -325,7 +321,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -519,6 +515,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static Interaction1D.ModelAttributes _ModelAttributes = new Interaction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "Interaction1D", typeof(Interaction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : Interaction.ModelAttributes {
                 public Attribute constrainDof;
@@ -561,7 +558,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -706,6 +703,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static RangeMinMaxInteraction1D.ModelAttributes _ModelAttributes = new RangeMinMaxInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "RangeMinMaxInteraction1D", typeof(RangeMinMaxInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : Interaction1D.ModelAttributes {
                 public Attribute minValue;
@@ -755,7 +753,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -986,6 +984,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static MotorInteraction1D.ModelAttributes _ModelAttributes = new MotorInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "MotorInteraction1D", typeof(MotorInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : Interaction1D.ModelAttributes {
                 public Attribute lockAtZeroSpeed;
@@ -1025,7 +1024,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -1128,6 +1127,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static AngleRotationalMotorInteraction1D.ModelAttributes _ModelAttributes = new AngleRotationalMotorInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "AngleRotationalMotorInteraction1D", typeof(AngleRotationalMotorInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : RotationalMotorInteraction1D.ModelAttributes {
                 public Attribute maxSpeed;
@@ -1164,7 +1164,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -1265,6 +1265,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static FrictionInteraction1D.ModelAttributes _ModelAttributes = new FrictionInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "FrictionInteraction1D", typeof(FrictionInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : Interaction1D.ModelAttributes {
                 public Attribute coefficient;
@@ -1305,7 +1306,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -1461,6 +1462,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static Gear1DInteraction.ModelAttributes _ModelAttributes = new Gear1DInteraction.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "Gear1DInteraction", typeof(Gear1DInteraction), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : Interaction.ModelAttributes {
                 public Attribute internalInertia;
@@ -1498,7 +1500,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -1598,6 +1600,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static LockInteraction1D.ModelAttributes _ModelAttributes = new LockInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "LockInteraction1D", typeof(LockInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : Interaction1D.ModelAttributes {
                 public Attribute position;
@@ -1630,7 +1633,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -1697,6 +1700,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static RelativeDistanceInteraction1D.ModelAttributes _ModelAttributes = new RelativeDistanceInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "RelativeDistanceInteraction1D", typeof(RelativeDistanceInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : Interaction1D.ModelAttributes {
             }
@@ -1728,7 +1732,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -1786,6 +1790,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static RotationalFrictionInteraction1D.ModelAttributes _ModelAttributes = new RotationalFrictionInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "RotationalFrictionInteraction1D", typeof(RotationalFrictionInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : FrictionInteraction1D.ModelAttributes {
             }
@@ -1817,7 +1822,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -1884,6 +1889,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static RotationalLockInteraction1D.ModelAttributes _ModelAttributes = new RotationalLockInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "RotationalLockInteraction1D", typeof(RotationalLockInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : LockInteraction1D.ModelAttributes {
             }
@@ -1915,7 +1921,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -1980,6 +1986,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static RotationalMotorInteraction1D.ModelAttributes _ModelAttributes = new RotationalMotorInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "RotationalMotorInteraction1D", typeof(RotationalMotorInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : MotorInteraction1D.ModelAttributes {
             }
@@ -2011,7 +2018,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -2076,6 +2083,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static RotationalRangeMinMaxInteraction1D.ModelAttributes _ModelAttributes = new RotationalRangeMinMaxInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "RotationalRangeMinMaxInteraction1D", typeof(RotationalRangeMinMaxInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : RangeMinMaxInteraction1D.ModelAttributes {
             }
@@ -2107,7 +2115,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -2184,6 +2192,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static StaticFrictionInteraction1D.ModelAttributes _ModelAttributes = new StaticFrictionInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "StaticFrictionInteraction1D", typeof(StaticFrictionInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : Interaction1D.ModelAttributes {
             }
@@ -2215,7 +2224,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -2272,6 +2281,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static StaticRotationalFrictionInteraction1D.ModelAttributes _ModelAttributes = new StaticRotationalFrictionInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "StaticRotationalFrictionInteraction1D", typeof(StaticRotationalFrictionInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : StaticFrictionInteraction1D.ModelAttributes {
             }
@@ -2303,7 +2313,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -2360,6 +2370,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static StaticTranslationalFrictionInteraction1D.ModelAttributes _ModelAttributes = new StaticTranslationalFrictionInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "StaticTranslationalFrictionInteraction1D", typeof(StaticTranslationalFrictionInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : StaticFrictionInteraction1D.ModelAttributes {
             }
@@ -2391,7 +2402,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -2448,6 +2459,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static TranslationalFrictionInteraction1D.ModelAttributes _ModelAttributes = new TranslationalFrictionInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "TranslationalFrictionInteraction1D", typeof(TranslationalFrictionInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : FrictionInteraction1D.ModelAttributes {
             }
@@ -2479,7 +2491,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -2544,6 +2556,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static TranslationalLockInteraction1D.ModelAttributes _ModelAttributes = new TranslationalLockInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "TranslationalLockInteraction1D", typeof(TranslationalLockInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : LockInteraction1D.ModelAttributes {
             }
@@ -2575,7 +2588,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -2640,6 +2653,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static TranslationalMotorInteraction1D.ModelAttributes _ModelAttributes = new TranslationalMotorInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "TranslationalMotorInteraction1D", typeof(TranslationalMotorInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : MotorInteraction1D.ModelAttributes {
             }
@@ -2671,7 +2685,7 @@ namespace Brick.Physics.Mechanics
             public static Type ModelType {
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.NotLoaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;
@@ -2736,6 +2750,7 @@ namespace Brick.Physics.Mechanics
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static TranslationalRangeMinMaxInteraction1D.ModelAttributes _ModelAttributes = new TranslationalRangeMinMaxInteraction1D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.AttachmentPairInteraction", "TranslationalRangeMinMaxInteraction1D", typeof(TranslationalRangeMinMaxInteraction1D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : RangeMinMaxInteraction1D.ModelAttributes {
             }
@@ -2774,6 +2789,42 @@ namespace Brick.Physics.Mechanics
         public interface IRangeMinMaxInteraction1D : IInteraction1D, IInteraction, IObject {
             double MinValue { get; set; }
             double MaxValue { get; set; }
+        }
+
+        public interface IRelativeDistanceInteraction1D : IInteraction1D {
+        }
+
+        public interface IRotationalFrictionInteraction1D : IFrictionInteraction1D {
+        }
+
+        public interface IRotationalLockInteraction1D : ILockInteraction1D {
+        }
+
+        public interface IRotationalMotorInteraction1D : IMotorInteraction1D {
+        }
+
+        public interface IRotationalRangeMinMaxInteraction1D : IRangeMinMaxInteraction1D {
+        }
+
+        public interface IStaticFrictionInteraction1D : IInteraction1D {
+        }
+
+        public interface IStaticRotationalFrictionInteraction1D : IStaticFrictionInteraction1D {
+        }
+
+        public interface IStaticTranslationalFrictionInteraction1D : IStaticFrictionInteraction1D {
+        }
+
+        public interface ITranslationalFrictionInteraction1D : IFrictionInteraction1D {
+        }
+
+        public interface ITranslationalLockInteraction1D : ILockInteraction1D {
+        }
+
+        public interface ITranslationalMotorInteraction1D : IMotorInteraction1D {
+        }
+
+        public interface ITranslationalRangeMinMaxInteraction1D : IRangeMinMaxInteraction1D {
         }
     }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Brick.Math;
 using Brick.Physics.DriveTrain;
 using Brick.Scene;
-using Math = Brick.Math.Math;
 
 namespace Brick.Physics.Mechanics;
 

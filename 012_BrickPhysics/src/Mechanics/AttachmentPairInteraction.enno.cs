@@ -1,5 +1,4 @@
 using Brick.Physics.DriveTrain;
-using Brick.Core;
 
 namespace Brick.Physics.Mechanics
 {

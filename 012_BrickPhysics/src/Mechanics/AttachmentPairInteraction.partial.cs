@@ -1,6 +1,5 @@
 using Brick.Math;
 using Brick.Scene;
-using Math = Brick.Math.Math;
 
 namespace Brick.Physics.Mechanics;
 

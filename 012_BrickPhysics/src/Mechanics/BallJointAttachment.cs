@@ -6,10 +6,8 @@ using System.Reflection;
 using System.Linq.Expressions;
 using System.Numerics;
 using Brick;
-using Brick.Core;
 using Brick.Math;
 using Brick.Physics;
-using Brick.Physics.Utils;
 
 namespace Brick.Physics.Mechanics
 {
@@ -28,6 +26,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         new public static ModelAttributes _ModelAttributes = new BallJointAttachment.ModelAttributes();
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.BallJointAttachment", "BallJointAttachment", typeof(BallJointAttachment), ModelPath, _initModel); }
         new public class ModelAttributes : RigidBodyAttachment.ModelAttributes
         {
         }
@@ -59,14 +58,14 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static new Type ModelType
         {
-            // Lazily registers the type, then fills its metadata only while it is still Unloaded,
+            // Lazily registers the type, then fills its metadata only while it is still Uninitialized,
             // so _initModel runs once per load.
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
-                    _initModel(_modelType);
+                    _initModel((EntityType)_modelType);
                 }
                 return _modelType;
             }
@@ -76,7 +75,7 @@ namespace Brick.Physics.Mechanics
             t.lDebug("Register compiled model");
             t.LoadState = LoadState.Loading;
             t.Doc =  "Attachments that indicates the use of a Ball constraint";
-            t.Origin = RigidBodyAttachment.ModelType;
+            t.Origin = (EntityType)RigidBodyAttachment.ModelType;
             
             // These lookups are by name string, so renaming _constructor, _preConstructor,
             // _preInitialize or _initialize leaves these fields null without a compile error.
@@ -92,13 +91,12 @@ namespace Brick.Physics.Mechanics
             {
                 var _val = _String.ModelType.CreateValue();
                 _val.Val = "Ball";
-                _val.Name = Name.Unsafe("connectType");
+                _val.Name = Brick.Name.Unsafe("connectType");
                 // The model-level default must match the field value set in _preInitialize; both
                 // say "Ball".
-                t.DefaultValue.Set(Name.Unsafe("connectType"), _val);
+                t.DefaultValue.Set(Brick.Name.Unsafe("connectType"), _val);
             }
-            // Ends at PartiallyLoaded rather than a fully loaded state.
-            t.LoadState = LoadState.PartiallyLoaded;
+            t.LoadState = LoadState.Loaded;
         }
         #endregion
         

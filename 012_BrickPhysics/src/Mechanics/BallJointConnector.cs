@@ -6,10 +6,8 @@ using System.Reflection;
 using System.Linq.Expressions;
 using System.Numerics;
 using Brick;
-using Brick.Core;
 using Brick.Math;
 using Brick.Physics;
-using Brick.Physics.Utils;
 
 namespace Brick.Physics.Mechanics
 {
@@ -25,6 +23,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         new public static ModelAttributes _ModelAttributes = new BallJointConnector.ModelAttributes();
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.BallJointConnector", "BallJointConnector", typeof(BallJointConnector), ModelPath, _initModel); }
         new public class ModelAttributes : AttachmentPairConnector.ModelAttributes
         {
         }
@@ -55,14 +54,14 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static new Type ModelType
         {
-            // Registers on first access and initializes metadata only while Unloaded, so repeated
+            // Registers on first access and initializes metadata only while Uninitialized, so repeated
             // reads do not redo it.
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
-                    _initModel(_modelType);
+                    _initModel((EntityType)_modelType);
                 }
                 return _modelType;
             }
@@ -72,7 +71,7 @@ namespace Brick.Physics.Mechanics
             t.lDebug("Register compiled model");
             t.LoadState = LoadState.Loading;
             t.Doc =  "";
-            t.Origin = AttachmentPairConnector.ModelType;
+            t.Origin = (EntityType)AttachmentPairConnector.ModelType;
             
             // Methods are found by name via reflection; renaming any of the four leaves the
             // matching field null.
@@ -90,19 +89,19 @@ namespace Brick.Physics.Mechanics
                 // "mainInteraction", mirroring what _default_mainInteraction builds at runtime;
                 // keep the two in step.
                 var _val = BallJointInteraction.ModelType.CreateValue();
-                _val.Name = Name.Unsafe("mainInteraction");
+                _val.Name = Brick.Name.Unsafe("mainInteraction");
                 _val.Origin = BallJointInteraction.ModelType.DefaultValue;
                 _val.LinqCompiledInitializer = new Func<BallJointInteraction>(BallJointInteraction._constructor);
                 {
                 	var _val2 = _String.ModelType.CreateValue();
                 	_val2.Val = "mainInteraction";
-                	_val2.Name = Name.Unsafe("name");
-                	((EntityValue)_val).Set(Name.Unsafe("name"), _val2);
+                	_val2.Name = Brick.Name.Unsafe("name");
+                	((EntityValue)_val).Set(Brick.Name.Unsafe("name"), _val2);
                 }
 
-                t.DefaultValue.Set(Name.Unsafe("mainInteraction"), _val);
+                t.DefaultValue.Set(Brick.Name.Unsafe("mainInteraction"), _val);
             }
-            t.LoadState = LoadState.PartiallyLoaded;
+            t.LoadState = LoadState.Loaded;
         }
         #endregion
         

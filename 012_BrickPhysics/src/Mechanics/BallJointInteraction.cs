@@ -6,10 +6,8 @@ using System.Reflection;
 using System.Linq.Expressions;
 using System.Numerics;
 using Brick;
-using Brick.Core;
 using Brick.Math;
 using Brick.Physics;
-using Brick.Physics.Utils;
 
 namespace Brick.Physics.Mechanics
 {
@@ -24,6 +22,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         new public static ModelAttributes _ModelAttributes = new BallJointInteraction.ModelAttributes();
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.BallJointInteraction", "BallJointInteraction", typeof(BallJointInteraction), ModelPath, _initModel); }
         new public class ModelAttributes : AttachmentPairInteraction.ModelAttributes
         {
         }
@@ -53,13 +52,13 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static new Type ModelType
         {
-            // Registers lazily and fills metadata only while Unloaded.
+            // Registers lazily and fills metadata only while Uninitialized.
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
-                    _initModel(_modelType);
+                    _initModel((EntityType)_modelType);
                 }
                 return _modelType;
             }
@@ -69,7 +68,7 @@ namespace Brick.Physics.Mechanics
             t.lDebug("Register compiled model");
             t.LoadState = LoadState.Loading;
             t.Doc =  "";
-            t.Origin = AttachmentPairInteraction.ModelType;
+            t.Origin = (EntityType)AttachmentPairInteraction.ModelType;
             
             // Looked up by name via reflection; renaming these methods silently leaves null here.
             t.CompiledConstructor = typeof(BallJointInteraction).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
@@ -84,11 +83,11 @@ namespace Brick.Physics.Mechanics
             {
                 var _val = _String.ModelType.CreateValue();
                 _val.Val = "Ball";
-                _val.Name = Name.Unsafe("interactionType");
+                _val.Name = Brick.Name.Unsafe("interactionType");
                 // Model default interactionType "Ball"; must agree with _preInitialize.
-                t.DefaultValue.Set(Name.Unsafe("interactionType"), _val);
+                t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), _val);
             }
-            t.LoadState = LoadState.PartiallyLoaded;
+            t.LoadState = LoadState.Loaded;
         }
         #endregion
         

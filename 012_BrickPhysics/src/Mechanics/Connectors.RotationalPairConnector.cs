@@ -784,7 +784,7 @@ namespace Brick.Physics.Mechanics
             Vec3 att2Normal = RelativeAttachment.Body != null ? RelativeAttachment.Body.VectorToWorld(RelativeAttachment.Normal) : RelativeAttachment.Normal;
             // Current angle between the two normals about the axis. The proposed adjustment is
             // added to it.
-            double angle = Utils.GetAngleBetweenVectors(att1Normal, att2Normal, rotAxisWorld);
+            double angle = Brick.Math.Utils.GetAngleBetweenVectors(att1Normal, att2Normal, rotAxisWorld);
             double finalAngle = angleAdjustment + angle;
             //Normalize between -2pi and 2pi
             while (System.Math.Abs(finalAngle) > System.Math.PI * 2)
@@ -926,7 +926,7 @@ namespace Brick.Physics.Mechanics
                 // The model is registered and loaded lazily on first access. LoadState guards
                 // against loading it again.
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -1452,6 +1452,7 @@ namespace Brick.Physics.Mechanics
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.RotationalPairConnector", "RotationalPairConnector", typeof(RotationalPairConnector), ModelPath, _initModel); }
 
         public class ModelAttributes : AttachmentPairConnector.ModelAttributes
         {

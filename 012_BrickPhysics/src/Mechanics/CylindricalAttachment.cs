@@ -6,10 +6,8 @@ using System.Reflection;
 using System.Linq.Expressions;
 using System.Numerics;
 using Brick;
-using Brick.Core;
 using Brick.Math;
 using Brick.Physics;
-using Brick.Physics.Utils;
 
 namespace Brick.Physics.Mechanics
 {
@@ -27,6 +25,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         new public static ModelAttributes _ModelAttributes = new CylindricalAttachment.ModelAttributes();
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.CylindricalAttachment", "CylindricalAttachment", typeof(CylindricalAttachment), ModelPath, _initModel); }
         new public class ModelAttributes : RotationFreeAttachment.ModelAttributes
         {
         }
@@ -57,13 +56,13 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static new Type ModelType
         {
-            // Registers lazily and initializes metadata only while the type is Unloaded.
+            // Registers lazily and initializes metadata only while the type is Uninitialized.
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
-                    _initModel(_modelType);
+                    _initModel((EntityType)_modelType);
                 }
                 return _modelType;
             }
@@ -73,7 +72,7 @@ namespace Brick.Physics.Mechanics
             t.lDebug("Register compiled model");
             t.LoadState = LoadState.Loading;
             t.Doc =  "Attachments that indicates the use of a Cylindrical constraint";
-            t.Origin = RotationFreeAttachment.ModelType;
+            t.Origin = (EntityType)RotationFreeAttachment.ModelType;
             
             // Name-based reflection; renaming these methods leaves the fields null without a
             // compile error.
@@ -89,11 +88,11 @@ namespace Brick.Physics.Mechanics
             {
                 var _val = _String.ModelType.CreateValue();
                 _val.Val = "Cylindrical";
-                _val.Name = Name.Unsafe("connectType");
+                _val.Name = Brick.Name.Unsafe("connectType");
                 // Model default connectType "Cylindrical"; must match the value in _preInitialize.
-                t.DefaultValue.Set(Name.Unsafe("connectType"), _val);
+                t.DefaultValue.Set(Brick.Name.Unsafe("connectType"), _val);
             }
-            t.LoadState = LoadState.PartiallyLoaded;
+            t.LoadState = LoadState.Loaded;
         }
         #endregion
         

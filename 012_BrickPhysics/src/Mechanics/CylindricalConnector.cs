@@ -248,12 +248,13 @@ namespace Brick.Physics.Mechanics
                 // The model is registered and loaded lazily on first access. The type is reported
                 // as Loading while _initModel runs.
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }
         }
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.CylindricalConnector", "CylindricalConnector", typeof(CylindricalConnector), ModelPath, _initModel); }
 
         /// <summary>
         /// Fills the type description: origin type, compiled hooks, default value and attributes.

@@ -38,8 +38,8 @@ namespace Brick.Physics.Mechanics
 			get {
 				registerModel();
 				// The model is set up only while it is still unregistered. _initModel moves it to
-				// Registered and then Pending, so later reads skip this step.
-				if(_modelType.LoadState == LoadState.Unregistered)
+				// Loading and then Loaded, so later reads skip this step.
+				if(_modelType.LoadState == LoadState.Uninitialized)
 				_initModel((EntityType)_modelType);
 				return _modelType;
 			}
@@ -50,7 +50,7 @@ namespace Brick.Physics.Mechanics
 		
 		private static void _initModel(EntityType t) {
 			t.lDebug("Register compiled model");
-			t.LoadState = LoadState.Registered;
+			t.LoadState = LoadState.Loading;
 			t.Doc="";
 			t.Origin = (EntityType)AttachmentPairInteraction.ModelType;
 			t.CompiledConstructor = typeof(CylindricalInteraction).GetMethod("_constructor",System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
@@ -69,9 +69,9 @@ namespace Brick.Physics.Mechanics
 			interactionTypeV.Val="Cylindrical";
 			interactionTypeV.Name=Brick.Name.Unsafe("interactionType");
 			t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"),interactionTypeV);
-			// The state is set to Registered at the start and to Pending only once the default
+			// The state is set to Loading at the start and to Loaded only once the default
 			// value is fully built.
-			t.LoadState = LoadState.Pending;
+			t.LoadState = LoadState.Loaded;
 		}
 
 		public static new CylindricalInteraction _preConstructor()
@@ -127,6 +127,7 @@ namespace Brick.Physics.Mechanics
 		public static new ModelAttributes _ModelAttributes = new ModelAttributes();
 
 		static bool _isRegistered=false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.CylindricalInteraction", "CylindricalInteraction", typeof(CylindricalInteraction), ModelPath, _initModel); }
 	}
 }
 

@@ -74,7 +74,7 @@ namespace Brick.Physics.Mechanics
             {
                 registerModel();
                 // Loads the model on first access; later calls return the cached type.
-                if(_modelType.LoadState == LoadState.NotLoaded)
+                if(_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -607,6 +607,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static DegreeOfFreedom.ModelAttributes _ModelAttributes = new DegreeOfFreedom.ModelAttributes();
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.DegreeOfFreedom", "DegreeOfFreedom", typeof(DegreeOfFreedom), ModelPath, _initModel); }
 
         public class ModelAttributes
         {
@@ -665,7 +666,7 @@ namespace Brick.Physics.Mechanics
                 get
                 {
                     registerModel();
-                    if(_modelType.LoadState == LoadState.NotLoaded)
+                    if(_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -821,6 +822,7 @@ namespace Brick.Physics.Mechanics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static DegreeOfFreedom.TranslationalDegreeOfFreedom.ModelAttributes _ModelAttributes = new DegreeOfFreedom.TranslationalDegreeOfFreedom.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.DegreeOfFreedom", "TranslationalDegreeOfFreedom", typeof(TranslationalDegreeOfFreedom), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes: DegreeOfFreedom.ModelAttributes
             {
@@ -874,7 +876,7 @@ namespace Brick.Physics.Mechanics
                 get
                 {
                     registerModel();
-                    if(_modelType.LoadState == LoadState.NotLoaded)
+                    if(_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -1024,6 +1026,7 @@ namespace Brick.Physics.Mechanics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static DegreeOfFreedom.RotationalDegreeOfFreedom.ModelAttributes _ModelAttributes = new DegreeOfFreedom.RotationalDegreeOfFreedom.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.DegreeOfFreedom", "RotationalDegreeOfFreedom", typeof(RotationalDegreeOfFreedom), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes: DegreeOfFreedom.ModelAttributes
             {
@@ -1073,7 +1076,7 @@ namespace Brick.Physics.Mechanics
                 get
                 {
                     registerModel();
-                    if(_modelType.LoadState == LoadState.NotLoaded)
+                    if(_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -1157,6 +1160,7 @@ namespace Brick.Physics.Mechanics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static DegreeOfFreedom.NoDegreeOfFreedomRelativeParent.ModelAttributes _ModelAttributes = new DegreeOfFreedom.NoDegreeOfFreedomRelativeParent.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.DegreeOfFreedom", "NoDegreeOfFreedomRelativeParent", typeof(NoDegreeOfFreedomRelativeParent), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes: DegreeOfFreedom.ModelAttributes
             {
@@ -1205,7 +1209,7 @@ namespace Brick.Physics.Mechanics
                 get
                 {
                     registerModel();
-                    if(_modelType.LoadState == LoadState.NotLoaded)
+                    if(_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -1287,6 +1291,7 @@ namespace Brick.Physics.Mechanics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static DegreeOfFreedom.NoRotationalDegreeOfFreedomRelativeParent.ModelAttributes _ModelAttributes = new DegreeOfFreedom.NoRotationalDegreeOfFreedomRelativeParent.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.DegreeOfFreedom", "NoRotationalDegreeOfFreedomRelativeParent", typeof(NoRotationalDegreeOfFreedomRelativeParent), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes: DegreeOfFreedom.ModelAttributes
             {
@@ -1335,7 +1340,7 @@ namespace Brick.Physics.Mechanics
                 get
                 {
                     registerModel();
-                    if(_modelType.LoadState == LoadState.NotLoaded)
+                    if(_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -1417,6 +1422,7 @@ namespace Brick.Physics.Mechanics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static DegreeOfFreedom.NoTranslationalDegreeOfFreedomRelativeParent.ModelAttributes _ModelAttributes = new DegreeOfFreedom.NoTranslationalDegreeOfFreedomRelativeParent.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.DegreeOfFreedom", "NoTranslationalDegreeOfFreedomRelativeParent", typeof(NoTranslationalDegreeOfFreedomRelativeParent), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes: DegreeOfFreedom.ModelAttributes
             {
@@ -1465,7 +1471,7 @@ namespace Brick.Physics.Mechanics
                 get
                 {
                     registerModel();
-                    if(_modelType.LoadState == LoadState.NotLoaded)
+                    if(_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -1547,6 +1553,7 @@ namespace Brick.Physics.Mechanics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static DegreeOfFreedom.RotationalFree3D.ModelAttributes _ModelAttributes = new DegreeOfFreedom.RotationalFree3D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.DegreeOfFreedom", "RotationalFree3D", typeof(RotationalFree3D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes: DegreeOfFreedom.ModelAttributes
             {
@@ -1595,7 +1602,7 @@ namespace Brick.Physics.Mechanics
                 get
                 {
                     registerModel();
-                    if(_modelType.LoadState == LoadState.NotLoaded)
+                    if(_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -1677,6 +1684,7 @@ namespace Brick.Physics.Mechanics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static DegreeOfFreedom.TranslationalFree3D.ModelAttributes _ModelAttributes = new DegreeOfFreedom.TranslationalFree3D.ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.DegreeOfFreedom", "TranslationalFree3D", typeof(TranslationalFree3D), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes: DegreeOfFreedom.ModelAttributes
             {

@@ -2,11 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Reflection;
-using Brick.Base;
-using Brick.Core;
 using Brick.Math;
-using Brick.Physics.Contacts;
-using Brick.Physics.Joints;
 using Brick.Scene;
 
 namespace Brick.Physics.Mechanics
@@ -36,8 +32,8 @@ namespace Brick.Physics.Mechanics
       {
         registerModel();
         // Registration runs once per process: the first access fills the type's fields, and later
-        // accesses find a state other than Unregistered and return the cached type.
-        if ((_modelType as Model).LoadState == LoadState.Unregistered)
+        // accesses find a state other than Uninitialized and return the cached type.
+        if ((_modelType as Model).LoadState == LoadState.Uninitialized)
         {
           _initModel(_modelType as EntityType);
         }
@@ -84,13 +80,14 @@ namespace Brick.Physics.Mechanics
     public static new ModelAttributes _ModelAttributes = new ModelAttributes();
 
     static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.HingeAttachment", "HingeAttachment", typeof(HingeAttachment), ModelPath, _initModel); }
     private static void _initModel (EntityType t)
     {
       t.lDebug("Register compiled model");
 
-      // InProgress is set before the fields are filled, so a nested ModelType access during
+      // Loading is set before the fields are filled, so a nested ModelType access during
       // registration does not start a second _initModel on the same type.
-      t.LoadState = LoadState.InProgress;
+      t.LoadState = LoadState.Loading;
       t.Doc = "Attachments that indicates the use of a Hinge constraint";
       
       // Set origin and instance constructors
@@ -113,13 +110,13 @@ namespace Brick.Physics.Mechanics
 
       Value devaxCts = _String.ModelType.CreateValue();
       devaxCts.Val = (object)"Hinge";
-      devaxCts.Name = Name.Unsafe("connectType");
+      devaxCts.Name = Brick.Name.Unsafe("connectType");
       // Overrides the inherited connectType on the default value only; instances get the same
       // value again in _preInitialize.
-      t.DefaultValue.Set(Name.Unsafe("connectType"), devaxCts);
+      t.DefaultValue.Set(Brick.Name.Unsafe("connectType"), devaxCts);
       
       // Register model
-      t.LoadState = LoadState.Registered;
+      t.LoadState = LoadState.Loaded;
     }
 
     /// <summary>

@@ -158,19 +158,19 @@ public partial class HingeConnector : RotationalPairConnector, IHingeConnector
     [RDebug(RDBS.Never)]
     public new static Type ModelType { get {
       // Registration has to run first so that _modelType exists; the model is then filled in only
-      // while its LoadState is still None, which makes repeated reads of ModelType cheap.
+      // while its LoadState is still Uninitialized, which makes repeated reads of ModelType cheap.
       registerModel();
-      if (_modelType.LoadState == LoadState.None) {
+      if (_modelType.LoadState == LoadState.Uninitialized) {
         HingeConnector._initModel((EntityType)(object)_modelType);
       }
       return HingeConnector._modelType; } }
 
     private static void _initModel(EntityType t) {
       t.lDebug("Register compiled model");
-      // LoadState is set to Declared before the attributes are built, so a reentrant read of
-      // ModelType during setup does not start _initModel a second time. It becomes Initialized
+      // LoadState is set to Loading before the attributes are built, so a reentrant read of
+      // ModelType during setup does not start _initModel a second time. It becomes Loaded
       // only at the end.
-      t.LoadState = LoadState.Declared;
+      t.LoadState = LoadState.Loading;
       
       t.Doc = @"";
       
@@ -226,7 +226,7 @@ _expr_attrib_mainInteraction_name.Name = Brick.Name.Unsafe("name");
       ((EntityValue)(object)_attrib_mainInteraction).Set(Brick.Name.Unsafe("name"), _expr_attrib_mainInteraction_name);
       t.DefaultValue.Set(Brick.Name.Unsafe("mainInteraction"), _attrib_mainInteraction);
 
-      t.LoadState = LoadState.Initialized;
+      t.LoadState = LoadState.Loaded;
     }
 		#endregion Type
 		
@@ -418,6 +418,7 @@ _expr_attrib_mainInteraction_name.Name = Brick.Name.Unsafe("name");
 		[RDebug(RDBS.Never)]
 		public static new HingeConnector.ModelAttributes _ModelAttributes = new HingeConnector.ModelAttributes();
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.HingeConnector", "HingeConnector", typeof(HingeConnector), ModelPath, _initModel); }
 	}
 }
 #endregion
@@ -502,14 +503,14 @@ public partial class HingeConnector
 	    [RDebug(RDBS.Never)]
 	    public new static Type ModelType { get {
 	      registerModel();
-	      if (_modelType.LoadState == LoadState.None) {
+	      if (_modelType.LoadState == LoadState.Uninitialized) {
 	        _initModel((EntityType)(object)_modelType);
 	      }
 	      return HingeConnector.RotationalActuatorHingeConnector._modelType; } }
 
 	    private static void _initModel(EntityType t) {
 	      t.lDebug("Register compiled model");
-	      t.LoadState = LoadState.Declared;
+	      t.LoadState = LoadState.Loading;
 	      
 	      t.Doc = @"";
 	      
@@ -574,7 +575,7 @@ _expr_actuatorAttrib_name.Name = Brick.Name.Unsafe("name");
 
 	      t.AddAttribute(actuatorAttrib);
 
-	      t.LoadState = LoadState.Initialized;
+	      t.LoadState = LoadState.Loaded;
 	    }
 			#endregion Type
 			
@@ -759,6 +760,7 @@ _expr_actuatorAttrib_name.Name = Brick.Name.Unsafe("name");
 			[RDebug(RDBS.Never)]
 			public static new HingeConnector.RotationalActuatorHingeConnector.ModelAttributes _ModelAttributes = new HingeConnector.RotationalActuatorHingeConnector.ModelAttributes();
 			private static new bool _isRegistered = false;
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.HingeConnector", "RotationalActuatorHingeConnector", typeof(RotationalActuatorHingeConnector), ModelPath, _initModel, isDefault: false); }
 		}
 	}
 }

@@ -7,6 +7,8 @@ namespace Brick.Physics.Mechanics {
 	using Brick;
 	using Brick.Scene;
 	using Math = System.Math;
+	using Type = Brick.Type;
+	using _BrickModule = Brick.Physics._BrickModule;
 	public partial class HingeInteraction : AttachmentPairInteraction, IHingeInteraction {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] static Type _modelType;
 		public HingeInteraction(_OnlyAllocate a) : base(a) { }
@@ -27,15 +29,15 @@ namespace Brick.Physics.Mechanics {
 				registerModel();
 				// Compiles the model only on first access while it is still just allocated; later
 				// calls return the cached type unchanged.
-				if (_modelType.LoadState == LoadState.Allocated) _initModel((EntityType)_modelType);
+				if (_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
 				return _modelType;
 			}
 		}
 		private static void _initModel(EntityType t) {
 			t.lDebug("Register compiled model");
-			// Marked Compiling before the fields are filled and Compiled only at the end, so the
+			// Marked Loading before the fields are filled and Loaded only at the end, so the
 			// state shows a half-built model.
-			t.LoadState = LoadState.Compiling;
+			t.LoadState = LoadState.Loading;
 			t.Doc = "";
 			t.Origin = (EntityType)AttachmentPairInteraction.ModelType;
 			t.CompiledConstructor = typeof(HingeInteraction).GetMethod("_constructor",System.Reflection.BindingFlags.Static|System.Reflection.BindingFlags.Public|System.Reflection.BindingFlags.NonPublic);
@@ -52,7 +54,7 @@ namespace Brick.Physics.Mechanics {
 			dVinteractionType.Val = "Hinge";
 			dVinteractionType.Name = Brick.Name.Unsafe("interactionType");
 			t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"),dVinteractionType);
-			t.LoadState = LoadState.Compiled;
+			t.LoadState = LoadState.Loaded;
 		}
 		public class ModelAttributes : AttachmentPairInteraction.ModelAttributes {}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -60,7 +62,7 @@ namespace Brick.Physics.Mechanics {
 		public static HingeInteraction _preConstructor() {
 			// Allocates without running constructors and attaches the type's default value before
 			// the field set-up in _preInitialize.
-			var instance = new HingeInteraction(Brick.Scene.Object.OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
+			var instance = new HingeInteraction(Brick.Object.OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
 			instance._preInitialize();
 			return instance;
 		}
@@ -97,5 +99,6 @@ namespace Brick.Physics.Mechanics {
 			OnInit();
 		}
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.HingeInteraction", "HingeInteraction", typeof(HingeInteraction), ModelPath, _initModel); }
 	}
 }

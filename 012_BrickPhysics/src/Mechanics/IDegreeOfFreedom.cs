@@ -2,6 +2,8 @@ using Brick.Scene;
 
 namespace Brick.Physics.Mechanics
 {
+    using Node = Brick.Scene.Node;
+
     /// <summary>
     /// 自由度，基础形式
     /// </summary>

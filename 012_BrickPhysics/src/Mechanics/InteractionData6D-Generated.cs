@@ -7,8 +7,7 @@ using Brick.Geometry;
 using Brick.Physics;
 using Brick.Math;
 using System.Linq.Expressions;
-using Brick.Scene.ObjectModel;
-using Path = Brick.Scene.ObjectModel.Path;
+using Path = Brick.Path;
 using System.Diagnostics;
 
 
@@ -17,17 +16,17 @@ using System.Diagnostics;
 namespace Brick.Physics.Mechanics {
 
 	#region ENTITY CLASS
-	public partial class InteractionData6D : Brick.Scene.Object, Brick.Scene.IObject   {
+	public partial class InteractionData6D : Brick.Object, Brick.IObject   {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private static new Scene.Type _modelType = null; // must be re-declared in each derived class
+		private static new Brick.Type _modelType = null; // must be re-declared in each derived class
 		public InteractionData6D(_OnlyAllocate a)  : base(a) {}
 		public InteractionData6D() : base() {}
 
 		public new object this[string name] { get => base[name]; set => base[name] = value; }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public override Scene.Type _ModelType => ModelType;
+		public override Brick.Type _ModelType => ModelType;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public override Scene.TypePath _ModelPath => ModelPath;
+		public override Brick.TypePath _ModelPath => ModelPath;
 
 		public static new InteractionData6D Create() {
 			return (ModelType.CreateInstance()) as InteractionData6D;
@@ -35,14 +34,14 @@ namespace Brick.Physics.Mechanics {
 		
 		/// <summary>
 		/// Lazily registers and builds the model type on first access. The LoadState check keeps
-		/// _initModel from running twice. INITIALIZING is set before the attributes are added, so a
+		/// _initModel from running twice. Loading is set before the attributes are added, so a
 		/// nested access during the build does not start the build again.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public static new Scene.Type ModelType {
+		public static new Brick.Type ModelType {
 			get {
 				registerModel();
-				if (_modelType.LoadState == LoadState.NOT_INITIALIZED) _initModel((EntityType)_modelType);
+				if (_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
 				return _modelType;
 			}
 		}
@@ -55,7 +54,7 @@ namespace Brick.Physics.Mechanics {
 	/// </summary>
 	private static void _initModel(EntityType t)  {
 		t.lDebug("Register compiled model");
-		t.LoadState = LoadState.INITIALIZING;
+		t.LoadState = LoadState.Loading;
 		t.Doc = @"";
 		t.CompiledConstructor = typeof(Generated.InteractionData6D).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
 		t.CompiledPreConstructor = typeof(Generated.InteractionData6D).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
@@ -165,9 +164,23 @@ namespace Brick.Physics.Mechanics {
 		_ModelAttributes.aroundNormal.Value.InitResolve();
 		_ModelAttributes.alongCross.Value.InitResolve();
 		_ModelAttributes.aroundCross.Value.InitResolve();
-		// Only FINAL stops later ModelType calls from starting this build again.
-		t.LoadState = LoadState.FINAL;
+		// Only Loaded stops later ModelType calls from starting this build again.
+		t.LoadState = LoadState.Loaded;
 	}
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _defaultValue;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _defaultValueFn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _alongTangent;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _alongTangentFn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _aroundTangent;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _aroundTangentFn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _alongNormal;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _alongNormalFn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _aroundNormal;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _aroundNormalFn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _alongCross;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _alongCrossFn;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _aroundCross;
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _aroundCrossFn;
 		/// <summary>
 		/// Lazy getter. A null function means the cached field holds the value. Otherwise the
 		/// function runs and its result is cached. During the run the function slot holds a
@@ -184,7 +197,7 @@ namespace Brick.Physics.Mechanics {
 				this._defaultValueFn = _circularEvaluationSentinel<double>;
 				try { this._defaultValue = rfn(); }
 				catch (CircularEvaluationException e){
-					CircularEvaluationException circular = e.PushValue(this._defaultValueModel);
+					CircularEvaluationException circular = new CircularEvaluationException(this._defaultValueModel, e.Value != null ? e : null);
 					throw circular;
 				}
 				finally { this._defaultValueFn = rfn; }
@@ -217,7 +230,7 @@ namespace Brick.Physics.Mechanics {
 				this._alongTangentFn = _circularEvaluationSentinel<double>;
 				try { this._alongTangent = rfn(); }
 				catch (CircularEvaluationException e){
-					CircularEvaluationException circular = e.PushValue(this._alongTangentModel);
+					CircularEvaluationException circular = new CircularEvaluationException(this._alongTangentModel, e.Value != null ? e : null);
 					throw circular;
 				}
 				finally { this._alongTangentFn = rfn; }
@@ -243,7 +256,7 @@ namespace Brick.Physics.Mechanics {
 				this._aroundTangentFn = _circularEvaluationSentinel<double>;
 				try { this._aroundTangent = rfn(); }
 				catch (CircularEvaluationException e){
-					CircularEvaluationException circular = e.PushValue(this._aroundTangentModel);
+					CircularEvaluationException circular = new CircularEvaluationException(this._aroundTangentModel, e.Value != null ? e : null);
 					throw circular;
 				}
 				finally { this._aroundTangentFn = rfn; }
@@ -268,7 +281,7 @@ namespace Brick.Physics.Mechanics {
 				this._alongNormalFn = _circularEvaluationSentinel<double>;
 				try { this._alongNormal = rfn(); }
 				catch (CircularEvaluationException e){
-					CircularEvaluationException circular = e.PushValue(this._alongNormalModel);
+					CircularEvaluationException circular = new CircularEvaluationException(this._alongNormalModel, e.Value != null ? e : null);
 					throw circular;
 				}
 				finally { this._alongNormalFn = rfn; }
@@ -293,7 +306,7 @@ namespace Brick.Physics.Mechanics {
 				this._aroundNormalFn = _circularEvaluationSentinel<double>;
 				try { this._aroundNormal = rfn(); }
 				catch (CircularEvaluationException e){
-					CircularEvaluationException circular = e.PushValue(this._aroundNormalModel);
+					CircularEvaluationException circular = new CircularEvaluationException(this._aroundNormalModel, e.Value != null ? e : null);
 					throw circular;
 				}
 				finally { this._aroundNormalFn = rfn; }
@@ -318,7 +331,7 @@ namespace Brick.Physics.Mechanics {
 				this._alongCrossFn = _circularEvaluationSentinel<double>;
 				try { this._alongCross = rfn(); }
 				catch (CircularEvaluationException e){
-					CircularEvaluationException circular = e.PushValue(this._alongCrossModel);
+					CircularEvaluationException circular = new CircularEvaluationException(this._alongCrossModel, e.Value != null ? e : null);
 					throw circular;
 				}
 				finally { this._alongCrossFn = rfn; }
@@ -343,7 +356,7 @@ namespace Brick.Physics.Mechanics {
 				this._aroundCrossFn = _circularEvaluationSentinel<double>;
 				try { this._aroundCross = rfn(); }
 				catch (CircularEvaluationException e){
-					CircularEvaluationException circular = e.PushValue(this._aroundCrossModel);
+					CircularEvaluationException circular = new CircularEvaluationException(this._aroundCrossModel, e.Value != null ? e : null);
 					throw circular;
 				}
 				finally { this._aroundCrossFn = rfn; }
@@ -460,29 +473,32 @@ namespace Brick.Physics.Mechanics {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public static new ModelAttributes _ModelAttributes = new ModelAttributes();
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.InteractionData6D", "InteractionData6D", typeof(InteractionData6D), ModelPath, _initModel); }
+		public interface IDamping6D : IInteractionData6D {}
+		public interface IStiffness6D : IInteractionData6D {}
 		#region ENTITY SUBCLASSES
 
 		public new partial class Damping6D : InteractionData6D, global::Brick.Physics.Mechanics.InteractionData6D.IDamping6D {
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private static new Scene.Type _modelType = null; // must be re-declared in each derived class
+			private static new Brick.Type _modelType = null; // must be re-declared in each derived class
 			public Damping6D(_OnlyAllocate a)  : base(a) {}
 			public Damping6D() : base() {}
 
 			public new object this[string name] { get => base[name]; set => base[name] = value; }
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			public override Scene.Type _ModelType => ModelType;
+			public override Brick.Type _ModelType => ModelType;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			public override Scene.TypePath _ModelPath => ModelPath;
+			public override Brick.TypePath _ModelPath => ModelPath;
 
 			public static new Damping6D Create() {
 				return (ModelType.CreateInstance()) as Damping6D;
 			}
 			
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			public static new Scene.Type ModelType {
+			public static new Brick.Type ModelType {
 				get {
 					registerModel();
-					if (_modelType.LoadState == LoadState.NOT_INITIALIZED) _initModel((EntityType)_modelType);
+					if (_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
 					return _modelType;
 				}
 			}
@@ -493,7 +509,7 @@ namespace Brick.Physics.Mechanics {
 		/// </summary>
 		private static void _initModel(EntityType t)  {
 			t.lDebug("Register compiled model");
-			t.LoadState = LoadState.INITIALIZING;
+			t.LoadState = LoadState.Loading;
 			t.Doc = @"";
 			t.Origin = (EntityType)InteractionData6D.ModelType;
 			t.CompiledConstructor = typeof(Generated.InteractionData6D.Damping6D).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
@@ -510,7 +526,7 @@ namespace Brick.Physics.Mechanics {
 			v0.Val = 100000000; // override value
 			v0.Name = "defaultValue";
 			t.DefaultValue.Set("defaultValue", v0);
-			t.LoadState = LoadState.FINAL;
+			t.LoadState = LoadState.Loaded;
 		}
 			public new static @Damping6D _preConstructor() {
 				@Damping6D instance = new @Damping6D(OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
@@ -557,34 +573,35 @@ namespace Brick.Physics.Mechanics {
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 			public static new ModelAttributes _ModelAttributes = new ModelAttributes();
 			private static bool _isRegistered = false;
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.InteractionData6D", "Damping6D", typeof(Damping6D), ModelPath, _initModel, isDefault: false); }
 		}
 		public new partial class Stiffness6D : InteractionData6D, global::Brick.Physics.Mechanics.InteractionData6D.IStiffness6D {
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private static new Scene.Type _modelType = null; // must be re-declared in each derived class
+			private static new Brick.Type _modelType = null; // must be re-declared in each derived class
 			public Stiffness6D(_OnlyAllocate a)  : base(a) {}
 			public Stiffness6D() : base() {}
 
 			public new object this[string name] { get => base[name]; set => base[name] = value; }
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			public override Scene.Type _ModelType => ModelType;
+			public override Brick.Type _ModelType => ModelType;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			public override Scene.TypePath _ModelPath => ModelPath;
+			public override Brick.TypePath _ModelPath => ModelPath;
 
 			public static new Stiffness6D Create() {
 				return (ModelType.CreateInstance()) as Stiffness6D;
 			}
 			
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			public static new Scene.Type ModelType {
+			public static new Brick.Type ModelType {
 				get {
 					registerModel();
-					if (_modelType.LoadState == LoadState.NOT_INITIALIZED) _initModel((EntityType)_modelType);
+					if (_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
 					return _modelType;
 				}
 			}
 		private static void _initModel(EntityType t)  {
 			t.lDebug("Register compiled model");
-			t.LoadState = LoadState.INITIALIZING;
+			t.LoadState = LoadState.Loading;
 			t.Doc = @"";
 			t.Origin = (EntityType)InteractionData6D.ModelType;
 			t.CompiledConstructor = typeof(Generated.InteractionData6D.Stiffness6D).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
@@ -600,7 +617,7 @@ namespace Brick.Physics.Mechanics {
 			v0.Val = 2000000000; // override value
 			v0.Name = "defaultValue";
 			t.DefaultValue.Set("defaultValue", v0);
-			t.LoadState = LoadState.FINAL;
+			t.LoadState = LoadState.Loaded;
 		}
 			public new static @Stiffness6D _preConstructor() {
 				@Stiffness6D instance = new @Stiffness6D(OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
@@ -646,6 +663,7 @@ namespace Brick.Physics.Mechanics {
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 			public static new ModelAttributes _ModelAttributes = new ModelAttributes();
 			private static bool _isRegistered = false;
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.InteractionData6D", "Stiffness6D", typeof(Stiffness6D), ModelPath, _initModel, isDefault: false); }
 		}
 		#endregion
 	}

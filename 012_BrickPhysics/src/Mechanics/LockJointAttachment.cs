@@ -1,14 +1,12 @@
 using System;
-using Brick.Core;
 using Brick.Scene;
 using Brick.Math;
 
 
 namespace Brick.Physics.Mechanics {
-    using Brick.Math.Pure;
 
     public partial class LockJointAttachment : Brick.Physics.Mechanics.RigidBodyAttachment, ILockJointAttachment {
-        public LockJointAttachment(Brick.Scene.Object._OnlyAllocate a) : base(a) {}
+        public LockJointAttachment(Brick.Object._OnlyAllocate a) : base(a) {}
 
         public LockJointAttachment() {}
 
@@ -29,7 +27,7 @@ namespace Brick.Physics.Mechanics {
                 // The model type is built lazily on first access; registerModel runs before the
                 // load-state check, and the check skips _initModel once the type is Loading or
                 // Loaded, so a recursive access during setup does not re-enter it.
-                if(_modelType.LoadState == LoadState.Unloaded) { _initModel((Brick.Scene.EntityType)_modelType); }
+                if(_modelType.LoadState == LoadState.Uninitialized) { _initModel((Brick.EntityType)_modelType); }
                 return _modelType;
             }
         }
@@ -48,8 +46,9 @@ namespace Brick.Physics.Mechanics {
         public new class ModelAttributes : Brick.Physics.Mechanics.RigidBodyAttachment.ModelAttributes {}
     
         static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.LockJointAttachment", "LockJointAttachment", typeof(LockJointAttachment), ModelPath, _initModel); }
     
-        private static void _initModel(Brick.Scene.EntityType t)
+        private static void _initModel(Brick.EntityType t)
         {
             // Marking Loading first lets the Origin lookup below touch ModelType again without
             // starting a second initialisation.
@@ -60,7 +59,7 @@ namespace Brick.Physics.Mechanics {
         #region origin
             // Origin must be set before the default value, because the default value's origin is
             // read from t.Origin.DefaultValue.
-            t.Origin = Brick.Physics.Mechanics.RigidBodyAttachment.ModelType;
+            t.Origin = (EntityType)Brick.Physics.Mechanics.RigidBodyAttachment.ModelType;
         #endregion origin
         #region constructors
             // These lookups go by method name as a string, so renaming _constructor,
@@ -77,7 +76,7 @@ namespace Brick.Physics.Mechanics {
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         #endregion defaultvalue
-            { var p__ = _String.ModelType.CreateValue(); ((Brick.Scene.Value)p__).Val = "Lock"; p__.Name = Name.Unsafe("connectType"); t.DefaultValue.Set(Name.Unsafe("connectType"), p__); }
+            { var p__ = _String.ModelType.CreateValue(); ((Brick.Value)p__).Val = "Lock"; p__.Name = Brick.Name.Unsafe("connectType"); t.DefaultValue.Set(Brick.Name.Unsafe("connectType"), p__); }
 // Loaded is set only after every default has been registered; an exception above leaves the type
 // stuck at Loading.
 ; t.LoadState = LoadState.Loaded;
@@ -88,8 +87,8 @@ namespace Brick.Physics.Mechanics {
         /// applies the preset field values; it does not call _initialize or OnInit.
         /// </summary>
         public static LockJointAttachment _preConstructor() {
-            var o = new LockJointAttachment(Brick.Scene.Object.OnlyAllocate);
-            o._ModelValue = ModelType.DefaultValue;
+            var o = new LockJointAttachment(Brick.Object.OnlyAllocate);
+            o._ModelValue = (EntityValue)ModelType.DefaultValue;
             o._preInitialize();
             return o;
         }
@@ -130,10 +129,10 @@ namespace Brick.Physics.Mechanics {
             if (_initialized) return;
             _initialized = true;
             // Child transforms get their OnInit before this object's own OnInit runs.
-            if( _transform != null ) { ((Brick.Scene.Object)this._transform)._TriggerOnInit(); }
-            if( _localTransform != null ) { ((Brick.Scene.Object)this._localTransform)._TriggerOnInit(); }
+            if( _transform != null ) { ((Brick.Object)this._transform)._TriggerOnInit(); }
+            if( _localTransform != null ) { ((Brick.Object)this._localTransform)._TriggerOnInit(); }
             base._TriggerDynamicChildrenOnInit();
-            ((Brick.Scene.Object)this).OnInit();
+            ((Brick.Object)this).OnInit();
         }
     
     }

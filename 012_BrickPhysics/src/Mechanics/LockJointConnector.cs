@@ -1,11 +1,10 @@
 using System;
-using Brick.Core;
 using Brick.Scene;
 
 
 namespace Brick.Physics.Mechanics {
     public partial class LockJointConnector : Brick.Physics.Mechanics.AttachmentPairConnector, ILockJointConnector {
-        public LockJointConnector(Brick.Scene.Object._OnlyAllocate a) : base(a) {}
+        public LockJointConnector(Brick.Object._OnlyAllocate a) : base(a) {}
 
         public LockJointConnector() {}
 
@@ -23,7 +22,7 @@ namespace Brick.Physics.Mechanics {
         public new static Type ModelType {
             get {
                 registerModel();
-                if(_modelType.LoadState == LoadState.Unloaded) { _initModel((Brick.Scene.EntityType)_modelType); }
+                if(_modelType.LoadState == LoadState.Uninitialized) { _initModel((Brick.EntityType)_modelType); }
                 return _modelType;
             }
         }
@@ -42,15 +41,16 @@ namespace Brick.Physics.Mechanics {
         public new class ModelAttributes : Brick.Physics.Mechanics.AttachmentPairConnector.ModelAttributes {}
     
         static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.LockJointConnector", "LockJointConnector", typeof(LockJointConnector), ModelPath, _initModel); }
     
-        private static void _initModel(Brick.Scene.EntityType t)
+        private static void _initModel(Brick.EntityType t)
         {
             t.lDebug("Register compiled model"); t.LoadState = LoadState.Loading;
         #region doc
             t.Doc = "";
         #endregion doc
         #region origin
-            t.Origin = Brick.Physics.Mechanics.AttachmentPairConnector.ModelType;
+            t.Origin = (EntityType)Brick.Physics.Mechanics.AttachmentPairConnector.ModelType;
         #endregion origin
         #region constructors
             t.CompiledConstructor = typeof(LockJointConnector).GetMethod("_constructor", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Static);
@@ -64,13 +64,13 @@ namespace Brick.Physics.Mechanics {
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         #endregion defaultvalue
-            { var p__ = LockJointInteraction.ModelType.CreateValue();  p__.Name = Name.Unsafe("mainInteraction"); p__.Origin = LockJointInteraction.ModelType.DefaultValue; p__.LinqCompiledInitializer = new System.Func<LockJointInteraction>(LockJointInteraction._constructor); { var p2__ = _String.ModelType.CreateValue(); ((Brick.Scene.Value)p2__).Val = "mainInteraction"; p2__.Name = Name.Unsafe("name"); ((Brick.Scene.EntityValue)(object)p__).Set(Name.Unsafe("name"), p2__); } t.DefaultValue.Set(Name.Unsafe("mainInteraction"), p__); }
+            { var p__ = LockJointInteraction.ModelType.CreateValue();  p__.Name = Brick.Name.Unsafe("mainInteraction"); p__.Origin = LockJointInteraction.ModelType.DefaultValue; p__.LinqCompiledInitializer = new System.Func<LockJointInteraction>(LockJointInteraction._constructor); { var p2__ = _String.ModelType.CreateValue(); ((Brick.Value)p2__).Val = "mainInteraction"; p2__.Name = Brick.Name.Unsafe("name"); ((Brick.EntityValue)(object)p__).Set(Brick.Name.Unsafe("name"), p2__); } t.DefaultValue.Set(Brick.Name.Unsafe("mainInteraction"), p__); }
 ; t.LoadState = LoadState.Loaded;
         }
     
         public static LockJointConnector _preConstructor() {
-            var o = new LockJointConnector(Brick.Scene.Object.OnlyAllocate);
-            o._ModelValue = ModelType.DefaultValue;
+            var o = new LockJointConnector(Brick.Object.OnlyAllocate);
+            o._ModelValue = (EntityValue)ModelType.DefaultValue;
             o._preInitialize();
             return o;
         }
@@ -126,9 +126,9 @@ namespace Brick.Physics.Mechanics {
             _initialized = true;
             // Attachments and the interaction get OnInit before the connector, so OnInit may rely
             // on its children being initialised.
-            if( _attachment1 != null ) { ((Brick.Scene.Object)this._attachment1)._TriggerOnInit(); }
-            if( _attachment2 != null ) { ((Brick.Scene.Object)this._attachment2)._TriggerOnInit(); }
-            if (_mainInteraction != null) { ((Brick.Scene.Object)(this._mainInteraction))._TriggerOnInit(); }
+            if( _attachment1 != null ) { ((Brick.Object)this._attachment1)._TriggerOnInit(); }
+            if( _attachment2 != null ) { ((Brick.Object)this._attachment2)._TriggerOnInit(); }
+            if (_mainInteraction != null) { ((Brick.Object)(this._mainInteraction))._TriggerOnInit(); }
             base._TriggerDynamicChildrenOnInit();
             OnInit();
         }

@@ -1,11 +1,10 @@
 using System;
-using Brick.Core;
 using Brick.Scene;
 
 
 namespace Brick.Physics.Mechanics {
     public partial class LockJointInteraction : Brick.Physics.Mechanics.AttachmentPairInteraction, ILockJointInteraction {
-        public LockJointInteraction(Brick.Scene.Object._OnlyAllocate a) : base(a) {}
+        public LockJointInteraction(Brick.Object._OnlyAllocate a) : base(a) {}
 
         public LockJointInteraction() {}
 
@@ -23,7 +22,7 @@ namespace Brick.Physics.Mechanics {
         public new static Type ModelType {
             get {
                 registerModel();
-                if(_modelType.LoadState == LoadState.Unloaded) { _initModel((Brick.Scene.EntityType)_modelType); }
+                if(_modelType.LoadState == LoadState.Uninitialized) { _initModel((Brick.EntityType)_modelType); }
                 return _modelType;
             }
         }
@@ -42,15 +41,16 @@ namespace Brick.Physics.Mechanics {
         public new class ModelAttributes : Brick.Physics.Mechanics.AttachmentPairInteraction.ModelAttributes {}
     
         static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.LockJointInteraction", "LockJointInteraction", typeof(LockJointInteraction), ModelPath, _initModel); }
     
-        private static void _initModel(Brick.Scene.EntityType t)
+        private static void _initModel(Brick.EntityType t)
         {
             t.lDebug("Register compiled model"); t.LoadState = LoadState.Loading;
         #region doc
             t.Doc = "";
         #endregion doc
         #region origin
-            t.Origin = Brick.Physics.Mechanics.AttachmentPairInteraction.ModelType;
+            t.Origin = (EntityType)Brick.Physics.Mechanics.AttachmentPairInteraction.ModelType;
         #endregion origin
         #region constructors
             t.CompiledConstructor = typeof(LockJointInteraction).GetMethod("_constructor", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Static);
@@ -64,7 +64,7 @@ namespace Brick.Physics.Mechanics {
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         #endregion defaultvalue
-            { var p__ = _String.ModelType.CreateValue(); ((Brick.Scene.Value)p__).Val = "Lock"; p__.Name = Name.Unsafe("interactionType"); t.DefaultValue.Set(Name.Unsafe("interactionType"), p__); }
+            { var p__ = _String.ModelType.CreateValue(); ((Brick.Value)p__).Val = "Lock"; p__.Name = Brick.Name.Unsafe("interactionType"); t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), p__); }
 ; t.LoadState = LoadState.Loaded;
         }
     
@@ -73,8 +73,8 @@ namespace Brick.Physics.Mechanics {
         /// caller.
         /// </summary>
         public static LockJointInteraction _preConstructor() {
-            var o = new LockJointInteraction(Brick.Scene.Object.OnlyAllocate);
-            o._ModelValue = ModelType.DefaultValue;
+            var o = new LockJointInteraction(Brick.Object.OnlyAllocate);
+            o._ModelValue = (EntityValue)ModelType.DefaultValue;
             o._preInitialize();
             return o;
         }
@@ -112,8 +112,8 @@ namespace Brick.Physics.Mechanics {
             if (_initialized) return;
             _initialized = true;
             // Damping and stiffness children are initialised before this interaction's own OnInit.
-            if( _damping6D != null ) { ((Brick.Scene.Object)this._damping6D)._TriggerOnInit(); }
-            if( _stiffness6D != null ) { ((Brick.Scene.Object)this._stiffness6D)._TriggerOnInit(); }
+            if( _damping6D != null ) { ((Brick.Object)this._damping6D)._TriggerOnInit(); }
+            if( _stiffness6D != null ) { ((Brick.Object)this._stiffness6D)._TriggerOnInit(); }
             base._TriggerDynamicChildrenOnInit();
             OnInit();
         }

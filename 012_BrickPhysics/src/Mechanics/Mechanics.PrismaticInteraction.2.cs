@@ -1,7 +1,6 @@
 #pragma warning disable 108, 109, 219, 414, 1591
 using System;
 using Brick;
-using Brick.Core;
 using Brick.Scene;
 using Serilog;
 using static Brick.Physics.Mechanics.AttachmentPairInteraction;
@@ -29,7 +28,7 @@ namespace Brick.Physics.Mechanics
 			}
 			
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-			public override Brick.Core.Type _ModelType => ModelType;
+			public override Brick.Type _ModelType => ModelType;
 			
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public override TypePath _ModelPath => ModelPath;
@@ -37,31 +36,31 @@ namespace Brick.Physics.Mechanics
 			public new static PrismaticInteraction.PrismaticMotorInteraction Create() => (ModelType.CreateInstance()) as Brick.Physics.Mechanics.PrismaticInteraction.PrismaticMotorInteraction;
 
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-			static Brick.Core.Type _modelType;
+			static Brick.Type _modelType;
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-			public new static Brick.Core.Type ModelType
+			public new static Brick.Type ModelType
 			{
 				get
 				{
 					registerModel();
 					// Fills the motor's description on first access only; after _initModel the
-					// state is no longer Sheet.
-					if ((_modelType.LoadState == Model.LoadState.Sheet))
-						_initModel(_modelType);
+					// state is no longer Uninitialized.
+					if ((_modelType.LoadState == LoadState.Uninitialized))
+						_initModel((EntityType)_modelType);
 					return _modelType;
 				}
 			}
 
-			static void _initModel(Model.EntityType t)
+			static void _initModel(EntityType t)
 			{
 				t.lDebug("Register compiled model");
-				// Running is set first to stop a re-entrant read of ModelType from filling the
+				// Loading is set first to stop a re-entrant read of ModelType from filling the
 				// description twice.
-				t.LoadState = Model.LoadState.Running;
+				t.LoadState = LoadState.Loading;
 				t.Doc = "";
 				// The origin is the one-dimensional translational motor, so this type takes its
 				// defaults from there and adds none of its own.
-				t.Origin = AttachmentPairInteraction.TranslationalMotorInteraction1D.ModelType;
+				t.Origin = (EntityType)AttachmentPairInteraction.TranslationalMotorInteraction1D.ModelType;
 				t.CompiledConstructor = typeof(Brick.Physics.Mechanics.PrismaticInteraction.PrismaticMotorInteraction).GetMethod("_constructor", (System.Reflection.BindingFlags.Static | (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)));
 				t.CompiledPreConstructor = typeof(Brick.Physics.Mechanics.PrismaticInteraction.PrismaticMotorInteraction).GetMethod("_preConstructor", (System.Reflection.BindingFlags.Static | (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)));
 				t.CompiledPreInitializer = typeof(Brick.Physics.Mechanics.PrismaticInteraction.PrismaticMotorInteraction).GetMethod("_preInitialize", (System.Reflection.BindingFlags.Instance | (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)));
@@ -71,14 +70,14 @@ namespace Brick.Physics.Mechanics
 				t.DefaultValue.Origin = t.Origin.DefaultValue;
 				t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
 				// Marked Loaded last, after every reflected method and default is in place.
-				t.LoadState = Model.LoadState.Loaded;
+				t.LoadState = LoadState.Loaded;
 			}
 
 			public new static PrismaticInteraction.PrismaticMotorInteraction _preConstructor()
 			{
 				// Built without the normal constructor and bound to the type's shared default
 				// value before the pre-initialize step.
-				var e = new Brick.Physics.Mechanics.PrismaticInteraction.PrismaticMotorInteraction(Object.OnlyAllocate){ _ModelValue = ModelType.DefaultValue };
+				var e = new Brick.Physics.Mechanics.PrismaticInteraction.PrismaticMotorInteraction(Object.OnlyAllocate){ _ModelValue = (EntityValue)ModelType.DefaultValue };
 				e._preInitialize();
 				return e;
 			}
@@ -126,6 +125,11 @@ namespace Brick.Physics.Mechanics
 			
 			
 			static bool _isRegistered = false;
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.PrismaticInteraction", "PrismaticMotorInteraction", typeof(PrismaticMotorInteraction), ModelPath, _initModel, isDefault: false); }
+		}
+		
+		public interface IPrismaticMotorInteraction : ITranslationalMotorInteraction1D
+		{
 		}
 	}
 }

@@ -1,7 +1,6 @@
 #pragma warning disable 108, 109, 219, 414, 1591
 using System;
 using Brick;
-using Brick.Core;
 using Brick.Scene;
 using Serilog;
 
@@ -23,7 +22,7 @@ namespace Brick.Physics.Mechanics
 		}
 		
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public override Brick.Core.Type _ModelType => ModelType;
+		public override Brick.Type _ModelType => ModelType;
 		
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public override TypePath _ModelPath => ModelPath;
@@ -31,31 +30,31 @@ namespace Brick.Physics.Mechanics
 		public static PrismaticInteraction Create() => (ModelType.CreateInstance()) as Brick.Physics.Mechanics.PrismaticInteraction;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		static Brick.Core.Type _modelType;
+		static Brick.Type _modelType;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public static new Brick.Core.Type ModelType
+		public static new Brick.Type ModelType
 		{
 			get
 			{
 				registerModel();
 				// The type description starts out only as a sheet; it is filled in here on first
 				// access, and later reads skip this because the load state has moved on.
-				if ((_modelType.LoadState == Model.LoadState.Sheet))
-					_initModel(_modelType);
+				if ((_modelType.LoadState == LoadState.Uninitialized))
+					_initModel((EntityType)_modelType);
 				return _modelType;
 			}
 		}
 
-		static void _initModel(Model.EntityType t)
+		static void _initModel(EntityType t)
 		{
 			t.lDebug("Register compiled model");
-			// Marked Running before any work so a nested read of ModelType during setup does not
+			// Marked Loading before any work so a nested read of ModelType during setup does not
 			// start a second fill of the same description.
-			t.LoadState = Model.LoadState.Running;
+			t.LoadState = LoadState.Loading;
 			t.Doc = "";
 			// The base description is read here, which fills it first if needed, so the base
 			// always loads before this type.
-			t.Origin = AttachmentPairInteraction.ModelType;
+			t.Origin = (EntityType)AttachmentPairInteraction.ModelType;
 			t.CompiledConstructor = typeof(Brick.Physics.Mechanics.PrismaticInteraction).GetMethod("_constructor", (System.Reflection.BindingFlags.Static | (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)));
 			t.CompiledPreConstructor = typeof(Brick.Physics.Mechanics.PrismaticInteraction).GetMethod("_preConstructor", (System.Reflection.BindingFlags.Static | (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)));
 			t.CompiledPreInitializer = typeof(Brick.Physics.Mechanics.PrismaticInteraction).GetMethod("_preInitialize", (System.Reflection.BindingFlags.Instance | (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)));
@@ -66,8 +65,8 @@ namespace Brick.Physics.Mechanics
 			// The expression calls the static constructor found above; if that lookup returned
 			// null, building the expression fails.
 			t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
-			Brick.Core.Value Attribute_0;
-			Attribute_0 = Brick.Core._String.ModelType.CreateValue();
+			Brick.Value Attribute_0;
+			Attribute_0 = Brick._String.ModelType.CreateValue();
 			Attribute_0.Val = "Prismatic";
 			Attribute_0.Name = Brick.Name.Unsafe("interactionType");
 			// The default value of interactionType is the string "Prismatic", matching the field
@@ -75,14 +74,14 @@ namespace Brick.Physics.Mechanics
 			t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), Attribute_0);
 			// Loaded only after every member and default is set, so other readers never see a
 			// half-built description.
-			t.LoadState = Model.LoadState.Loaded;
+			t.LoadState = LoadState.Loaded;
 		}
 
 		public static new Brick.Physics.Mechanics.PrismaticInteraction _preConstructor()
 		{
 			// Allocate-only construction skips the normal constructor path, and the instance is
 			// bound to the shared default value of the type.
-			var e = new Brick.Physics.Mechanics.PrismaticInteraction(Object.OnlyAllocate){ _ModelValue = ModelType.DefaultValue };
+			var e = new Brick.Physics.Mechanics.PrismaticInteraction(Object.OnlyAllocate){ _ModelValue = (EntityValue)ModelType.DefaultValue };
 			e._preInitialize();
 			return e;
 		}
@@ -149,5 +148,10 @@ namespace Brick.Physics.Mechanics
 		
 		
 		static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.PrismaticInteraction", "PrismaticInteraction", typeof(PrismaticInteraction), ModelPath, _initModel); }
+		
+		public interface IPrismaticInteraction : IAttachmentPairInteraction
+		{
+		}
 	}
 }

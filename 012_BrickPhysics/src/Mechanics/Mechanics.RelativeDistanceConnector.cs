@@ -1,13 +1,12 @@
 #pragma warning disable 108, 109, 219, 414, 1591
 using System;
 using Brick;
-using Brick.Core;
 using Brick.Scene;
 using Serilog;
 
 namespace Brick.Physics.Mechanics
 {
-	public partial class RelativeDistanceConnector : Mechanics.TranslateRelativeConnector, Mechanics.RelativeDistanceConnector.IRelativeDistanceConnector
+	public partial class RelativeDistanceConnector : Mechanics.TranslateRelativeConnector, IRelativeDistanceConnector
 	{
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public Mechanics.AttachmentPairInteraction.RelativeDistanceInteraction1D _interaction;
@@ -29,7 +28,7 @@ namespace Brick.Physics.Mechanics
 		}
 		
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public override Brick.Core.Type _ModelType => ModelType;
+		public override Brick.Type _ModelType => ModelType;
 		
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public override TypePath _ModelPath => ModelPath;
@@ -37,25 +36,25 @@ namespace Brick.Physics.Mechanics
 		public static RelativeDistanceConnector Create() => (ModelType.CreateInstance()) as Brick.Physics.Mechanics.RelativeDistanceConnector;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		static Brick.Core.Type _modelType;
+		static Brick.Type _modelType;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public static new Brick.Core.Type ModelType
+		public static new Brick.Type ModelType
 		{
 			get
 			{
 				registerModel();
-				if ((_modelType.LoadState == Model.LoadState.Sheet))
-					_initModel(_modelType);
+				if ((_modelType.LoadState == LoadState.Uninitialized))
+					_initModel((EntityType)_modelType);
 				return _modelType;
 			}
 		}
 
-		static void _initModel(Model.EntityType t)
+		static void _initModel(EntityType t)
 		{
 			t.lDebug("Register compiled model");
-			t.LoadState = Model.LoadState.Running;
+			t.LoadState = LoadState.Loading;
 			t.Doc = "";
-			t.Origin = Mechanics.TranslateRelativeConnector.ModelType;
+			t.Origin = (EntityType)Mechanics.TranslateRelativeConnector.ModelType;
 			t.CompiledConstructor = typeof(Brick.Physics.Mechanics.RelativeDistanceConnector).GetMethod("_constructor", (System.Reflection.BindingFlags.Static | (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)));
 			t.CompiledPreConstructor = typeof(Brick.Physics.Mechanics.RelativeDistanceConnector).GetMethod("_preConstructor", (System.Reflection.BindingFlags.Static | (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)));
 			t.CompiledPreInitializer = typeof(Brick.Physics.Mechanics.RelativeDistanceConnector).GetMethod("_preInitialize", (System.Reflection.BindingFlags.Instance | (System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)));
@@ -64,26 +63,26 @@ namespace Brick.Physics.Mechanics
 			t.DefaultValue.Scope = t.Scope;
 			t.DefaultValue.Origin = t.Origin.DefaultValue;
 			t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
-			var _ModelAttribute_0 = new Brick.Core.Attribute();
+			var _ModelAttribute_0 = new Brick.Attribute();
 			_ModelAttribute_0.Name = Brick.Name.Unsafe("interaction");
 			_ModelAttribute_0.Type = Mechanics.AttachmentPairInteraction.RelativeDistanceInteraction1D.ModelType;
 			// Stored in the static attribute table so the Interaction setter can name this
 			// attribute in its update event.
 			_ModelAttributes.interaction = _ModelAttribute_0;
-			Brick.Core.Value Attribute_0;
+			Brick.Value Attribute_0;
 			// The attribute's default value is a new interaction named "interaction", built by the
 			// interaction type's own constructor.
 			_ModelAttribute_0.Value = Mechanics.AttachmentPairInteraction.RelativeDistanceInteraction1D.ModelType.CreateValue();
 			_ModelAttribute_0.Value.Name = Brick.Name.Unsafe("interaction");
 			_ModelAttribute_0.Value.Origin = Mechanics.AttachmentPairInteraction.RelativeDistanceInteraction1D.ModelType.DefaultValue;
 			_ModelAttribute_0.Value.LinqCompiledInitializer = Mechanics.AttachmentPairInteraction.RelativeDistanceInteraction1D._constructor;
-			Attribute_0 = Brick.Core._String.ModelType.CreateValue();
+			Attribute_0 = Brick._String.ModelType.CreateValue();
 			Attribute_0.Val = "interaction";
 			Attribute_0.Name = Brick.Name.Unsafe("name");
-			_ModelAttribute_0.Value.Set(Brick.Name.Unsafe("name"), Attribute_0);
+			((EntityValue)_ModelAttribute_0.Value).Set(Brick.Name.Unsafe("name"), Attribute_0);
 			// Added to the description only after its value and name are complete.
 			t.AddAttribute(_ModelAttribute_0);
-			t.LoadState = Model.LoadState.Loaded;
+			t.LoadState = LoadState.Loaded;
 		}
 
 		public new Mechanics.AttachmentPairInteraction.RelativeDistanceInteraction1D Interaction
@@ -96,17 +95,17 @@ namespace Brick.Physics.Mechanics
 				var fn = _interactionFn;
 				// The sentinel replaces the function while it runs, so a read of Interaction from
 				// inside fn is reported as a circular evaluation instead of recursing without end.
-				_interactionFn = Brick.Core.Object._circularEvaluationSentinel<Mechanics.AttachmentPairInteraction.RelativeDistanceInteraction1D>;
+				_interactionFn = Brick.Object._circularEvaluationSentinel<Mechanics.AttachmentPairInteraction.RelativeDistanceInteraction1D>;
 				try
 				{
 					_interaction = fn();
 				}
-				catch (Brick.Core.CircularEvaluationException e)
+				catch (Brick.CircularEvaluationException e)
 				{
 					// A circular error without a value is wrapped without an inner error; the new
 					// error names this attribute's model value.
 					var e2 = (e.Value != null) ? e : null;
-					throw new Brick.Core.CircularEvaluationException(_interactionModel, e2);
+					throw new Brick.CircularEvaluationException(_interactionModel, e2);
 				}
 				finally { _interactionFn = fn; }
 				return _interaction;
@@ -123,7 +122,7 @@ namespace Brick.Physics.Mechanics
 		}
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public Brick.Core.Value _interactionModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("interaction"));
+		public Brick.Value _interactionModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("interaction"));
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public bool _interactionIsDefault => (_interactionModel == null || _interactionModel.IsDefault);
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -131,7 +130,7 @@ namespace Brick.Physics.Mechanics
 		
 		public static new Brick.Physics.Mechanics.RelativeDistanceConnector _preConstructor()
 		{
-			var e = new Brick.Physics.Mechanics.RelativeDistanceConnector(Object.OnlyAllocate){ _ModelValue = ModelType.DefaultValue };
+			var e = new Brick.Physics.Mechanics.RelativeDistanceConnector(Object.OnlyAllocate){ _ModelValue = (EntityValue)ModelType.DefaultValue };
 			e._preInitialize();
 			return e;
 		}
@@ -231,7 +230,7 @@ namespace Brick.Physics.Mechanics
 		
 		public new class ModelAttributes : Mechanics.TranslateRelativeConnector.ModelAttributes
 		{
-			public Brick.Core.Attribute interaction;
+			public Brick.Attribute interaction;
 			
 			public ModelAttributes() : base()
 			{
@@ -240,5 +239,6 @@ namespace Brick.Physics.Mechanics
 		
 		
 		static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.RelativeDistanceConnector", "RelativeDistanceConnector", typeof(RelativeDistanceConnector), ModelPath, _initModel); }
 	}
 }

@@ -17,15 +17,15 @@ namespace Brick.Physics.Mechanics
     /// </summary>
     public class ModelAttributes : Connector.ModelAttributes
     {
-      public Brick.Scene.Attribute attachments;
+      public Brick.Attribute attachments;
 
-      public Brick.Scene.Attribute centralAttachment;
+      public Brick.Attribute centralAttachment;
 
-      public Brick.Scene.Attribute stiffness6D;
+      public Brick.Attribute stiffness6D;
 
-      public Brick.Scene.Attribute damping6D;
+      public Brick.Attribute damping6D;
 
-      public Brick.Scene.Attribute pairwiseRanges;
+      public Brick.Attribute pairwiseRanges;
     }
     #endregion
 
@@ -35,7 +35,7 @@ namespace Brick.Physics.Mechanics
     /// _preInitialize and _initialize, so an instance made this way is not usable until both have
     /// run.
     /// </summary>
-    public MultiAttachmentConnector(Brick.Scene.Object._OnlyAllocate a) : base(a)
+    public MultiAttachmentConnector(Brick.Object._OnlyAllocate a) : base(a)
     {
     }
 
@@ -50,8 +50,8 @@ namespace Brick.Physics.Mechanics
     /// </summary>
     public static MultiAttachmentConnector _preConstructor()
     {
-      var myObj = new MultiAttachmentConnector(Brick.Scene.Object.OnlyAllocate);
-      myObj._ModelValue = (Brick.Scene.EntityValue) ModelType.DefaultValue;
+      var myObj = new MultiAttachmentConnector(Brick.Object.OnlyAllocate);
+      myObj._ModelValue = (Brick.EntityValue) ModelType.DefaultValue;
       myObj._preInitialize();
       return myObj;
     }
@@ -177,7 +177,7 @@ namespace Brick.Physics.Mechanics
     {
       if (_val == null)
       {
-        _val = new Brick.Physics.Mechanics.ObjList<RigidBodyAttachment>();
+        _val = new Brick.ObjList<RigidBodyAttachment>();
       }
 
       return _val;
@@ -213,7 +213,7 @@ namespace Brick.Physics.Mechanics
     {
       if (_val == null)
       {
-        _val = new Brick.Physics.Mechanics.ObjList<MultiAttachmentConnector.PairwiseRange>();
+        _val = new Brick.ObjList<MultiAttachmentConnector.PairwiseRange>();
       }
 
       return _val;
@@ -260,13 +260,14 @@ namespace Brick.Physics.Mechanics
     #endregion
 
     #region MetaModel
-    public static new TypePath ModelPath = new Brick.Scene.TypePath(Brick.Path.Unsafe("Physics.Mechanics.MultiAttachmentConnector"));
+    public static new TypePath ModelPath = new Brick.TypePath(Brick.Path.Unsafe("Physics.Mechanics.MultiAttachmentConnector"));
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private static Brick.Scene.Type _modelType;
+    private static Brick.Type _modelType;
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public static MultiAttachmentConnector.ModelAttributes _ModelAttributes = new MultiAttachmentConnector.ModelAttributes();
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.MultiAttachmentConnector", "MultiAttachmentConnector", typeof(MultiAttachmentConnector), ModelPath, _initModel); }
 
     public new object this[string name]
     {
@@ -282,7 +283,7 @@ namespace Brick.Physics.Mechanics
     }
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public override Brick.Scene.Type _ModelType
+    public override Brick.Type _ModelType
     {
       get => ModelType;
     }
@@ -299,7 +300,7 @@ namespace Brick.Physics.Mechanics
     }
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public static new Brick.Scene.Type ModelType
+    public static new Brick.Type ModelType
     {
       get
       {
@@ -309,24 +310,24 @@ namespace Brick.Physics.Mechanics
 
         // The Loading state set at the start of _initModel stops a nested read of ModelType from
         // running _initModel again while attribute types are still being resolved.
-        if (_modelType.LoadState == Brick.Scene.Model.LoadState.Unloaded)
+        if (_modelType.LoadState == LoadState.Uninitialized)
         {
-          _initModel((Brick.Scene.EntityType) _modelType);
+          _initModel((Brick.EntityType) _modelType);
         }
 
         return _modelType;
       }
     }
 
-    private static void _initModel(Brick.Scene.EntityType t)
+    private static void _initModel(Brick.EntityType t)
     {
       t.lDebug("Register compiled model");
-      t.LoadState = Brick.Scene.Model.LoadState.Loading;
+      t.LoadState = LoadState.Loading;
       t.Doc = "";
 
       // Links this type to Connector's model so inherited attributes and defaults resolve through
       // the base type.
-      t.Origin = (Brick.Scene.EntityType) Brick.Physics.Mechanics.Connector.ModelType;
+      t.Origin = (Brick.EntityType) Brick.Physics.Connector.ModelType;
 
       // Constructors and initializers are found by name through reflection; renaming any of these
       // four methods leaves the matching property null with no compile error.
@@ -342,20 +343,20 @@ namespace Brick.Physics.Mechanics
       t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
 
       { // attribute
-        var a = new Brick.Scene.Attribute()
+        var a = new Brick.Attribute()
         {
           Name = Brick.Name.Unsafe("attachments"),
-          Type = Brick.Physics.Mechanics._List.ModelType.GetGenericInstance(Brick.Physics.Mechanics.RigidBodyAttachment.ModelType),
+          Type = Brick._List.ModelType.GetGenericInstance(Brick.Physics.Mechanics.RigidBodyAttachment.ModelType),
         };
 
         _ModelAttributes.attachments = a;
-        a.Value = Brick.Physics.Mechanics._List.ModelType.GetGenericInstance(Brick.Physics.Mechanics.RigidBodyAttachment.ModelType).CreateValue();
+        a.Value = Brick._List.ModelType.GetGenericInstance(Brick.Physics.Mechanics.RigidBodyAttachment.ModelType).CreateValue();
         a.Value.Name = Brick.Name.Unsafe("attachments");
         t.AddAttribute(a);
       }
 
       { // attribute
-        var a = new Brick.Scene.Attribute()
+        var a = new Brick.Attribute()
         {
           Name = Brick.Name.Unsafe("centralAttachment"),
           Type = Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
@@ -364,13 +365,13 @@ namespace Brick.Physics.Mechanics
         _ModelAttributes.centralAttachment = a;
         // The model's default for the central attachment is an explicit typed null, in line with
         // the null field set in _preInitialize.
-        a.Value = new Brick.Physics.Mechanics.Null(Brick.Physics.Mechanics.RigidBodyAttachment.ModelType);
+        a.Value = new Brick.Null(Brick.Physics.Mechanics.RigidBodyAttachment.ModelType);
         a.Value.Name = Brick.Name.Unsafe("centralAttachment");
         t.AddAttribute(a);
       }
 
       { // attribute
-        var a = new Brick.Scene.Attribute()
+        var a = new Brick.Attribute()
         {
           Name = Brick.Name.Unsafe("stiffness6D"),
           Type = Brick.Physics.Mechanics.InteractionData6D.Stiffness6D.ModelType,
@@ -387,7 +388,7 @@ namespace Brick.Physics.Mechanics
       }
 
       { // attribute
-        var a = new Brick.Scene.Attribute()
+        var a = new Brick.Attribute()
         {
           Name = Brick.Name.Unsafe("damping6D"),
           Type = Brick.Physics.Mechanics.InteractionData6D.Damping6D.ModelType,
@@ -402,14 +403,14 @@ namespace Brick.Physics.Mechanics
       }
 
       { // attribute
-        var a = new Brick.Scene.Attribute()
+        var a = new Brick.Attribute()
         {
           Name = Brick.Name.Unsafe("pairwiseRanges"),
-          Type = Brick.Physics.Mechanics._List.ModelType.GetGenericInstance(Brick.Physics.Mechanics.MultiAttachmentConnector.PairwiseRange.ModelType),
+          Type = Brick._List.ModelType.GetGenericInstance(Brick.Physics.Mechanics.MultiAttachmentConnector.PairwiseRange.ModelType),
         };
 
         _ModelAttributes.pairwiseRanges = a;
-        a.Value = Brick.Physics.Mechanics._List.ModelType.GetGenericInstance(Brick.Physics.Mechanics.MultiAttachmentConnector.PairwiseRange.ModelType).CreateValue();
+        a.Value = Brick._List.ModelType.GetGenericInstance(Brick.Physics.Mechanics.MultiAttachmentConnector.PairwiseRange.ModelType).CreateValue();
         a.Value.Name = Brick.Name.Unsafe("pairwiseRanges");
         t.AddAttribute(a);
       }
@@ -417,14 +418,14 @@ namespace Brick.Physics.Mechanics
       { // defaultValue
         // Enable-flag defaults are stored on the type's default value, not as attributes; they
         // must match the true values set in _preInitialize.
-        var v = Brick.Physics.Mechanics._Bool.ModelType.CreateValue();
+        var v = Brick._Bool.ModelType.CreateValue();
         v.Val = true;
         v.Name = Brick.Name.Unsafe("enabledInteractions");
         t.DefaultValue.Set(Brick.Name.Unsafe("enabledInteractions"), v);
       }
 
       { // defaultValue
-        var v = Brick.Physics.Mechanics._Bool.ModelType.CreateValue();
+        var v = Brick._Bool.ModelType.CreateValue();
         v.Val = true;
         v.Name = Brick.Name.Unsafe("enabledPositioning");
         t.DefaultValue.Set(Brick.Name.Unsafe("enabledPositioning"), v);
@@ -432,7 +433,7 @@ namespace Brick.Physics.Mechanics
 
       // Marked Loaded only after every attribute is added, so a partially built type is never
       // reported as loaded.
-      t.LoadState = Brick.Scene.Model.LoadState.Loaded;
+      t.LoadState = LoadState.Loaded;
     }
     #endregion
 
@@ -466,12 +467,12 @@ namespace Brick.Physics.Mechanics
         {
           _attachments = fn();
         }
-        catch (Physics.Mechanics.CircularEvaluationException ex)
+        catch (Brick.CircularEvaluationException ex)
         {
           // Re-thrown with this attribute's model value attached; the inner exception is kept only
           // when it carries a value, which builds a chain naming each attribute in the cycle.
           var cex = ex.Value == null ? null : ex;
-          throw new Physics.Mechanics.CircularEvaluationException(_attachmentsModel, cex);
+          throw new Brick.CircularEvaluationException(_attachmentsModel, cex);
         }
         finally
         {
@@ -494,7 +495,7 @@ namespace Brick.Physics.Mechanics
     }
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Scene.Value _attachmentsModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("attachments")); }
+    public Brick.Value _attachmentsModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("attachments")); }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _attachmentsIsDefault { get => _attachmentsModel == null || _attachmentsModel.IsDefault; }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -526,10 +527,10 @@ namespace Brick.Physics.Mechanics
         {
           _centralAttachment = fn();
         }
-        catch (Physics.Mechanics.CircularEvaluationException ex)
+        catch (Brick.CircularEvaluationException ex)
         {
           var cex = ex.Value == null ? null : ex;
-          throw new Physics.Mechanics.CircularEvaluationException(_centralAttachmentModel, cex);
+          throw new Brick.CircularEvaluationException(_centralAttachmentModel, cex);
         }
         finally
         {
@@ -548,7 +549,7 @@ namespace Brick.Physics.Mechanics
     }
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Scene.Value _centralAttachmentModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("centralAttachment")); }
+    public Brick.Value _centralAttachmentModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("centralAttachment")); }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _centralAttachmentIsDefault { get => _centralAttachmentModel == null || _centralAttachmentModel.IsDefault; }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -581,10 +582,10 @@ namespace Brick.Physics.Mechanics
         {
           _stiffness6D = fn();
         }
-        catch (Physics.Mechanics.CircularEvaluationException ex)
+        catch (Brick.CircularEvaluationException ex)
         {
           var cex = ex.Value == null ? null : ex;
-          throw new Physics.Mechanics.CircularEvaluationException(_stiffness6DModel, cex);
+          throw new Brick.CircularEvaluationException(_stiffness6DModel, cex);
         }
         finally
         {
@@ -603,7 +604,7 @@ namespace Brick.Physics.Mechanics
     }
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Scene.Value _stiffness6DModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("stiffness6D")); }
+    public Brick.Value _stiffness6DModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("stiffness6D")); }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _stiffness6DIsDefault { get => _stiffness6DModel == null || _stiffness6DModel.IsDefault; }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -631,10 +632,10 @@ namespace Brick.Physics.Mechanics
         {
           _damping6D = fn();
         }
-        catch (Physics.Mechanics.CircularEvaluationException ex)
+        catch (Brick.CircularEvaluationException ex)
         {
           var cex = ex.Value == null ? null : ex;
-          throw new Physics.Mechanics.CircularEvaluationException(_damping6DModel, cex);
+          throw new Brick.CircularEvaluationException(_damping6DModel, cex);
         }
         finally
         {
@@ -653,7 +654,7 @@ namespace Brick.Physics.Mechanics
     }
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Scene.Value _damping6DModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("damping6D")); }
+    public Brick.Value _damping6DModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("damping6D")); }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _damping6DIsDefault { get => _damping6DModel == null || _damping6DModel.IsDefault; }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -685,10 +686,10 @@ namespace Brick.Physics.Mechanics
         {
           _pairwiseRanges = fn();
         }
-        catch (Physics.Mechanics.CircularEvaluationException ex)
+        catch (Brick.CircularEvaluationException ex)
         {
           var cex = ex.Value == null ? null : ex;
-          throw new Physics.Mechanics.CircularEvaluationException(_pairwiseRangesModel, cex);
+          throw new Brick.CircularEvaluationException(_pairwiseRangesModel, cex);
         }
         finally
         {
@@ -707,7 +708,7 @@ namespace Brick.Physics.Mechanics
     }
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Scene.Value _pairwiseRangesModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("pairwiseRanges")); }
+    public Brick.Value _pairwiseRangesModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("pairwiseRanges")); }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _pairwiseRangesIsDefault { get => _pairwiseRangesModel == null || _pairwiseRangesModel.IsDefault; }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -2,13 +2,9 @@ using System;
 using System.Linq.Expressions;
 using System.Diagnostics;
 using System.Reflection;
-using Brick.Core;
 using Brick.Geometry;
 using Brick.Math;
-using Brick.Meta;
-using Brick.Physics.Collision;
 using Brick.Scene;
-using Brick.SimulationControl;
 
 namespace Brick.Physics.Mechanics
 {
@@ -99,22 +95,22 @@ namespace Brick.Physics.Mechanics
 		/// Registration and model setup happen lazily on first access, and the load state check
 		/// keeps setup from running again once it has started.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new Type ModelType {     get{                                registerModel();        if(_modelType.LoadState == LoadState.Unloaded)        { _initModel(_modelType);}        return _modelType;     }  }
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new Type ModelType {     get{                                registerModel();        if(_modelType.LoadState == LoadState.Uninitialized)        { _initModel((EntityType)_modelType);}        return _modelType;     }  }
 		/// <summary>
 		/// Marks the type as loading before adding attributes and loaded only at the end, so a
 		/// reentrant ModelType access during setup skips this method. Both friction coefficients
 		/// are registered as real values with default zero.
 		/// </summary>
 		private static void _initModel(EntityType t)
-		{ t.lDebug("Register compiled model"); t.LoadState = LoadState.Loading; t.Doc=@""; t.Origin = MultiAttachmentConnector.ModelType; t.CompiledConstructor=typeof(MultiCylindricalConnector).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static); t.CompiledPreConstructor=typeof(MultiCylindricalConnector).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static); t.CompiledPreInitializer=typeof(MultiCylindricalConnector).GetMethod("_preInitialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance); t.CompiledInitializer=typeof(MultiCylindricalConnector).GetMethod("_initialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance); t.DefaultValue.ValFn = _constructor; t.DefaultValue.Scope=t.Scope; t.DefaultValue.Origin=t.Origin.DefaultValue; t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor); {Brick.Meta.Attribute t0= new Brick.Meta.Attribute();t0.Name = "translationalFrictionCoefficient";t0.Type = _Real.ModelType;  Brick.Meta.Attribute a = t0;     _ModelAttributes.translationalFrictionCoefficient = a;a.Value = _Real.ModelType.CreateValue(); a.Value.Val=0;  a.Value.Name="translationalFrictionCoefficient";  t.AddAttribute(a);   }   {Brick.Meta.Attribute t0= new Brick.Meta.Attribute();t0.Name = "rotationalFrictionCoefficient";t0.Type = _Real.ModelType;  Brick.Meta.Attribute a = t0;     _ModelAttributes.rotationalFrictionCoefficient = a;a.Value = _Real.ModelType.CreateValue(); a.Value.Val=0;  a.Value.Name="rotationalFrictionCoefficient";  t.AddAttribute(a);   }   t.LoadState = LoadState.Loaded;        }
+		{ t.lDebug("Register compiled model"); t.LoadState = LoadState.Loading; t.Doc=@""; t.Origin = (EntityType)MultiAttachmentConnector.ModelType; t.CompiledConstructor=typeof(MultiCylindricalConnector).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static); t.CompiledPreConstructor=typeof(MultiCylindricalConnector).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static); t.CompiledPreInitializer=typeof(MultiCylindricalConnector).GetMethod("_preInitialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance); t.CompiledInitializer=typeof(MultiCylindricalConnector).GetMethod("_initialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance); t.DefaultValue.ValFn = _constructor; t.DefaultValue.Scope=t.Scope; t.DefaultValue.Origin=t.Origin.DefaultValue; t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor); {Brick.Attribute t0= new Brick.Attribute();t0.Name = "translationalFrictionCoefficient";t0.Type = _Real.ModelType;  Brick.Attribute a = t0;     _ModelAttributes.translationalFrictionCoefficient = a;a.Value = _Real.ModelType.CreateValue(); a.Value.Val=0;  a.Value.Name="translationalFrictionCoefficient";  t.AddAttribute(a);   }   {Brick.Attribute t0= new Brick.Attribute();t0.Name = "rotationalFrictionCoefficient";t0.Type = _Real.ModelType;  Brick.Attribute a = t0;     _ModelAttributes.rotationalFrictionCoefficient = a;a.Value = _Real.ModelType.CreateValue(); a.Value.Val=0;  a.Value.Name="rotationalFrictionCoefficient";  t.AddAttribute(a);   }   t.LoadState = LoadState.Loaded;        }
 		#endregion staticModel
 
 		#region attributes
 
 		public class ModelAttributes : MultiAttachmentConnector.ModelAttributes
 		{
-			public Brick.Meta.Attribute translationalFrictionCoefficient;
-			public Brick.Meta.Attribute rotationalFrictionCoefficient;
+			public Brick.Attribute translationalFrictionCoefficient;
+			public Brick.Attribute rotationalFrictionCoefficient;
 		}
 
 		/// <summary>
@@ -122,7 +118,7 @@ namespace Brick.Physics.Mechanics
 		/// circular-evaluation guard. Setting a value clears the function, so an assigned number
 		/// always overrides a bound expression, and raises an update event for the attribute.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _translationalFrictionCoefficient;     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _translationalFrictionCoefficientFn;     public double TranslationalFrictionCoefficient { get { return _translationalFrictionCoefficientFn==null?_translationalFrictionCoefficient: _circularEvaluationSentinel(ref _translationalFrictionCoefficientFn, ref _translationalFrictionCoefficient, _translationalFrictionCoefficientModel); } set { _translationalFrictionCoefficientFn = null;_translationalFrictionCoefficient =  value;  _triggerUpdateEvent( _ModelAttributes?.translationalFrictionCoefficient);           }}     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Value _translationalFrictionCoefficientModel {get{return _ModelValue?.LocateElement("translationalFrictionCoefficient");}}      		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _translationalFrictionCoefficientIsDefault {get{return _translationalFrictionCoefficientModel==null||_translationalFrictionCoefficientModel.IsDefault;}}     		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _translationalFrictionCoefficientIsUndefined {get{return  _translationalFrictionCoefficientFn == _undefinedFn_translationalFrictionCoefficient;}}     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _rotationalFrictionCoefficient;     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _rotationalFrictionCoefficientFn;     public double RotationalFrictionCoefficient { get { return _rotationalFrictionCoefficientFn==null?_rotationalFrictionCoefficient: _circularEvaluationSentinel(ref _rotationalFrictionCoefficientFn, ref _rotationalFrictionCoefficient, _rotationalFrictionCoefficientModel); } set { _rotationalFrictionCoefficientFn = null;_rotationalFrictionCoefficient =  value;  _triggerUpdateEvent( _ModelAttributes?.rotationalFrictionCoefficient);           }}     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Value _rotationalFrictionCoefficientModel {get{return _ModelValue?.LocateElement("rotationalFrictionCoefficient");}}      		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _rotationalFrictionCoefficientIsDefault {get{return _rotationalFrictionCoefficientModel==null||_rotationalFrictionCoefficientModel.IsDefault;}}     		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _rotationalFrictionCoefficientIsUndefined {get{return  _rotationalFrictionCoefficientFn == _undefinedFn_rotationalFrictionCoefficient;}} 
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _translationalFrictionCoefficient;     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _translationalFrictionCoefficientFn;     public double TranslationalFrictionCoefficient { get { if (_translationalFrictionCoefficientFn == null) return _translationalFrictionCoefficient; var fn = _translationalFrictionCoefficientFn; _translationalFrictionCoefficientFn = _circularEvaluationSentinel<double>; try { _translationalFrictionCoefficient = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_translationalFrictionCoefficientModel, e.Value != null ? e : null); } finally { _translationalFrictionCoefficientFn = fn; } return _translationalFrictionCoefficient; } set { _translationalFrictionCoefficientFn = null;_translationalFrictionCoefficient =  value;  _triggerUpdateEvent( _ModelAttributes?.translationalFrictionCoefficient);           }}     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Value _translationalFrictionCoefficientModel {get{return _ModelValue?.LocateElement("translationalFrictionCoefficient");}}      		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _translationalFrictionCoefficientIsDefault {get{return _translationalFrictionCoefficientModel==null||_translationalFrictionCoefficientModel.IsDefault;}}     		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _translationalFrictionCoefficientIsUndefined {get{return  _translationalFrictionCoefficientFn == _undefinedFn_translationalFrictionCoefficient;}}     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _rotationalFrictionCoefficient;     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _rotationalFrictionCoefficientFn;     public double RotationalFrictionCoefficient { get { if (_rotationalFrictionCoefficientFn == null) return _rotationalFrictionCoefficient; var fn = _rotationalFrictionCoefficientFn; _rotationalFrictionCoefficientFn = _circularEvaluationSentinel<double>; try { _rotationalFrictionCoefficient = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_rotationalFrictionCoefficientModel, e.Value != null ? e : null); } finally { _rotationalFrictionCoefficientFn = fn; } return _rotationalFrictionCoefficient; } set { _rotationalFrictionCoefficientFn = null;_rotationalFrictionCoefficient =  value;  _triggerUpdateEvent( _ModelAttributes?.rotationalFrictionCoefficient);           }}     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Value _rotationalFrictionCoefficientModel {get{return _ModelValue?.LocateElement("rotationalFrictionCoefficient");}}      		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _rotationalFrictionCoefficientIsDefault {get{return _rotationalFrictionCoefficientModel==null||_rotationalFrictionCoefficientModel.IsDefault;}}     		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _rotationalFrictionCoefficientIsUndefined {get{return  _rotationalFrictionCoefficientFn == _undefinedFn_rotationalFrictionCoefficient;}} 
 		#endregion attributes
 
 		#region constructors
@@ -132,7 +128,7 @@ namespace Brick.Physics.Mechanics
 		/// then resets fields; initialization and init events are left to the caller.
 		/// </summary>
 		public static MultiCylindricalConnector _preConstructor()
-		{MultiCylindricalConnector t = new  MultiCylindricalConnector(OnlyAllocate); t._ModelValue = ModelType.DefaultValue; t._preInitialize();  return t;}
+		{MultiCylindricalConnector t = new  MultiCylindricalConnector(OnlyAllocate); t._ModelValue = (EntityValue)ModelType.DefaultValue; t._preInitialize();  return t;}
 		/// <summary>
 		/// Full construction order is allocate, pre-initialize, initialize, then fire init hooks.
 		/// </summary>
@@ -182,6 +178,7 @@ namespace Brick.Physics.Mechanics
 		public static TypePath ModelPath=new TypePath(Path.Unsafe("Physics.Mechanics.MultiCylindricalConnector"));		
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public new static ModelAttributes _ModelAttributes = new ModelAttributes();		
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.MultiCylindricalConnector", "MultiCylindricalConnector", typeof(MultiCylindricalConnector), ModelPath, _initModel); }
 		private static Type _modelType = null;
 
 	}

@@ -2,13 +2,9 @@ using System;
 using System.Linq.Expressions;
 using System.Diagnostics;
 using System.Reflection;
-using Brick.Core;
 using Brick.Geometry;
 using Brick.Math;
-using Brick.Meta;
-using Brick.Physics.Collision;
 using Brick.Scene;
-using Brick.SimulationControl;
 
 namespace Brick.Physics.Mechanics
 {
@@ -89,20 +85,20 @@ namespace Brick.Physics.Mechanics
 		/// <summary>
 		/// Lazy registration on first access; the load state check prevents setup from repeating.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public new static Type ModelType {     get{                                registerModel();        if(_modelType.LoadState == LoadState.Unloaded)        { _initModel(_modelType);}        return _modelType;     }  }
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public new static Type ModelType {     get{                                registerModel();        if(_modelType.LoadState == LoadState.Uninitialized)        { _initModel((EntityType)_modelType);}        return _modelType;     }  }
 		/// <summary>
 		/// Load state moves to loading before attributes are added, so reentrant access does not
 		/// repeat setup. Only the rotational coefficient is registered, with default zero.
 		/// </summary>
 		private static void _initModel(EntityType t)
-		{ t.lDebug("Register compiled model"); t.LoadState = LoadState.Loading; t.Doc=@""; t.Origin = MultiAttachmentConnector.ModelType; t.CompiledConstructor=typeof(MultiHingeConnector).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static); t.CompiledPreConstructor=typeof(MultiHingeConnector).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static); t.CompiledPreInitializer=typeof(MultiHingeConnector).GetMethod("_preInitialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance); t.CompiledInitializer=typeof(MultiHingeConnector).GetMethod("_initialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance); t.DefaultValue.ValFn = _constructor; t.DefaultValue.Scope=t.Scope; t.DefaultValue.Origin=t.Origin.DefaultValue; t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor); {Brick.Meta.Attribute t0= new Brick.Meta.Attribute();t0.Name = "rotationalFrictionCoefficient";t0.Type = _Real.ModelType;  Brick.Meta.Attribute a = t0;     _ModelAttributes.rotationalFrictionCoefficient = a;a.Value = _Real.ModelType.CreateValue(); a.Value.Val=0;  a.Value.Name="rotationalFrictionCoefficient";  t.AddAttribute(a);   }   t.LoadState = LoadState.Loaded;        }
+		{ t.lDebug("Register compiled model"); t.LoadState = LoadState.Loading; t.Doc=@""; t.Origin = (EntityType)MultiAttachmentConnector.ModelType; t.CompiledConstructor=typeof(MultiHingeConnector).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static); t.CompiledPreConstructor=typeof(MultiHingeConnector).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static); t.CompiledPreInitializer=typeof(MultiHingeConnector).GetMethod("_preInitialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance); t.CompiledInitializer=typeof(MultiHingeConnector).GetMethod("_initialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance); t.DefaultValue.ValFn = _constructor; t.DefaultValue.Scope=t.Scope; t.DefaultValue.Origin=t.Origin.DefaultValue; t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor); {Brick.Attribute t0= new Brick.Attribute();t0.Name = "rotationalFrictionCoefficient";t0.Type = _Real.ModelType;  Brick.Attribute a = t0;     _ModelAttributes.rotationalFrictionCoefficient = a;a.Value = _Real.ModelType.CreateValue(); a.Value.Val=0;  a.Value.Name="rotationalFrictionCoefficient";  t.AddAttribute(a);   }   t.LoadState = LoadState.Loaded;        }
 		#endregion staticModel
 
 		#region attributes
 
 		public class ModelAttributes : MultiAttachmentConnector.ModelAttributes
 		{
-			public Brick.Meta.Attribute rotationalFrictionCoefficient;
+			public Brick.Attribute rotationalFrictionCoefficient;
 		}
 
 		/// <summary>
@@ -110,7 +106,7 @@ namespace Brick.Physics.Mechanics
 		/// circular-evaluation guard; assigning a value drops the function and raises an update
 		/// event.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _rotationalFrictionCoefficient;     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _rotationalFrictionCoefficientFn;     public double RotationalFrictionCoefficient { get { return _rotationalFrictionCoefficientFn==null?_rotationalFrictionCoefficient: _circularEvaluationSentinel(ref _rotationalFrictionCoefficientFn, ref _rotationalFrictionCoefficient, _rotationalFrictionCoefficientModel); } set { _rotationalFrictionCoefficientFn = null;_rotationalFrictionCoefficient =  value;  _triggerUpdateEvent( _ModelAttributes?.rotationalFrictionCoefficient);           }}     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Value _rotationalFrictionCoefficientModel {get{return _ModelValue?.LocateElement("rotationalFrictionCoefficient");}}      		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _rotationalFrictionCoefficientIsDefault {get{return _rotationalFrictionCoefficientModel==null||_rotationalFrictionCoefficientModel.IsDefault;}}     		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _rotationalFrictionCoefficientIsUndefined {get{return  _rotationalFrictionCoefficientFn == _undefinedFn_rotationalFrictionCoefficient;}} 
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public double _rotationalFrictionCoefficient;     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Func<double> _rotationalFrictionCoefficientFn;     public double RotationalFrictionCoefficient { get { if (_rotationalFrictionCoefficientFn == null) return _rotationalFrictionCoefficient; var fn = _rotationalFrictionCoefficientFn; _rotationalFrictionCoefficientFn = _circularEvaluationSentinel<double>; try { _rotationalFrictionCoefficient = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_rotationalFrictionCoefficientModel, e.Value != null ? e : null); } finally { _rotationalFrictionCoefficientFn = fn; } return _rotationalFrictionCoefficient; } set { _rotationalFrictionCoefficientFn = null;_rotationalFrictionCoefficient =  value;  _triggerUpdateEvent( _ModelAttributes?.rotationalFrictionCoefficient);           }}     [DebuggerBrowsable(DebuggerBrowsableState.Never)] public Value _rotationalFrictionCoefficientModel {get{return _ModelValue?.LocateElement("rotationalFrictionCoefficient");}}      		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _rotationalFrictionCoefficientIsDefault {get{return _rotationalFrictionCoefficientModel==null||_rotationalFrictionCoefficientModel.IsDefault;}}     		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _rotationalFrictionCoefficientIsUndefined {get{return  _rotationalFrictionCoefficientFn == _undefinedFn_rotationalFrictionCoefficient;}} 
 		#endregion attributes
 
 		#region constructors
@@ -120,7 +116,7 @@ namespace Brick.Physics.Mechanics
 		/// left to the caller.
 		/// </summary>
 		public static MultiHingeConnector _preConstructor()
-		{MultiHingeConnector t = new  MultiHingeConnector(OnlyAllocate); t._ModelValue = ModelType.DefaultValue; t._preInitialize();  return t;}
+		{MultiHingeConnector t = new  MultiHingeConnector(OnlyAllocate); t._ModelValue = (EntityValue)ModelType.DefaultValue; t._preInitialize();  return t;}
 		/// <summary>
 		/// Order is allocate, pre-initialize, initialize, then init hooks.
 		/// </summary>
@@ -166,6 +162,7 @@ namespace Brick.Physics.Mechanics
 		public static TypePath ModelPath=new TypePath(Path.Unsafe("Physics.Mechanics.MultiHingeConnector"));		
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public new static ModelAttributes _ModelAttributes = new ModelAttributes();		
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.MultiHingeConnector", "MultiHingeConnector", typeof(MultiHingeConnector), ModelPath, _initModel); }
 		private static Type _modelType = null;
 
 	}

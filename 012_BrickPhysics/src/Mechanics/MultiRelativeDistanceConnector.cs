@@ -4,10 +4,7 @@ using System;
 using System.Reflection;
 using System.Diagnostics;
 using System.Linq.Expressions;
-using Brick.Core;
-using static Brick.Core.Dynamic;
 using Brick.Math;
-using Brick.MathExtensions;
 using Brick.Scene;
 using Brick.Geometry;
 using Brick.Physics;
@@ -104,14 +101,14 @@ namespace Brick.Physics.Mechanics
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static new Type ModelType
     {
-      // Registers the model on first use; _initModel runs only while the type is still Unloaded,
+      // Registers the model on first use; _initModel runs only while the type is still Uninitialized,
       // so repeated reads do not register it twice.
       get
       {
         registerModel();
-        if (_modelType.LoadState == LoadState.Unloaded)
+        if (_modelType.LoadState == LoadState.Uninitialized)
         {
-          _initModel(_modelType);
+          _initModel((EntityType)_modelType);
         }
         return _modelType;
       }
@@ -123,7 +120,7 @@ namespace Brick.Physics.Mechanics
       // are in place.
       t.LoadState = LoadState.Loading;
       t.Doc = @"";
-      t.Origin = MultiAttachmentConnector.ModelType;
+      t.Origin = (EntityType)MultiAttachmentConnector.ModelType;
       // The constructor and initializers are found by name through reflection, so renaming
       // _constructor, _preConstructor, _preInitialize or _initialize breaks the lookup.
       t.CompiledConstructor = typeof(MultiRelativeDistanceConnector).GetMethod("_constructor", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
@@ -137,13 +134,13 @@ namespace Brick.Physics.Mechanics
       Attribute a;
       _ModelAttributes.attachmentDistancePairs = a = new Attribute
       {
-        Name = Name.Unsafe("attachmentDistancePairs"),
+        Name = Brick.Name.Unsafe("attachmentDistancePairs"),
         Type = _List.ModelType.GetGenericInstance(new[] { MultiRelativeDistanceConnector.AttachmentDistancePair.ModelType })
       };
       // The attribute's default value is an empty list of pairs, matching the list created by
       // _default_attachmentDistancePairs.
       a.Value = _List.ModelType.GetGenericInstance(new[] { MultiRelativeDistanceConnector.AttachmentDistancePair.ModelType }).CreateValue();
-      a.Value.Name = Name.Unsafe("attachmentDistancePairs");
+      a.Value.Name = Brick.Name.Unsafe("attachmentDistancePairs");
       t.AddAttribute(a);
       t.LoadState = LoadState.Loaded;
     }
@@ -180,7 +177,7 @@ namespace Brick.Physics.Mechanics
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _attachmentDistancePairsModel { get { return _ModelValue?.LocateElement(Name.Unsafe("attachmentDistancePairs")); } }
+    public Value _attachmentDistancePairsModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachmentDistancePairs")); } }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _attachmentDistancePairsIsDefault { get { return _attachmentDistancePairsModel == null || _attachmentDistancePairsModel.IsDefault; } }
@@ -308,9 +305,9 @@ namespace Brick.Physics.Mechanics
         get
         {
           registerModel();
-          if (_modelType.LoadState == LoadState.Unloaded)
+          if (_modelType.LoadState == LoadState.Uninitialized)
           {
-            _initModel(_modelType);
+            _initModel((EntityType)_modelType);
           }
           return _modelType;
         }
@@ -330,21 +327,21 @@ namespace Brick.Physics.Mechanics
         Attribute a;
         _ModelAttributes.attachment = a = new Attribute
         {
-          Name = Name.Unsafe("attachment"),
+          Name = Brick.Name.Unsafe("attachment"),
           Type = RigidBodyAttachment.ModelType
         };
         t.AddAttribute(a);
         Attribute __b;
         _ModelAttributes.distanceCentral = a = __b = new Attribute
         {
-          Name = Name.Unsafe("distanceCentral"),
+          Name = Brick.Name.Unsafe("distanceCentral"),
           Type = _Real.ModelType
         };
         // The model default for distanceCentral is zero, the same as the 0.0 set in
         // _preInitialize.
         a.Value = _Real.ModelType.CreateValue();
         a.Value.Val = 0;
-        __b.Value.Name = Name.Unsafe("distanceCentral");
+        __b.Value.Name = Brick.Name.Unsafe("distanceCentral");
         t.AddAttribute(a);
         t.LoadState = LoadState.Loaded;
       }
@@ -376,7 +373,7 @@ namespace Brick.Physics.Mechanics
       }
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      public Value _attachmentModel { get { return _ModelValue?.LocateElement(Name.Unsafe("attachment")); } }
+      public Value _attachmentModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment")); } }
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool _attachmentIsDefault { get { return _attachmentModel == null || _attachmentModel.IsDefault; } }
@@ -414,7 +411,7 @@ namespace Brick.Physics.Mechanics
       }
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      public Value _distanceCentralModel { get { return _ModelValue?.LocateElement(Name.Unsafe("distanceCentral")); } }
+      public Value _distanceCentralModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("distanceCentral")); } }
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool _distanceCentralIsDefault { get { return _distanceCentralModel == null || _distanceCentralModel.IsDefault; } }
@@ -488,6 +485,7 @@ namespace Brick.Physics.Mechanics
       }
 
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.MultiRelativeDistanceConnector", "AttachmentDistancePair", typeof(AttachmentDistancePair), ModelPath, _initModel, isDefault: false); }
       public override void _TriggerOnInit()
       {
         // Guards against a second run, so each object fires its init callbacks at most once even
@@ -506,6 +504,7 @@ namespace Brick.Physics.Mechanics
 
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.MultiRelativeDistanceConnector", "MultiRelativeDistanceConnector", typeof(MultiRelativeDistanceConnector), ModelPath, _initModel); }
     public override void _TriggerOnInit()
     {
       if (_initialized) return;

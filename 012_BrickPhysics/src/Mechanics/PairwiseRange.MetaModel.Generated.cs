@@ -11,28 +11,28 @@ namespace Brick.Physics.Mechanics
     /// Contract for one per-pair motion limit entry: two attachments and the range between them,
     /// stated in the Attachment1-to-Attachment2 direction.
     /// </summary>
-    public interface IPairwiseRange : Brick.Scene.IObject
+    public interface IPairwiseRange : Brick.IObject
     {
       RigidBodyAttachment Attachment1 {get; set;}
       RigidBodyAttachment Attachment2 {get; set;}
       AttachmentPairConnector.AttachmentPairRange Range {get; set;}
     }
 
-    public partial class PairwiseRange : Brick.Scene.Object, IPairwiseRange
+    public partial class PairwiseRange : Brick.Object, IPairwiseRange
     {
       #region Attributes
       public class ModelAttributes
       {
-        public Brick.Scene.Attribute attachment1;
+        public Brick.Attribute attachment1;
 
-        public Brick.Scene.Attribute attachment2;
+        public Brick.Attribute attachment2;
 
-        public Brick.Scene.Attribute range;
+        public Brick.Attribute range;
       }
       #endregion
 
       #region Constructors
-      public PairwiseRange(Brick.Scene.Object._OnlyAllocate a) : base(a)
+      public PairwiseRange(Brick.Object._OnlyAllocate a) : base(a)
       {
       }
 
@@ -46,8 +46,8 @@ namespace Brick.Physics.Mechanics
       /// </summary>
       public static MultiAttachmentConnector.PairwiseRange _preConstructor()
       {
-        var myObj = new MultiAttachmentConnector.PairwiseRange(Brick.Scene.Object.OnlyAllocate);
-        myObj._ModelValue = (Brick.Scene.EntityValue) ModelType.DefaultValue;
+        var myObj = new MultiAttachmentConnector.PairwiseRange(Brick.Object.OnlyAllocate);
+        myObj._ModelValue = (Brick.EntityValue) ModelType.DefaultValue;
         myObj._preInitialize();
         return myObj;
       }
@@ -147,13 +147,14 @@ namespace Brick.Physics.Mechanics
       #endregion
 
       #region MetaModel
-      public static new TypePath ModelPath = new Brick.Scene.TypePath(Brick.Path.Unsafe("Physics.Mechanics.MultiAttachmentConnector.PairwiseRange"));
+      public static new TypePath ModelPath = new Brick.TypePath(Brick.Path.Unsafe("Physics.Mechanics.MultiAttachmentConnector.PairwiseRange"));
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-      private static Brick.Scene.Type _modelType;
+      private static Brick.Type _modelType;
 
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
       public static MultiAttachmentConnector.PairwiseRange.ModelAttributes _ModelAttributes = new MultiAttachmentConnector.PairwiseRange.ModelAttributes();
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.MultiAttachmentConnector", "PairwiseRange", typeof(PairwiseRange), ModelPath, _initModel, isDefault: false); }
 
       public new object this[string name]
       {
@@ -169,7 +170,7 @@ namespace Brick.Physics.Mechanics
       }
 
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public override Brick.Scene.Type _ModelType
+      public override Brick.Type _ModelType
       {
         get => ModelType;
       }
@@ -186,15 +187,15 @@ namespace Brick.Physics.Mechanics
       }
 
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public static new Brick.Scene.Type ModelType
+      public static new Brick.Type ModelType
       {
         get
         {
           registerModel();
 
-          if (_modelType.LoadState == Brick.Scene.Model.LoadState.Unloaded)
+          if (_modelType.LoadState == LoadState.Uninitialized)
           {
-            _initModel((Brick.Scene.EntityType) _modelType);
+            _initModel((Brick.EntityType) _modelType);
           }
 
           return _modelType;
@@ -205,10 +206,10 @@ namespace Brick.Physics.Mechanics
       /// Unlike the connector type, no Origin is set and the attributes get no default values,
       /// which matches the lack of defaults in _initialize.
       /// </summary>
-      private static void _initModel(Brick.Scene.EntityType t)
+      private static void _initModel(Brick.EntityType t)
       {
         t.lDebug("Register compiled model");
-        t.LoadState = Brick.Scene.Model.LoadState.Loading;
+        t.LoadState = LoadState.Loading;
         t.Doc = "";
 
         // Looked up by name through reflection; renaming any of these methods leaves the matching
@@ -222,7 +223,7 @@ namespace Brick.Physics.Mechanics
         t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
 
         { // attribute
-          var a = new Brick.Scene.Attribute()
+          var a = new Brick.Attribute()
           {
             Name = Brick.Name.Unsafe("attachment1"),
             Type = Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
@@ -233,7 +234,7 @@ namespace Brick.Physics.Mechanics
         }
 
         { // attribute
-          var a = new Brick.Scene.Attribute()
+          var a = new Brick.Attribute()
           {
             Name = Brick.Name.Unsafe("attachment2"),
             Type = Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
@@ -244,7 +245,7 @@ namespace Brick.Physics.Mechanics
         }
 
         { // attribute
-          var a = new Brick.Scene.Attribute()
+          var a = new Brick.Attribute()
           {
             Name = Brick.Name.Unsafe("range"),
             Type = Brick.Physics.Mechanics.AttachmentPairConnector.AttachmentPairRange.ModelType,
@@ -254,7 +255,7 @@ namespace Brick.Physics.Mechanics
           t.AddAttribute(a);
         }
 
-        t.LoadState = Brick.Scene.Model.LoadState.Loaded;
+        t.LoadState = LoadState.Loaded;
       }
       #endregion
 
@@ -287,10 +288,10 @@ namespace Brick.Physics.Mechanics
           {
             _attachment1 = fn();
           }
-          catch (Physics.Mechanics.CircularEvaluationException ex)
+          catch (Brick.CircularEvaluationException ex)
           {
             var cex = ex.Value == null ? null : ex;
-            throw new Physics.Mechanics.CircularEvaluationException(_attachment1Model, cex);
+            throw new Brick.CircularEvaluationException(_attachment1Model, cex);
           }
           finally
           {
@@ -312,7 +313,7 @@ namespace Brick.Physics.Mechanics
       }
 
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public Brick.Scene.Value _attachment1Model { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment1")); }
+      public Brick.Value _attachment1Model { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment1")); }
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
       public bool _attachment1IsDefault { get => _attachment1Model == null || _attachment1Model.IsDefault; }
       /// <summary>
@@ -343,10 +344,10 @@ namespace Brick.Physics.Mechanics
           {
             _attachment2 = fn();
           }
-          catch (Physics.Mechanics.CircularEvaluationException ex)
+          catch (Brick.CircularEvaluationException ex)
           {
             var cex = ex.Value == null ? null : ex;
-            throw new Physics.Mechanics.CircularEvaluationException(_attachment2Model, cex);
+            throw new Brick.CircularEvaluationException(_attachment2Model, cex);
           }
           finally
           {
@@ -365,7 +366,7 @@ namespace Brick.Physics.Mechanics
       }
 
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public Brick.Scene.Value _attachment2Model { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment2")); }
+      public Brick.Value _attachment2Model { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment2")); }
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
       public bool _attachment2IsDefault { get => _attachment2Model == null || _attachment2Model.IsDefault; }
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -399,10 +400,10 @@ namespace Brick.Physics.Mechanics
             // directly.
             _range = fn();
           }
-          catch (Physics.Mechanics.CircularEvaluationException ex)
+          catch (Brick.CircularEvaluationException ex)
           {
             var cex = ex.Value == null ? null : ex;
-            throw new Physics.Mechanics.CircularEvaluationException(_rangeModel, cex);
+            throw new Brick.CircularEvaluationException(_rangeModel, cex);
           }
           finally
           {
@@ -421,7 +422,7 @@ namespace Brick.Physics.Mechanics
       }
 
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public Brick.Scene.Value _rangeModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("range")); }
+      public Brick.Value _rangeModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("range")); }
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
       public bool _rangeIsDefault { get => _rangeModel == null || _rangeModel.IsDefault; }
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]

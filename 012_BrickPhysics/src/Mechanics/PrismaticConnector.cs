@@ -1,17 +1,15 @@
 using Brick.Physics;
 using Brick.Math;
 using Brick.Scene;
-using Brick.Core;
 using Brick.Geometry;
 using Brick.Physics.DriveTrain;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Node = Brick.Core.Node;
-using Object = Brick.Core.Object;
+using Object = Brick.Object;
 using Scene = Brick.Scene.Scene;
-using Path = Brick.Core.Path;
+using Path = Brick.Path;
 
 namespace Brick.Physics.Mechanics {
   public partial class PrismaticConnector : AttachmentPairConnector, Brick.Physics.Mechanics.IPrismaticConnector
@@ -125,7 +123,7 @@ namespace Brick.Physics.Mechanics {
               var n2 = body2.VectorToWorld(x2.NormalLocal);
               // 1e-07 is the parallelism tolerance. It matches the tol used by the translation
               // fallback in ReadyToUse.
-              if (!Utils.IsParallel(n1, n2, 1e-07) && !Utils.IsParallel(n1, -n2, 1e-07)) continue;
+              if (!Brick.Math.Utils.IsParallel(n1, n2, 1e-07) && !Brick.Math.Utils.IsParallel(n1, -n2, 1e-07)) continue;
               rotationalDir = n1;
               return true;
             }
@@ -234,9 +232,9 @@ namespace Brick.Physics.Mechanics {
 
         // Rotation angles
         var a1WorRot =
-          Utils.GetAngleBetweenVectors(d1Wor, distWorld, dNormWorld, dof1.Threshold);
+          Brick.Math.Utils.GetAngleBetweenVectors(d1Wor, distWorld, dNormWorld, dof1.Threshold);
         var a2WorRot =
-          Utils.GetAngleBetweenVectors(d2Wor, distWorld, dNormWorld, dof2.Threshold);
+          Brick.Math.Utils.GetAngleBetweenVectors(d2Wor, distWorld, dNormWorld, dof2.Threshold);
 
         ready = true; // Indicates if we can use a dof rotation.
         // The cast yields null if the body is not a RigidBody. How FindNodePossibleToRotate treats
@@ -330,6 +328,7 @@ namespace Brick.Physics.Mechanics {
     }
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.PrismaticConnector", "PrismaticConnector", typeof(PrismaticConnector), ModelPath, _initModel); }
 
     /// <summary>
     /// Allocation-only constructor, used by _preConstructor. Attribute fields are filled afterwards
@@ -398,10 +397,10 @@ namespace Brick.Physics.Mechanics {
         // registerModel runs before _modelType is read, so _modelType is expected to be assigned
         // by the time the LoadState check runs.
         registerModel();
-        // The model is built only while it is Unloaded. While _initModel is running the state is
+        // The model is built only while it is Uninitialized. While _initModel is running the state is
         // Loading, so a nested read gets the partly built type back instead of starting the build
         // again.
-        if (_modelType.LoadState != LoadState.Unloaded) return _modelType;
+        if (_modelType.LoadState != LoadState.Uninitialized) return _modelType;
         else _initModel((EntityType)_modelType);
         return _modelType;
       }
@@ -1256,6 +1255,7 @@ namespace Brick.Physics.Mechanics {
       public Func<AttachmentPairInteraction.Gear1DInteraction> _actuatorFn;
 
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.PrismaticConnector", "TranslationalActuatorPrismaticConnector", typeof(TranslationalActuatorPrismaticConnector), ModelPath, _initModel, isDefault: false); }
 
       public TranslationalActuatorPrismaticConnector(Object._OnlyAllocate a) : base(a)
       {
@@ -1309,7 +1309,7 @@ namespace Brick.Physics.Mechanics {
         get
         {
           registerModel();
-          if (_modelType.LoadState != LoadState.Unloaded) return _modelType;
+          if (_modelType.LoadState != LoadState.Uninitialized) return _modelType;
           else _initModel((EntityType)_modelType);
           return _modelType;
         }

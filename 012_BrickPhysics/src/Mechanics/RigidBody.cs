@@ -3,23 +3,21 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 
-using Brick.Core;
 using Brick.Math;
 using Brick.Scene;
 using Brick.Geometry;
-using Brick.Physics.Integration;
-using Brick.Physics.MassProperties;
+using static Brick.Physics.MassProperties;
 
 namespace Brick.Physics.Mechanics
 {
   public partial class RigidBody
   {
-        public List<Geometry.Geometry> Geometries
+        public List<Geometry> Geometries
         { get {return _geometries;} }
 
-        public Geometry.Geometry GetGeometry(string name)
+        public Geometry GetGeometry(string name)
         {
-            foreach(Geometry.Geometry g in _geometries)
+            foreach(Geometry g in _geometries)
             {
                 if(g.Name == name) {
                     return g;
@@ -28,7 +26,7 @@ namespace Brick.Physics.Mechanics
             return null;
         }
 
-        public void Add(Geometry.Geometry geometry)
+        public void Add(Geometry geometry)
         {
             // An unnamed geometry falls back to its model path, so several unnamed geometries of
             // one type share a name until written out.
@@ -78,7 +76,7 @@ namespace Brick.Physics.Mechanics
             base.OnInit();
             AvoidLocalPositioningWhenDeclared();
             // Init Geometries
-            Geometries.AddRange(_Values.OfType<Geometry.Geometry>());
+            Geometries.AddRange(_Values.OfType<Geometry>());
         }
 
         public override void WriteYml(string folderPath, System.IO.TextWriter writer, Indentation indent)
@@ -88,7 +86,7 @@ namespace Brick.Physics.Mechanics
             writer.WriteLine($"{indent}autoGenerateMass: {WriteYmlUtils.BooleanYmlString(AutoGenerateMass)}");
             indent = indent - 1;
             List<string> namesUsed = new List<string>();
-            foreach(Geometry.Geometry g in Geometries)
+            foreach(Geometry g in Geometries)
             {
                 indent = indent + 1;
                 string previousName = g.Name;

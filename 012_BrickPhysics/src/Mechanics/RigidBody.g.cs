@@ -4,26 +4,24 @@ using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Reflection;
 
-using Brick.Core;
 using Brick.Math;
 using Brick.Scene;
 using Brick.Geometry;
-using Brick.Physics.Integration;
-using Brick.Physics.MassProperties;
+using static Brick.Physics.MassProperties;
 
 namespace Brick.Physics.Mechanics
 {
   public partial class RigidBody: Body, IRigidBody
   {
-    public static Brick.Core.TypePath ModelPath = new Brick.Core.TypePath(path:"Physics.Mechanics.RigidBody");
+    public static Brick.TypePath ModelPath = new Brick.TypePath(path:"Physics.Mechanics.RigidBody");
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static RigidBody.ModelAttributes _ModelAttributes = new RigidBody.ModelAttributes();
     public class ModelAttributes: Body.ModelAttributes
     {
-      public Brick.Core.Attribute mass;
-      public Brick.Core.Attribute autoGenerateMass;
+      public Brick.Attribute mass;
+      public Brick.Attribute autoGenerateMass;
     }
-    public List<Geometry.Geometry> _geometries = new List<Geometry.Geometry>();
+    public List<Geometry> _geometries = new List<Geometry>();
 
     public RigidBody(Object._OnlyAllocate a) : base(a)
     { }
@@ -36,26 +34,27 @@ namespace Brick.Physics.Mechanics
       set => base[name] = value;
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public override Brick.Core.Type _ModelType => ModelType;
+    public override Brick.Type _ModelType => ModelType;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public override Brick.Core.TypePath _ModelPath => ModelPath;
+    public override Brick.TypePath _ModelPath => ModelPath;
     public static RigidBody Create()
     {
       return ModelType.CreateInstance() as RigidBody;
     }
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.RigidBody", "RigidBody", typeof(RigidBody), ModelPath, _initModel); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private static Brick.Core.Type _modelType;
+    private static Brick.Type _modelType;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public static new Brick.Core.Type ModelType
+    public static new Brick.Type ModelType
     {
       get
       {
         registerModel();
-        if(_modelType.LoadState == LoadState.None)
+        if(_modelType.LoadState == LoadState.Uninitialized)
         {
-          _initModel(_modelType);
+          _initModel((EntityType)_modelType);
         }
         return _modelType;
       }
@@ -63,7 +62,7 @@ namespace Brick.Physics.Mechanics
     private static void _initModel(EntityType t)
     {
       t.lDebug("Register compiled model");
-      t.LoadState = LoadState.AttributesDeclared;
+      t.LoadState = LoadState.Loading;
       t.Doc = "";
     #pragma warning disable 162
       t.Origin = Body.ModelType as EntityType;
@@ -75,19 +74,19 @@ namespace Brick.Physics.Mechanics
       t.DefaultValue.Scope = t.Scope;
       t.DefaultValue.Origin = t.Origin.DefaultValue as EntityValue;
       t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
-      Brick.Core.Attribute attr;
-      attr = new Brick.Core.Attribute();
+      Brick.Attribute attr;
+      attr = new Brick.Attribute();
       attr.Name = "mass";
       attr.Type = _Real.ModelType;
       _ModelAttributes.mass = attr;
-      attr.SetAlias(new Brick.Core.Path("massProperties.mass"));
+      attr.SetAlias(new Brick.Path("massProperties.mass"));
       t.AddAttribute(attr);
-      attr = new Brick.Core.Attribute();
+      attr = new Brick.Attribute();
       attr.Name = "autoGenerateMass";
       attr.Type = _Bool.ModelType;
       _ModelAttributes.autoGenerateMass = attr;
       attr.Value = _Bool.ModelType.CreateValue();
-      (attr.Value as _Bool).Val = true;
+      attr.Value.Val = true;
       attr.Value.Name = "autoGenerateMass";
       t.AddAttribute(attr);
       Value val1 = Brick.Physics.MassProperties.MassProperties3D.ModelType.CreateValue();
@@ -97,7 +96,7 @@ namespace Brick.Physics.Mechanics
       t.DefaultValue.Set("massProperties", val1);
       _ModelAttributes.mass.Value.InitResolve();
     #pragma warning restore 162
-      t.LoadState = LoadState.TypeInitialized;
+      t.LoadState = LoadState.Loaded;
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public double Mass { get => ((MassProperties.MassProperties3D)MassProperties).Mass; set => ((MassProperties.MassProperties3D)MassProperties).Mass = value; }
@@ -121,7 +120,7 @@ namespace Brick.Physics.Mechanics
           }
           catch (CircularEvaluationException ex)
           {
-            throw ex.InsertIfIsOriginOfEvaluation(this._autoGenerateMassModel);
+            throw new CircularEvaluationException(this._autoGenerateMassModel, ex.Value != null ? ex : null);
           }
           finally
           {
@@ -138,7 +137,7 @@ namespace Brick.Physics.Mechanics
       }
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Core.Value _autoGenerateMassModel => _ModelValue?.LocateElement("autoGenerateMass");
+    public Brick.Value _autoGenerateMassModel => _ModelValue?.LocateElement("autoGenerateMass");
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _autoGenerateMassIsDefault => _autoGenerateMassModel == null || _autoGenerateMassModel.IsDefault;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -1,14 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
-using Brick.Core;
 using Brick.Math;
 using Brick.Scene;
 
-using Brick.Physics.LofiMesh;
-using Brick.Physics.Mechanics.DegreeOfFreedom;
+using static Brick.Physics.Mechanics.DegreeOfFreedom;
 
 namespace Brick.Physics.Mechanics
 {
+  using Node = Brick.Scene.Node;
   public partial class RigidBodyAttachment
   {
         /// <summary>
@@ -29,21 +28,21 @@ namespace Brick.Physics.Mechanics
         {
             // The normal is first projected onto the plane perpendicular to the tangent, so the
             // second rotation only spins about the tangent.
-            Vec3 NormalInPlane = Utils.ProjectVec3ToNormalPlane(Normal, Tangent);
+            Vec3 NormalInPlane = Brick.Math.Utils.ProjectVec3ToNormalPlane(Normal, Tangent);
             Quat TangentRotation = new Quat(ReferenceTangent,Tangent);
-            Quat NormalRotation = new Quat( Utils.GetAngleBetweenVectors(ReferenceNormal * TangentRotation,NormalInPlane,Tangent), Tangent);
+            Quat NormalRotation = new Quat( Brick.Math.Utils.GetAngleBetweenVectors(ReferenceNormal * TangentRotation,NormalInPlane,Tangent), Tangent);
             // Tangent alignment is applied first; the normal rotation is measured after it and
             // composed in that order.
             return TangentRotation * NormalRotation;
         }
 
-        public List<DegreeOfFreedom.DegreeOfFreedom> Dofs { get {
+        public List<DegreeOfFreedom> Dofs { get {
             return _dofs;
         }}
 
-        public bool AllowsMove(DegreeOfFreedom.DegreeOfFreedom move1D, List<DegreeOfFreedom.DegreeOfFreedom> passedDofs, bool ignoreDofsRelativeComponents = false)
+        public bool AllowsMove(DegreeOfFreedom move1D, List<DegreeOfFreedom> passedDofs, bool ignoreDofsRelativeComponents = false)
         {
-            foreach(DegreeOfFreedom.DegreeOfFreedom tm in _dofs)
+            foreach(DegreeOfFreedom tm in _dofs)
             {
                 // With the ignore flag set, only degrees of freedom whose relative attachment has
                 // a body are checked.
@@ -57,7 +56,7 @@ namespace Brick.Physics.Mechanics
             return true;
         }
 
-        public void Add(DegreeOfFreedom.DegreeOfFreedom dof)
+        public void Add(DegreeOfFreedom dof)
         {
             _dofs.Add(dof);
         }
@@ -66,7 +65,7 @@ namespace Brick.Physics.Mechanics
         {
             base.OnInit();
             // Declared degree-of-freedom values are appended after any added earlier through Add.
-            _dofs.AddRange(_Values.OfType<DegreeOfFreedom.DegreeOfFreedom>());
+            _dofs.AddRange(_Values.OfType<DegreeOfFreedom>());
         }
 
         public override void SetParent(Node parent)

@@ -4,26 +4,24 @@ using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Reflection;
 
-using Brick.Core;
 using Brick.Math;
 using Brick.Scene;
 using Brick.Geometry;
-using Brick.Physics.Mechanics.DegreeOfFreedom;
-using Brick.Physics.LofiMesh;
+using static Brick.Physics.Mechanics.DegreeOfFreedom;
 
 namespace Brick.Physics.Mechanics
 {
   public partial class RigidBodyAttachment: Charge, IRigidBodyAttachment
   {
-    public static Brick.Core.TypePath ModelPath = new Brick.Core.TypePath(path:"Physics.Mechanics.RigidBodyAttachment");
+    public static Brick.TypePath ModelPath = new Brick.TypePath(path:"Physics.Mechanics.RigidBodyAttachment");
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static RigidBodyAttachment.ModelAttributes _ModelAttributes = new RigidBodyAttachment.ModelAttributes();
     public class ModelAttributes: Charge.ModelAttributes
     {
-      public Brick.Core.Attribute referenceTangent;
-      public Brick.Core.Attribute referenceNormal;
+      public Brick.Attribute referenceTangent;
+      public Brick.Attribute referenceNormal;
     }
-    public List<DegreeOfFreedom.DegreeOfFreedom> _dofs = new List<DegreeOfFreedom.DegreeOfFreedom>();
+    public List<DegreeOfFreedom> _dofs = new List<DegreeOfFreedom>();
     public List<AttachmentPairConnector> _connectors = new List<AttachmentPairConnector>();
 
     public RigidBodyAttachment(Object._OnlyAllocate a) : base(a)
@@ -36,26 +34,27 @@ namespace Brick.Physics.Mechanics
       set => base[name] = value;
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public override Brick.Core.Type _ModelType => ModelType;
+    public override Brick.Type _ModelType => ModelType;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public override Brick.Core.TypePath _ModelPath => ModelPath;
+    public override Brick.TypePath _ModelPath => ModelPath;
     public static RigidBodyAttachment Create()
     {
       return ModelType.CreateInstance() as RigidBodyAttachment;
     }
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.RigidBodyAttachment", "RigidBodyAttachment", typeof(RigidBodyAttachment), ModelPath, _initModel); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private static Brick.Core.Type _modelType;
+    private static Brick.Type _modelType;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public static new Brick.Core.Type ModelType
+    public static new Brick.Type ModelType
     {
       get
       {
         registerModel();
-        if(_modelType.LoadState == LoadState.None)
+        if(_modelType.LoadState == LoadState.Uninitialized)
         {
-          _initModel(_modelType);
+          _initModel((EntityType)_modelType);
         }
         return _modelType;
       }
@@ -63,7 +62,7 @@ namespace Brick.Physics.Mechanics
     private static void _initModel(EntityType t)
     {
       t.lDebug("Register compiled model");
-      t.LoadState = LoadState.AttributesDeclared;
+      t.LoadState = LoadState.Loading;
       t.Doc = "The purpose of a RigidBodyAttachment (RBA) is to define a local coordinate system for a RigidBody to align and interact with other RigidBodies.";
     #pragma warning disable 162
       t.Origin = Charge.ModelType as EntityType;
@@ -75,21 +74,21 @@ namespace Brick.Physics.Mechanics
       t.DefaultValue.Scope = t.Scope;
       t.DefaultValue.Origin = t.Origin.DefaultValue as EntityValue;
       t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
-      Brick.Core.Attribute attr;
-      attr = new Brick.Core.Attribute();
+      Brick.Attribute attr;
+      attr = new Brick.Attribute();
       attr.Name = "referenceTangent";
       attr.Type = Brick.Math.Vec3.ModelType;
       _ModelAttributes.referenceTangent = attr;
-      attr.Value = Brick.Core.ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,1)", t);
+      attr.Value = Brick.ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,1)", t);
       (attr.Value as ExpressionValue).Declaration = "Vec3(0,0,1)";
       (attr.Value as ExpressionValue).Binding = attr.Value;
       attr.Value.Name = "referenceTangent";
       t.AddAttribute(attr);
-      attr = new Brick.Core.Attribute();
+      attr = new Brick.Attribute();
       attr.Name = "referenceNormal";
       attr.Type = Brick.Math.Vec3.ModelType;
       _ModelAttributes.referenceNormal = attr;
-      attr.Value = Brick.Core.ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(1,0,0)", t);
+      attr.Value = Brick.ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(1,0,0)", t);
       (attr.Value as ExpressionValue).Declaration = "Vec3(1,0,0)";
       (attr.Value as ExpressionValue).Binding = attr.Value;
       attr.Value.Name = "referenceNormal";
@@ -97,7 +96,7 @@ namespace Brick.Physics.Mechanics
       _ModelAttributes.referenceTangent.Value.InitResolve();
       _ModelAttributes.referenceNormal.Value.InitResolve();
     #pragma warning restore 162
-      t.LoadState = LoadState.TypeInitialized;
+      t.LoadState = LoadState.Loaded;
     }
     public Vec3 ReferenceTangent
     {
@@ -113,7 +112,7 @@ namespace Brick.Physics.Mechanics
           }
           catch (CircularEvaluationException ex)
           {
-            throw ex.InsertIfIsOriginOfEvaluation(this._referenceTangentModel);
+            throw new CircularEvaluationException(this._referenceTangentModel, ex.Value != null ? ex : null);
           }
           finally
           {
@@ -130,7 +129,7 @@ namespace Brick.Physics.Mechanics
       }
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Core.Value _referenceTangentModel => _ModelValue?.LocateElement("referenceTangent");
+    public Brick.Value _referenceTangentModel => _ModelValue?.LocateElement("referenceTangent");
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _referenceTangentIsDefault => _referenceTangentModel == null || _referenceTangentModel.IsDefault;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -153,7 +152,7 @@ namespace Brick.Physics.Mechanics
           }
           catch (CircularEvaluationException ex)
           {
-            throw ex.InsertIfIsOriginOfEvaluation(this._referenceNormalModel);
+            throw new CircularEvaluationException(this._referenceNormalModel, ex.Value != null ? ex : null);
           }
           finally
           {
@@ -170,7 +169,7 @@ namespace Brick.Physics.Mechanics
       }
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Core.Value _referenceNormalModel => _ModelValue?.LocateElement("referenceNormal");
+    public Brick.Value _referenceNormalModel => _ModelValue?.LocateElement("referenceNormal");
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _referenceNormalIsDefault => _referenceNormalModel == null || _referenceNormalModel.IsDefault;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]

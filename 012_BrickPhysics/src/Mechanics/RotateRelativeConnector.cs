@@ -3,7 +3,6 @@
 #pragma warning disable CS1591 // Missing XML comment for publicly visible type or member
 
 using Brick.Scene;
-using Brick.Core;
 using Brick.Math;
 
 namespace Brick.Physics.Mechanics
@@ -17,7 +16,7 @@ namespace Brick.Physics.Mechanics
       get
       {
         // RelativeValue is treated as degrees, and consumers of this property get radians.
-        return Utils.ToRad(RelativeValue);
+        return Brick.Math.Utils.ToRad(RelativeValue);
       }
     }
 
@@ -87,7 +86,7 @@ namespace Brick.Physics.Mechanics
       }
       // Signed angle from frame1's normal to frame2's normal, measured about frame1's tangent,
       // with both normals in world space once their bodies are applied.
-      var currentAngle = Utils.GetAngleBetweenVectors(frame1Normal, frame2Normal, frame1Tangent);
+      var currentAngle = Brick.Math.Utils.GetAngleBetweenVectors(frame1Normal, frame2Normal, frame1Tangent);
       // Rotation still needed to reach the target. For example, a target of 90 degrees (about
       // 1.571 rad) with a current angle of 0.5 rad leaves about 1.071 rad to turn.
       var angleDiff = RadianAngle - currentAngle;
@@ -167,7 +166,7 @@ namespace Brick.Physics.Mechanics
         registerModel();
         // A type that is only allocated is filled in once. _initModel moves it to Loading and then
         // Loaded, so later reads skip this.
-        if (_modelType.LoadState == LoadState.Allocated)
+        if (_modelType.LoadState == LoadState.Uninitialized)
           _initModel((EntityType)_modelType);
         return _modelType;
       }
@@ -191,6 +190,7 @@ namespace Brick.Physics.Mechanics
       t.LoadState = LoadState.Loaded;
     }
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.RotateRelativeConnector", "RotateRelativeConnector", typeof(RotateRelativeConnector), ModelPath, _initModel); }
     public static RotateRelativeConnector _preConstructor()
     {
       // Allocates without running the constructor chain, then binds the registered default value

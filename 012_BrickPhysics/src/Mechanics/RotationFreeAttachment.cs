@@ -1,11 +1,8 @@
 #pragma warning disable 1591
 
 using System;
-using Brick.Core;
 using Brick.Geometry;
 using Brick.Math;
-using Brick.Physics.Properties.Contact;
-using Brick.Physics.Properties.Joint;
 using Brick.Scene;
 
 namespace Brick.Physics.Mechanics
@@ -21,7 +18,7 @@ namespace Brick.Physics.Mechanics
         /// </summary>
         public Brick.Math.Vec3 LocalRotationAxis => Tangent;
         
-        public override void WriteYml(System.IO.TextWriter writer, Brick.Core.Indentation indent)
+        public override void WriteYml(System.IO.TextWriter writer, Brick.Indentation indent)
         {
             base.WriteYml(writer, indent);
         }
@@ -63,12 +60,12 @@ namespace Brick.Physics.Mechanics
         public static Type ModelType
         {
             // registerModel runs before the load-state check so that _modelType is set on first
-            // access. _initModel runs only while the type is still Unloaded, so later reads skip
+            // access. _initModel runs only while the type is still Uninitialized, so later reads skip
             // it.
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -164,6 +161,7 @@ namespace Brick.Physics.Mechanics
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.RotationFreeAttachment", "RotationFreeAttachment", typeof(RotationFreeAttachment), ModelPath, _initModel); }
 
         public class ModelAttributes : RigidBodyAttachment.ModelAttributes
         {

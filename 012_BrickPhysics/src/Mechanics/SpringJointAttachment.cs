@@ -1,11 +1,8 @@
 #pragma warning disable 1591
 
 using System;
-using Brick.Core;
 using Brick.Geometry;
 using Brick.Math;
-using Brick.Physics.Properties.Contact;
-using Brick.Physics.Properties.Joint;
 using Brick.Scene;
 
 namespace Brick.Physics.Mechanics
@@ -49,9 +46,9 @@ namespace Brick.Physics.Mechanics
             get
             {
                 registerModel();
-                // _initModel runs only while the type is Unloaded, so the default value is built
+                // _initModel runs only while the type is Uninitialized, so the default value is built
                 // once per type.
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -153,6 +150,7 @@ namespace Brick.Physics.Mechanics
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.SpringJointAttachment", "SpringJointAttachment", typeof(SpringJointAttachment), ModelPath, _initModel); }
 
         public  class @SpringAttachment
         {

@@ -1,11 +1,8 @@
 #pragma warning disable 1591
 
 using System;
-using Brick.Core;
 using Brick.Geometry;
 using Brick.Math;
-using Brick.Physics.Properties.Contact;
-using Brick.Physics.Properties.Joint;
 using Brick.Scene;
 
 namespace Brick.Physics.Mechanics
@@ -46,7 +43,7 @@ namespace Brick.Physics.Mechanics
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -186,6 +183,7 @@ namespace Brick.Physics.Mechanics
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.SpringJointConnector", "SpringJointConnector", typeof(SpringJointConnector), ModelPath, _initModel); }
 
         public  class @SpringConnector
         {

@@ -1,11 +1,8 @@
 #pragma warning disable 1591
 
 using System;
-using Brick.Core;
 using Brick.Geometry;
 using Brick.Math;
-using Brick.Physics.Properties.Contact;
-using Brick.Physics.Properties.Joint;
 using Brick.Scene;
 
 namespace Brick.Physics.Mechanics
@@ -46,7 +43,7 @@ namespace Brick.Physics.Mechanics
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -156,12 +153,17 @@ namespace Brick.Physics.Mechanics
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.SpringJointInteraction", "SpringJointInteraction", typeof(SpringJointInteraction), ModelPath, _initModel); }
 
         public  class @SpringInteraction
         {
         }
 
         public class ModelAttributes : AttachmentPairInteraction.ModelAttributes
+        {
+        }
+        
+        public interface ISpringJointMotorInteraction : AttachmentPairInteraction.ITranslationalMotorInteraction1D
         {
         }
         
@@ -202,8 +204,8 @@ namespace Brick.Physics.Mechanics
                 {
                     registerModel();
                     // Initialized lazily and once, on the first ModelType read while the type is
-                    // Unloaded.
-                    if (_modelType.LoadState == LoadState.Unloaded)
+                    // Uninitialized.
+                    if (_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -283,6 +285,7 @@ namespace Brick.Physics.Mechanics
             public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.SpringJointInteraction", "SpringJointMotorInteraction", typeof(SpringJointMotorInteraction), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes : AttachmentPairInteraction.TranslationalMotorInteraction1D.ModelAttributes
             {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
-using Brick.Core;
 using Brick.Math;
 
 namespace Brick.Physics.Mechanics {
@@ -40,6 +39,7 @@ TransformRelativeConnector : AttachmentPairConnector, ITransformRelativeConnecto
 	public new static ModelAttributes _ModelAttributes = new ModelAttributes();
 
 	private static bool _isRegistered = false;
+	internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.TransformRelativeConnector", "TransformRelativeConnector", typeof(TransformRelativeConnector), ModelPath, _initModel); }
 	
 	#endregion
 
@@ -86,7 +86,7 @@ TransformRelativeConnector : AttachmentPairConnector, ITransformRelativeConnecto
 			registerModel();
 			// The model type is built lazily on first access; the Loading state set in _initModel
 			// keeps this from re-entering while attributes are added.
-			if (_modelType.LoadState == LoadState.NotLoaded)
+			if (_modelType.LoadState == LoadState.Uninitialized)
 				_initModel((EntityType)_modelType);
 			return _modelType;
 		}

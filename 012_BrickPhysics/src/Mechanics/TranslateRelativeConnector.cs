@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
-using Brick.Core;
 using Brick.Math;
 namespace Brick.Physics.Mechanics {
 public partial class
@@ -21,6 +20,7 @@ public partial class
 	public new static ModelAttributes _ModelAttributes = new ModelAttributes();
 
 	private static bool _isRegistered = false;
+	internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.TranslateRelativeConnector", "TranslateRelativeConnector", typeof(TranslateRelativeConnector), ModelPath, _initModel); }
 
 	#endregion
 
@@ -65,7 +65,7 @@ public partial class
 	{
 		get {
 			registerModel();
-			if (_modelType.LoadState == LoadState.NotLoaded)
+			if (_modelType.LoadState == LoadState.Uninitialized)
 				_initModel((EntityType)_modelType);
 			return _modelType;
 		}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
-using Brick.Core;
 using Brick.Math;
 namespace Brick.Physics.Mechanics {
 public partial class
@@ -27,6 +26,7 @@ TranslateRelativeLockConnector : TranslateRelativeConnector, ITranslateRelativeL
 	public new static ModelAttributes _ModelAttributes = new ModelAttributes();
 
 	private static bool _isRegistered = false;
+	internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Mechanics.TranslateRelativeLockConnector", "TranslateRelativeLockConnector", typeof(TranslateRelativeLockConnector), ModelPath, _initModel); }
 	
 	#endregion
 
@@ -75,7 +75,7 @@ TranslateRelativeLockConnector : TranslateRelativeConnector, ITranslateRelativeL
 	{
 		get {
 			registerModel();
-			if (_modelType.LoadState == LoadState.NotLoaded)
+			if (_modelType.LoadState == LoadState.Uninitialized)
 				_initModel((EntityType)_modelType);
 			return _modelType;
 		}

@@ -39,9 +39,9 @@ namespace Brick.Format.v4
         internal override AttributeAccess Parse(AstNode<object> node)
         {
             // The map form sets get and set separately. The string form applies one mode to both.
-            if (node.Data is Rock.Collections.OrderedDictionary<object, object>)
+            if (node.Data is OrderedDictionary<object, object>)
             {
-                return node.Parse<Rock.Collections.OrderedDictionary<object, object>,
+                return node.Parse<OrderedDictionary<object, object>,
                     AttributeAccess>(AccessMapParser.instance);
             }
             #pragma warning disable CS0618
@@ -194,7 +194,7 @@ namespace Brick.Format.v4
                 if (node.Data is string s)
                     return new Import(Path.Parse(s));
 
-                if (node.Data is Rock.Collections.OrderedDictionary<object, object> d)
+                if (node.Data is OrderedDictionary<object, object> d)
                 {
                     // Map entries must have exactly one key, the import root; its value lists the
                     // paths under it.
@@ -271,7 +271,7 @@ namespace Brick.Format.v4
                 // type is an error.
                 if (Node.Data.TryGetValue(".import", out object eImports))
                 {
-                    if (eImports is Rock.Collections.OrderedDictionary<object, object>)
+                    if (eImports is OrderedDictionary<object, object>)
                     {
                         ParseMeta("import", new DocumentImportParserOld(Document));
                     }
@@ -510,7 +510,7 @@ namespace Brick.Format.v4
                         Type.lDebug($"Found existing attribute {existingAttr}");
 
                         // static initializer
-                        if (eModel is Rock.Collections.OrderedDictionary<object, object> initMap
+                        if (eModel is OrderedDictionary<object, object> initMap
                             && initMap.ContainsKey(".type"))
                         {
                             throw new BrickException(Type, "`.type` is not allowed on existing attributes, use `.value` for  value assignments");
@@ -525,7 +525,7 @@ namespace Brick.Format.v4
                         init.Set(memberName, val);
 
                     }
-                    else if (eModel is not Rock.Collections.OrderedDictionary<object, object>
+                    else if (eModel is not OrderedDictionary<object, object>
                         && !Node.ModelScope.Document.IsStrict)
                     {
                         // implicit type-checked attribute definitions

@@ -16,10 +16,10 @@ internal class ImplicitTypeParser : Parser<object, Brick.Type>
       if (map.GetValueOrDefault(".value") is {} value)
       {
         var model = node.Parse(
-          new ModelRefParser<Model>(autoDefer: false),
+          new ModelRefParser<Model>(),
           value,
-          key: ".value",
-          scope: node.ModelScope);
+          ".value",
+          node.ModelScope);
 
         if (model is EntityType entityType)
           return entityType;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using Rock.Collections;
-using Brick.Exceptions;
 
 namespace Brick.Format.v4
 {
@@ -12,14 +11,14 @@ namespace Brick.Format.v4
     /// Base for parsers whose input is a list node. Subclasses implement Parse() and must consume
     /// every element through Apply, otherwise verifyParsedAll throws after Parse returns.
     /// </summary>
-    public abstract class ListInputParser<ValueT, ResultT> : Parser<List<Object>, ResultT>
+    public abstract class ListInputParser<ValueT, ResultT> : Parser<List<object>, ResultT>
     {
         private int numParsed = 0;
-        private AstNode<List<Object>> node;
+        private AstNode<List<object>> node;
 
         internal abstract ResultT Parse();
 
-        private List<Object> declaration { get { return node.Data; } }
+        private List<object> declaration { get { return node.Data; } }
 
         internal int Count
         {
@@ -47,7 +46,7 @@ namespace Brick.Format.v4
         /// Sealed so every list parser runs the completeness check. The node is stored before
         /// Parse() because the declaration property reads from it.
         /// </summary>
-        internal override sealed ResultT Parse(AstNode<List<Object>> node)
+        internal override sealed ResultT Parse(AstNode<List<object>> node)
         {
             this.node = node;
             ResultT result = Parse();
@@ -134,15 +133,15 @@ namespace Brick.Format.v4
     /// read through the *Meta methods. All other keys are data entries. Every key must be consumed
     /// or marked, otherwise parsing fails with the list of unknown declarations.
     /// </summary>
-    public abstract class MapInputParser<ValueT, ResultT> : Parser<OrderedDictionary<Object, Object>, ResultT>
+    public abstract class MapInputParser<ValueT, ResultT> : Parser<OrderedDictionary<object, object>, ResultT>
     {
         private HashSet<string> parsedElements;
-        public AstNode<OrderedDictionary<Object, Object>> Node;
+        public AstNode<OrderedDictionary<object, object>> Node;
         private AstNode<ValueT> currentIterator;
 
         internal abstract ResultT Parse();
 
-        private OrderedDictionary<Object, Object> declaration { get { return Node.Data; } }
+        private OrderedDictionary<object, object> declaration { get { return Node.Data; } }
 
         internal string ParseDoc()
         {
@@ -203,7 +202,7 @@ namespace Brick.Format.v4
         /// reused for successive nodes, but not for nested or concurrent ones.
         /// </summary>
         [DebuggerHidden]
-        internal override sealed ResultT Parse(AstNode<OrderedDictionary<Object, Object>> node)
+        internal override sealed ResultT Parse(AstNode<OrderedDictionary<object, object>> node)
         {
             this.Node = node;
             parsedElements = new HashSet<string>();
@@ -354,10 +353,10 @@ namespace Brick.Format.v4
     /// Unlike MapInputParser there is no unknown-key check, and meta-style keys are stored as
     /// ordinary entries.
     /// </summary>
-    public class MapValueParser : Parser<OrderedDictionary<Object, Object>, MapValue>
+    public class MapValueParser : Parser<OrderedDictionary<object, object>, MapValue>
     {
         internal MapType Type;
-        internal override MapValue Parse(AstNode<OrderedDictionary<Object, Object>> node)
+        internal override MapValue Parse(AstNode<OrderedDictionary<object, object>> node)
         {
             var map = new MapValue(Type);
             var elementParser = new ValueParser { RequiredType = Type.ValueType };
@@ -376,13 +375,13 @@ namespace Brick.Format.v4
     /// Parameters are added to the method in declaration order. Generic parameters of enclosing
     /// types can be referenced.
     /// </summary>
-    class ParameterListParser : MapInputParser<Object, Method>
+    class ParameterListParser : MapInputParser<object, Method>
     {
         Method method;
-        private Brick.Format.v4.Type Type;
+        private Type Type;
         ValueParser elementParser = new ValueParser();
         public ParameterListParser(
-            Brick.Format.v4.Type type,
+            Type type,
             Method method
             )
         {
@@ -410,7 +409,7 @@ namespace Brick.Format.v4
     /// Parameter declared as a map. Its name comes from the node key and its type from the required
     /// .type meta entry.
     /// </summary>
-    class ParameterParser2 : MapInputParser<Object, Parameter>
+    class ParameterParser2 : MapInputParser<object, Parameter>
     {
         internal override Parameter Parse()
         {
@@ -425,7 +424,7 @@ namespace Brick.Format.v4
     /// Parses each list element as a method. MethodParser2 adds it to Type as a side effect, so the
     /// results only need to be enumerated to drive parsing and the completeness check.
     /// </summary>
-    public class MethodListParser2 : ListInputParser<OrderedDictionary<Object, Object>, Type>
+    public class MethodListParser2 : ListInputParser<OrderedDictionary<object, object>, Type>
     {
         internal Type Type;
         internal Name Name;
@@ -569,18 +568,18 @@ namespace Brick.Format.v4
     /// Older method format with doc, parameters and return as plain data keys and static as meta.
     /// For constructors, return and static are not read, so declaring them fails as unknown.
     /// </summary>
-    class MethodParser : MapInputParser<Object, Brick.Format.v4.Type>
+    class MethodParser : MapInputParser<object, Type>
     {
-        private Brick.Format.v4.Type Type;
+        private Type Type;
         public bool IsConstructor;
         public MethodParser(
-            Brick.Format.v4.Type type
+            Type type
             )
         {
             Type = type;
         }
 
-        internal override Brick.Format.v4.Type Parse()
+        internal override Type Parse()
         {
             Method method = new Method(Node.Name);
 
@@ -615,19 +614,19 @@ namespace Brick.Format.v4
     /// Parses every map entry as a method of Type, with the key as the method name. No unknown-key
     /// check applies here.
     /// </summary>
-    class MethodListParser : Parser<OrderedDictionary<Object, Object>, Brick.Format.v4.Type>
+    class MethodListParser : Parser<OrderedDictionary<object, object>, Type>
     {
-        private Brick.Format.v4.Type Type;
+        private Type Type;
         public bool IsConstructor;
         public MethodListParser(
-            Brick.Format.v4.Type type,
+            Type type,
             bool isConstructor = false
             )
         {
             Type = type;
             IsConstructor = isConstructor;
         }
-        internal override Brick.Format.v4.Type Parse(AstNode<OrderedDictionary<Object, Object>> node)
+        internal override Type Parse(AstNode<OrderedDictionary<object, object>> node)
         {
             var methodParser = new MethodParser(Type);
             methodParser.IsConstructor = IsConstructor;
@@ -644,7 +643,7 @@ namespace Brick.Format.v4
     /// Settings for one code generator. Unset booleans default to enable true, useCore true, and
     /// useGrpc, force and exportAllDependencies false.
     /// </summary>
-    class GeneratorParser : MapInputParser<OrderedDictionary<Object, Object>, Brick.Generator.GeneratorConfig>
+    class GeneratorParser : MapInputParser<OrderedDictionary<object, object>, Brick.Generator.GeneratorConfig>
     {
         internal Module Module;
 
@@ -666,7 +665,7 @@ namespace Brick.Format.v4
         }
     }
 
-    class GeneratorListParser : MapInputParser<OrderedDictionary<Object, Object>, Module>
+    class GeneratorListParser : MapInputParser<OrderedDictionary<object, object>, Module>
     {
         internal Module Module;
         internal override Module Parse()
@@ -687,7 +686,7 @@ namespace Brick.Format.v4
         }
     }
 
-    public class ImportParser : MapInputParser<OrderedDictionary<Object, Object>, Module.Import>
+    public class ImportParser : MapInputParser<OrderedDictionary<object, object>, Module.Import>
     {
         internal override Module.Import Parse()
         {
@@ -711,7 +710,7 @@ namespace Brick.Format.v4
     /// <summary>
     /// Each data entry is an import named by its key, added to the module in declaration order.
     /// </summary>
-    public class ImportListParser : MapInputParser<OrderedDictionary<Object, Object>, Module>
+    public class ImportListParser : MapInputParser<OrderedDictionary<object, object>, Module>
     {
         internal Module module;
         internal override Module Parse()
@@ -726,7 +725,7 @@ namespace Brick.Format.v4
         }
     }
 
-    class ModuleParser : MapInputParser<Object, Module>
+    class ModuleParser : MapInputParser<object, Module>
     {
         private Module module;
         public ModuleParser(
@@ -745,7 +744,7 @@ namespace Brick.Format.v4
             };
             // Imports are parsed before the module name, so import resolution cannot depend on
             // module.Name.
-            ParseOptionalValue<OrderedDictionary<Object, Object>, Module>("import", importParser);
+            ParseOptionalValue<OrderedDictionary<object, object>, Module>("import", importParser);
             module.Name = ParseValue("name", NameParser.instance);
             module.Doc = ParseOptionalValue("doc", StringParser.instance);
             module.Enabled = ParseOptionalValue<bool, bool>("enable", BoolParser.instance, defaultValue: true);
@@ -812,7 +811,7 @@ namespace Brick.Format.v4
         }
     }
 
-    public class TypeRefParser : ModelRefParser<Brick.Format.v4.Type>
+    public class TypeRefParser : ModelRefParser<Type>
     {
         public TypeRefParser(bool includeGeneric = false) : base(includeGeneric) { }
         public static TypeRefParser instance = new TypeRefParser(includeGeneric: false);

@@ -14,8 +14,7 @@ internal class TransformerListParser : ListInputParser<string, Brick.Type>
 
   internal override Type Parse()
   {
-    // Transformer references are parsed without implicit initialization.
-    var p = new TypeRefParser(implicitInit: false);
+    var p = new TypeRefParser();
     // Clears existing transformers first, so re-parsing a declaration replaces the list instead of
     // appending duplicates.
     Type.Transformers.Clear();

@@ -2,7 +2,6 @@ namespace Brick.Format.v4;
 
 using System;
 using Rock.Collections;
-using Rock.Logging;
 using Serilog;
 using Type=Type;
 
@@ -38,7 +37,7 @@ public class TypeParser : MapInputParser<object, Type>, IModelParser
     ParseOptionalMeta("genericParameters", new GenericParameterListParser(Type));
     ParseOptionalMeta("transformers", new TransformerListParser(Type));
     ParseOptionalMeta("constructors", new MethodListParser2 { Type = Type, Name = Type.Name, IsConstructor = true });
-    ParseOptionalMeta("methods", new MethodListParser(Type, nonNative: false));
+    ParseOptionalMeta("methods", new MethodListParser(Type));
     ParseOptionalMeta("dependencies", new TodoParser());
     ParseOptionalMeta("dependencies", new TodoParser());
 

@@ -37,31 +37,6 @@ namespace Brick.Test.JUnit
 		Disabled,
 	}
 
-	/// <summary>
-	/// Base for every timed report element: the stopwatch starts when the object is constructed,
-	/// and Dispose writes the elapsed milliseconds into the time attribute.
-	/// </summary>
-	public class TestNode
-	{
-		[XmlAttribute]
-		public string timestamp;
-		[XmlAttribute]
-		public string time;
-
-		public virtual void Dispose()
-		{
-			end();
-		} 
-
-		protected void end()
-		{
-			time = sw.ElapsedMilliseconds.ToString();
-		}
-
-		[XmlIgnore]
-		Stopwatch sw = Stopwatch.StartNew();
-	}
-
 	[XmlRootAttribute("testsuites")]
 	public class TestRun :TestNode
 	{

@@ -1,0 +1,9 @@
+namespace Brick.Physics.Mechanics
+{
+    /// <summary>
+    /// Interaction of a ball joint.
+    /// </summary>
+    public interface IBallJointInteraction : IAttachmentPairInteraction
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brick.Physics.Mechanics
+{
+    /// <summary>
+    /// Interaction of a lock joint.
+    /// </summary>
+    public interface ILockJointInteraction : IAttachmentPairInteraction
+    {
+    }
+}

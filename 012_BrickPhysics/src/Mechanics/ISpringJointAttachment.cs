@@ -1,0 +1,9 @@
+namespace Brick.Physics.Mechanics
+{
+    /// <summary>
+    /// Attachment for a spring joint.
+    /// </summary>
+    public interface ISpringJointAttachment : IRigidBodyAttachment
+    {
+    }
+}

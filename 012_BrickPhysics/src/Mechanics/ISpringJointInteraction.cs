@@ -1,0 +1,9 @@
+namespace Brick.Physics.Mechanics
+{
+    /// <summary>
+    /// Interaction of a spring joint.
+    /// </summary>
+    public interface ISpringJointInteraction : IAttachmentPairInteraction
+    {
+    }
+}
