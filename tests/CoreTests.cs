@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using CommandLine;
+using Xunit;
+
+namespace Brick.Tests
+{
+    public class CoreTests
+    {
+        static Brick.Object Load(string yml, string model)
+        {
+            _BrickModule.Init();
+            var path = TestEnvironment.WriteFile("m.yml", yml);
+            var (filepath, nodepath) = ModelFilePathResolver.ResolvePathDeclaration(path + ":" + model);
+            var file = File.FromFilepath(filepath, allowImplicitModule: true);
+            return ((Type)Model.Get(nodepath, file)).CreateInstance<Brick.Object>();
+        }
+
+        [Fact]
+        public void ModelFileExtendsACompiledTypeAndEvaluatesExpressions()
+        {
+            var r = (Range)Load(".format: 4\nMyRange:\n  .extends: Range\n  min: 1\n  max: 2 * 3.0\n", "MyRange");
+            Assert.Equal(1.0, r.Min);
+            Assert.Equal(6.0, r.Max);
+        }
+
+        [Fact]
+        public void UnknownBaseTypeIsReportedByName()
+        {
+            var e = Assert.ThrowsAny<Exception>(() => Load(".format: 4\nBad:\n  .extends: NoSuchType\n  max: 1\n", "Bad"));
+            Assert.Contains("NoSuchType", Format.AstError.FormatException(e));
+        }
+
+        [Verb("run")]
+        public class RunOptions : CommandLine.Options
+        {
+            [Value(0)] public string File { get; set; }
+        }
+
+        [Fact]
+        public void ApplicationRunsTheVerbAndForwardsArgumentsAfterDoubleDash()
+        {
+            var app = new CommandLine.Application("tests");
+            string file = null;
+            app.AddCommand<RunOptions>(o => { file = o.File; return 7; });
+            Assert.Equal(7, app.Run(new[] { "run", "x.yml", "--", "a", "b" }));
+            Assert.Equal("x.yml", file);
+            Assert.Equal(new[] { "a", "b" }, CommandLine.Application.ForwardedCommandLineArgs.ToArray());
+        }
+    }
+}
