@@ -24,6 +24,7 @@ namespace Brick.ROS
 		/// not register ROS or ROS2.
 		/// </summary>
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ROSVersion", "ROSVersion", typeof(ROSVersion), ModelPath, _initModel); }
 		
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private static bC.Type _modelType;
@@ -38,9 +39,9 @@ namespace Brick.ROS
 		public new static bC.Type ModelType {
 			get {
 				registerModel();
-				// Fills the model the first time it is reached while still Unloaded; the Loading
+				// Fills the model the first time it is reached while still Uninitialized; the Loading
 				// state set inside keeps a nested read from starting a second fill.
-				if(_modelType.LoadState == bC.LoadState.Unloaded) _initModel((bC.EntityType)_modelType);
+				if(_modelType.LoadState == bC.LoadState.Uninitialized) _initModel((bC.EntityType)_modelType);
 				return _modelType;
 			}
 		}
@@ -84,6 +85,16 @@ namespace Brick.ROS
 		{
 			
 			public bC.Attribute version;
+		}
+		
+		public interface IROS : IROSVersion
+		{
+			
+		}
+		
+		public interface IROS2 : IROSVersion
+		{
+			
 		}
 		
 	public string Version {
@@ -156,6 +167,7 @@ namespace Brick.ROS
 			public static new ModelAttributes _ModelAttributes = new ModelAttributes();
 			
 			private static bool _isRegistered = false;
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ROSVersion", "ROS", typeof(ROSVersion.ROS), ModelPath, _initModel, isDefault: false); }
 			
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			private static bC.Type _modelType;
@@ -164,7 +176,7 @@ namespace Brick.ROS
 			public new static bC.Type ModelType {
 				get {
 					registerModel();
-					if(_modelType.LoadState == bC.LoadState.Unloaded) _initModel((bC.EntityType)_modelType);
+					if(_modelType.LoadState == bC.LoadState.Uninitialized) _initModel((bC.EntityType)_modelType);
 					return _modelType;
 				}
 			}
@@ -253,6 +265,7 @@ namespace Brick.ROS
 			public static new ModelAttributes _ModelAttributes = new ModelAttributes();
 			
 			private static bool _isRegistered = false;
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ROSVersion", "ROS2", typeof(ROSVersion.ROS2), ModelPath, _initModel, isDefault: false); }
 			
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			private static bC.Type _modelType;
@@ -261,7 +274,7 @@ namespace Brick.ROS
 			public new static bC.Type ModelType {
 				get {
 					registerModel();
-					if(_modelType.LoadState == bC.LoadState.Unloaded) _initModel((bC.EntityType)_modelType);
+					if(_modelType.LoadState == bC.LoadState.Uninitialized) _initModel((bC.EntityType)_modelType);
 					return _modelType;
 				}
 			}

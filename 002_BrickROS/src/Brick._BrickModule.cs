@@ -56,7 +56,7 @@ namespace Brick.ROS
 				Instance.AddMetric(Instance.InitTime);
 				// Set last, after metrics, so the state marks a module whose models are all
 				// registered.
-				Instance.InitState = Module.InitializationState.C;
+				Instance.InitState = Module.InitializationState.Initialized;
 			}
 		}
 	}

@@ -1,4 +1,3 @@
-using Brick.Core;
 
 using Brick.Math;
 
@@ -327,6 +326,7 @@ namespace Brick.ROS
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public static ModelAttributes _ModelAttributes = new ModelAttributes();
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Client", "Client", typeof(Client), ModelPath, _initModel); }
 
 		public Client(Object._OnlyAllocate allocate) : base(allocate)
 		{
@@ -365,7 +365,7 @@ namespace Brick.ROS
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Unloaded)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
 					_initModel((EntityType)_modelType);
 				}

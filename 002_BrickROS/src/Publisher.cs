@@ -1,4 +1,3 @@
-using Brick.Core;
 using Brick.ROS.Messages;
 using Brick.ROS.Messages.std_msgs;
 using Brick.Signal;
@@ -11,7 +10,6 @@ using System.Linq;
 
 using System.Threading.Channels;
 using Newtonsoft.Json.Linq;
-using ISignal = Brick.Signal.ISignal;
 
 namespace Brick.ROS
 {
@@ -19,7 +17,7 @@ namespace Brick.ROS
     /// A ROS Publisher
     /// </summary>
     [Model]
-    public abstract partial class Publisher : Brick.Core.Object
+    public abstract partial class Publisher : Brick.Object
     {
         /// <summary>
         /// Base message types that have a Stamped variant with a header.
@@ -89,7 +87,7 @@ namespace Brick.ROS
         /// The signals will be transmitted as a custom message type.
         /// </summary>
         [Model]
-        public class CustomMessagePublisher : Publisher
+        public partial class CustomMessagePublisher : Publisher
         {
             protected override object GetMessage(double timeStamp) {
                 // Get output as a dictionary
@@ -120,12 +118,12 @@ namespace Brick.ROS
             }
 
             [Serialize("messageType", attributeType=typeof(string))]
-            public string MessageType {
+            public partial string MessageType {
                 get; set;
             }
 
-            [Serialize("signals", attributeType=typeof(Rock.Collections.OrderedDictionary<string, SignalBase>))]
-            public Rock.Collections.OrderedDictionary<string, SignalBase> Signals {
+            [Serialize("signals", attributeType=typeof(System.Collections.Generic.OrderedDictionary<string, SignalBase>))]
+            public partial System.Collections.Generic.OrderedDictionary<string, SignalBase> Signals {
                 get; set;
             }
         }
@@ -139,7 +137,7 @@ namespace Brick.ROS
         /// must be known when transmitting messages
         /// </summary>
         [Model]
-        public class DefaultMessagePublisher : Publisher
+        public partial class DefaultMessagePublisher : Publisher
         {
             protected void SetMessageType() {
                 var msgType = SignalHandler.GetMessageType(Signal, RosVersion);
@@ -209,41 +207,18 @@ namespace Brick.ROS
             }
 
             [Serialize("signal", attributeType=typeof(SignalBase), value="null")]
-            public SignalBase Signal {
+            public partial SignalBase Signal {
                 get; set;
             }
 
             [Serialize("stamped", attributeType=typeof(bool), value="false")]
-            public bool Stamped {
+            public partial bool Stamped {
                 get; set;
             }
         }
 
         #endregion
 
-        [Model]
-        [Serialize("version", attributeType=typeof(string))]
-        public partial class ROSVersion : Brick.Core.Object {
-            public string Version {
-                get; set;
-            }
-        }
-        
-        /// <summary>
-        /// A ROS (version) specification type that can be used in the ROS Publisher class to 
-        /// present ROS messages with the correct header, fields
-        /// </summary>
-        [Model]
-        [Serialize(SerializationSettings.Inherit), Unserialize(SerializationSettings.Inherit)] // Inherit from ROSVersion
-        public partial class ROS : ROSVersion {
-            
-        }
-
-        [Model]
-        [Serialize(SerializationSettings.Inherit), Unserialize(SerializationSettings.Inherit)] // Inherit from ROSVersion
-        public partial class ROS2 : ROSVersion {
-            
-        }
        
         
         #region Attributes
@@ -251,7 +226,7 @@ namespace Brick.ROS
         // The topic to publish the signal data to
 
         [Serialize("topic", attributeType=typeof(string))]
-        public string Topic {
+        public partial string Topic {
             get; set;
         }
 
@@ -259,8 +234,8 @@ namespace Brick.ROS
 
         
         // Frequency to publish at (in Hz)
-        [Serialize("frequency", attributeType=typeof(Real), value="-1")]
-        public double Frequency {
+        [Serialize("frequency", attributeType=typeof(_Real), value="-1")]
+        public partial double Frequency {
             get; set;
         }
 
@@ -268,7 +243,7 @@ namespace Brick.ROS
         /// Defaults to ROS2.
         /// </summary>
         [Serialize("rosVersion", attributeType=typeof(ROSVersion), value="ROS2.Create()")]
-        public ROSVersion RosVersion {
+        public partial ROSVersion RosVersion {
             get; set;
         }
 

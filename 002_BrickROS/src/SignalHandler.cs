@@ -58,7 +58,7 @@ namespace Brick.ROS
                 // including TimeOutput under any other version, becomes Float64. GetMessageType
                 // makes the same choice and must stay in step with it.
                 if (signal is TimeOutput && version is ROSVersion.ROS2) {
-                    m = new Time(data);
+                    m = new Brick.ROS.Messages.builtin_interfaces.Time(data);
                 }
                 else {
                     m = new Float64(data);
@@ -122,12 +122,12 @@ namespace Brick.ROS
         /// for a list of possible string identifiers.
         /// </summary>
         public static string GetEncodingString(Brick.Signal.Image.EncodingType encoding) {
-            // Only mono16 and rgb8 are mapped; any other encoding value throws instead of passing
+            // Only Mono16 and RGB24 are mapped; any other encoding value throws instead of passing
             // through an empty string.
             switch (encoding) {
-                case Brick.Signal.Image.EncodingType.mono16:
+                case Brick.Signal.Image.EncodingType.Mono16:
                     return "mono16";
-                case Brick.Signal.Image.EncodingType.rgb8:
+                case Brick.Signal.Image.EncodingType.RGB24:
                     return "rgb8";
                 default:
                     throw new BrickException($"Cannot create encoding string for unknown encoding type {encoding}");

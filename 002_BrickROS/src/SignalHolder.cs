@@ -1,15 +1,12 @@
 using System;
-using Brick.Core;
-using Brick.Core.Error;
-using Brick.Core.Serialization;
 using Brick.Math;
 using Brick.Scene;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Diagnostics;
-using Type = Brick.Core.Type;
-using Object = Brick.Core.Object;
+using Type = Brick.Type;
+using Object = Brick.Object;
 
 namespace Brick.ROS
 {
@@ -62,7 +59,7 @@ namespace Brick.ROS
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public override Brick.Core.Type _ModelType
+        public override Brick.Type _ModelType
         {
             get 
             {
@@ -90,6 +87,7 @@ namespace Brick.ROS
 
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SignalHolder", "SignalHolder", typeof(SignalHolder), ModelPath, _initModel); }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static Type _modelType;
 
@@ -102,9 +100,9 @@ namespace Brick.ROS
             get 
             {
                 // Registration must come first; _initModel runs only while the type is still in
-                // the Registered state, so it is not repeated once Loaded.
+                // the Uninitialized state, so it is not repeated once Loaded.
                 registerModel();
-                if(_modelType.LoadState == LoadState.Registered) {
+                if(_modelType.LoadState == LoadState.Uninitialized) {
                     _initModel((EntityType)_modelType);
                 }
                 return _modelType;

@@ -5,14 +5,11 @@ using Brick.Signal;
 using Newtonsoft.Json.Linq;
 using Brick.ROS.Messages.std_msgs;
 using Serilog;
-using Brick.Core;
-using Brick.Core.Error;
-using Brick.Core.Serialization;
 using System.Linq.Expressions;
 using System.Reflection;
-using Type = Brick.Core.Type;
-using Object = Brick.Core.Object;
-using Attribute = Brick.Core.Attribute;
+using Type = Brick.Type;
+using Object = Brick.Object;
+using Attribute = Brick.Attribute;
 
 namespace Brick.ROS
 {
@@ -110,7 +107,7 @@ namespace Brick.ROS
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public override Brick.Core.Type _ModelType
+        public override Brick.Type _ModelType
         {
             get 
             {
@@ -134,6 +131,7 @@ namespace Brick.ROS
 
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SimulationController", "SimulationController", typeof(SimulationController), ModelPath, _initModel); }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static Type _modelType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -412,7 +410,7 @@ _triggerUpdateEvent(_ModelAttributes?.simulationReadyTopic);}
             get 
             {
                 registerModel();
-                if(_modelType.LoadState == LoadState.Registered) {
+                if(_modelType.LoadState == LoadState.Uninitialized) {
                     _initModel((EntityType)_modelType);
                 }
                 return _modelType;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
-using Brick.Core;
 using Newtonsoft.Json.Linq;
 using Serilog;
 
@@ -129,6 +128,7 @@ namespace Brick.ROS
             public static DefaultMessageSubscriber.ModelAttributes _ModelAttributes = new DefaultMessageSubscriber.ModelAttributes();
 
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Subscriber", "DefaultMessageSubscriber", typeof(DefaultMessageSubscriber), ModelPath, _initModel, isDefault: false); }
 
             public DefaultMessageSubscriber(Object._OnlyAllocate b) : base(b)
             {
@@ -161,9 +161,9 @@ namespace Brick.ROS
                 get
                 {
                     // registerModel runs before the load check so _modelType is set; the model is
-                    // built once, as _initModel moves the state off Unloaded.
+                    // built once, as _initModel moves the state off Uninitialized.
                     registerModel();
-                    if (_modelType.LoadState == LoadState.Unloaded)
+                    if (_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -374,10 +374,10 @@ namespace Brick.ROS
             public Func<string> _messageTypeFn;
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Rock.Collections.OrderedDictionary<string, Brick.Signal.SignalBase> _signals;
+            public System.Collections.Generic.OrderedDictionary<string, Brick.Signal.SignalBase> _signals;
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Func<Rock.Collections.OrderedDictionary<string, Brick.Signal.SignalBase>> _signalsFn;
+            public Func<System.Collections.Generic.OrderedDictionary<string, Brick.Signal.SignalBase>> _signalsFn;
 
             public static TypePath ModelPath = new TypePath(Path.Unsafe("ROS.Subscriber.CustomMessageSubscriber"), null);
 
@@ -385,6 +385,7 @@ namespace Brick.ROS
             public static CustomMessageSubscriber.ModelAttributes _ModelAttributes = new CustomMessageSubscriber.ModelAttributes();
 
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Subscriber", "CustomMessageSubscriber", typeof(CustomMessageSubscriber), ModelPath, _initModel, isDefault: false); }
 
             public CustomMessageSubscriber(Object._OnlyAllocate b) : base(b)
             {
@@ -417,7 +418,7 @@ namespace Brick.ROS
                 get
                 {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.Unloaded)
+                    if (_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -499,7 +500,7 @@ namespace Brick.ROS
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _messageTypeIsUndefined => _messageTypeFn == new Func<string>(_undefinedFn_messageType);
 
-            public Rock.Collections.OrderedDictionary<string, Brick.Signal.SignalBase> Signals
+            public System.Collections.Generic.OrderedDictionary<string, Brick.Signal.SignalBase> Signals
             {
                 get
                 {
@@ -510,7 +511,7 @@ namespace Brick.ROS
                     // Same sentinel pattern for Signals; because fn is restored, the dictionary is
                     // rebuilt on each read while it is function-backed.
                     var fn = _signalsFn;
-                    _signalsFn = Object._circularEvaluationSentinel<Rock.Collections.OrderedDictionary<string, Brick.Signal.SignalBase>>;
+                    _signalsFn = Object._circularEvaluationSentinel<System.Collections.Generic.OrderedDictionary<string, Brick.Signal.SignalBase>>;
                     try
                     {
                         _signals = fn();
@@ -540,7 +541,7 @@ namespace Brick.ROS
             public bool _signalsIsDefault => _signalsModel is null || _signalsModel.IsDefault;
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public bool _signalsIsUndefined => _signalsFn == new Func<Rock.Collections.OrderedDictionary<string, Brick.Signal.SignalBase>>(_undefinedFn_signals);
+            public bool _signalsIsUndefined => _signalsFn == new Func<System.Collections.Generic.OrderedDictionary<string, Brick.Signal.SignalBase>>(_undefinedFn_signals);
 
             public static CustomMessageSubscriber _preConstructor()
             {
@@ -582,7 +583,7 @@ namespace Brick.ROS
                 throw new Exception("ROS.Subscriber.CustomMessageSubscriber.messageType is undefined");
             }
 
-            public static Rock.Collections.OrderedDictionary<string, Brick.Signal.SignalBase> _undefinedFn_signals()
+            public static System.Collections.Generic.OrderedDictionary<string, Brick.Signal.SignalBase> _undefinedFn_signals()
             {
                 throw new Exception("ROS.Subscriber.CustomMessageSubscriber.signals is undefined");
             }
@@ -636,6 +637,7 @@ namespace Brick.ROS
         public static Subscriber.ModelAttributes _ModelAttributes = new Subscriber.ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Subscriber", "Subscriber", typeof(Subscriber), ModelPath, _initModel); }
 
         public object this[string name]
         {
@@ -660,7 +662,7 @@ namespace Brick.ROS
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -874,7 +876,7 @@ namespace Brick.ROS
         {
             string MessageType { get; set; }
 
-            Rock.Collections.OrderedDictionary<string, Brick.Signal.SignalBase> Signals { get; set; }
+            System.Collections.Generic.OrderedDictionary<string, Brick.Signal.SignalBase> Signals { get; set; }
         }
 
         public interface IDefaultMessageSubscriber : ISubscriber

@@ -1,8 +1,6 @@
 using System;
 using Brick.Scene;
-using Brick.Core;
 using System.Linq.Expressions;
-using Brick.Exec;
 
 namespace Brick.Signal
 {
@@ -14,25 +12,26 @@ namespace Brick.Signal
     /// </summary>
     public class ModelAttributes : global::Brick.Signal._Output.ModelAttributes
     {
-      public global::Brick.Meta.Attribute camera;
+      public global::Brick.Attribute camera;
 
-      public global::Brick.Meta.Attribute width;
+      public global::Brick.Attribute width;
 
-      public global::Brick.Meta.Attribute height;
+      public global::Brick.Attribute height;
     }
 
-    public static new global::Brick.Core.TypePath ModelPath = new global::Brick.Core.TypePath(global::Brick.Core.Path.Unsafe("Signal.CameraOutput"));
+    public static new global::Brick.TypePath ModelPath = new global::Brick.TypePath(global::Brick.Path.Unsafe("Signal.CameraOutput"));
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public static global::Brick.Signal.CameraOutput.ModelAttributes _ModelAttributes = new global::Brick.Signal.CameraOutput.ModelAttributes();
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    private static global::Brick.Meta.Type _modelType;
+    private static global::Brick.Type _modelType;
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("CameraOutput", "CameraOutput", typeof(CameraOutput), ModelPath, _initModel); }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public override global::Brick.Meta.Type _ModelType
+    public override global::Brick.Type _ModelType
     {
       get
       {
@@ -40,7 +39,7 @@ namespace Brick.Signal
       }
     }
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public override global::Brick.Core.TypePath _ModelPath
+    public override global::Brick.TypePath _ModelPath
     {
       get
       {
@@ -56,29 +55,29 @@ namespace Brick.Signal
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public static global::Brick.Meta.Type ModelType
+    public static global::Brick.Type ModelType
     {
       get
       {
         // Registration has to run first because _modelType is read right after it; _initModel then
         // runs only while the load state is still Uninitialized.
         global::Brick.Signal.CameraOutput.registerModel();
-        if (global::Brick.Signal.CameraOutput._modelType.LoadState == Brick.Core.LoadState.Uninitialized)
+        if (global::Brick.Signal.CameraOutput._modelType.LoadState == Brick.LoadState.Uninitialized)
         {
-          global::Brick.Signal.CameraOutput._initModel((global::Brick.Meta.EntityType)_modelType);
+          global::Brick.Signal.CameraOutput._initModel((global::Brick.EntityType)_modelType);
         }
         return global::Brick.Signal.CameraOutput._modelType;
       }
     }
 
-    private static void _initModel(global::Brick.Meta.EntityType t)
+    private static void _initModel(global::Brick.EntityType t)
     {
       t.lDebug("Register compiled model");
       // The state is Loading while attributes are added and becomes Loaded only at the end, so a
       // nested ModelType read during setup does not start a second initialisation.
-      t.LoadState = Brick.Core.LoadState.Loading;
+      t.LoadState = Brick.LoadState.Loading;
       t.Doc = "Outputs a camera image of set pixel width and height";
-      t.Origin = (global::Brick.Meta.EntityType)global::Brick.Signal._Output.ModelType.GetGenericInstance(new global::Brick.Meta.Type[] {global::Brick.Signal.Image.ModelType});
+      t.Origin = (global::Brick.EntityType)global::Brick.Signal._Output.ModelType.GetGenericInstance(new global::Brick.Type[] {global::Brick.Signal.Image.ModelType});
       t.CompiledConstructor = typeof(global::Brick.Signal.CameraOutput).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
       t.CompiledPreConstructor = typeof(global::Brick.Signal.CameraOutput).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
       t.CompiledPreInitializer = typeof(global::Brick.Signal.CameraOutput).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
@@ -89,27 +88,27 @@ namespace Brick.Signal
       t.DefaultValue.Scope = t.Scope;
       t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor, new Expression[] {});
-      global::Brick.Meta.Attribute newCameraAttribute = new global::Brick.Meta.Attribute();
+      global::Brick.Attribute newCameraAttribute = new global::Brick.Attribute();
       newCameraAttribute.Name = global::Brick.Name.Unsafe("camera");
       newCameraAttribute.Type = global::Brick.Scene.Camera.ModelType;
-      global::Brick.Meta.Attribute cameraAttribute = newCameraAttribute;
+      global::Brick.Attribute cameraAttribute = newCameraAttribute;
       // The descriptor is also stored in the static _ModelAttributes so that the setters can name
       // the changed attribute when they raise the update event.
       global::Brick.Signal.CameraOutput._ModelAttributes.camera = cameraAttribute;
       t.AddAttribute(cameraAttribute);
-      global::Brick.Meta.Attribute newWidthAttribute = new global::Brick.Meta.Attribute();
+      global::Brick.Attribute newWidthAttribute = new global::Brick.Attribute();
       newWidthAttribute.Name = global::Brick.Name.Unsafe("width");
-      newWidthAttribute.Type = global::Brick.Signal._Int.ModelType;
-      global::Brick.Meta.Attribute widthAttribute = newWidthAttribute;
+      newWidthAttribute.Type = global::Brick._Int.ModelType;
+      global::Brick.Attribute widthAttribute = newWidthAttribute;
       global::Brick.Signal.CameraOutput._ModelAttributes.width = widthAttribute;
       t.AddAttribute(widthAttribute);
-      global::Brick.Meta.Attribute newHeightAttribute = new global::Brick.Meta.Attribute();
+      global::Brick.Attribute newHeightAttribute = new global::Brick.Attribute();
       newHeightAttribute.Name = global::Brick.Name.Unsafe("height");
-      newHeightAttribute.Type = global::Brick.Signal._Int.ModelType;
-      global::Brick.Meta.Attribute heightAttribute = newHeightAttribute;
+      newHeightAttribute.Type = global::Brick._Int.ModelType;
+      global::Brick.Attribute heightAttribute = newHeightAttribute;
       global::Brick.Signal.CameraOutput._ModelAttributes.height = heightAttribute;
       t.AddAttribute(heightAttribute);
-      t.LoadState = Brick.Core.LoadState.Loaded;
+      t.LoadState = Brick.LoadState.Loaded;
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -167,11 +166,11 @@ namespace Brick.Signal
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public global::Brick.Meta.Value _cameraModel
+    public global::Brick.Value _cameraModel
     {
       get
       {
-        return ((_ModelValue) as global::Brick.Meta.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("camera"));
+        return ((_ModelValue) as global::Brick.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("camera"));
       }
     }
 
@@ -244,11 +243,11 @@ namespace Brick.Signal
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public global::Brick.Meta.Value _widthModel
+    public global::Brick.Value _widthModel
     {
       get
       {
-        return ((_ModelValue) as global::Brick.Meta.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("width"));
+        return ((_ModelValue) as global::Brick.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("width"));
       }
     }
 
@@ -316,11 +315,11 @@ namespace Brick.Signal
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public global::Brick.Meta.Value _heightModel
+    public global::Brick.Value _heightModel
     {
       get
       {
-        return ((_ModelValue) as global::Brick.Meta.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("height"));
+        return ((_ModelValue) as global::Brick.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("height"));
       }
     }
 
@@ -354,7 +353,7 @@ namespace Brick.Signal
       }
     }
 
-    public CameraOutput(global::Brick.Core.Object._OnlyAllocate t) : base(t)
+    public CameraOutput(global::Brick.Object._OnlyAllocate t) : base(t)
     {}
 
     public CameraOutput() : base()
@@ -364,7 +363,7 @@ namespace Brick.Signal
     {
       // Allocation skips the default setup; the model value is attached before _preInitialize so
       // that later lookups such as _cameraModel can find their elements.
-      global::Brick.Signal.CameraOutput instance = new global::Brick.Signal.CameraOutput(Brick.Core.Object.OnlyAllocate); instance._ModelValue = ((global::Brick.Meta.EntityValue)(global::Brick.Signal.CameraOutput.ModelType.DefaultValue)); instance._preInitialize();
+      global::Brick.Signal.CameraOutput instance = new global::Brick.Signal.CameraOutput(Brick.Object.OnlyAllocate); instance._ModelValue = ((global::Brick.EntityValue)(global::Brick.Signal.CameraOutput.ModelType.DefaultValue)); instance._preInitialize();
       return instance;
     }
 

@@ -1,8 +1,5 @@
 using System;
 using Brick.Physics;
-using Brick.Core;
-using Brick.Exec;
-using Brick.Meta;
 
 namespace Brick.Signal
 {
@@ -13,23 +10,24 @@ namespace Brick.Signal
     /// </summary>
     public class ModelAttributes : global::Brick.Signal._Input.ModelAttributes
     {
-      public global::Brick.Meta.Attribute component;
+      public global::Brick.Attribute component;
 
-      public global::Brick.Meta.Attribute pathToBool;
+      public global::Brick.Attribute pathToBool;
     }
 
-    public static new global::Brick.Core.TypePath ModelPath = new global::Brick.Core.TypePath(global::Brick.Core.Path.Unsafe("Signal.ComponentBoolInput"));
+    public static new global::Brick.TypePath ModelPath = new global::Brick.TypePath(global::Brick.Path.Unsafe("Signal.ComponentBoolInput"));
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public static global::Brick.Signal.ComponentBoolInput.ModelAttributes _ModelAttributes = new global::Brick.Signal.ComponentBoolInput.ModelAttributes();
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    private static global::Brick.Meta.Type _modelType;
+    private static global::Brick.Type _modelType;
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ComponentBoolInput", "ComponentBoolInput", typeof(ComponentBoolInput), ModelPath, _initModel); }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public override global::Brick.Meta.Type _ModelType
+    public override global::Brick.Type _ModelType
     {
       get
       {
@@ -37,7 +35,7 @@ namespace Brick.Signal
       }
     }
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public override global::Brick.Core.TypePath _ModelPath
+    public override global::Brick.TypePath _ModelPath
     {
       get
       {
@@ -51,29 +49,29 @@ namespace Brick.Signal
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public static global::Brick.Meta.Type ModelType
+    public static global::Brick.Type ModelType
     {
       get
       {
         // The ModelType getter registers the type and then initialises it once, as in the other
         // signal types.
         global::Brick.Signal.ComponentBoolInput.registerModel();
-        if (global::Brick.Signal.ComponentBoolInput._modelType.LoadState == Brick.Core.LoadState.Uninitialized)
+        if (global::Brick.Signal.ComponentBoolInput._modelType.LoadState == Brick.LoadState.Uninitialized)
         {
-          global::Brick.Signal.ComponentBoolInput._initModel((global::Brick.Meta.EntityType)_modelType);
+          global::Brick.Signal.ComponentBoolInput._initModel((global::Brick.EntityType)_modelType);
         }
         return global::Brick.Signal.ComponentBoolInput._modelType;
       }
     }
 
-    private static void _initModel(global::Brick.Meta.EntityType t)
+    private static void _initModel(global::Brick.EntityType t)
     {
       t.lDebug("Register compiled model");
       // While the attributes are added the state is Loading, so a nested ModelType read does not
       // initialise the model again.
-      t.LoadState = Brick.Core.LoadState.Loading;
+      t.LoadState = Brick.LoadState.Loading;
       t.Doc = "Set bool attribute of component true or false. The pathToBool has to correctly have the local path to the attribute.";
-      t.Origin = (global::Brick.Meta.EntityType)global::Brick.Signal._Input.ModelType.GetGenericInstance(new global::Brick.Meta.Type[] {global::Brick.Signal._Bool.ModelType});
+      t.Origin = (global::Brick.EntityType)global::Brick.Signal._Input.ModelType.GetGenericInstance(new global::Brick.Type[] {global::Brick._Bool.ModelType});
       t.CompiledConstructor = typeof(global::Brick.Signal.ComponentBoolInput).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
       t.CompiledPreConstructor = typeof(global::Brick.Signal.ComponentBoolInput).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
       t.CompiledPreInitializer = typeof(global::Brick.Signal.ComponentBoolInput).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
@@ -85,19 +83,19 @@ namespace Brick.Signal
       t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor, new System.Linq.Expressions.Expression[] {});
       // The component attribute is typed as a physics component; pathToBool is typed as a path
       // that is resolved inside it.
-      global::Brick.Meta.Attribute newComponentAttribute = new global::Brick.Meta.Attribute();
+      global::Brick.Attribute newComponentAttribute = new global::Brick.Attribute();
       newComponentAttribute.Name = global::Brick.Name.Unsafe("component");
       newComponentAttribute.Type = global::Brick.Physics.Component.ModelType;
-      global::Brick.Meta.Attribute componentAttribute = newComponentAttribute;
+      global::Brick.Attribute componentAttribute = newComponentAttribute;
       global::Brick.Signal.ComponentBoolInput._ModelAttributes.component = componentAttribute;
       t.AddAttribute(componentAttribute);
-      global::Brick.Meta.Attribute newPathToBoolAttribute = new global::Brick.Meta.Attribute();
+      global::Brick.Attribute newPathToBoolAttribute = new global::Brick.Attribute();
       newPathToBoolAttribute.Name = global::Brick.Name.Unsafe("pathToBool");
-      newPathToBoolAttribute.Type = global::Brick.Core._Path.ModelType;
-      global::Brick.Meta.Attribute pathToBoolAttribute = newPathToBoolAttribute;
+      newPathToBoolAttribute.Type = global::Brick._Path.ModelType;
+      global::Brick.Attribute pathToBoolAttribute = newPathToBoolAttribute;
       global::Brick.Signal.ComponentBoolInput._ModelAttributes.pathToBool = pathToBoolAttribute;
       t.AddAttribute(pathToBoolAttribute);
-      t.LoadState = Brick.Core.LoadState.Loaded;
+      t.LoadState = Brick.LoadState.Loaded;
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -150,11 +148,11 @@ namespace Brick.Signal
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public global::Brick.Meta.Value _componentModel
+    public global::Brick.Value _componentModel
     {
       get
       {
-        return ((_ModelValue) as global::Brick.Meta.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("component"));
+        return ((_ModelValue) as global::Brick.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("component"));
       }
     }
 
@@ -177,15 +175,15 @@ namespace Brick.Signal
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public global::Brick.Core.Path _pathToBool;
+    public global::Brick.Path _pathToBool;
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public global::System.Func<global::Brick.Core.Path> _pathToBoolFn;
+    public global::System.Func<global::Brick.Path> _pathToBoolFn;
 
     /// <summary>
     /// The path is resolved in the same lazy, cycle-guarded way as Component.
     /// </summary>
-    public global::Brick.Core.Path PathToBool
+    public global::Brick.Path PathToBool
     {
       get
       {
@@ -193,8 +191,8 @@ namespace Brick.Signal
         {
           return this._pathToBool;
         }
-        global::System.Func<global::Brick.Core.Path> valueFn = this._pathToBoolFn;
-        this._pathToBoolFn = _circularEvaluationSentinel<global::Brick.Core.Path>;
+        global::System.Func<global::Brick.Path> valueFn = this._pathToBoolFn;
+        this._pathToBoolFn = _circularEvaluationSentinel<global::Brick.Path>;
         try
         {
           this._pathToBool = valueFn();
@@ -221,11 +219,11 @@ namespace Brick.Signal
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public global::Brick.Meta.Value _pathToBoolModel
+    public global::Brick.Value _pathToBoolModel
     {
       get
       {
-        return ((_ModelValue) as global::Brick.Meta.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("pathToBool"));
+        return ((_ModelValue) as global::Brick.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("pathToBool"));
       }
     }
 
@@ -243,7 +241,7 @@ namespace Brick.Signal
     {
       get
       {
-        return this._pathToBoolFn == (global::System.Func<global::Brick.Core.Path>)_undefinedFn_pathToBool;
+        return this._pathToBoolFn == (global::System.Func<global::Brick.Path>)_undefinedFn_pathToBool;
       }
     }
 
@@ -253,7 +251,7 @@ namespace Brick.Signal
     /// </summary>
     public override void SetData(bool data)
     {
-      Brick.Exec.Helper.SetObjectValue(this.Component, this.PathToBool, data);
+      Brick.Signal.Helper.SetObjectValue(this.Component, this.PathToBool, data);
     }
 
     /// <summary>
@@ -261,7 +259,7 @@ namespace Brick.Signal
     /// </summary>
     public override bool GetData()
     {
-      return Brick.Exec.Helper.GetObjectValue(this.Component, this.PathToBool);
+      return Brick.Signal.Helper.GetObjectValue(this.Component, this.PathToBool);
     }
 
     public new object this[string name]
@@ -276,7 +274,7 @@ namespace Brick.Signal
       }
     }
 
-    public ComponentBoolInput(global::Brick.Core.Object._OnlyAllocate t) : base(t)
+    public ComponentBoolInput(global::Brick.Object._OnlyAllocate t) : base(t)
     {}
 
     public ComponentBoolInput() : base()
@@ -286,7 +284,7 @@ namespace Brick.Signal
     {
       // The model value is attached before _preInitialize so that the element lookups work from
       // the start.
-      global::Brick.Signal.ComponentBoolInput instance = new global::Brick.Signal.ComponentBoolInput(Brick.Core.Object.OnlyAllocate); instance._ModelValue = ((global::Brick.Meta.EntityValue)(global::Brick.Signal.ComponentBoolInput.ModelType.DefaultValue)); instance._preInitialize();
+      global::Brick.Signal.ComponentBoolInput instance = new global::Brick.Signal.ComponentBoolInput(Brick.Object.OnlyAllocate); instance._ModelValue = ((global::Brick.EntityValue)(global::Brick.Signal.ComponentBoolInput.ModelType.DefaultValue)); instance._preInitialize();
       return instance;
     }
 
@@ -320,7 +318,7 @@ namespace Brick.Signal
       throw new global::System.Exception("Signal.ComponentBoolInput.component is undefined");
     }
 
-    public static global::Brick.Core.Path _undefinedFn_pathToBool()
+    public static global::Brick.Path _undefinedFn_pathToBool()
     {
       throw new global::System.Exception("Signal.ComponentBoolInput.pathToBool is undefined");
     }

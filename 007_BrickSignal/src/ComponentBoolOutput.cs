@@ -16,11 +16,11 @@ public partial class @ComponentBoolOutput: @Output<System.Boolean>, IComponentBo
    public static  Type ModelType
    {
       // registerModel runs on every access. _initModel runs only while the type is still at
-      // LoadState None, and it moves the state to Allocated first and Baked at the end.
+      // LoadState Uninitialized, and it moves the state to Loading first and Loaded at the end.
       get
       {
          registerModel();
-         if(((@Model)_modelType).LoadState == @LoadState.@None)
+         if(((@Model)_modelType).LoadState == @LoadState.@Uninitialized)
          {
             _initModel((EntityType)_modelType);
          }
@@ -51,7 +51,7 @@ public partial class @ComponentBoolOutput: @Output<System.Boolean>, IComponentBo
    private static void _initModel(EntityType t)
    {
       ((@Node)t).lDebug("Register compiled model");
-      ((@Model)t).LoadState = @LoadState.@Allocated;
+      ((@Model)t).LoadState = @LoadState.@Loading;
       ((@Node)t).Doc = "Get bool attribute of component. The pathToBool has to correctly have the local path to the attribute.";
       // The model type derives from the generic Output instantiated with Bool, which matches the
       // System.Boolean that GetData returns.
@@ -79,7 +79,7 @@ public partial class @ComponentBoolOutput: @Output<System.Boolean>, IComponentBo
       __attribute2.Type = _Path.ModelType;
       _ModelAttributes.pathToBool = __attribute2;
       t.AddAttribute(_ModelAttributes.pathToBool);
-      ((@Model)t).LoadState = @LoadState.@Baked;
+      ((@Model)t).LoadState = @LoadState.@Loaded;
    }
 #pragma warning restore
    public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.ComponentBoolOutput"));
@@ -239,6 +239,7 @@ public partial class @ComponentBoolOutput: @Output<System.Boolean>, IComponentBo
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    private static Type _modelType;
    private static System.Boolean _isRegistered = false;
+   internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ComponentBoolOutput", "ComponentBoolOutput", typeof(ComponentBoolOutput), ModelPath, _initModel); }
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    public @Brick.Physics.Component _component;
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

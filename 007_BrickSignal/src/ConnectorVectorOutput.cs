@@ -14,9 +14,9 @@ public partial class @ConnectorVectorOutput: @VectorOutput, IConnectorVectorOutp
       get
       {
          // registerModel runs on every access. _initModel runs only while the type is still at
-         // LoadState None.
+         // LoadState Uninitialized.
          registerModel();
-         if(((@Model)_modelType).LoadState == @LoadState.@None)
+         if(((@Model)_modelType).LoadState == @LoadState.@Uninitialized)
          {
             _initModel((EntityType)_modelType);
          }
@@ -47,7 +47,7 @@ public partial class @ConnectorVectorOutput: @VectorOutput, IConnectorVectorOutp
    private static void _initModel(EntityType t)
    {
       ((@Node)t).lDebug("Register compiled model");
-      ((@Model)t).LoadState = @LoadState.@Allocated;
+      ((@Model)t).LoadState = @LoadState.@Loading;
       ((@Node)t).Doc = "Outputs the force/torque vector from an AttachmentPairConnector. onlyMainInteraction as true, will ignore the other interactions. onlyMainInteraction as false, will include the other interactions.";
       // The model type derives directly from VectorOutput, not from a generic Output
       // instantiation.
@@ -75,7 +75,7 @@ public partial class @ConnectorVectorOutput: @VectorOutput, IConnectorVectorOutp
       __attribute2.Value = __value;
       _ModelAttributes.referenceRigidBody = __attribute2;
       t.AddAttribute(_ModelAttributes.referenceRigidBody);
-      ((@Model)t).LoadState = @LoadState.@Baked;
+      ((@Model)t).LoadState = @LoadState.@Loaded;
    }
 #pragma warning restore
    public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.ConnectorVectorOutput"));
@@ -232,6 +232,7 @@ public partial class @ConnectorVectorOutput: @VectorOutput, IConnectorVectorOutp
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    private static Type _modelType;
    private static System.Boolean _isRegistered = false;
+   internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ConnectorVectorOutput", "ConnectorVectorOutput", typeof(ConnectorVectorOutput), ModelPath, _initModel); }
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    public @Brick.Physics.Mechanics.AttachmentPairConnector _connector;
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -40,7 +40,7 @@ public partial class @ContactDepthOutput: @Output<System.Double>, IContactDepthO
    private static void _initModel(EntityType t)
    {
       ((@Node)t).lDebug("Register compiled model");
-      ((@Model)t).LoadState = @LoadState.@Allocated;
+      ((@Model)t).LoadState = @LoadState.@Loading;
       ((@Node)t).Doc = "Outputs the maximum depth registred at the time for anything the geometry collides with. If it does not collide, the value will be 0.";
       // The model type derives from the generic Output instantiated with Real, which matches the
       // System.Double that GetData returns.
@@ -58,7 +58,7 @@ public partial class @ContactDepthOutput: @Output<System.Double>, IContactDepthO
       __attribute.Type = Brick.Physics.Geometry.ModelType;
       _ModelAttributes.geometry = __attribute;
       t.AddAttribute(_ModelAttributes.geometry);
-      ((@Model)t).LoadState = @LoadState.@Baked;
+      ((@Model)t).LoadState = @LoadState.@Loaded;
    }
 #pragma warning restore
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -67,9 +67,9 @@ public partial class @ContactDepthOutput: @Output<System.Double>, IContactDepthO
       get
       {
          // registerModel runs on every access. _initModel runs only while the type is still at
-         // LoadState None.
+         // LoadState Uninitialized.
          registerModel();
-         if(((@Model)_modelType).LoadState == @LoadState.@None)
+         if(((@Model)_modelType).LoadState == @LoadState.@Uninitialized)
          {
             _initModel((EntityType)_modelType);
          }
@@ -184,6 +184,7 @@ public partial class @ContactDepthOutput: @Output<System.Double>, IContactDepthO
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    private static Type _modelType;
    private static System.Boolean _isRegistered = false;
+   internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ContactDepthOutput", "ContactDepthOutput", typeof(ContactDepthOutput), ModelPath, _initModel); }
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
    public @Brick.Physics.Geometry _geometry;
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

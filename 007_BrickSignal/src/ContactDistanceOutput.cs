@@ -1,15 +1,12 @@
 using System;
 using Brick.Math;
 using Brick;
-using Brick.Scene.Geometry;
 
 namespace Brick.Signal
 {
  using Serilog;
  using System.Numerics;
- using Brick.Composition;
  using System.Diagnostics;
- using Brick.Compiler;
  
  /// <summary>
  /// Outputs the distance between the deepest contact point of the geometry and a local position. If not in contact, maxReach will be returned.
@@ -23,6 +20,7 @@ namespace Brick.Signal
      public static new TypePath ModelPath = new TypePath(Path.Unsafe("Signal.ContactDistanceOutput"));
     
      private static bool _isRegistered = false;
+     internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ContactDistanceOutput", "ContactDistanceOutput", typeof(ContactDistanceOutput), ModelPath, _initModel); }
 
     // Attributes
         
@@ -112,9 +110,7 @@ namespace Brick.Signal
 {
  using Serilog;
  using System.Numerics;
- using Brick.Composition;
  using System.Diagnostics;
- using Brick.Compiler;
  
  public partial class ContactDistanceOutput
  {
@@ -166,7 +162,7 @@ namespace Brick.Signal
     {
         get
         {
-            return this._ModelValue?.LocateElement(Name.Unsafe("localParentPosition"));
+            return this._ModelValue?.LocateElement(Brick.Name.Unsafe("localParentPosition"));
         }
     }
     
@@ -230,7 +226,7 @@ namespace Brick.Signal
     {
         get
         {
-            return this._ModelValue?.LocateElement(Name.Unsafe("maxReach"));
+            return this._ModelValue?.LocateElement(Brick.Name.Unsafe("maxReach"));
         }
     }
     
@@ -263,9 +259,7 @@ namespace Brick.Signal
 {
  using Serilog;
  using System.Numerics;
- using Brick.Composition;
  using System.Diagnostics;
- using Brick.Compiler;
  
  public partial class ContactDistanceOutput
  {
@@ -300,7 +294,7 @@ namespace Brick.Signal
             registerModel();
             // The model type is loaded lazily on first access; registerModel runs on every access,
             // before the load-state check.
-            if (_modelType.LoadState == LoadState.Unloaded)
+            if (_modelType.LoadState == LoadState.Uninitialized)
             {
                 _initModel((EntityType) _modelType);
             }
@@ -311,9 +305,9 @@ namespace Brick.Signal
     static void _initModel(EntityType t)
     {
         t.lDebug("Register compiled model");
-        // PartialLoad is set before the attributes are added and Specialized only after, so the
+        // Loading is set before the attributes are added and Loaded only after, so the
         // state reflects an unfinished type while _initModel runs.
-        t.LoadState = LoadState.PartialLoad;
+        t.LoadState = LoadState.Loading;
         t.Doc = @"Outputs the distance between the deepest contact point of the geometry and a local position. If not in contact, maxReach will be returned.";
         t.Origin = (EntityType) ContactDepthOutput.ModelType;
         t.CompiledConstructor = typeof(global::Brick.Signal.ContactDistanceOutput).GetMethod("_constructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
@@ -326,7 +320,7 @@ namespace Brick.Signal
         t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         var localParentPositionAttribute = new Attribute
         {
-        Name = Name.Unsafe("localParentPosition"),
+        Name = Brick.Name.Unsafe("localParentPosition"),
         
 			Type = Vec3.ModelType
         };
@@ -336,13 +330,13 @@ namespace Brick.Signal
         t.AddAttribute(localParentPositionAttribute);
         var maxReachAttribute = new Attribute
         {
-        Name = Name.Unsafe("maxReach"),
+        Name = Brick.Name.Unsafe("maxReach"),
         
 			Type = _Real.ModelType
         };
 		_ModelAttributes.maxReach = maxReachAttribute;
         t.AddAttribute(maxReachAttribute);
-        t.LoadState = LoadState.Specialized;
+        t.LoadState = LoadState.Loaded;
     }
  /// <summary>
  /// Default unmanaged constructor for ContactDistanceOutput. This method should not be called from user code. Use 'Create' instead.

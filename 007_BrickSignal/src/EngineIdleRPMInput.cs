@@ -3,11 +3,10 @@ using Brick.Physics.DriveTrain;
 using Brick;
 namespace Brick.Signal
 {
+    using Engine = Brick.Physics.DriveTrain.Engine;
     using Serilog;
     using System.Numerics;
-    using Brick.Composition;
     using System.Diagnostics;
-    using Brick.Compiler;
 
     /// <summary>
     /// Sets the idle RPM (RPM when there's no throttle) of an engine
@@ -20,6 +19,7 @@ namespace Brick.Signal
         public static new TypePath ModelPath = new TypePath(Path.Unsafe("Signal.EngineIdleRPMInput"));
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("EngineIdleRPMInput", "EngineIdleRPMInput", typeof(EngineIdleRPMInput), ModelPath, _initModel); }
 
         // Attributes
 
@@ -75,11 +75,10 @@ namespace Brick.Signal
 #region AttributeAccessors
 namespace Brick.Signal
 {
+    using Engine = Brick.Physics.DriveTrain.Engine;
  using Serilog;
  using System.Numerics;
- using Brick.Composition;
  using System.Diagnostics;
- using Brick.Compiler;
  
  public partial class EngineIdleRPMInput
  {
@@ -130,7 +129,7 @@ namespace Brick.Signal
     {
         get
         {
-            return this._ModelValue?.LocateElement(Name.Unsafe("engine"));
+            return this._ModelValue?.LocateElement(Brick.Name.Unsafe("engine"));
         }
     }
     
@@ -161,11 +160,10 @@ namespace Brick.Signal
 #region Constructors
 namespace Brick.Signal
 {
+    using Engine = Brick.Physics.DriveTrain.Engine;
  using Serilog;
  using System.Numerics;
- using Brick.Composition;
  using System.Diagnostics;
- using Brick.Compiler;
  
  public partial class EngineIdleRPMInput
  {
@@ -198,7 +196,7 @@ namespace Brick.Signal
         get
         {
             registerModel();
-            if (_modelType.LoadState == LoadState.Unloaded)
+            if (_modelType.LoadState == LoadState.Uninitialized)
             {
                 _initModel((EntityType) _modelType);
             }
@@ -209,7 +207,7 @@ namespace Brick.Signal
     static void _initModel(EntityType t)
     {
         t.lDebug("Register compiled model");
-        t.LoadState = LoadState.PartialLoad;
+        t.LoadState = LoadState.Loading;
         t.Doc = @"Sets the idle RPM (RPM when there's no throttle) of an engine";
         // The origin is the generic Input type specialised to a real value, matching
         // Input<double>.
@@ -224,13 +222,13 @@ namespace Brick.Signal
         t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         var engineAttribute = new Attribute
         {
-        Name = Name.Unsafe("engine"),
+        Name = Brick.Name.Unsafe("engine"),
         
 			Type = Engine.ModelType
         };
 		_ModelAttributes.engine = engineAttribute;
         t.AddAttribute(engineAttribute);
-        t.LoadState = LoadState.Specialized;
+        t.LoadState = LoadState.Loaded;
     }
  /// <summary>
  /// Default unmanaged constructor for EngineIdleRPMInput. This method should not be called from user code. Use 'Create' instead.

@@ -3,10 +3,9 @@ using Brick.Physics.DriveTrain;
 using Brick;
 namespace Brick.Signal
 {
+    using Engine = Brick.Physics.DriveTrain.Engine;
     using System.Numerics;
-    using Brick.Composition;
     using System.Diagnostics;
-    using Brick.Compiler;
     using Serilog;
 
     /// <summary>
@@ -20,6 +19,7 @@ namespace Brick.Signal
         public static new TypePath ModelPath = new TypePath(Path.Unsafe("Signal.EngineThrottleInput"));
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("EngineThrottleInput", "EngineThrottleInput", typeof(EngineThrottleInput), ModelPath, _initModel); }
 
         // Attributes
 
@@ -88,10 +88,9 @@ namespace Brick.Signal
 #region AttributeAccessors
 namespace Brick.Signal
 {
+    using Engine = Brick.Physics.DriveTrain.Engine;
  using System.Numerics;
- using Brick.Composition;
  using System.Diagnostics;
- using Brick.Compiler;
  using Serilog;
  
  public partial class EngineThrottleInput
@@ -141,7 +140,7 @@ namespace Brick.Signal
     {
         get
         {
-            return this._ModelValue?.LocateElement(Name.Unsafe("engine"));
+            return this._ModelValue?.LocateElement(Brick.Name.Unsafe("engine"));
         }
     }
     
@@ -170,10 +169,9 @@ namespace Brick.Signal
 #region Constructors
 namespace Brick.Signal
 {
+    using Engine = Brick.Physics.DriveTrain.Engine;
  using System.Numerics;
- using Brick.Composition;
  using System.Diagnostics;
- using Brick.Compiler;
  using Serilog;
  
  public partial class EngineThrottleInput
@@ -207,7 +205,7 @@ namespace Brick.Signal
         get
         {
             registerModel();
-            if (_modelType.LoadState == LoadState.Unloaded)
+            if (_modelType.LoadState == LoadState.Uninitialized)
             {
                 _initModel((EntityType) _modelType);
             }
@@ -218,7 +216,7 @@ namespace Brick.Signal
     static void _initModel(EntityType t)
     {
         t.lDebug("Register compiled model");
-        t.LoadState = LoadState.PartialLoad;
+        t.LoadState = LoadState.Loading;
         t.Doc = @"Sets the throttle of an engine. The throttle should go between 0 (no throttle) and 1 (full throttle).";
         t.Origin = (EntityType) _Input.ModelType.GetGenericInstance(_Real.ModelType);
         t.CompiledConstructor = typeof(global::Brick.Signal.EngineThrottleInput).GetMethod("_constructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
@@ -231,13 +229,13 @@ namespace Brick.Signal
         t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         var engineAttribute = new Attribute
         {
-        Name = Name.Unsafe("engine"),
+        Name = Brick.Name.Unsafe("engine"),
         
 			Type = Engine.ModelType
         };
 		_ModelAttributes.engine = engineAttribute;
         t.AddAttribute(engineAttribute);
-        t.LoadState = LoadState.Specialized;
+        t.LoadState = LoadState.Loaded;
     }
  /// <summary>
  /// Default unmanaged constructor for EngineThrottleInput. This method should not be called from user code. Use 'Create' instead.

@@ -1,9 +1,6 @@
 using System.Diagnostics;
-using Brick.Core;
-using Brick.Meta;
 using Brick.Physics.DriveTrain;
 using Brick.Signal;
-using SimulationState = Brick.Core.SimulationState;
 using IConvertible = System.IConvertible;
 
 namespace Brick.Signal
@@ -59,6 +56,7 @@ namespace Brick.Signal
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public new static ModelAttributes _ModelAttributes = new();
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("EngineTorqueInput", "EngineTorqueInput", typeof(EngineTorqueInput), ModelPath, _initModel); }
 
     
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] static Type _modelType; 
@@ -77,7 +75,7 @@ namespace Brick.Signal
       null);
     public new class ModelAttributes : ForceInput.ModelAttributes
     {
-      public Meta.Attribute 
+      public Brick.Attribute 
               engine;
       
       
@@ -90,7 +88,7 @@ namespace Brick.Signal
       t.lDebug("Register compiled model");
       // Marked unresolved while attributes are added and only set to loaded at the end, so an
       // exception partway leaves the type visibly incomplete.
-      t.LoadState = LoadState.Unresolved;
+      t.LoadState = LoadState.Loading;
             t.Doc = "Sets the input torque, in Nm, of a TorqueDrivenEngine.";
       // Inherits from the force input type so the default value can take the base default as its
       // origin below.
@@ -106,7 +104,7 @@ namespace Brick.Signal
       ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
 
 
-      {var y =  new Meta.Attribute();
+      {var y =  new Brick.Attribute();
       ((Node)y).Name = Brick.Name.Unsafe("engine");
       // Restricts the engine attribute to torque-driven engines, matching the Engine property
       // type.
@@ -137,7 +135,7 @@ namespace Brick.Signal
             // The original function is always put back in finally, so the attribute stays lazily
             // evaluated and is recomputed on every read; only the last result is cached in the
             // field.
-            try{ return _engine=f();}catch(CircularEvaluationException e) { var cee = (e.Value is TypeInstance)?e:null;  throw new CircularEvaluationException(_engineModel, cee);}finally{_engineFn = f;} }
+            try{ return _engine=f();}catch(CircularEvaluationException e) { var cee = (e.Value is Brick.Value)?e:null;  throw new CircularEvaluationException(_engineModel, cee);}finally{_engineFn = f;} }
             // Assigning drops the lazy function, so later reads return this exact engine, and
             // listeners are told through the engine attribute.
             set { _engineFn = null;  _engine = value; _triggerUpdateEvent(_ModelAttributes?.engine); } 

@@ -1,13 +1,7 @@
 using System.Diagnostics;
 using System.IO;
-using Brick.Core;
-using Brick.Interpreter;
-using Brick.Meta;
 using Brick.Physics;
-using Brick.Physics.Contact;
-using Brick.Physics.Particles;
 using Brick.Signal;
-using SimulationState = Brick.Core.SimulationState;
 using IConvertible = System.IConvertible;
 
 namespace Brick.Signal
@@ -79,6 +73,7 @@ namespace Brick.Signal
      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
      public static ModelAttributes _ModelAttributes = new();
      private static bool _isRegistered = false;
+     internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("FileLogger", "FileLogger", typeof(FileLogger), ModelPath, _initModel); }
 
      
      [DebuggerBrowsable(DebuggerBrowsableState.Never)] static Type _modelType; 
@@ -95,7 +90,7 @@ namespace Brick.Signal
        null);
      public class ModelAttributes
      {
-       public Meta.Attribute 
+       public Brick.Attribute 
                filepath,
                signal;
        
@@ -107,7 +102,7 @@ namespace Brick.Signal
      private static void _initModel(EntityType t)
      {
        t.lDebug("Register compiled model");
-       t.LoadState = LoadState.Unresolved;
+       t.LoadState = LoadState.Loading;
              // This type sets no origin, unlike the signal inputs, because it derives straight
              // from Object; the default value therefore has no origin either.
              t.Doc = "Log raw signals to a file, at the given filepath";
@@ -122,12 +117,12 @@ namespace Brick.Signal
        ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
 
 
-       {var y =  new Meta.Attribute();
+       {var y =  new Brick.Attribute();
        ((Node)y).Name = Name.Unsafe("filepath");
        // The path attribute takes the model string type, read into the string Filepath.
        y.Type = _String.ModelType;
        t.AddAttribute(_ModelAttributes.filepath = y); }
-       {var y =  new Meta.Attribute();
+       {var y =  new Brick.Attribute();
        ((Node)y).Name = Name.Unsafe("signal");
        y.Type = SignalBase.ModelType;
        t.AddAttribute(_ModelAttributes.signal = y); }
@@ -148,7 +143,7 @@ namespace Brick.Signal
                get { if (_filepathFn==null) return _filepath; var f=_filepathFn; _filepathFn=_circularEvaluationSentinel<string>;
                // The original function is restored in finally, so the path stays lazily evaluated
                // and is recomputed on each read.
-               try{ return _filepath=f();}catch(CircularEvaluationException e) { var cee = (e.Value is TypeInstance)?e:null;  throw new CircularEvaluationException(_filepathModel, cee);}finally{_filepathFn = f;} }
+               try{ return _filepath=f();}catch(CircularEvaluationException e) { var cee = (e.Value is Brick.Value)?e:null;  throw new CircularEvaluationException(_filepathModel, cee);}finally{_filepathFn = f;} }
                set { _filepathFn = null;  _filepath = value; _triggerUpdateEvent(_ModelAttributes?.filepath); } 
              }
              [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -171,7 +166,7 @@ namespace Brick.Signal
                // Same sentinel guard as the path: a signal whose evaluation reads this logger's
                // signal again raises a circular-evaluation error instead of recursing.
                get { if (_signalFn==null) return _signal; var f=_signalFn; _signalFn=_circularEvaluationSentinel<SignalBase>;
-               try{ return _signal=f();}catch(CircularEvaluationException e) { var cee = (e.Value is TypeInstance)?e:null;  throw new CircularEvaluationException(_signalModel, cee);}finally{_signalFn = f;} }
+               try{ return _signal=f();}catch(CircularEvaluationException e) { var cee = (e.Value is Brick.Value)?e:null;  throw new CircularEvaluationException(_signalModel, cee);}finally{_signalFn = f;} }
                set { _signalFn = null;  _signal = value; _triggerUpdateEvent(_ModelAttributes?.signal); } 
              }
              [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -1,8 +1,5 @@
 using System.Diagnostics;
-using Brick.Core;
-using Brick.Meta;
 using Brick.Physics.DriveTrain;
-using SimulationState = Brick.Core.SimulationState;
 using IConvertible = System.IConvertible;
 
 namespace Brick.Signal
@@ -59,6 +56,7 @@ namespace Brick.Signal
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public new static ModelAttributes _ModelAttributes = new();
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("FixedVelocityEngineInput", "FixedVelocityEngineInput", typeof(FixedVelocityEngineInput), ModelPath, _initModel); }
 
     
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] static Type _modelType; 
@@ -75,7 +73,7 @@ namespace Brick.Signal
       null);
     public new class ModelAttributes : VelocityInput.ModelAttributes
     {
-      public Meta.Attribute 
+      public Brick.Attribute 
               engine;
       
       
@@ -86,7 +84,7 @@ namespace Brick.Signal
     private static void _initModel(EntityType t)
     {
       t.lDebug("Register compiled model");
-      t.LoadState = LoadState.Unresolved;
+      t.LoadState = LoadState.Loading;
             t.Doc = "Sets the (signed) speed, in rad/s, of a FixedVelocityEngine.";
       t.Origin = (EntityType) VelocityInput.ModelType;      
       t.CompiledConstructor = typeof(FixedVelocityEngineInput).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
@@ -100,7 +98,7 @@ namespace Brick.Signal
       ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
 
 
-      {var y =  new Meta.Attribute();
+      {var y =  new Brick.Attribute();
       ((Node)y).Name = Brick.Name.Unsafe("engine");
       // Restricts the engine attribute to fixed-velocity engines, matching the Engine property
       // type.
@@ -128,7 +126,7 @@ namespace Brick.Signal
             get { if (_engineFn==null) return _engine; var f=_engineFn; _engineFn=_circularEvaluationSentinel<Brick.Physics.DriveTrain.FixedVelocityEngine>;
             // The function is always restored, so the engine is re-evaluated on each read and the
             // field holds only the latest result.
-            try{ return _engine=f();}catch(CircularEvaluationException e) { var cee = (e.Value is TypeInstance)?e:null;  throw new CircularEvaluationException(_engineModel, cee);}finally{_engineFn = f;} }
+            try{ return _engine=f();}catch(CircularEvaluationException e) { var cee = (e.Value is Brick.Value)?e:null;  throw new CircularEvaluationException(_engineModel, cee);}finally{_engineFn = f;} }
             set { _engineFn = null;  _engine = value; _triggerUpdateEvent(_ModelAttributes?.engine); } 
           }
           [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Reflection;
 
 using Brick;
-using Brick.Core;
 using Brick.Math;
 using Brick.Physics;
 using Brick.Scene;
@@ -67,9 +66,9 @@ namespace Brick.Signal{
     new public static Type ModelType{
       get{
         // The model is registered before the load state is read; initialisation runs only while
-        // the type is still Unloaded, so later reads skip it.
+        // the type is still Uninitialized, so later reads skip it.
         registerModel();
-        if(_modelType.LoadState == LoadState.Unloaded){
+        if(_modelType.LoadState == LoadState.Uninitialized){
           _initModel((EntityType)_modelType);
         }
         return _modelType;
@@ -79,7 +78,7 @@ namespace Brick.Signal{
     private static void _initModel(EntityType t){
       t.lDebug("Register compiled model");
       // The type is marked Loading before anything else, so a nested ModelType read during this
-      // setup sees a non-Unloaded state and does not start initialisation again.
+      // setup sees a non-Uninitialized state and does not start initialisation again.
       t.LoadState = LoadState.Loading;
       t.Doc = "Output the scalar (signed) torque, in Nm, of a FixedVelocityEngine.";
       t.Origin = (EntityType)ForceScalarOutput.ModelType;
@@ -219,6 +218,7 @@ namespace Brick.Signal{
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     new public static FixedVelocityEngineTorqueOutput.ModelAttributes _ModelAttributes = new FixedVelocityEngineTorqueOutput.ModelAttributes();
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("FixedVelocityEngineTorqueOutput", "FixedVelocityEngineTorqueOutput", typeof(FixedVelocityEngineTorqueOutput), ModelPath, _initModel); }
 
     /// <summary>
     /// Type for storing information about FixedVelocityEngineTorqueOutput

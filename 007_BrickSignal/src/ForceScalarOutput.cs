@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Reflection;
 
 using Brick;
-using Brick.Core;
 using Brick.Math;
 using Brick.Physics;
 using Brick.Scene;
@@ -53,7 +52,7 @@ namespace Brick.Signal{
     new public static Type ModelType{
       get{
         registerModel();
-        if(_modelType.LoadState == LoadState.Unloaded){
+        if(_modelType.LoadState == LoadState.Uninitialized){
           _initModel((EntityType)_modelType);
         }
         return _modelType;
@@ -113,6 +112,7 @@ namespace Brick.Signal{
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     new public static ForceScalarOutput.ModelAttributes _ModelAttributes = new ForceScalarOutput.ModelAttributes();
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ForceScalarOutput", "ForceScalarOutput", typeof(ForceScalarOutput), ModelPath, _initModel); }
 
     /// <summary>
     /// Type for storing information about ForceScalarOutput

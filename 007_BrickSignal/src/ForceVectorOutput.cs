@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Reflection;
 
 using Brick;
-using Brick.Core;
 using Brick.Math;
 using Brick.Physics;
 using Brick.Scene;
@@ -49,7 +48,7 @@ namespace Brick.Signal{
     new public static Type ModelType{
       get{
         registerModel();
-        if(_modelType.LoadState == LoadState.Unloaded){
+        if(_modelType.LoadState == LoadState.Uninitialized){
           _initModel((EntityType)_modelType);
         }
         return _modelType;
@@ -125,6 +124,7 @@ namespace Brick.Signal{
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     new public static ForceVectorOutput.ModelAttributes _ModelAttributes = new ForceVectorOutput.ModelAttributes();
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ForceVectorOutput", "ForceVectorOutput", typeof(ForceVectorOutput), ModelPath, _initModel); }
 
     /// <summary>
     /// Type for storing information about ForceVectorOutput

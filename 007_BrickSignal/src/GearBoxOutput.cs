@@ -76,7 +76,7 @@ namespace Brick.Signal
                 registerModel();
                 
                 // Check if _modelType has been initialized
-                if (_modelType.LoadState == LoadState.Off) 
+                if (_modelType.LoadState == LoadState.Uninitialized) 
                     _initModel(_modelType as EntityType); 
                 
                 return _modelType;
@@ -103,13 +103,13 @@ namespace Brick.Signal
             t.lDebug("Register compiled model");
             
             // Load state off means change to registered
-            t.LoadState = LoadState.Compiled;
+            t.LoadState = LoadState.Loading;
             
             t.Doc = "Get the current set gear number of the gear box";
             
                 // The origin is the generic Output type closed over _Int, matching the Int64 data
                 // that GetData returns.
-                t.Origin = (EntityType) Signal._Output.ModelType.GetGenericInstance(new Type[] { Signal._Int.ModelType });
+                t.Origin = (EntityType) Signal._Output.ModelType.GetGenericInstance(new Type[] { Brick._Int.ModelType });
             
             // Register runtime constructor
             t.CompiledConstructor = typeof(GearBoxOutput).GetMethod("_constructor", System.Reflection.BindingFlags.Static|System.Reflection.BindingFlags.Public|System.Reflection.BindingFlags.NonPublic);
@@ -146,9 +146,9 @@ namespace Brick.Signal
             
             _ModelAttributes.gearBox = gearBox;
             t.AddAttribute(gearBox);
-            // Defined is set only after every attribute has been added, so the type never reports
-            // Defined with an incomplete attribute list.
-            t.LoadState = LoadState.Defined;
+            // Loaded is set only after every attribute has been added, so the type never reports
+            // Loaded with an incomplete attribute list.
+            t.LoadState = LoadState.Loaded;
         }
         
         /// <summary>
@@ -364,6 +364,7 @@ namespace Brick.Signal
         }
         
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("GearBoxOutput", "GearBoxOutput", typeof(GearBoxOutput), ModelPath, _initModel); }
         
         public static new TypePath ModelPath = new TypePath(Path.Unsafe("Signal.GearBoxOutput"), null);
     }

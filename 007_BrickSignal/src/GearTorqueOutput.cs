@@ -90,7 +90,7 @@ namespace Brick.Signal
                 registerModel();
                 
                 // Check if _modelType has been initialized
-                if (_modelType.LoadState == LoadState.Off) 
+                if (_modelType.LoadState == LoadState.Uninitialized) 
                     _initModel(_modelType as EntityType); 
                 
                 return _modelType;
@@ -118,7 +118,7 @@ namespace Brick.Signal
             t.lDebug("Register compiled model");
             
             // Load state off means change to registered
-            t.LoadState = LoadState.Compiled;
+            t.LoadState = LoadState.Loading;
             
             t.Doc = "Outputs the current torque of a gear interaction. The unit is Nm. If atOutputAttachment parameter is set to true, the torque reported is  the torque felt by the body of attachment2 of the gear connector. If atOutputAttachment parameter is set to false, the torque reported is  the torque felt by the body of attachment1 of the gear connector.";
             
@@ -162,20 +162,20 @@ namespace Brick.Signal
             Attribute atOutputAttachment = new Attribute {
                 Name = Brick.Name.Unsafe("atOutputAttachment"),
                 
-                    Type = Brick.Signal._Bool.ModelType
+                    Type = Brick._Bool.ModelType
                 
             }; 
             
             _ModelAttributes.atOutputAttachment = atOutputAttachment;
             // Gives the attribute a default value of true. This must agree with the true set on
             // the field in _preInitialize, or the metamodel and the instance disagree.
-            atOutputAttachment.Value = Brick.Signal._Bool.ModelType.CreateValue();
+            atOutputAttachment.Value = Brick._Bool.ModelType.CreateValue();
             atOutputAttachment.Value.Val = true ;
             // The value's name is kept equal to the attribute name.
             atOutputAttachment.Value.Name = Brick.Name.Unsafe("atOutputAttachment") ;
             t.AddAttribute(atOutputAttachment);
-            // Marked Defined only after both attributes are attached.
-            t.LoadState = LoadState.Defined;
+            // Marked Loaded only after both attributes are attached.
+            t.LoadState = LoadState.Loaded;
         }
         
         /// <summary>
@@ -279,7 +279,7 @@ namespace Brick.Signal
         /// Default: Is true if the torque is at the attachment of the %joint that is connected to the output of the transmission (at the last attachment of the joint). Is false if the torque is at the other attachment of the %joint that is connected to the input of the transmission.
         /// </para>
         /// <para name="Type">
-        /// <see cref="Brick.Signal._Bool"/>
+        /// <see cref="Brick._Bool"/>
         /// </para>
         /// <para name="Val">
         /// true
@@ -346,7 +346,7 @@ namespace Brick.Signal
         /// Default: Is true if the torque is at the attachment of the %joint that is connected to the output of the transmission (at the last attachment of the joint). Is false if the torque is at the other attachment of the %joint that is connected to the input of the transmission.
         /// </para>
         /// <para name="Type">
-        /// <see cref="Brick.Signal._Bool"/>
+        /// <see cref="Brick._Bool"/>
         /// </para>
         /// <para name="Val">
         /// true
@@ -441,7 +441,7 @@ namespace Brick.Signal
         /// atOutputAttachment
         /// </para>
         /// <para name="Type">
-        /// <see cref="Brick.Signal._Bool"/>
+        /// <see cref="Brick._Bool"/>
         /// </para>
         /// </summary>
         public static new System.Boolean _undefinedFn_atOutputAttachment() => throw new Exception("Signal.GearTorqueOutput.atOutputAttachment is undefined");
@@ -499,6 +499,7 @@ namespace Brick.Signal
         }
         
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("GearTorqueOutput", "GearTorqueOutput", typeof(GearTorqueOutput), ModelPath, _initModel); }
         
         public static new TypePath ModelPath = new TypePath(Path.Unsafe("Signal.GearTorqueOutput"), null);
     }

@@ -61,7 +61,7 @@ namespace Brick.Signal
                 registerModel();
                 
                 // Check if _modelType has been initialized
-                if (_modelType.LoadState == LoadState.Off) 
+                if (_modelType.LoadState == LoadState.Uninitialized) 
                     _initModel(_modelType as EntityType); 
                 
                 return _modelType;
@@ -88,7 +88,7 @@ namespace Brick.Signal
             t.lDebug("Register compiled model");
             
             // Load state off means change to registered
-            t.LoadState = LoadState.Compiled;
+            t.LoadState = LoadState.Loading;
             
             t.Doc = "Outputs the maximum collision depth registred between geometry and pairGeometry";
             
@@ -128,8 +128,8 @@ namespace Brick.Signal
             
             _ModelAttributes.pairGeometry = pairGeometry;
             t.AddAttribute(pairGeometry);
-            // Defined only after pairGeometry has been added.
-            t.LoadState = LoadState.Defined;
+            // Loaded only after pairGeometry has been added.
+            t.LoadState = LoadState.Loaded;
         }
         
         /// <summary>
@@ -343,6 +343,7 @@ namespace Brick.Signal
         }
         
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("GeometryPairContactDepthOutput", "GeometryPairContactDepthOutput", typeof(GeometryPairContactDepthOutput), ModelPath, _initModel); }
         
         public static new TypePath ModelPath = new TypePath(Path.Unsafe("Signal.GeometryPairContactDepthOutput"), null);
     }

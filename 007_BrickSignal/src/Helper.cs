@@ -1,5 +1,4 @@
 using Brick.Physics;
-using Brick.Core;
 using System.Linq;
 
 namespace Brick.Signal
@@ -10,15 +9,15 @@ namespace Brick.Signal
     /// Walks the namespace part of the path from the component; for "this.a.b.flag", "this" is
     /// skipped and a then b are followed.
     /// </summary>
-    internal static global::Brick.Core.Object GetObject(Component component, Path path)
+    internal static global::Brick.Object GetObject(Component component, Path path)
     {
-      global::Brick.Core.Object here = component;
+      global::Brick.Object here = component;
       foreach (var subPath in path.Namespace.Components)
       {
         // "this" refers to the starting component, so it does not move the walk.
         if (subPath == "this") continue;
         // A step that is not an Object turns into null, and the next step then throws.
-        here = here[subPath] as Brick.Core.Object;
+        here = here[subPath] as Brick.Object;
       }
       return here;
     }

@@ -44,7 +44,7 @@ namespace Brick.Signal
       return global::Brick.Signal.Image.ModelType.CreateInstance() as global::Brick.Signal.Image;
     }
 
-    public static new global::Brick.TypePath ModelPath = new TypePath(path: Path.Unsafe("Signal.Image"), supersOrNull: null);
+    public static new global::Brick.TypePath ModelPath = new TypePath(Path.Unsafe("Signal.Image"), null);
 
     public enum EncodingType
     {
@@ -61,9 +61,9 @@ namespace Brick.Signal
       get
       {
         // The model is registered before its load state is read; _initModel runs only while the
-        // type is still UnLoaded.
+        // type is still Uninitialized.
         registerModel();
-        if (_modelType.LoadState == Brick.LoadState.UnLoaded)
+        if (_modelType.LoadState == Brick.LoadState.Uninitialized)
           _initModel((global::Brick.EntityType)_modelType);
         return _modelType;
       }
@@ -72,9 +72,9 @@ namespace Brick.Signal
     static void _initModel(global::Brick.EntityType t)
     {
       t.lDebug("Register compiled model");
-      // Marked UnInitialized during setup and Loaded only at the end, so a half-built type is
+      // Marked Loading during setup and Loaded only at the end, so a half-built type is
       // never reported as Loaded.
-      t.LoadState = Brick.LoadState.UnInitialized;
+      t.LoadState = Brick.LoadState.Loading;
 
       t.Doc = "A datatype representing an image";
 
@@ -123,6 +123,7 @@ namespace Brick.Signal
       }
 
     private static bool _isRegistered=false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Image", "Image", typeof(Image), ModelPath, _initModel); }
 
     public global::System.Func<long> _widthFn;
     public long _width;

@@ -27,7 +27,7 @@ namespace Brick.Signal
       return global::Brick.Signal.SignalBase.ModelType.CreateInstance() as global::Brick.Signal.Input<T>;
     }
 
-    public static new global::Brick.TypePath ModelPath = new TypePath(path: Path.Unsafe("Signal.Input"), supersOrNull: null);
+    public static new global::Brick.TypePath ModelPath = new TypePath(Path.Unsafe("Signal.Input"), null);
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public static new global::Brick.Signal._Input.ModelAttributes _ModelAttributes

@@ -48,7 +48,7 @@ namespace Brick.Signal
       return global::Brick.Signal.InverseDynamicsDeltaTimeInput.ModelType.CreateInstance() as global::Brick.Signal.InverseDynamicsDeltaTimeInput;
     }
 
-    public static new global::Brick.TypePath ModelPath = new TypePath(path: Path.Unsafe("Signal.InverseDynamicsDeltaTimeInput"), supersOrNull: null);
+    public static new global::Brick.TypePath ModelPath = new TypePath(Path.Unsafe("Signal.InverseDynamicsDeltaTimeInput"), null);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private static global::Brick.Type _modelType;
@@ -59,7 +59,7 @@ namespace Brick.Signal
       get
       {
         registerModel();
-        if (_modelType.LoadState == Brick.LoadState.UnLoaded)
+        if (_modelType.LoadState == Brick.LoadState.Uninitialized)
           _initModel((global::Brick.EntityType)_modelType);
         return _modelType;
       }
@@ -68,11 +68,11 @@ namespace Brick.Signal
     static void _initModel(global::Brick.EntityType t)
     {
       t.lDebug("Register compiled model");
-      t.LoadState = Brick.LoadState.UnInitialized;
+      t.LoadState = Brick.LoadState.Loading;
 
       t.Doc = "Set the time it will take for a the body to reach a position set by a InverseDynamicsTransformInput. Note that one AssistedControl system can only have one of these signals. If more are present, they will be ignored. Changing the input time will trigger a new path planning.";
       // Records this type as the Input instance with a Real type argument, matching Input<double>.
-      t.Origin = (global::Brick.EntityType)_Input.ModelType.GetGenericInstance(typeArgs: new global::Brick.Type[]{_Real.ModelType});
+      t.Origin = (global::Brick.EntityType)_Input.ModelType.GetGenericInstance(new global::Brick.Type[]{_Real.ModelType});
 
       t.CompiledConstructor = typeof(global::Brick.Signal.InverseDynamicsDeltaTimeInput).GetMethod(name:"_constructor", bindingAttr:BindingFlags.Static|BindingFlags.Public|BindingFlags.NonPublic);
       t.CompiledPreConstructor = typeof(global::Brick.Signal.InverseDynamicsDeltaTimeInput).GetMethod(name:"_preConstructor", bindingAttr:BindingFlags.Static|BindingFlags.Public|BindingFlags.NonPublic);
@@ -90,7 +90,7 @@ namespace Brick.Signal
       {
         // The only model attribute is the rigid body whose motion duration this input sets.
         var a = new Attribute();
-        a.Name = Name.Unsafe("body");
+        a.Name = Brick.Name.Unsafe("body");
         a.Type = global::Brick.Physics.Mechanics.RigidBody.ModelType;
         
         _ModelAttributes.body = a;
@@ -109,6 +109,7 @@ namespace Brick.Signal
       }
 
     private static bool _isRegistered=false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("InverseDynamicsDeltaTimeInput", "InverseDynamicsDeltaTimeInput", typeof(InverseDynamicsDeltaTimeInput), ModelPath, _initModel); }
 
     public global::System.Func<global::Brick.Physics.Mechanics.RigidBody> _bodyFn;
     public global::Brick.Physics.Mechanics.RigidBody _body;
@@ -141,7 +142,7 @@ namespace Brick.Signal
     
     
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Value? _bodyModel{get{return this._ModelValue?.LocateElement(Name.Unsafe("body"));}}
+    public Brick.Value? _bodyModel{get{return this._ModelValue?.LocateElement(Brick.Name.Unsafe("body"));}}
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _bodyIsDefault{get{return _bodyModel==null || _bodyModel.IsDefault;}}
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -7,9 +7,8 @@ using Brick.Math;
 using Brick.Scene;
 using Brick.Physics;
 using Brick.Physics.Mechanics;
-using Brick.Meta.ModelComposition;
-using Attribute = Brick.Meta.ModelComposition.Attribute;
-using Type = Brick.Meta.ModelComposition.Type;
+using Attribute = Brick.Attribute;
+using Type = Brick.Type;
 
 namespace Brick.Signal
 {
@@ -60,6 +59,7 @@ public partial class InverseDynamicsTransformInput : Input<Brick.Scene.Transform
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static Type _modelType;
 private static bool _isRegistered = false;
+internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("InverseDynamicsTransformInput", "InverseDynamicsTransformInput", typeof(InverseDynamicsTransformInput), ModelPath, _initModel); }
 #pragma warning disable CS1591
 public InverseDynamicsTransformInput( Object._OnlyAllocate t ) : base(t)
 #pragma warning restore CS1591
@@ -96,12 +96,12 @@ public InverseDynamicsTransformInput (  )
     public static Type ModelType
     {
       // The type is built lazily on first access. LoadState is set to Loading before any work, so
-      // a nested read during initialization skips the Unloaded branch and does not start
+      // a nested read during initialization skips the Uninitialized branch and does not start
       // initialization a second time.
       get
       {
         registerModel();
-        if ( _modelType.LoadState == LoadState.Unloaded)
+        if ( _modelType.LoadState == LoadState.Uninitialized)
         {
           _initModel((EntityType)_modelType);
         }
@@ -133,62 +133,62 @@ public InverseDynamicsTransformInput (  )
     ((Value)t.DefaultValue).LinqDataInitializer = Expression.Call(t.CompiledConstructor);
     // body has no default Value, so a model that does not assign it leaves the attribute
     // undefined; see _preInitialize.
-    var bodyAttribute = new Brick.Meta.ModelComposition.Attribute
+    var bodyAttribute = new Brick.Attribute
     {
       Name = Brick.Name.Unsafe("body"),
       Type = Brick.Physics.Mechanics.RigidBody.ModelType
     };
     InverseDynamicsTransformInput._ModelAttributes.body = bodyAttribute;
     t.AddAttribute(bodyAttribute);
-    var positionLimitAttribute = new Brick.Meta.ModelComposition.Attribute
+    var positionLimitAttribute = new Brick.Attribute
     {
       Name = Brick.Name.Unsafe("positionLimit"),
-      Type = Brick.Math._Real.ModelType
+      Type = Brick._Real.ModelType
     };
     InverseDynamicsTransformInput._ModelAttributes.positionLimit = positionLimitAttribute;
     // The model defaults set here (0.05, 0.05, true, 1000000, 1000000) must match the field
     // defaults in _preInitialize, or instances built in code would differ from model-built ones.
-    positionLimitAttribute.Value = Brick.Math._Real.ModelType.CreateValue();
+    positionLimitAttribute.Value = Brick._Real.ModelType.CreateValue();
     positionLimitAttribute.Value.Val = 0.05;
     positionLimitAttribute.Value.Name = Brick.Name.Unsafe("positionLimit");
     t.AddAttribute(positionLimitAttribute);
-    var rotationLimitAttribute = new Brick.Meta.ModelComposition.Attribute
+    var rotationLimitAttribute = new Brick.Attribute
     {
       Name = Brick.Name.Unsafe("rotationLimit"),
-      Type = Brick.Math._Real.ModelType
+      Type = Brick._Real.ModelType
     };
     InverseDynamicsTransformInput._ModelAttributes.rotationLimit = rotationLimitAttribute;
-    rotationLimitAttribute.Value = Brick.Math._Real.ModelType.CreateValue();
+    rotationLimitAttribute.Value = Brick._Real.ModelType.CreateValue();
     rotationLimitAttribute.Value.Val = 0.05;
     rotationLimitAttribute.Value.Name = Brick.Name.Unsafe("rotationLimit");
     t.AddAttribute(rotationLimitAttribute);
-    var useLockAttribute = new Brick.Meta.ModelComposition.Attribute
+    var useLockAttribute = new Brick.Attribute
     {
       Name = Brick.Name.Unsafe("useLock"),
-      Type = Brick.Math._Bool.ModelType
+      Type = Brick._Bool.ModelType
     };
     InverseDynamicsTransformInput._ModelAttributes.useLock = useLockAttribute;
-    useLockAttribute.Value = Brick.Math._Bool.ModelType.CreateValue();
+    useLockAttribute.Value = Brick._Bool.ModelType.CreateValue();
     useLockAttribute.Value.Val = true;
     useLockAttribute.Value.Name = Brick.Name.Unsafe("useLock");
     t.AddAttribute(useLockAttribute);
-    var rotationalStiffnessAttribute = new Brick.Meta.ModelComposition.Attribute
+    var rotationalStiffnessAttribute = new Brick.Attribute
     {
       Name = Brick.Name.Unsafe("rotationalStiffness"),
-      Type = Brick.Math._Real.ModelType
+      Type = Brick._Real.ModelType
     };
     InverseDynamicsTransformInput._ModelAttributes.rotationalStiffness = rotationalStiffnessAttribute;
-    rotationalStiffnessAttribute.Value = Brick.Math._Real.ModelType.CreateValue();
+    rotationalStiffnessAttribute.Value = Brick._Real.ModelType.CreateValue();
     rotationalStiffnessAttribute.Value.Val = 1000000;
     rotationalStiffnessAttribute.Value.Name = Brick.Name.Unsafe("rotationalStiffness");
     t.AddAttribute(rotationalStiffnessAttribute);
-    var translationalStiffnessAttribute = new Brick.Meta.ModelComposition.Attribute
+    var translationalStiffnessAttribute = new Brick.Attribute
     {
       Name = Brick.Name.Unsafe("translationalStiffness"),
-      Type = Brick.Math._Real.ModelType
+      Type = Brick._Real.ModelType
     };
     InverseDynamicsTransformInput._ModelAttributes.translationalStiffness = translationalStiffnessAttribute;
-    translationalStiffnessAttribute.Value = Brick.Math._Real.ModelType.CreateValue();
+    translationalStiffnessAttribute.Value = Brick._Real.ModelType.CreateValue();
     translationalStiffnessAttribute.Value.Val = 1000000;
     translationalStiffnessAttribute.Value.Name = Brick.Name.Unsafe("translationalStiffness");
     t.AddAttribute(translationalStiffnessAttribute);
@@ -245,7 +245,7 @@ public InverseDynamicsTransformInput (  )
   }
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-  public Brick.Meta.ModelComposition.Value _bodyModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("body"));
+  public Brick.Value _bodyModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("body"));
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
   public bool _bodyIsDefault => _bodyModel is null || _bodyModel.IsDefault;
@@ -292,7 +292,7 @@ public InverseDynamicsTransformInput (  )
   }
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-  public Brick.Meta.ModelComposition.Value _positionLimitModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("positionLimit"));
+  public Brick.Value _positionLimitModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("positionLimit"));
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
   public bool _positionLimitIsDefault => _positionLimitModel is null || _positionLimitModel.IsDefault;
@@ -337,7 +337,7 @@ public InverseDynamicsTransformInput (  )
   }
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-  public Brick.Meta.ModelComposition.Value _rotationLimitModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("rotationLimit"));
+  public Brick.Value _rotationLimitModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("rotationLimit"));
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
   public bool _rotationLimitIsDefault => _rotationLimitModel is null || _rotationLimitModel.IsDefault;
@@ -382,7 +382,7 @@ public InverseDynamicsTransformInput (  )
   }
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-  public Brick.Meta.ModelComposition.Value _useLockModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("useLock"));
+  public Brick.Value _useLockModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("useLock"));
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
   public bool _useLockIsDefault => _useLockModel is null || _useLockModel.IsDefault;
@@ -427,7 +427,7 @@ public InverseDynamicsTransformInput (  )
   }
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-  public Brick.Meta.ModelComposition.Value _rotationalStiffnessModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("rotationalStiffness"));
+  public Brick.Value _rotationalStiffnessModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("rotationalStiffness"));
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
   public bool _rotationalStiffnessIsDefault => _rotationalStiffnessModel is null || _rotationalStiffnessModel.IsDefault;
@@ -472,7 +472,7 @@ public InverseDynamicsTransformInput (  )
   }
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-  public Brick.Meta.ModelComposition.Value _translationalStiffnessModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("translationalStiffness"));
+  public Brick.Value _translationalStiffnessModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("translationalStiffness"));
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
   public bool _translationalStiffnessIsDefault => _translationalStiffnessModel is null || _translationalStiffnessModel.IsDefault;

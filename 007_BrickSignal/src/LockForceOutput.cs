@@ -7,10 +7,9 @@ using System.Threading;
 using Brick.Math;
 using Brick.Scene;
 using Brick.Physics;
-using Brick.Physics.Mechanics.AttachmentPairInteraction;
-using Brick.Meta.ModelComposition;
-using Attribute = Brick.Meta.ModelComposition.Attribute;
-using Type = Brick.Meta.ModelComposition.Type;
+using static Brick.Physics.Mechanics.AttachmentPairInteraction;
+using Attribute = Brick.Attribute;
+using Type = Brick.Type;
 
 namespace Brick.Signal
 {
@@ -44,6 +43,7 @@ public partial class LockForceOutput : Brick.Signal.ForceScalarOutput, Brick.Sig
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static Type _modelType;
 private static bool _isRegistered = false;
+internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("LockForceOutput", "LockForceOutput", typeof(LockForceOutput), ModelPath, _initModel); }
 #pragma warning disable CS1591
 public LockForceOutput( Object._OnlyAllocate t ) : base(t)
 #pragma warning restore CS1591
@@ -84,7 +84,7 @@ public LockForceOutput (  )
       get
       {
         registerModel();
-        if ( _modelType.LoadState == LoadState.Unloaded)
+        if ( _modelType.LoadState == LoadState.Uninitialized)
         {
           _initModel((EntityType)_modelType);
         }
@@ -113,7 +113,7 @@ public LockForceOutput (  )
     t.DefaultValue.Scope = t.Scope;
     ((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
     ((Value)t.DefaultValue).LinqDataInitializer = Expression.Call(t.CompiledConstructor);
-    var lockAttribute = new Brick.Meta.ModelComposition.Attribute
+    var lockAttribute = new Brick.Attribute
     {
       Name = Brick.Name.Unsafe("lock"),
       Type = Brick.Physics.Mechanics.AttachmentPairInteraction.LockInteraction1D.ModelType
@@ -169,7 +169,7 @@ public LockForceOutput (  )
   }
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-  public Brick.Meta.ModelComposition.Value _lockModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("lock"));
+  public Brick.Value _lockModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("lock"));
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
   public bool _lockIsDefault => _lockModel is null || _lockModel.IsDefault;

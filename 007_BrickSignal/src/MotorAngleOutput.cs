@@ -68,7 +68,7 @@ namespace Brick.Signal
                 registerModel();
                 // The Loading state set inside _initModel keeps a re-entrant read during
                 // initialisation from loading twice.
-                if (((Model)_modelType).LoadState == LoadState.Unloaded)
+                if (((Model)_modelType).LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -229,6 +229,7 @@ namespace Brick.Signal
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("MotorAngleOutput", "MotorAngleOutput", typeof(MotorAngleOutput), ModelPath, _initModel); }
 
         public class ModelAttributes : PositionScalarOutput.ModelAttributes
         {

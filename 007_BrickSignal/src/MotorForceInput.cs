@@ -92,7 +92,7 @@ namespace Brick.Signal
             {
                 // Every read registers the model and loads it on first use.
                 registerModel();
-                if (((Model)_modelType).LoadState == LoadState.Unloaded)
+                if (((Model)_modelType).LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -320,6 +320,7 @@ namespace Brick.Signal
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("MotorForceInput", "MotorForceInput", typeof(MotorForceInput), ModelPath, _initModel); }
 
         public class ModelAttributes : ForceInput.ModelAttributes
         {

@@ -1,5 +1,4 @@
 using System;
-using Brick.Core;
 using FieldNames = Brick.Name;
 
 namespace Brick.Signal
@@ -11,9 +10,9 @@ namespace Brick.Signal
 		/// The model type is built lazily on first access rather than in a static constructor.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		static Core.Type _modelType;
+		static Brick.Type _modelType;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public static new Core.Type ModelType
+		public static new Brick.Type ModelType
 		{
 			get {
 				// registerModel runs before the load-state check so that _modelType is assigned
@@ -21,7 +20,7 @@ namespace Brick.Signal
 				registerModel();
 				// A default LoadState means the type has not been initialized yet, so _initModel
 				// runs once; later reads skip it because _initModel leaves the state at
-				// Initialized.
+				// Loaded.
 				if(_modelType.LoadState == default(LoadState))
 					_initModel((EntityType)_modelType);
 				return _modelType;
@@ -44,7 +43,7 @@ namespace Brick.Signal
 		/// </summary>
 		public class ModelAttributes : ForceScalarOutput.ModelAttributes
 		{
-			public Core.Attribute motor;
+			public Brick.Attribute motor;
 		}
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public new static ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -65,9 +64,9 @@ namespace Brick.Signal
 		static void _initModel(EntityType t)
 		{
 			t.lDebug("Register compiled model");
-			// The state is set to Initializing before any attributes are added and to Initialized
+			// The state is set to Loading before any attributes are added and to Loaded
 			// only after the last one is added.
-			t.LoadState = LoadState.Initializing;
+			t.LoadState = LoadState.Loading;
 			t.Doc = "Outputs the current force or torque of a motor. The unit is N for linear motors and Nm for rotational ones";
 			// The Origin links this model to the base ForceScalarOutput model so that inherited
 			// attributes and defaults apply.
@@ -85,12 +84,12 @@ namespace Brick.Signal
 			// Default values are built by an expression that calls the static _constructor found
 			// above.
 			t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
-			Core.Attribute attr_motor = new Core.Attribute { Name = FieldNames.Unsafe("motor"), Type = Brick.Physics.Mechanics.AttachmentPairInteraction.MotorInteraction1D.ModelType };
+			Brick.Attribute attr_motor = new Brick.Attribute { Name = FieldNames.Unsafe("motor"), Type = Brick.Physics.Mechanics.AttachmentPairInteraction.MotorInteraction1D.ModelType };
 			// The attribute is stored on _ModelAttributes so the Motor setter can pass it to
 			// _triggerUpdateEvent.
 			_ModelAttributes.motor = attr_motor;
 			t.AddAttribute(attr_motor);
-			t.LoadState = LoadState.Initialized;
+			t.LoadState = LoadState.Loaded;
 		}
 		#endregion // _initModel
 
@@ -122,7 +121,7 @@ namespace Brick.Signal
 		#region Properties
 		#region _ModelType
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public override Core.Type _ModelType
+		public override Brick.Type _ModelType
 		{
 			get {
 				return ModelType;

@@ -1,6 +1,5 @@
 using System;
-using Brick.Core;
-using _Real = Brick.Math._Real;
+using _Real = Brick._Real;
 using FieldNames = Brick.Name;
 
 namespace Brick.Signal
@@ -9,9 +8,9 @@ namespace Brick.Signal
 	{
 		#region ModelType
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		static Core.Type _modelType;
+		static Brick.Type _modelType;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public static new Core.Type ModelType
+		public static new Brick.Type ModelType
 		{
 			get {
 				registerModel();
@@ -39,9 +38,9 @@ namespace Brick.Signal
 		/// </summary>
 		public class ModelAttributes : _Input.ModelAttributes
 		{
-			public Core.Attribute motor;
-			public Core.Attribute maxAngle;
-			public Core.Attribute minAngle;
+			public Brick.Attribute motor;
+			public Brick.Attribute maxAngle;
+			public Brick.Attribute minAngle;
 		}
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public new static ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -68,12 +67,12 @@ namespace Brick.Signal
 		static void _initModel(EntityType t)
 		{
 			t.lDebug("Register compiled model");
-			t.LoadState = LoadState.Initializing;
+			t.LoadState = LoadState.Loading;
 			// The doc text defines the contract: -1 maps to minAngle and 1 maps to maxAngle.
 			t.Doc = "Sets the desired normalized angle of a motor/servo as a value between -1 and 1. What these values corresponds to are specified by the minAngle and maxAngle attributes respectively. The speed with which the motor will try to reach its goal is defined by the motor interaction (AngleRotationalMotorInteraction1D).";
 			// The origin is the generic Input model instantiated with Real, which matches
 			// Input<double> on the C# side.
-			t.Origin = (EntityType)_Input.ModelType.GetGenericInstance(new Core.Type[] { _Real.ModelType });
+			t.Origin = (EntityType)_Input.ModelType.GetGenericInstance(new Brick.Type[] { _Real.ModelType });
 			// These reflection lookups depend on the exact method names in the companion partial
 			// file.
 			t.CompiledConstructor = typeof(MotorSteeringInput).GetMethod("_constructor", (System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static));
@@ -86,19 +85,19 @@ namespace Brick.Signal
 			// Default values are created by calling the compiled _constructor through an
 			// expression.
 			t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
-			Core.Attribute attr_motor = new Core.Attribute { Name = FieldNames.Unsafe("motor"), Type = Brick.Physics.Mechanics.AttachmentPairInteraction.AngleRotationalMotorInteraction1D.ModelType };
+			Brick.Attribute attr_motor = new Brick.Attribute { Name = FieldNames.Unsafe("motor"), Type = Brick.Physics.Mechanics.AttachmentPairInteraction.AngleRotationalMotorInteraction1D.ModelType };
 			_ModelAttributes.motor = attr_motor;
 			t.AddAttribute(attr_motor);
 			// maxAngle and minAngle are plain Real values with no range constraint here; their
 			// order determines the mapping direction.
-			Core.Attribute attr_maxAngle = new Core.Attribute { Name = FieldNames.Unsafe("maxAngle"), Type = _Real.ModelType };
+			Brick.Attribute attr_maxAngle = new Brick.Attribute { Name = FieldNames.Unsafe("maxAngle"), Type = _Real.ModelType };
 			_ModelAttributes.maxAngle = attr_maxAngle;
 			t.AddAttribute(attr_maxAngle);
-			Core.Attribute attr_minAngle = new Core.Attribute { Name = FieldNames.Unsafe("minAngle"), Type = _Real.ModelType };
+			Brick.Attribute attr_minAngle = new Brick.Attribute { Name = FieldNames.Unsafe("minAngle"), Type = _Real.ModelType };
 			_ModelAttributes.minAngle = attr_minAngle;
 			t.AddAttribute(attr_minAngle);
-			// Initialized is set only after all three attributes are registered.
-			t.LoadState = LoadState.Initialized;
+			// Loaded is set only after all three attributes are registered.
+			t.LoadState = LoadState.Loaded;
 		}
 		#endregion // _initModel
 
@@ -123,7 +122,7 @@ namespace Brick.Signal
 		#region Properties
 		#region _ModelType
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public override Core.Type _ModelType
+		public override Brick.Type _ModelType
 		{
 			get {
 				return ModelType;

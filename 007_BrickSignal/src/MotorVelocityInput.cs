@@ -1,5 +1,4 @@
 using System;
-using Brick.Core;
 using FieldNames = Brick.Name;
 
 namespace Brick.Signal
@@ -8,9 +7,9 @@ namespace Brick.Signal
 	{
 		#region ModelType
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		static Core.Type _modelType;
+		static Brick.Type _modelType;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public static new Core.Type ModelType
+		public static new Brick.Type ModelType
 		{
 			get {
 				registerModel();
@@ -36,7 +35,7 @@ namespace Brick.Signal
 		/// </summary>
 		public class ModelAttributes : VelocityInput.ModelAttributes
 		{
-			public Core.Attribute motor;
+			public Brick.Attribute motor;
 		}
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public new static ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -56,7 +55,7 @@ namespace Brick.Signal
 		static void _initModel(EntityType t)
 		{
 			t.lDebug("Register compiled model");
-			t.LoadState = LoadState.Initializing;
+			t.LoadState = LoadState.Loading;
 			// Speed units follow the motor type: m/s for linear and rad/s for rotational.
 			t.Doc = "Sets the (signed) speed of a motor (angular speed if rotational motor) Units are m/s for linear actuators, and rad/s for rotational motors.";
 			t.Origin = (EntityType)VelocityInput.ModelType;
@@ -70,11 +69,11 @@ namespace Brick.Signal
 			t.DefaultValue.Scope = t.Scope;
 			t.DefaultValue.Origin = t.Origin.DefaultValue;
 			t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
-			Core.Attribute attr_motor = new Core.Attribute { Name = FieldNames.Unsafe("motor"), Type = Brick.Physics.Mechanics.AttachmentPairInteraction.MotorInteraction1D.ModelType };
+			Brick.Attribute attr_motor = new Brick.Attribute { Name = FieldNames.Unsafe("motor"), Type = Brick.Physics.Mechanics.AttachmentPairInteraction.MotorInteraction1D.ModelType };
 			_ModelAttributes.motor = attr_motor;
 			t.AddAttribute(attr_motor);
 			// Marks the type as ready only after the motor attribute has been added.
-			t.LoadState = LoadState.Initialized;
+			t.LoadState = LoadState.Loaded;
 		}
 		#endregion // _initModel
 
@@ -99,7 +98,7 @@ namespace Brick.Signal
 		#region Properties
 		#region _ModelType
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public override Core.Type _ModelType
+		public override Brick.Type _ModelType
 		{
 			get {
 				return ModelType;

@@ -1,9 +1,8 @@
 using System;
-using Brick.Core;
-using Path = Brick.Core.Path;
-using _Real = Brick.Math._Real;
-using Object = Brick.Core.Object;
-using Type = Brick.Core.Type;
+using Path = Brick.Path;
+using _Real = Brick._Real;
+using Object = Brick.Object;
+using Type = Brick.Type;
 using FieldNames = Brick.Name;
 
 namespace Brick.Signal
@@ -165,6 +164,7 @@ namespace Brick.Signal
 
 		#region _Registration
 		static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("MotorVelocityInput", "MotorVelocityInput", typeof(MotorVelocityInput), ModelPath, _initModel); }
 		#endregion // _Registration
 	}
 }

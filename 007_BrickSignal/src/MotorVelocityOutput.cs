@@ -1,5 +1,5 @@
 #pragma warning disable
-using Brick.Physics.Mechanics.AttachmentPairInteraction;
+using static Brick.Physics.Mechanics.AttachmentPairInteraction;
 
 namespace Brick.Signal {
 	///<summary> Gets the (signed) speed of a motor (angular speed if rotational motor). The unit is m/s for linear motors and rad/s for rotational motors.
@@ -32,14 +32,14 @@ namespace Brick.Signal {
 			registerModel();
 			// Models are registered lazily: the first access that finds the type unloaded runs
 			// _initModel, and later accesses return the cached type.
-			if (_modelType.LoadState == LoadState.Unloaded) {_initModel ((EntityType)_modelType);}
+			if (_modelType.LoadState == LoadState.Uninitialized) {_initModel ((EntityType)_modelType);}
 			return _modelType;
 		}}
 		new private static void _initModel(EntityType t) {
 			t.lDebug("Register compiled model");
-			// FirstPass is set before the parent's ModelType is touched, so a reentrant access
+			// Loading is set before the parent's ModelType is touched, so a reentrant access
 			// during registration does not run _initModel a second time.
-			t.LoadState = LoadState.FirstPass;
+			t.LoadState = LoadState.Loading;
 			t.Doc = "Gets the (signed) speed of a motor (angular speed if rotational motor). The unit is m/s for linear motors and rad/s for rotational motors.";
 			// Reading VelocityScalarOutput.ModelType here forces the parent model to load before
 			// this one copies its DefaultValue as Origin.
@@ -62,9 +62,9 @@ namespace Brick.Signal {
 			_Value.Type = Brick.Physics.Mechanics.AttachmentPairInteraction.MotorInteraction1D.ModelType;
 			_ModelAttributes.motor = _Value;
 			t.AddAttribute(_Value);
-			// SecondPass marks the compiled part as registered; attributes added after this point
-			// would be missed by FirstPass checks.
-			t.LoadState = LoadState.SecondPass;
+			// Loaded marks the compiled part as registered; attributes added after this point
+			// would be missed by Loading checks.
+			t.LoadState = LoadState.Loaded;
 
 		}
 
@@ -188,6 +188,7 @@ namespace Brick.Signal {
 		}
 		new public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.MotorVelocityOutput"), null);
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("MotorVelocityOutput", "MotorVelocityOutput", typeof(MotorVelocityOutput), ModelPath, _initModel); }
 
 	}
 

@@ -30,12 +30,12 @@ namespace Brick.Signal {
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		new public static Type ModelType {get {
 			registerModel();
-			if (_modelType.LoadState == LoadState.Unloaded) {_initModel ((EntityType)_modelType);}
+			if (_modelType.LoadState == LoadState.Uninitialized) {_initModel ((EntityType)_modelType);}
 			return _modelType;
 		}}
 		new private static void _initModel(EntityType t) {
 			t.lDebug("Register compiled model");
-			t.LoadState = LoadState.FirstPass;
+			t.LoadState = LoadState.Loading;
 			t.Doc = "Outputs a Vec3 given some 3D data in a node. Data is expected to be to be computed externally, updated by the UpdateData function and cached in local variable.";
 			t.Origin = (EntityType)VectorOutput.ModelType;
 			t.CompiledConstructor = typeof(Signal.NodeVectorOutput).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
@@ -69,7 +69,7 @@ namespace Brick.Signal {
 			// Resolving here, after both attributes are added, lets the reference find the node
 			// attribute it targets.
 			_ModelAttributes.referenceNode.Value.InitResolve();
-			t.LoadState = LoadState.SecondPass;
+			t.LoadState = LoadState.Loaded;
 
 		}
 
@@ -231,6 +231,7 @@ namespace Brick.Signal {
 		}
 		new public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.NodeVectorOutput"), null);
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("NodeVectorOutput", "NodeVectorOutput", typeof(NodeVectorOutput), ModelPath, _initModel); }
 
 	}
 

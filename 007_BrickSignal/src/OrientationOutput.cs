@@ -30,12 +30,12 @@ namespace Brick.Signal {
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		new public static Type ModelType {get {
 			registerModel();
-			if (_modelType.LoadState == LoadState.Unloaded) {_initModel ((EntityType)_modelType);}
+			if (_modelType.LoadState == LoadState.Uninitialized) {_initModel ((EntityType)_modelType);}
 			return _modelType;
 		}}
 		new private static void _initModel(EntityType t) {
 			t.lDebug("Register compiled model");
-			t.LoadState = LoadState.FirstPass;
+			t.LoadState = LoadState.Loading;
 			t.Doc = "Outputs the orientation of a node as a Quat";
 			// The parent model is the generic Output model instantiated for Quat, since this class
 			// has no named non-generic parent.
@@ -55,7 +55,7 @@ namespace Brick.Signal {
 			// node has no default value, so each instance must assign it before GetData is used.
 			_ModelAttributes.node = _Value;
 			t.AddAttribute(_Value);
-			t.LoadState = LoadState.SecondPass;
+			t.LoadState = LoadState.Loaded;
 
 		}
 
@@ -163,6 +163,7 @@ namespace Brick.Signal {
 		}
 		new public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.OrientationOutput"), null);
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("OrientationOutput", "OrientationOutput", typeof(OrientationOutput), ModelPath, _initModel); }
 
 	}
 

@@ -16,9 +16,9 @@ namespace Brick.Signal
 		public new static Type ModelType {
 			get {
 				registerModel();
-				// The model is filled in only while it is still Building; once Loading or Loaded
+				// The model is filled in only while it is still Uninitialized; once Loading or Loaded
 				// it is returned as it stands.
-				if (_modelType.LoadState == LoadState.Building) {
+				if (_modelType.LoadState == LoadState.Uninitialized) {
 					_initModel((EntityType)_modelType);
 				}
 
@@ -83,6 +83,7 @@ namespace Brick.Signal
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public override TypePath _ModelPath => ModelPath;
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("PositionOutput", "PositionOutput", typeof(PositionOutput), ModelPath, _initModel); }
 
 		/// <summary>
 		/// Reads node on every call, so it throws while node is still undefined.

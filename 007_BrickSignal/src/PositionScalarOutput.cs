@@ -15,9 +15,9 @@ namespace Brick.Signal
 		public new static Type ModelType {
 			get {
 				registerModel();
-				// The model is filled in only during Building; a later read returns it without
+				// The model is filled in only during Uninitialized; a later read returns it without
 				// change.
-				if (_modelType.LoadState == LoadState.Building) {
+				if (_modelType.LoadState == LoadState.Uninitialized) {
 					_initModel((EntityType)_modelType);
 				}
 
@@ -73,6 +73,7 @@ namespace Brick.Signal
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public override TypePath _ModelPath => ModelPath;
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("PositionScalarOutput", "PositionScalarOutput", typeof(PositionScalarOutput), ModelPath, _initModel); }
 		
 		public PositionScalarOutput(Object._OnlyAllocate t) : base(t) { }
 

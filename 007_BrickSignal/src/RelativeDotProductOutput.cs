@@ -16,7 +16,7 @@ namespace Brick.Signal
 		public new static Type ModelType {
 			get {
 				registerModel();
-				if (_modelType.LoadState == LoadState.Building) {
+				if (_modelType.LoadState == LoadState.Uninitialized) {
 					_initModel((EntityType)_modelType);
 				}
 
@@ -100,6 +100,7 @@ namespace Brick.Signal
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public override TypePath _ModelPath => ModelPath;
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("RelativeDotProductOutput", "RelativeDotProductOutput", typeof(RelativeDotProductOutput), ModelPath, _initModel); }
 
 		public object this[string name] { get => base[name]; set => base[name] = value; }
 

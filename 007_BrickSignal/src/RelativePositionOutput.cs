@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
-using Brick.Core;
 using Brick.Math;
 using Brick.Scene;
 
@@ -48,7 +47,7 @@ public partial class RelativePositionOutput : Output<Vec3>, IRelativePositionOut
 	public static Type ModelType {
 		get {
 			registerModel();
-			if (_modelType.LoadState == LoadState.Unloaded) {
+			if (_modelType.LoadState == LoadState.Uninitialized) {
 				_initModel((EntityType)_modelType);
 			}
 			return _modelType;
@@ -58,7 +57,7 @@ public partial class RelativePositionOutput : Output<Vec3>, IRelativePositionOut
 	/// <summary>
 	/// Sets LoadState to Loading before the attributes are added and to Loaded only at the end.
 	/// This order is what ModelType checks, so it only re-enters this method while the state is
-	/// Unloaded.
+	/// Uninitialized.
 	/// </summary>
 	private static void _initModel(EntityType t) {
 		t.lDebug("Register compiled model");
@@ -235,6 +234,7 @@ public partial class RelativePositionOutput : Output<Vec3>, IRelativePositionOut
 	public static RelativePositionOutput.ModelAttributes _ModelAttributes = new RelativePositionOutput.ModelAttributes();
 
 	private static bool _isRegistered = false;
+	internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("RelativePositionOutput", "RelativePositionOutput", typeof(RelativePositionOutput), ModelPath, _initModel); }
 
 	public class ModelAttributes : _Output.ModelAttributes {
 		public Attribute node;

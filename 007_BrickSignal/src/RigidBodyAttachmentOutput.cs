@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
-using Brick.Core;
 using Brick.Math;
 using Brick.Physics.Mechanics;
 using Brick.Scene;
@@ -45,7 +44,7 @@ public partial class RigidBodyAttachmentOutput : NodeVectorOutput, IRigidBodyAtt
 	public static Type ModelType {
 		get {
 			registerModel();
-			if (_modelType.LoadState == LoadState.Unloaded) {
+			if (_modelType.LoadState == LoadState.Uninitialized) {
 				_initModel((EntityType)_modelType);
 			}
 			return _modelType;
@@ -200,6 +199,7 @@ public partial class RigidBodyAttachmentOutput : NodeVectorOutput, IRigidBodyAtt
 	public static RigidBodyAttachmentOutput.ModelAttributes _ModelAttributes = new RigidBodyAttachmentOutput.ModelAttributes();
 
 	private static bool _isRegistered = false;
+	internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("RigidBodyAttachmentOutput", "RigidBodyAttachmentOutput", typeof(RigidBodyAttachmentOutput), ModelPath, _initModel); }
 
 	public class ModelAttributes : NodeVectorOutput.ModelAttributes {
 		public Attribute attachment;

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
-using Brick.Core;
 using Brick.Math;
 using Brick.Scene;
 using Brick.Physics.DriveTrain;
@@ -45,7 +44,7 @@ public partial class RotatingBodyAngleOutput : PositionScalarOutput, IRotatingBo
     public static Type ModelType {
         get {
             registerModel();
-            if (_modelType.LoadState == LoadState.Unloaded) {
+            if (_modelType.LoadState == LoadState.Uninitialized) {
                 _initModel((EntityType)_modelType);
             }
             return _modelType;
@@ -54,7 +53,7 @@ public partial class RotatingBodyAngleOutput : PositionScalarOutput, IRotatingBo
 
     /// <summary>
     /// Registers the model with LoadState moving from Loading to Loaded. ModelType calls this only
-    /// while the type is Unloaded.
+    /// while the type is Uninitialized.
     /// </summary>
     private static void _initModel(EntityType t) {
         t.lDebug("Register compiled model");
@@ -178,6 +177,7 @@ public partial class RotatingBodyAngleOutput : PositionScalarOutput, IRotatingBo
     public static RotatingBodyAngleOutput.ModelAttributes _ModelAttributes = new RotatingBodyAngleOutput.ModelAttributes();
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("RotatingBodyAngleOutput", "RotatingBodyAngleOutput", typeof(RotatingBodyAngleOutput), ModelPath, _initModel); }
 
     public class ModelAttributes : PositionScalarOutput.ModelAttributes {
         public Attribute rotatingBody;

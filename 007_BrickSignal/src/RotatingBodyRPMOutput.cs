@@ -3,7 +3,7 @@ namespace Brick.Signal
   public partial class RotatingBodyRPMOutput : global::Brick.Signal.VelocityScalarOutput, global::Brick.Signal.IRotatingBodyRPMOutput
   {
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    private static global::Brick.Core.Type _modelType;
+    private static global::Brick.Type _modelType;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public global::Brick.Physics.DriveTrain.RotatingBody1D _rotatingBody;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -20,11 +20,11 @@ namespace Brick.Signal
       return this.RotatingBody.RPM;
     }
 
-    public RotatingBodyRPMOutput(global::Brick.Core.Object._OnlyAllocate t) : base(t) {}
+    public RotatingBodyRPMOutput(global::Brick.Object._OnlyAllocate t) : base(t) {}
     public RotatingBodyRPMOutput() : base() {}
     public new object this[string name] {get {return base[name];} set {base[name] = value;}}
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public override global::Brick.Core.Type _ModelType {get {return ModelType;}}
+    public override global::Brick.Type _ModelType {get {return ModelType;}}
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public override global::Brick.TypePath _ModelPath {get {return ModelPath;}}
 
@@ -34,7 +34,7 @@ namespace Brick.Signal
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public static new global::Brick.Core.Type ModelType
+    public static new global::Brick.Type ModelType
     {
       get
       {
@@ -42,21 +42,21 @@ namespace Brick.Signal
         // Lazily fills the type the first time it is asked for; _initModel sets LoadState to
         // Loading before doing anything else, so a nested ModelType read during setup skips this
         // branch instead of recursing.
-        if (RotatingBodyRPMOutput._modelType.LoadState == global::Brick.Core.LoadState.Unloaded)
+        if (RotatingBodyRPMOutput._modelType.LoadState == global::Brick.LoadState.Uninitialized)
         {
-          _initModel((global::Brick.Core.EntityType)RotatingBodyRPMOutput._modelType);
+          _initModel((global::Brick.EntityType)RotatingBodyRPMOutput._modelType);
         }
         return RotatingBodyRPMOutput._modelType;
       }
     }
-    static void _initModel(global::Brick.Core.EntityType t)
+    static void _initModel(global::Brick.EntityType t)
     {
       t.lDebug("Register compiled model");
-      t.LoadState = global::Brick.Core.LoadState.Loading;
+      t.LoadState = global::Brick.LoadState.Loading;
       t.Doc = "Gets the RPM of a rotating body in a drivetrain.";
       // The origin's ModelType is read here, so the base type is fully loaded before this one
       // finishes.
-      t.Origin = (global::Brick.Core.EntityType)global::Brick.Signal.VelocityScalarOutput.ModelType;
+      t.Origin = (global::Brick.EntityType)global::Brick.Signal.VelocityScalarOutput.ModelType;
       t.CompiledConstructor = typeof(RotatingBodyRPMOutput).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
       t.CompiledPreConstructor = typeof(RotatingBodyRPMOutput).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
       t.CompiledPreInitializer = typeof(RotatingBodyRPMOutput).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
@@ -67,20 +67,20 @@ namespace Brick.Signal
       t.DefaultValue.Scope = t.Scope;
       t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = global::System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
-      global::Brick.Core.Attribute attr_0 = new global::Brick.Core.Attribute{Name = global::Brick.Name.Unsafe("rotatingBody"), Type = global::Brick.Physics.DriveTrain.RotatingBody1D.ModelType};
+      global::Brick.Attribute attr_0 = new global::Brick.Attribute{Name = global::Brick.Name.Unsafe("rotatingBody"), Type = global::Brick.Physics.DriveTrain.RotatingBody1D.ModelType};
       // The same Attribute object is stored in _ModelAttributes so the property setter can name it
       // when raising update events.
       RotatingBodyRPMOutput._ModelAttributes.rotatingBody = attr_0;
       t.AddAttribute(attr_0);
       // Set last, so that readers see Loaded only once every attribute has been added.
-      t.LoadState = global::Brick.Core.LoadState.Loaded;
+      t.LoadState = global::Brick.LoadState.Loaded;
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public static new global::Brick.Signal.RotatingBodyRPMOutput.ModelAttributes _ModelAttributes = new global::Brick.Signal.RotatingBodyRPMOutput.ModelAttributes();
     public new class ModelAttributes : global::Brick.Signal.VelocityScalarOutput.ModelAttributes
     {
-      public global::Brick.Core.Attribute rotatingBody;
+      public global::Brick.Attribute rotatingBody;
     }
 
     public new global::Brick.Physics.DriveTrain.RotatingBody1D RotatingBody
@@ -122,7 +122,7 @@ namespace Brick.Signal
       }
     }
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public global::Brick.Core.Value _rotatingBodyModel => this._ModelValue?.LocateElement(global::Brick.Name.Unsafe("rotatingBody"));
+    public global::Brick.Value _rotatingBodyModel => this._ModelValue?.LocateElement(global::Brick.Name.Unsafe("rotatingBody"));
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _rotatingBodyIsDefault => this._rotatingBodyModel is null || this._rotatingBodyModel.IsDefault;
     /// <summary>
@@ -139,7 +139,7 @@ namespace Brick.Signal
     {
       // Allocates without running normal constructors and binds the type's default model value
       // before any fields are initialised.
-      var _this = new global::Brick.Signal.RotatingBodyRPMOutput(global::Brick.Core.Object.OnlyAllocate){_ModelValue = (global::Brick.Core.EntityValue)RotatingBodyRPMOutput.ModelType.DefaultValue};
+      var _this = new global::Brick.Signal.RotatingBodyRPMOutput(global::Brick.Object.OnlyAllocate){_ModelValue = (global::Brick.EntityValue)RotatingBodyRPMOutput.ModelType.DefaultValue};
       _this._preInitialize();
       return _this;
     }
@@ -187,6 +187,7 @@ namespace Brick.Signal
     }
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("RotatingBodyRPMOutput", "RotatingBodyRPMOutput", typeof(RotatingBodyRPMOutput), ModelPath, _initModel); }
     public override void _TriggerOnInit()
     {
       // The guard makes repeated calls a no-op, so shared children are initialised once.

@@ -3,7 +3,7 @@ namespace Brick.Signal
   public partial class RotatingBodyVelocityOutput : global::Brick.Signal.VelocityScalarOutput, global::Brick.Signal.IRotatingBodyVelocityOutput
   {
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    private static global::Brick.Core.Type _modelType;
+    private static global::Brick.Type _modelType;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public global::Brick.Physics.DriveTrain.RotatingBody1D _rotatingBody;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -26,11 +26,11 @@ namespace Brick.Signal
       return this.RotatingBody.Kinematics.AngularVelocity.X;
     }
 
-    public RotatingBodyVelocityOutput(global::Brick.Core.Object._OnlyAllocate t) : base(t) {}
+    public RotatingBodyVelocityOutput(global::Brick.Object._OnlyAllocate t) : base(t) {}
     public RotatingBodyVelocityOutput() : base() {}
     public new object this[string name] {get {return base[name];} set {base[name] = value;}}
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public override global::Brick.Core.Type _ModelType {get {return ModelType;}}
+    public override global::Brick.Type _ModelType {get {return ModelType;}}
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public override global::Brick.TypePath _ModelPath {get {return ModelPath;}}
 
@@ -40,28 +40,28 @@ namespace Brick.Signal
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public static new global::Brick.Core.Type ModelType
+    public static new global::Brick.Type ModelType
     {
       get
       {
         registerModel();
         // Lazily fills the type on first access; the Loading state set at the start of _initModel
         // stops re-entry from running setup twice.
-        if (RotatingBodyVelocityOutput._modelType.LoadState == global::Brick.Core.LoadState.Unloaded)
+        if (RotatingBodyVelocityOutput._modelType.LoadState == global::Brick.LoadState.Uninitialized)
         {
-          _initModel((global::Brick.Core.EntityType)RotatingBodyVelocityOutput._modelType);
+          _initModel((global::Brick.EntityType)RotatingBodyVelocityOutput._modelType);
         }
         return RotatingBodyVelocityOutput._modelType;
       }
     }
-    static void _initModel(global::Brick.Core.EntityType t)
+    static void _initModel(global::Brick.EntityType t)
     {
       t.lDebug("Register compiled model");
-      t.LoadState = global::Brick.Core.LoadState.Loading;
+      t.LoadState = global::Brick.LoadState.Loading;
       t.Doc = "Output the (signed) speed, in rad/s, of a FixedVelocityEngine.";
       // Reading the base ModelType here makes sure VelocityScalarOutput is loaded before this type
       // finishes.
-      t.Origin = (global::Brick.Core.EntityType)global::Brick.Signal.VelocityScalarOutput.ModelType;
+      t.Origin = (global::Brick.EntityType)global::Brick.Signal.VelocityScalarOutput.ModelType;
       t.CompiledConstructor = typeof(RotatingBodyVelocityOutput).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
       t.CompiledPreConstructor = typeof(RotatingBodyVelocityOutput).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
       t.CompiledPreInitializer = typeof(RotatingBodyVelocityOutput).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
@@ -71,18 +71,18 @@ namespace Brick.Signal
       t.DefaultValue.Scope = t.Scope;
       t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = global::System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
-      global::Brick.Core.Attribute attr_0 = new global::Brick.Core.Attribute{Name = global::Brick.Name.Unsafe("rotatingBody"), Type = global::Brick.Physics.DriveTrain.RotatingBody1D.ModelType};
+      global::Brick.Attribute attr_0 = new global::Brick.Attribute{Name = global::Brick.Name.Unsafe("rotatingBody"), Type = global::Brick.Physics.DriveTrain.RotatingBody1D.ModelType};
       // Kept in _ModelAttributes so the property setter can report which attribute changed.
       RotatingBodyVelocityOutput._ModelAttributes.rotatingBody = attr_0;
       t.AddAttribute(attr_0);
-      t.LoadState = global::Brick.Core.LoadState.Loaded;
+      t.LoadState = global::Brick.LoadState.Loaded;
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public static new global::Brick.Signal.RotatingBodyVelocityOutput.ModelAttributes _ModelAttributes = new global::Brick.Signal.RotatingBodyVelocityOutput.ModelAttributes();
     public new class ModelAttributes : global::Brick.Signal.VelocityScalarOutput.ModelAttributes
     {
-      public global::Brick.Core.Attribute rotatingBody;
+      public global::Brick.Attribute rotatingBody;
     }
 
     public new global::Brick.Physics.DriveTrain.RotatingBody1D RotatingBody
@@ -121,7 +121,7 @@ namespace Brick.Signal
       }
     }
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public global::Brick.Core.Value _rotatingBodyModel => this._ModelValue?.LocateElement(global::Brick.Name.Unsafe("rotatingBody"));
+    public global::Brick.Value _rotatingBodyModel => this._ModelValue?.LocateElement(global::Brick.Name.Unsafe("rotatingBody"));
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _rotatingBodyIsDefault => this._rotatingBodyModel is null || this._rotatingBodyModel.IsDefault;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -133,7 +133,7 @@ namespace Brick.Signal
     public static new global::Brick.Signal.RotatingBodyVelocityOutput _preConstructor()
     {
       // Allocates the bare object and binds the type's default model value before fields are set.
-      var _this = new global::Brick.Signal.RotatingBodyVelocityOutput(global::Brick.Core.Object.OnlyAllocate){_ModelValue = (global::Brick.Core.EntityValue)RotatingBodyVelocityOutput.ModelType.DefaultValue};
+      var _this = new global::Brick.Signal.RotatingBodyVelocityOutput(global::Brick.Object.OnlyAllocate){_ModelValue = (global::Brick.EntityValue)RotatingBodyVelocityOutput.ModelType.DefaultValue};
       _this._preInitialize();
       return _this;
     }
@@ -183,6 +183,7 @@ namespace Brick.Signal
     }
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("RotatingBodyVelocityOutput", "RotatingBodyVelocityOutput", typeof(RotatingBodyVelocityOutput), ModelPath, _initModel); }
     public override void _TriggerOnInit()
     {
       // Makes initialisation idempotent across repeated or shared triggers.

@@ -9,11 +9,11 @@ namespace Brick.Signal
     public new static global::Brick.TypePath ModelPath = new global::Brick.TypePath(global::Brick.Path.Unsafe("Signal"), null);
 
 
-    public Signal(global::Brick.Core.Object._OnlyAllocate t) : base(t) {}
+    public Signal(global::Brick.Object._OnlyAllocate t) : base(t) {}
     public Signal() : base() {}
     public new object this[string name] {get {return base[name];} set {base[name] = value;}}
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public override global::Brick.Core.Type _ModelType {get {return SignalBase.ModelType;}}
+    public override global::Brick.Type _ModelType {get {return SignalBase.ModelType;}}
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public override global::Brick.TypePath _ModelPath {get {return ModelPath;}}
 
@@ -22,7 +22,7 @@ namespace Brick.Signal
       return SignalBase.ModelType.CreateInstance() as global::Brick.Signal.Signal<T>;
     }
 
-    public static new global::Brick.Signal.NopModel._Signal.ModelAttributes _ModelAttributes {get {return global::Brick.Signal.NopModel._Signal._ModelAttributes;}}
+    public static new global::Brick.Signal._Signal.ModelAttributes _ModelAttributes {get {return global::Brick.Signal._Signal._ModelAttributes;}}
 
     internal static void registerModel()
     {

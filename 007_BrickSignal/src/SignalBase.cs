@@ -1,9 +1,9 @@
 namespace Brick.Signal
 {
-  public abstract partial class SignalBase : global::Brick.Core.Object
+  public abstract partial class SignalBase : global::Brick.Object
   {
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    private static global::Brick.Core.Type _modelType;
+    private static global::Brick.Type _modelType;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public string _name;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -13,11 +13,11 @@ namespace Brick.Signal
     public abstract bool IsInput { get; }
     public abstract object GetDataAsObject();
 
-    public SignalBase(global::Brick.Core.Object._OnlyAllocate t) : base(t) {}
+    public SignalBase(global::Brick.Object._OnlyAllocate t) : base(t) {}
     public SignalBase() : base() {}
     public new object this[string name] {get {return base[name];} set {base[name] = value;}}
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public override global::Brick.Core.Type _ModelType {get {return SignalBase.ModelType;}}
+    public override global::Brick.Type _ModelType {get {return SignalBase.ModelType;}}
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public override global::Brick.TypePath _ModelPath {get {return ModelPath;}}
 
@@ -27,46 +27,46 @@ namespace Brick.Signal
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public static new global::Brick.Core.Type ModelType
+    public static new global::Brick.Type ModelType
     {
       get
       {
         // Registers first, then lazily fills the type; the Loading state set at the start of
         // _initModel stops re-entrant setup.
         registerModel();
-        if (SignalBase._modelType.LoadState == global::Brick.Core.LoadState.Unloaded)
+        if (SignalBase._modelType.LoadState == global::Brick.LoadState.Uninitialized)
         {
-          _initModel((global::Brick.Core.EntityType)SignalBase._modelType);
+          _initModel((global::Brick.EntityType)SignalBase._modelType);
         }
         return SignalBase._modelType;
       }
     }
-    static void _initModel(global::Brick.Core.EntityType t)
+    static void _initModel(global::Brick.EntityType t)
     {
       t.lDebug("Register compiled model");
-      t.LoadState = global::Brick.Core.LoadState.Loading;
+      t.LoadState = global::Brick.LoadState.Loading;
       t.Doc = "Base component for generic signal";
       t.CompiledConstructor = typeof(SignalBase).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
       t.CompiledPreConstructor = typeof(SignalBase).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
       t.CompiledPreInitializer = typeof(SignalBase).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
       t.CompiledInitializer = typeof(SignalBase).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-      global::Brick.Core.Attribute attr_0 = new global::Brick.Core.Attribute{Name = global::Brick.Name.Unsafe("name"), Type = _String.ModelType};
+      global::Brick.Attribute attr_0 = new global::Brick.Attribute{Name = global::Brick.Name.Unsafe("name"), Type = _String.ModelType};
       SignalBase._ModelAttributes.name = attr_0;
       // The name attribute gets a concrete default value of an empty string, so unnamed signals
       // read "" and not undefined.
-      attr_0.Value = global::Brick.Signal._String.ModelType.CreateValue();
+      attr_0.Value = global::Brick._String.ModelType.CreateValue();
       attr_0.Value.Val = "";
       attr_0.Value.Name = global::Brick.Name.Unsafe("name");
       t.AddAttribute(attr_0);
       // Marked Loaded only after the name attribute is attached.
-      t.LoadState = global::Brick.Core.LoadState.Loaded;
+      t.LoadState = global::Brick.LoadState.Loaded;
     }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public static SignalBase.ModelAttributes _ModelAttributes = new SignalBase.ModelAttributes();
     public class ModelAttributes
     {
-      public global::Brick.Core.Attribute name;
+      public global::Brick.Attribute name;
     }
 
     public string Name
@@ -103,7 +103,7 @@ namespace Brick.Signal
       }
     }
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-    public global::Brick.Core.Value _nameModel => this._ModelValue?.LocateElement(global::Brick.Name.Unsafe("name"));
+    public global::Brick.Value _nameModel => this._ModelValue?.LocateElement(global::Brick.Name.Unsafe("name"));
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _nameIsDefault => this._nameModel is null || this._nameModel.IsDefault;
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -155,6 +155,7 @@ namespace Brick.Signal
     }
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SignalBase", "SignalBase", typeof(SignalBase), ModelPath, _initModel); }
     public override void _TriggerOnInit()
     {
       // Guard makes repeated triggers a no-op.

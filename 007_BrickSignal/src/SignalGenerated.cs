@@ -51,20 +51,7 @@ public class AdhesiveForceInput : Input<double>, IAdhesiveForceInput
     
     
     static bool _isRegistered = false;
-    public static new void registerModel()
-    {
-        if (Model._isRegisteringStarted) {
-            return;
-        }
-        Model._isRegisteringStarted = true;
-        if (_isRegistered) {
-            return;
-        }
-        _isRegistered = true;
-        
-        _modelType = new EntityType("AdhesiveForceInput", typeof(AdhesiveForceInput), _modelType);
-        _modelType.Doc = "Sets the constant adhesive force (always positive) of a contact material";
-    }
+    public static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("AdhesiveForceInput", "AdhesiveForceInput", typeof(AdhesiveForceInput), ModelPath, _initModel); }
 
     #region Constructors
     
@@ -110,9 +97,9 @@ public class AdhesiveForceInput : Input<double>, IAdhesiveForceInput
     {
         get {
             registerModel();
-            // The check is only for Unloaded, so a read made while _initModel is in progress
-            // (state Compiling) returns the partly built type instead of starting it again.
-            if (_modelType.LoadState == LoadState.Unloaded) {
+            // The check is only for Uninitialized, so a read made while _initModel is in progress
+            // (state Loading) returns the partly built type instead of starting it again.
+            if (_modelType.LoadState == LoadState.Uninitialized) {
                 _initModel((EntityType)_modelType);
             }
             return _modelType;
@@ -123,9 +110,9 @@ public class AdhesiveForceInput : Input<double>, IAdhesiveForceInput
     {
         t.lDebug("Register compiled model");
         // Set first, so nested ModelType reads during the steps below do not run _initModel again.
-        t.LoadState = LoadState.Compiling;
+        t.LoadState = LoadState.Loading;
         t.Doc = "Sets the constant adhesive force (always positive) of a contact material";
-        t.Origin = (EntityType)Signal._Input.ModelType.GetGenericInstance(new[] { Signal._Real.ModelType });
+        t.Origin = (EntityType)Signal._Input.ModelType.GetGenericInstance(new[] { Brick._Real.ModelType });
         // Members are looked up by name at run time. Renaming _constructor, _preConstructor,
         // _preInitialize or _initialize, or changing static to instance, makes GetMethod return
         // null.
@@ -150,9 +137,9 @@ public class AdhesiveForceInput : Input<double>, IAdhesiveForceInput
         _ModelAttributes.contactMaterial = a;
         t.AddAttribute(a);
         
-        // Marked Compiled only after every attribute is added; a throw above leaves the type in
-        // Compiling.
-        t.LoadState = LoadState.Compiled;
+        // Marked Loaded only after every attribute is added; a throw above leaves the type in
+        // Loading.
+        t.LoadState = LoadState.Loaded;
     }
     #region Properties
     
@@ -315,20 +302,7 @@ public class AngularVelocityOutput : Output<Brick.Math.Vec3>, IAngularVelocityOu
     
     
     static bool _isRegistered = false;
-    public static new void registerModel()
-    {
-        if (Model._isRegisteringStarted) {
-            return;
-        }
-        Model._isRegisteringStarted = true;
-        if (_isRegistered) {
-            return;
-        }
-        _isRegistered = true;
-        
-        _modelType = new EntityType("AngularVelocityOutput", typeof(AngularVelocityOutput), _modelType);
-        _modelType.Doc = "Outputs the angular velocity of a body as a Vec3";
-    }
+    public static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("AngularVelocityOutput", "AngularVelocityOutput", typeof(AngularVelocityOutput), ModelPath, _initModel); }
 
     #region Constructors
     
@@ -372,9 +346,9 @@ public class AngularVelocityOutput : Output<Brick.Math.Vec3>, IAngularVelocityOu
     {
         get {
             registerModel();
-            // A read made while _initModel runs (state Compiling) gets the partly built type back
+            // A read made while _initModel runs (state Loading) gets the partly built type back
             // rather than starting it again.
-            if (_modelType.LoadState == LoadState.Unloaded) {
+            if (_modelType.LoadState == LoadState.Uninitialized) {
                 _initModel((EntityType)_modelType);
             }
             return _modelType;
@@ -385,7 +359,7 @@ public class AngularVelocityOutput : Output<Brick.Math.Vec3>, IAngularVelocityOu
     {
         t.lDebug("Register compiled model");
         // Set before the work below, so nested ModelType reads do not run _initModel again.
-        t.LoadState = LoadState.Compiling;
+        t.LoadState = LoadState.Loading;
         t.Doc = "Outputs the angular velocity of a body as a Vec3";
         t.Origin = (EntityType)Signal._Output.ModelType.GetGenericInstance(new[] { Brick.Math.Vec3.ModelType });
         // Lookups by name and binding: renaming a constructor or initializer method, or changing
@@ -408,7 +382,7 @@ public class AngularVelocityOutput : Output<Brick.Math.Vec3>, IAngularVelocityOu
         _ModelAttributes.body = a;
         t.AddAttribute(a);
         
-        t.LoadState = LoadState.Compiled;
+        t.LoadState = LoadState.Loaded;
     }
     #region Properties
     
@@ -544,20 +518,7 @@ public class AttachmentAngularVelocityOutput : RigidBodyAttachmentOutput, IAttac
     
     
     static bool _isRegistered = false;
-    public static new void registerModel()
-    {
-        if (Model._isRegisteringStarted) {
-            return;
-        }
-        Model._isRegisteringStarted = true;
-        if (_isRegistered) {
-            return;
-        }
-        _isRegistered = true;
-        
-        _modelType = new EntityType("AttachmentAngularVelocityOutput", typeof(AttachmentAngularVelocityOutput), _modelType);
-        _modelType.Doc = "Outputs the angular velocity of a Scene.Node as a Vec3.";
-    }
+    public static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("AttachmentAngularVelocityOutput", "AttachmentAngularVelocityOutput", typeof(AttachmentAngularVelocityOutput), ModelPath, _initModel); }
 
     #region Constructors
     
@@ -601,7 +562,7 @@ public class AttachmentAngularVelocityOutput : RigidBodyAttachmentOutput, IAttac
     {
         get {
             registerModel();
-            if (_modelType.LoadState == LoadState.Unloaded) {
+            if (_modelType.LoadState == LoadState.Uninitialized) {
                 _initModel((EntityType)_modelType);
             }
             return _modelType;
@@ -611,7 +572,7 @@ public class AttachmentAngularVelocityOutput : RigidBodyAttachmentOutput, IAttac
     static void _initModel(EntityType t)
     {
         t.lDebug("Register compiled model");
-        t.LoadState = LoadState.Compiling;
+        t.LoadState = LoadState.Loading;
         t.Doc = "Outputs the angular velocity of a Scene.Node as a Vec3.\0";
         // Adds no attributes of its own; node, reference node and attachment all come from
         // RigidBodyAttachmentOutput.
@@ -630,8 +591,8 @@ public class AttachmentAngularVelocityOutput : RigidBodyAttachmentOutput, IAttac
         
         
 
-        // Set only after all steps succeed; a throw above leaves the type in Compiling.
-        t.LoadState = LoadState.Compiled;
+        // Set only after all steps succeed; a throw above leaves the type in Loading.
+        t.LoadState = LoadState.Loaded;
     }
     #region Properties
     #endregion Properties
@@ -716,20 +677,7 @@ public class AttachmentLinearAccelerationOutput : RigidBodyAttachmentOutput, IAt
     
     
     static bool _isRegistered = false;
-    public static new void registerModel()
-    {
-        if (Model._isRegisteringStarted) {
-            return;
-        }
-        Model._isRegisteringStarted = true;
-        if (_isRegistered) {
-            return;
-        }
-        _isRegistered = true;
-        
-        _modelType = new EntityType("AttachmentLinearAccelerationOutput", typeof(AttachmentLinearAccelerationOutput), _modelType);
-        _modelType.Doc = "Outputs the linear acceleration of a Scene.Node as a Vec3";
-    }
+    public static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("AttachmentLinearAccelerationOutput", "AttachmentLinearAccelerationOutput", typeof(AttachmentLinearAccelerationOutput), ModelPath, _initModel); }
 
     #region Constructors
     
@@ -773,7 +721,7 @@ public class AttachmentLinearAccelerationOutput : RigidBodyAttachmentOutput, IAt
     {
         get {
             registerModel();
-            if (_modelType.LoadState == LoadState.Unloaded) {
+            if (_modelType.LoadState == LoadState.Uninitialized) {
                 _initModel((EntityType)_modelType);
             }
             return _modelType;
@@ -783,7 +731,7 @@ public class AttachmentLinearAccelerationOutput : RigidBodyAttachmentOutput, IAt
     static void _initModel(EntityType t)
     {
         t.lDebug("Register compiled model");
-        t.LoadState = LoadState.Compiling;
+        t.LoadState = LoadState.Loading;
         t.Doc = "Outputs the linear acceleration of a Scene.Node as a Vec3";
         // Adds no attributes of its own; everything it reads comes from RigidBodyAttachmentOutput.
         t.Origin = (EntityType)Signal.RigidBodyAttachmentOutput.ModelType;
@@ -801,8 +749,8 @@ public class AttachmentLinearAccelerationOutput : RigidBodyAttachmentOutput, IAt
         
         
 
-        // Set only after all steps succeed; a throw above leaves the type in Compiling.
-        t.LoadState = LoadState.Compiled;
+        // Set only after all steps succeed; a throw above leaves the type in Loading.
+        t.LoadState = LoadState.Loaded;
     }
     #region Properties
     #endregion Properties

@@ -6,7 +6,6 @@ using Serilog;
 using Brick;
 using Name = Brick.Name;
 using Brick.Math;
-using Brick.Meta;
 using Brick.Scene;
 using Brick.Physics;
 
@@ -38,6 +37,7 @@ namespace Brick.Signal
             public Attribute outputAxis;
         }
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SingleAxisPositionOutput", "SingleAxisPositionOutput", typeof(SingleAxisPositionOutput), ModelPath, _initModel); }
 
         #endregion _ModelRegistration
 
@@ -52,10 +52,10 @@ namespace Brick.Signal
             get
             {
                 // Registration must come first so _modelType is populated before its LoadState is
-                // read; _initModel then runs only while the type is still Unloaded.
+                // read; _initModel then runs only while the type is still Uninitialized.
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
-                    _initModel(_modelType);
+                if (_modelType.LoadState == LoadState.Uninitialized)
+                    _initModel((EntityType)_modelType);
                 return _modelType;
             }
         }
@@ -63,7 +63,7 @@ namespace Brick.Signal
         {
             t.lDebug("Register compiled model");
             // Marked Loading before attributes are added so a nested read of ModelType during this
-            // method sees a non-Unloaded state and does not re-enter _initModel.
+            // method sees a non-Uninitialized state and does not re-enter _initModel.
             t.LoadState = LoadState.Loading;
             t.Doc = "Outputs the position of a node, along one given axis in the reference node's coordinate system";
             // Origin links this type to PositionScalarOutput, and the default value's Origin below
@@ -82,20 +82,20 @@ namespace Brick.Signal
             // Builds an expression that calls the static _constructor, so the default value can be
             // produced from compiled expressions rather than by invoking ValFn directly.
             t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
-            var t__node = new Brick.Meta.Attribute() {
-                Name = (Name)Name.Unsafe("node"),
+            var t__node = new Brick.Attribute() {
+                Name = (Name)Brick.Name.Unsafe("node"),
                 Type = Brick.Scene.Node.ModelType,
             };
             _ModelAttributes.node = t__node;
             t.AddAttribute(t__node);
-            var t__referenceNode = new Brick.Meta.Attribute() {
-                Name = (Name)Name.Unsafe("referenceNode"),
+            var t__referenceNode = new Brick.Attribute() {
+                Name = (Name)Brick.Name.Unsafe("referenceNode"),
                 Type = Brick.Scene.Node.ModelType,
             };
             _ModelAttributes.referenceNode = t__referenceNode;
             t.AddAttribute(t__referenceNode);
-            var t__outputAxis = new Brick.Meta.Attribute() {
-                Name = (Name)Name.Unsafe("outputAxis"),
+            var t__outputAxis = new Brick.Attribute() {
+                Name = (Name)Brick.Name.Unsafe("outputAxis"),
                 Type = _Axis.ModelType,
             };
             _ModelAttributes.outputAxis = t__outputAxis;
@@ -166,11 +166,11 @@ namespace Brick.Signal
         }
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Meta.Value _nodeModel
+        public Brick.Value _nodeModel
         {
             get
             {
-                return base._ModelValue?.LocateElement((Name)Name.Unsafe("node"));
+                return base._ModelValue?.LocateElement((Name)Brick.Name.Unsafe("node"));
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -229,11 +229,11 @@ namespace Brick.Signal
         }
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Meta.Value _referenceNodeModel
+        public Brick.Value _referenceNodeModel
         {
             get
             {
-                return base._ModelValue?.LocateElement((Name)Name.Unsafe("referenceNode"));
+                return base._ModelValue?.LocateElement((Name)Brick.Name.Unsafe("referenceNode"));
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -287,11 +287,11 @@ namespace Brick.Signal
         }
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Meta.Value _outputAxisModel
+        public Brick.Value _outputAxisModel
         {
             get
             {
-                return base._ModelValue?.LocateElement((Name)Name.Unsafe("outputAxis"));
+                return base._ModelValue?.LocateElement((Name)Brick.Name.Unsafe("outputAxis"));
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -446,13 +446,26 @@ namespace Brick.Signal
             public static TypePath ModelPath = new TypePath("Signal.SingleAxisPositionOutput.Axis");
             private static Type _registerModel()
             {
-                var et = new Brick.Meta.EnumType((Name)"Axis");
+                var et = new Brick.EnumType((Name)"Axis");
                 et.AddEnumCase( "X" );
                 et.AddEnumCase( "Y" );
                 et.AddEnumCase( "Z" );
                 return et;
             }
             private static bool _isRegistered = false;
+            /// <summary>
+            /// Registers the enum model in the SingleAxisPositionOutput file, beside its owner type
+            /// (not as the file's default model), and its native enum, as _TestState does.
+            /// </summary>
+            internal static void registerModel()
+            {
+                if (_isRegistered) return;
+                _isRegistered = true;
+                _modelType = _registerModel();
+                _modelType.LoadState = LoadState.Loaded;
+                _BrickModule.Instance.GetOrCreateNamespace(Path.Unsafe("SingleAxisPositionOutput")).AddChildNode(_modelType);
+                ModelRegistry.RegisterModel(new TypeRegistration { Path = ModelPath.Path, Class = typeof(Axis) });
+            }
         }
         #endregion _ModelRegistration_Axis
     }

@@ -6,7 +6,6 @@ using Serilog;
 using Brick;
 using Name = Brick.Name;
 using Brick.Math;
-using Brick.Meta;
 using Brick.Scene;
 using Brick.Physics;
 
@@ -30,6 +29,7 @@ namespace Brick.Signal
             public Attribute time;
         }
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("TimeOutput", "TimeOutput", typeof(TimeOutput), ModelPath, _initModel); }
 
         #endregion _ModelRegistration
 
@@ -44,10 +44,10 @@ namespace Brick.Signal
             get
             {
                 // Registration must populate _modelType before LoadState is read; _initModel runs
-                // only while the type is Unloaded.
+                // only while the type is Uninitialized.
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
-                    _initModel(_modelType);
+                if (_modelType.LoadState == LoadState.Uninitialized)
+                    _initModel((EntityType)_modelType);
                 return _modelType;
             }
         }
@@ -71,13 +71,13 @@ namespace Brick.Signal
             t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
             // Unlike reference attributes, time carries a default value of 0 in the model, so it
             // is never undefined.
-            var t__time = new Brick.Meta.Attribute() {
-                Name = (Name)Name.Unsafe("time"),
+            var t__time = new Brick.Attribute() {
+                Name = (Name)Brick.Name.Unsafe("time"),
                 Type = _Real.ModelType,
                 Value = _Real.ModelType.CreateValue()
             };
             t__time.Value.Val = 0;
-            t__time.Value.Name = (Name)Name.Unsafe("time");
+            t__time.Value.Name = (Name)Brick.Name.Unsafe("time");
             _ModelAttributes.time = t__time;
             t.AddAttribute(t__time);
             t.LoadState = LoadState.Loaded;
@@ -136,11 +136,11 @@ namespace Brick.Signal
         }
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Meta.Value _timeModel
+        public Brick.Value _timeModel
         {
             get
             {
-                return base._ModelValue?.LocateElement((Name)Name.Unsafe("time"));
+                return base._ModelValue?.LocateElement((Name)Brick.Name.Unsafe("time"));
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

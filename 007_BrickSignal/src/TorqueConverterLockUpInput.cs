@@ -6,7 +6,6 @@ using Serilog;
 using Brick;
 using Name = Brick.Name;
 using Brick.Math;
-using Brick.Meta;
 using Brick.Scene;
 using Brick.Physics;
 
@@ -30,6 +29,7 @@ namespace Brick.Signal
             public Attribute torqueConverter;
         }
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("TorqueConverterLockUpInput", "TorqueConverterLockUpInput", typeof(TorqueConverterLockUpInput), ModelPath, _initModel); }
 
         #endregion _ModelRegistration
 
@@ -44,10 +44,10 @@ namespace Brick.Signal
             get
             {
                 // Registration must populate _modelType before LoadState is read; _initModel runs
-                // only while the type is Unloaded.
+                // only while the type is Uninitialized.
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
-                    _initModel(_modelType);
+                if (_modelType.LoadState == LoadState.Uninitialized)
+                    _initModel((EntityType)_modelType);
                 return _modelType;
             }
         }
@@ -69,8 +69,8 @@ namespace Brick.Signal
             t.DefaultValue.Scope = t.Scope;
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
-            var t__torqueConverter = new Brick.Meta.Attribute() {
-                Name = (Name)Name.Unsafe("torqueConverter"),
+            var t__torqueConverter = new Brick.Attribute() {
+                Name = (Name)Brick.Name.Unsafe("torqueConverter"),
                 Type = Brick.Physics.DriveTrain.TorqueConverterConnector.ModelType,
             };
             _ModelAttributes.torqueConverter = t__torqueConverter;
@@ -131,11 +131,11 @@ namespace Brick.Signal
         }
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Meta.Value _torqueConverterModel
+        public Brick.Value _torqueConverterModel
         {
             get
             {
-                return base._ModelValue?.LocateElement((Name)Name.Unsafe("torqueConverter"));
+                return base._ModelValue?.LocateElement((Name)Brick.Name.Unsafe("torqueConverter"));
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

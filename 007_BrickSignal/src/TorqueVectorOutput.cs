@@ -63,15 +63,16 @@ namespace Brick.Signal
         static public TorqueVectorOutput.ModelAttributes _ModelAttributes = new TorqueVectorOutput.ModelAttributes();
 
         static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("TorqueVectorOutput", "TorqueVectorOutput", typeof(TorqueVectorOutput), ModelPath, _initModel); }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static Type ModelType
         {
-            // Every read goes through registration, and only an Unloaded type is initialized, so a
+            // Every read goes through registration, and only an Uninitialized type is initialized, so a
             // type that is Loading or Loaded is returned as it stands.
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
 
                 return _modelType;
@@ -83,7 +84,7 @@ namespace Brick.Signal
         {
             t.lDebug("Register compiled model");
             // Marked Loading before any field is filled, so a nested ModelType read during setup
-            // sees a non-Unloaded state and does not start a second initialization.
+            // sees a non-Uninitialized state and does not start a second initialization.
             t.LoadState = LoadState.Loading;
 
             ((Node)t).Doc = "Outputs the torque vector of an AttachmentPairConnector. onlyMainInteraction as true, will ignore the other interactions. onlyMainInteraction as false, will include the other interactions.";

@@ -75,15 +75,16 @@ namespace Brick.Signal
         static public TransformOutput.ModelAttributes _ModelAttributes = new TransformOutput.ModelAttributes();
 
         static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("TransformOutput", "TransformOutput", typeof(TransformOutput), ModelPath, _initModel); }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static Type ModelType
         {
             get
             {
                 registerModel();
-                // Only an Unloaded type is initialized; a type that is Loading or Loaded is
+                // Only an Uninitialized type is initialized; a type that is Loading or Loaded is
                 // returned as it stands.
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
 
                 return _modelType;
@@ -114,7 +115,7 @@ namespace Brick.Signal
             // Node setter can name it when it raises update events.
             var nodeAttribute = new Attribute()
             {
-                Name = Name.Unsafe("node"),
+                Name = Brick.Name.Unsafe("node"),
                 Type = Brick.Scene.Node.ModelType,
             };
             _ModelAttributes.node = nodeAttribute;
@@ -162,7 +163,7 @@ namespace Brick.Signal
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _nodeModel
         {
-            get => _ModelValue?.LocateElement((string)Name.Unsafe("node"));
+            get => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("node"));
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _nodeIsDefault
@@ -257,10 +258,5 @@ namespace Brick.Signal
 
             OnInit();
         }
-    }
-
-    public interface ITransformOutput : IOutput<Brick.Scene.Transform>
-    {
-
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using Brick;
-using Brick.Core;
 using Brick.Scene;
 using Brick.Math;
 using Brick.Physics;
@@ -446,4 +445,18 @@ namespace Brick.Signal {
 		}
 
 	}
+	/// <summary>
+	/// The generic and grouping interfaces that the signal classes and the interfaces above list as
+	/// bases; they add no members of their own.
+	/// </summary>
+	public interface ISignal<T> : ISignalBase {}
+	public interface IInput<T> : ISignal<T> {}
+	public interface IOutput<T> : ISignal<T> {}
+	public interface IForceInput : IInput<double> {}
+	public interface IForceScalarOutput : IOutput<double> {}
+	public interface IPositionScalarOutput : IOutput<double> {}
+	public interface IVelocityScalarOutput : IOutput<double> {}
+	public interface IForceVectorOutput : IConnectorVectorOutput {}
+	public interface IAttachmentLinearAccelerationOutput : IRigidBodyAttachmentOutput {}
+	public interface IAttachmentAngularVelocityOutput : IRigidBodyAttachmentOutput {}
 }

@@ -84,15 +84,16 @@ namespace Brick.Signal
         static public VectorOutput.ModelAttributes _ModelAttributes = new VectorOutput.ModelAttributes();
 
         static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("VectorOutput", "VectorOutput", typeof(VectorOutput), ModelPath, _initModel); }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static Type ModelType
         {
             get
             {
                 registerModel();
-                // Only an Unloaded type is initialized; a type that is Loading or Loaded is
+                // Only an Uninitialized type is initialized; a type that is Loading or Loaded is
                 // returned as it stands.
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
 
                 return _modelType;

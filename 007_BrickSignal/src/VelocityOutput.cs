@@ -71,15 +71,16 @@ namespace Brick.Signal
         static public VelocityOutput.ModelAttributes _ModelAttributes = new VelocityOutput.ModelAttributes();
 
         static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("VelocityOutput", "VelocityOutput", typeof(VelocityOutput), ModelPath, _initModel); }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static Type ModelType
         {
             get
             {
                 registerModel();
-                // Only an Unloaded type is initialized; a type that is Loading or Loaded is
+                // Only an Uninitialized type is initialized; a type that is Loading or Loaded is
                 // returned as it stands.
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
 
                 return _modelType;
@@ -108,7 +109,7 @@ namespace Brick.Signal
             // events, and added to the type.
             var bodyAttribute = new Attribute()
             {
-                Name = Name.Unsafe("body"),
+                Name = Brick.Name.Unsafe("body"),
                 Type = Brick.Physics.Mechanics.RigidBody.ModelType,
             };
             _ModelAttributes.body = bodyAttribute;
@@ -155,7 +156,7 @@ namespace Brick.Signal
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _bodyModel
         {
-            get => _ModelValue?.LocateElement((string)Name.Unsafe("body"));
+            get => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("body"));
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _bodyIsDefault
@@ -250,10 +251,5 @@ namespace Brick.Signal
 
             OnInit();
         }
-    }
-
-    public interface IVelocityOutput : IOutput<Vec3>
-    {
-
     }
 }

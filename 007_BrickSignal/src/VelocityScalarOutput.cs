@@ -1,13 +1,12 @@
 using System;
 using Brick;
-using Brick.Core;
 using Brick.Math;
 namespace Brick.Signal {
 	public abstract partial class VelocityScalarOutput
 		: Output<double>, IVelocityScalarOutput {
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private static Core.Type _modelType;
+		private static Brick.Type _modelType;
 
 		/// <summary>
 		/// Allocation-only constructor, passed to the base so the object is allocated without
@@ -29,7 +28,7 @@ namespace Brick.Signal {
 		}
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public override Core.Type _ModelType {
+		public override Brick.Type _ModelType {
 			get {
 				return ModelType;
 			}
@@ -50,15 +49,15 @@ namespace Brick.Signal {
 		}
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public static Core.Type ModelType {
+		public static Brick.Type ModelType {
 			get {
 				// Registers on first access, so ModelType can be read before the module's Init has
 				// run.
 				registerModel();
 
 				//If model is registered, but not initialized, initialize it
-				if (_modelType.LoadState == LoadState.Registered) {
-					// Runs only while the state is Registered; _initModel sets it to Loading and
+				if (_modelType.LoadState == LoadState.Uninitialized) {
+					// Runs only while the state is Uninitialized; _initModel sets it to Loading and
 					// then Loaded, so a later read skips initialization.
 					_initModel((EntityType)_modelType);
 				}
@@ -73,7 +72,7 @@ namespace Brick.Signal {
 			t.Doc = "Outputs a scalar velocity or angular velocity,  of for example a motor or shaft.  Unless a child class override, the unit is meters/sec for velocity and rad/sec anglar velocity.";
 			// The origin is the model Output generic, closed over Real, which matches the C# base
 			// Output<double>.
-			t.Origin = (EntityType)_Output.ModelType.GetGenericInstance(new Core.Type[] { _Real.ModelType });
+			t.Origin = (EntityType)_Output.ModelType.GetGenericInstance(new Brick.Type[] { _Real.ModelType });
 			// The hooks are looked up by name with reflection, so renaming _constructor,
 			// _preConstructor, _preInitialize or _initialize leaves the matching hook null.
 			t.CompiledConstructor = typeof(VelocityScalarOutput).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
@@ -122,6 +121,7 @@ namespace Brick.Signal {
 
 		private static bool _isRegistered =
 			false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("VelocityScalarOutput", "VelocityScalarOutput", typeof(VelocityScalarOutput), ModelPath, _initModel); }
 
 		public new class ModelAttributes : _Output.ModelAttributes {
 		}

@@ -2,12 +2,11 @@ using Brick;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using Brick.Core;
 
 
-using Module = Brick.Core.Module;
-using Type = Brick.Core.Type;
-using Path = Brick.Core.Path;
+using Module = Brick.Module;
+using Type = Brick.Type;
+using Path = Brick.Path;
 namespace Brick.Signal {
 	public static class _BrickModule {
 		/// <summary>

@@ -1,20 +1,19 @@
 using Brick;
-using Brick.Core;
-using ModelType = Brick.Core.Type;
+using ModelType = Brick.Type;
 namespace Brick.Signal {
 	
 	public static partial class _Input {
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private static Core.Type _modelType;
+		private static Brick.Type _modelType;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public static Core.Type ModelType {
+		public static Brick.Type ModelType {
 			get {
 				registerModel();
 
 				//If model is registered, but not initialized, initialize it
-				if (_modelType.LoadState == LoadState.Registered) {
+				if (_modelType.LoadState == LoadState.Uninitialized) {
 					_initModel((EntityType)_modelType);
 				}
 				return _modelType;
@@ -41,13 +40,14 @@ namespace Brick.Signal {
 			t.LoadState = LoadState.Loaded;
 		}
 
-		public static TypePath ModelPath = new TypePath( Core.Path.Unsafe("Signal.Input") );
+		public static TypePath ModelPath = new TypePath( Brick.Path.Unsafe("Signal.Input") );
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
 		private static bool _isRegistered =
 			false;
+		internal static void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Input", "Input", typeof(Input<>), ModelPath, _initModel); }
 
 		public class ModelAttributes : _Signal.ModelAttributes {
 		}
@@ -61,7 +61,7 @@ namespace Brick.Signal {
 				// Input over the model type of double once. The check-then-assign has no lock, so
 				// a race can compute the value twice.
 				if (_Input<T>._modelType == null)
-					_Input<T>._modelType = _Input.ModelType.GetGenericInstance( new Core.Type[] { Core.Type.FromRuntimeType<T>() } );
+					_Input<T>._modelType = _Input.ModelType.GetGenericInstance( new Brick.Type[] { Brick.Type.FromRuntimeType<T>() } );
 				return _Input<T>._modelType;
 			}
 		}
@@ -72,7 +72,7 @@ namespace Brick.Signal {
 		/// </summary>
 		public static TypePath ModelPath = new TypePath ( _Input.ModelPath.Path,
 			new TypePath[] {
-				Core.Type.FromRuntimeType<T>().TypePath
+				Brick.Type.FromRuntimeType<T>().TypePath
 			});
 
 

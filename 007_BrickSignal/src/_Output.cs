@@ -1,20 +1,19 @@
 using Brick;
-using Brick.Core;
-using ModelType = Brick.Core.Type;
+using ModelType = Brick.Type;
 namespace Brick.Signal {
 	
 	public static partial class _Output {
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private static Core.Type _modelType;
+		private static Brick.Type _modelType;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public static Core.Type ModelType {
+		public static Brick.Type ModelType {
 			get {
 				registerModel();
 
 				//If model is registered, but not initialized, initialize it
-				if (_modelType.LoadState == LoadState.Registered) {
+				if (_modelType.LoadState == LoadState.Uninitialized) {
 					_initModel((EntityType)_modelType);
 				}
 				return _modelType;
@@ -40,13 +39,14 @@ namespace Brick.Signal {
 			t.LoadState = LoadState.Loaded;
 		}
 
-		public static TypePath ModelPath = new TypePath( Core.Path.Unsafe("Signal.Output") );
+		public static TypePath ModelPath = new TypePath( Brick.Path.Unsafe("Signal.Output") );
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
 		private static bool _isRegistered =
 			false;
+		internal static void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Output", "Output", typeof(Output<>), ModelPath, _initModel); }
 
 		public class ModelAttributes : _Signal.ModelAttributes {
 		}
@@ -59,7 +59,7 @@ namespace Brick.Signal {
 				// Lazily closes the generic Output model over T and caches it in the per-T static
 				// field; there is no locking.
 				if (_Output<T>._modelType == null)
-					_Output<T>._modelType = _Output.ModelType.GetGenericInstance( new Core.Type[] { Core.Type.FromRuntimeType<T>() } );
+					_Output<T>._modelType = _Output.ModelType.GetGenericInstance( new Brick.Type[] { Brick.Type.FromRuntimeType<T>() } );
 				return _Output<T>._modelType;
 			}
 		}
@@ -70,7 +70,7 @@ namespace Brick.Signal {
 		/// </summary>
 		public static TypePath ModelPath = new TypePath ( _Output.ModelPath.Path,
 			new TypePath[] {
-				Core.Type.FromRuntimeType<T>().TypePath
+				Brick.Type.FromRuntimeType<T>().TypePath
 			});
 
 

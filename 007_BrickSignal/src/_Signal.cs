@@ -1,20 +1,19 @@
 using Brick;
-using Brick.Core;
-using ModelType = Brick.Core.Type;
+using ModelType = Brick.Type;
 namespace Brick.Signal {
 	
 	public static partial class _Signal {
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private static Core.Type _modelType;
+		private static Brick.Type _modelType;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public static Core.Type ModelType {
+		public static Brick.Type ModelType {
 			get {
 				registerModel();
 
 				//If model is registered, but not initialized, initialize it
-				if (_modelType.LoadState == LoadState.Registered) {
+				if (_modelType.LoadState == LoadState.Uninitialized) {
 					_initModel((EntityType)_modelType);
 				}
 				return _modelType;
@@ -39,13 +38,14 @@ namespace Brick.Signal {
 			t.LoadState = LoadState.Loaded;
 		}
 
-		public static TypePath ModelPath = new TypePath( Core.Path.Unsafe("Signal") );
+		public static TypePath ModelPath = new TypePath( Brick.Path.Unsafe("Signal") );
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
 		private static bool _isRegistered =
 			false;
+		internal static void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Signal", "Signal", typeof(Signal<>), ModelPath, _initModel); }
 
 		public class ModelAttributes : SignalBase.ModelAttributes {
 		}
@@ -57,7 +57,7 @@ namespace Brick.Signal {
 			get {
 				// Closed over T once and then cached; concurrent first reads may each build it.
 				if (_Signal<T>._modelType == null)
-					_Signal<T>._modelType = _Signal.ModelType.GetGenericInstance( new Core.Type[] { Core.Type.FromRuntimeType<T>() } );
+					_Signal<T>._modelType = _Signal.ModelType.GetGenericInstance( new Brick.Type[] { Brick.Type.FromRuntimeType<T>() } );
 				return _Signal<T>._modelType;
 			}
 		}
@@ -67,7 +67,7 @@ namespace Brick.Signal {
 		/// </summary>
 		public static TypePath ModelPath = new TypePath ( _Signal.ModelPath.Path,
 			new TypePath[] {
-				Core.Type.FromRuntimeType<T>().TypePath
+				Brick.Type.FromRuntimeType<T>().TypePath
 			});
 
 

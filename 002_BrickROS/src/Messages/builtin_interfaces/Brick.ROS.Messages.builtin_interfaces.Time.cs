@@ -22,8 +22,8 @@ namespace Brick.ROS.Messages.builtin_interfaces
 		{
 			// 1.5 gives sec 1 and nanosec 500000000; a negative time does not fit the unsigned
 			// fields.
-			sec = (uint) Math.Floor( t);
-			nanosec = (uint) ((t - Math.Floor(t))* 1e9);
+			sec = (uint) System.Math.Floor( t);
+			nanosec = (uint) ((t - System.Math.Floor(t))* 1e9);
 		}
 		
         public override string Name => "builtin_interfaces/msg/Time";

@@ -22,9 +22,9 @@ namespace Brick.ROS.Messages.sensor_msgs
 			width = (uint) image.Width;
 			encoding = SignalHandler.GetEncodingString(image.Encoding);
 			is_bigendian = 0;
-			// BGRA gives a step of 2 and every other encoding 3; step is not width times bytes per
+			// Mono16 gives a step of 2 and every other encoding 3; step is not width times bytes per
 			// pixel.
-			step = (uint) ( (image.Encoding == Signal.Image.EncodingType.BGRA) ? 2 : 3);
+			step = (uint) ( (image.Encoding == Signal.Image.EncodingType.Mono16) ? 2 : 3);
 			// The array is shared with the source image, not copied.
 			data = image.Data;
 		}

@@ -18,8 +18,8 @@ namespace Brick.ROS.Messages.std_msgs
 		{
 			// Whole seconds and the fractional part scaled to nanoseconds; 2.25 gives secs 2 and
 			// nsecs 250000000. Casting to uint only fits times of zero or above.
-			secs = (uint) Math.Floor( t);
-			nsecs = (uint) ((t - Math.Floor(t))* 1e9);
+			secs = (uint) System.Math.Floor( t);
+			nsecs = (uint) ((t - System.Math.Floor(t))* 1e9);
 		}
 	}
 }

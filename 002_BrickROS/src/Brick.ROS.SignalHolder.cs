@@ -1,0 +1,11 @@
+using Brick;
+
+namespace Brick.ROS
+{
+	public interface ISignalHolder : IObject
+	{
+		
+	}
+	
+	
+}
