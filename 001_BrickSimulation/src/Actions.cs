@@ -1,9 +1,5 @@
-using Brick.Core;
 using Brick.Math;
 using Brick.Visual;
-using Brick.Value;
-using Brick.Action;
-using Brick.Meta;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq.Expressions;
@@ -16,7 +12,7 @@ namespace Brick.Simulation
 	{
 		public Actions() { }
 
-		public partial class CyclePrevCamera : Brick.Action.Action, ICyclePrevCamera
+		public partial class CyclePrevCamera : Brick.Action, ICyclePrevCamera
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] private static Type _modelType;
 			private static bool _isRegistered = false;
@@ -37,7 +33,7 @@ namespace Brick.Simulation
 				get
 				{
 					registerModel();
-					if (_modelType.LoadState == LoadState.Unloaded)
+					if (_modelType.LoadState == LoadState.Uninitialized)
 					{
 						_initModel((EntityType)_modelType);
 					}
@@ -51,7 +47,7 @@ namespace Brick.Simulation
 				// during setup from starting _initModel a second time.
 				t.LoadState = LoadState.Loading;
 				t.Doc = "";
-				t.Origin = (EntityType)Brick.Action.Action.ModelType;
+				t.Origin = (EntityType)Brick.Action.ModelType;
 				// These lookups are by name, so renaming _constructor, _preConstructor,
 				// _preInitialize or _initialize without updating these strings leaves these
 				// properties null.
@@ -112,13 +108,14 @@ namespace Brick.Simulation
 			/// so it must stay unique among the registered models.
 			/// </summary>
 			public static new TypePath ModelPath = new TypePath(Path.Unsafe("Simulation.Actions.CyclePrevCamera"), null);
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Actions", "CyclePrevCamera", typeof(CyclePrevCamera), ModelPath, _initModel, isDefault: false); }
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new ModelAttributes _ModelAttributes = new ModelAttributes();
-			public new class ModelAttributes : Brick.Action.Action.ModelAttributes
+			public new class ModelAttributes : Brick.Action.ModelAttributes
 			{
 			}
 		}
 
-		public partial class CycleNextCamera : Brick.Action.Action, ICycleNextCamera
+		public partial class CycleNextCamera : Brick.Action, ICycleNextCamera
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] private static Type _modelType;
 			private static bool _isRegistered = false;
@@ -137,7 +134,7 @@ namespace Brick.Simulation
 				get
 				{
 					registerModel();
-					if (_modelType.LoadState == LoadState.Unloaded)
+					if (_modelType.LoadState == LoadState.Uninitialized)
 					{
 						_initModel((EntityType)_modelType);
 					}
@@ -149,7 +146,7 @@ namespace Brick.Simulation
 				t.lDebug("Register compiled model");
 				t.LoadState = LoadState.Loading;
 				t.Doc = "";
-				t.Origin = (EntityType)Brick.Action.Action.ModelType;
+				t.Origin = (EntityType)Brick.Action.ModelType;
 				t.CompiledConstructor = typeof(CycleNextCamera).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
 				t.CompiledPreConstructor = typeof(CycleNextCamera).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
 				t.CompiledPreInitializer = typeof(CycleNextCamera).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
@@ -188,14 +185,15 @@ namespace Brick.Simulation
 			}
 			partial void OnInit();
 			public static new TypePath ModelPath = new TypePath(Path.Unsafe("Simulation.Actions.CycleNextCamera"), null);
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Actions", "CycleNextCamera", typeof(CycleNextCamera), ModelPath, _initModel, isDefault: false); }
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new ModelAttributes _ModelAttributes = new ModelAttributes();
-			public new class ModelAttributes : Brick.Action.Action.ModelAttributes
+			public new class ModelAttributes : Brick.Action.ModelAttributes
 			{
 			}
 		}
 
 		// Toggle play
-		public partial class TogglePlay : Brick.Action.Action, ITogglePlay
+		public partial class TogglePlay : Brick.Action, ITogglePlay
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] private static Type _modelType;
 			private static bool _isRegistered = false;
@@ -214,7 +212,7 @@ namespace Brick.Simulation
 				get
 				{
 					registerModel();
-					if (_modelType.LoadState == LoadState.Unloaded)
+					if (_modelType.LoadState == LoadState.Uninitialized)
 					{
 						_initModel((EntityType)_modelType);
 					}
@@ -226,7 +224,7 @@ namespace Brick.Simulation
 				t.lDebug("Register compiled model");
 				t.LoadState = LoadState.Loading;
 				t.Doc = "Toggle play";
-				t.Origin = (EntityType)Brick.Action.Action.ModelType;
+				t.Origin = (EntityType)Brick.Action.ModelType;
 				t.CompiledConstructor = typeof(TogglePlay).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
 				t.CompiledPreConstructor = typeof(TogglePlay).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
 				t.CompiledPreInitializer = typeof(TogglePlay).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
@@ -265,14 +263,15 @@ namespace Brick.Simulation
 			}
 			partial void OnInit();
 			public static new TypePath ModelPath = new TypePath(Path.Unsafe("Simulation.Actions.TogglePlay"), null);
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Actions", "TogglePlay", typeof(TogglePlay), ModelPath, _initModel, isDefault: false); }
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new ModelAttributes _ModelAttributes = new ModelAttributes();
-			public new class ModelAttributes : Brick.Action.Action.ModelAttributes
+			public new class ModelAttributes : Brick.Action.ModelAttributes
 			{
 			}
 		}
 
 		// Load root model
-		public partial class Load : Brick.Action.Action, ILoad
+		public partial class Load : Brick.Action, ILoad
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] private static Type _modelType;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Brick.Model _model;
@@ -293,7 +292,7 @@ namespace Brick.Simulation
 				get
 				{
 					registerModel();
-					if (_modelType.LoadState == LoadState.Unloaded)
+					if (_modelType.LoadState == LoadState.Uninitialized)
 					{
 						_initModel((EntityType)_modelType);
 					}
@@ -305,7 +304,7 @@ namespace Brick.Simulation
 				t.lDebug("Register compiled model");
 				t.LoadState = LoadState.Loading;
 				t.Doc = "Load root model";
-				t.Origin = (EntityType)Brick.Action.Action.ModelType;
+				t.Origin = (EntityType)Brick.Action.ModelType;
 				t.CompiledConstructor = typeof(Load).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
 				t.CompiledPreConstructor = typeof(Load).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
 				t.CompiledPreInitializer = typeof(Load).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
@@ -365,7 +364,7 @@ namespace Brick.Simulation
 				// value is unchanged or null.
 				set { _modelFn = null; _model = value; _triggerUpdateEvent(_ModelAttributes?.model); }
 			}
-			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Brick.Meta.Value _modelModel { get { return _ModelValue?.LocateElement( "model" ); } }
+			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Brick.Value _modelModel { get { return _ModelValue?.LocateElement( "model" ); } }
 			/// <summary>
 			/// A missing element counts as default, so this is also true when _ModelValue is null
 			/// or has no "model" element.
@@ -416,15 +415,16 @@ namespace Brick.Simulation
 			}
 			partial void OnInit();
 			public static new TypePath ModelPath = new TypePath(Path.Unsafe("Simulation.Actions.Load"), null);
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Actions", "Load", typeof(Load), ModelPath, _initModel, isDefault: false); }
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new ModelAttributes _ModelAttributes = new ModelAttributes();
-			public new class ModelAttributes : Brick.Action.Action.ModelAttributes
+			public new class ModelAttributes : Brick.Action.ModelAttributes
 			{
 				public Attribute model;
 			}
 		}
 
 		// Reload root model
-		public partial class Reload : Brick.Action.Action, IReload
+		public partial class Reload : Brick.Action, IReload
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] private static Type _modelType;
 			private static bool _isRegistered = false;
@@ -443,7 +443,7 @@ namespace Brick.Simulation
 				get
 				{
 					registerModel();
-					if (_modelType.LoadState == LoadState.Unloaded)
+					if (_modelType.LoadState == LoadState.Uninitialized)
 					{
 						_initModel((EntityType)_modelType);
 					}
@@ -455,7 +455,7 @@ namespace Brick.Simulation
 				t.lDebug("Register compiled model");
 				t.LoadState = LoadState.Loading;
 				t.Doc = "Reload root model";
-				t.Origin = (EntityType)Brick.Action.Action.ModelType;
+				t.Origin = (EntityType)Brick.Action.ModelType;
 				t.CompiledConstructor = typeof(Reload).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
 				t.CompiledPreConstructor = typeof(Reload).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
 				t.CompiledPreInitializer = typeof(Reload).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
@@ -494,14 +494,15 @@ namespace Brick.Simulation
 			}
 			partial void OnInit();
 			public static new TypePath ModelPath = new TypePath(Path.Unsafe("Simulation.Actions.Reload"), null);
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Actions", "Reload", typeof(Reload), ModelPath, _initModel, isDefault: false); }
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new ModelAttributes _ModelAttributes = new ModelAttributes();
-			public new class ModelAttributes : Brick.Action.Action.ModelAttributes
+			public new class ModelAttributes : Brick.Action.ModelAttributes
 			{
 			}
 		}
 
 		// Specify the active SetActiveCamera
-		public partial class SetActiveCamera : Brick.Action.Action, ISetActiveCamera
+		public partial class SetActiveCamera : Brick.Action, ISetActiveCamera
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] private static Type _modelType;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Brick.Scene.Camera _camera;
@@ -522,7 +523,7 @@ namespace Brick.Simulation
 				get
 				{
 					registerModel();
-					if (_modelType.LoadState == LoadState.Unloaded)
+					if (_modelType.LoadState == LoadState.Uninitialized)
 					{
 						_initModel((EntityType)_modelType);
 					}
@@ -534,7 +535,7 @@ namespace Brick.Simulation
 				t.lDebug("Register compiled model");
 				t.LoadState = LoadState.Loading;
 				t.Doc = "Specify the active SetActiveCamera";
-				t.Origin = (EntityType)Brick.Action.Action.ModelType;
+				t.Origin = (EntityType)Brick.Action.ModelType;
 				t.CompiledConstructor = typeof(SetActiveCamera).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
 				t.CompiledPreConstructor = typeof(SetActiveCamera).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
 				t.CompiledPreInitializer = typeof(SetActiveCamera).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
@@ -586,7 +587,7 @@ namespace Brick.Simulation
 				// undefined marker, then signals the change.
 				set { _cameraFn = null; _camera = value; _triggerUpdateEvent(_ModelAttributes?.camera); }
 			}
-			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Brick.Meta.Value _cameraModel { get { return _ModelValue?.LocateElement( "camera" ); } }
+			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Brick.Value _cameraModel { get { return _ModelValue?.LocateElement( "camera" ); } }
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _cameraIsDefault { get { return (_cameraModel == null) || _cameraModel.IsDefault; } }
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _cameraIsUndefined { get { return _cameraFn == new System.Func<Brick.Scene.Camera>(_undefinedFn_camera); } }
 			public static SetActiveCamera _preConstructor()
@@ -631,8 +632,9 @@ namespace Brick.Simulation
 			}
 			partial void OnInit();
 			public static new TypePath ModelPath = new TypePath(Path.Unsafe("Simulation.Actions.SetActiveCamera"), null);
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Actions", "SetActiveCamera", typeof(SetActiveCamera), ModelPath, _initModel, isDefault: false); }
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new ModelAttributes _ModelAttributes = new ModelAttributes();
-			public new class ModelAttributes : Brick.Action.Action.ModelAttributes
+			public new class ModelAttributes : Brick.Action.ModelAttributes
 			{
 				public Attribute camera;
 			}

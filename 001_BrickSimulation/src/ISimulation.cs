@@ -1,8 +1,6 @@
 using Brick.MachineLearning;
-using Brick.Core;
 using Brick.Physics;
 using Brick.Scene;
-using Brick.Simulation.Actions;
 using Brick.Visual;
 using Brick.Math;
 using M = Brick.Core;
@@ -14,7 +12,6 @@ using MATH = Brick.Math;
 
 using System;
 using Brick.ROS;
-using Brick.Core.ExecutionTime;
 using Brick.Signal;
 
 namespace Brick.Simulation

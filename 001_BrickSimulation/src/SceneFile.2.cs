@@ -1,4 +1,3 @@
-using Brick.Core;
 using Brick.Physics;
 using Brick.Scene;
 using M = Brick.Core;

@@ -4,19 +4,11 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.ComponentModel;
 using Brick;
-using Brick.Debugging;
 using Math = System.Math;
 using Type = Brick.Type;
 using Attribute = Brick.Attribute;
 using Model = Brick.Model;
-using Instance = Brick.Instance;
 using Object = Brick.Object;
-using TypeExpr = Brick.TypeExpr;
-using TypeConst = Brick.TypeConst;
-using TypeFunc = Brick.TypeFunc;
-using TypeInstance = Brick.TypeInstance;
-using TypeModel = Brick.TypeModel;
-using TypeValue = Brick.TypeValue;
 namespace Brick.Simulation
 {
 /// <summary> SceneFile is a node that contains a child scene contained in a .scene file. </summary>
@@ -34,10 +26,10 @@ public partial class SceneFile : Brick.Physics.Component, ISceneFile
     public SceneFile(Object._OnlyAllocate b) : base(b) {}
     public SceneFile() {}
     public new object this[ string name] {
-      get => ((Node)this)[name];
+      get => base[name];
 
       set {
-        ((Node)this)[name] = value;
+        base[name] = value;
 
       }
     }
@@ -53,6 +45,7 @@ public partial class SceneFile : Brick.Physics.Component, ISceneFile
     }
 
     public static TypePath ModelPath = new TypePath(Path.Unsafe("Simulation.SceneFile"), null);
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SceneFile", "SceneFile", typeof(SceneFile), ModelPath, _initModel); }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     private static Brick.Type _modelType;
@@ -66,9 +59,9 @@ public partial class SceneFile : Brick.Physics.Component, ISceneFile
       get 
       {
         registerModel();
-        // The model is initialized only while its load state is still Init, so later reads return
+        // The model is initialized only while its load state is still Uninitialized, so later reads return
         // the registered type without adding the attributes a second time.
-        if (_modelType.LoadState is not LoadState.Init) { return _modelType; }
+        if (_modelType.LoadState is not LoadState.Uninitialized) { return _modelType; }
         _initModel((EntityType)_modelType);
         return _modelType;
       }
@@ -76,9 +69,9 @@ public partial class SceneFile : Brick.Physics.Component, ISceneFile
     private static void _initModel(EntityType t)
     {
       t.lDebug("Register compiled model");
-      // The state moves to CompiledLoading before attributes are added and to CompiledInit only at
+      // The state moves to Loading before attributes are added and to Loaded only at
       // the end, so a partly built type is never taken as finished.
-      t.LoadState = LoadState.CompiledLoading;
+      t.LoadState = LoadState.Loading;
       t.Doc = @"";
       t.Origin = (EntityType)Brick.Physics.Component.ModelType;
       // These lookups match by name, so renaming _constructor, _preConstructor, _preInitialize or
@@ -92,21 +85,21 @@ public partial class SceneFile : Brick.Physics.Component, ISceneFile
       t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
       {
-        var attr = new Brick.Attribute() { Name = Name.Unsafe("filepath"), Type = _String.ModelType };
+        var attr = new Brick.Attribute() { Name = Brick.Name.Unsafe("filepath"), Type = _String.ModelType };
         _ModelAttributes.filepath = attr;
         t.AddAttribute(attr);
       }
       {
-        var attr = new Brick.Attribute() { Name = Name.Unsafe("kind"), Type = _String.ModelType };
+        var attr = new Brick.Attribute() { Name = Brick.Name.Unsafe("kind"), Type = _String.ModelType };
         _ModelAttributes.kind = attr;
         // kind gets a default value of empty text, the same as _preInitialize sets; filepath has
         // none and starts undefined.
         attr.Value = _String.ModelType.CreateValue();
         attr.Value.Val = "";
-        attr.Value.Name = Name.Unsafe("kind");
+        attr.Value.Name = Brick.Name.Unsafe("kind");
         t.AddAttribute(attr);
       }
-      t.LoadState = LoadState.CompiledInit;
+      t.LoadState = LoadState.Loaded;
     }
     public System.String Filepath
     {
@@ -146,7 +139,7 @@ public partial class SceneFile : Brick.Physics.Component, ISceneFile
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _filepathModel => this._ModelValue?.LocateElement((string)Name.Unsafe("filepath"));
+    public Value _filepathModel => this._ModelValue?.LocateElement((string)Brick.Name.Unsafe("filepath"));
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public Boolean _filepathIsDefault => this._filepathModel is null || this._filepathModel.IsDefault;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -180,7 +173,7 @@ public partial class SceneFile : Brick.Physics.Component, ISceneFile
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _kindModel => this._ModelValue?.LocateElement((string)Name.Unsafe("kind"));
+    public Value _kindModel => this._ModelValue?.LocateElement((string)Brick.Name.Unsafe("kind"));
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public Boolean _kindIsDefault => this._kindModel is null || this._kindModel.IsDefault;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -2,7 +2,7 @@ using System.Diagnostics;
 
 namespace Brick.Simulation
 {
-public partial class Simulation : global::Brick.Core.Object, ISimulation, global::Brick.Core.IObject
+public partial class Simulation : global::Brick.Object, ISimulation, global::Brick.IObject
 {
     /// <summary>
     /// The last simulation time. Given by relaxationDuration + duration.
@@ -24,7 +24,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the scene model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _sceneModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("scene"));
+    public global::Brick.Value _sceneModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("scene"));
     /// <summary>
     /// Check if scene is default value
     /// </summary>
@@ -53,13 +53,13 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             {
                 _scene = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 // The inner exception is kept as the cause only when it carries a model value.
                 // Each getter on the cycle rethrows with its own model attribute, so the chain of
                 // causes traces the attributes that form the loop.
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_sceneModel, cause);
+                throw new global::Brick.CircularEvaluationException(_sceneModel, cause);
             }
             finally
             {
@@ -91,7 +91,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the timestep model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _timestepModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("timestep"));
+    public global::Brick.Value _timestepModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("timestep"));
     /// <summary>
     /// Check if timestep is default value
     /// </summary>
@@ -120,10 +120,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             {
                 _timestep = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_timestepModel, cause);
+                throw new global::Brick.CircularEvaluationException(_timestepModel, cause);
             }
             finally
             {
@@ -147,7 +147,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the realtimeThrottle model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _realtimeThrottleModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("realtimeThrottle"));
+    public global::Brick.Value _realtimeThrottleModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("realtimeThrottle"));
     /// <summary>
     /// Check if realtimeThrottle is default value
     /// </summary>
@@ -176,10 +176,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             {
                 _realtimeThrottle = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_realtimeThrottleModel, cause);
+                throw new global::Brick.CircularEvaluationException(_realtimeThrottleModel, cause);
             }
             finally
             {
@@ -203,7 +203,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the playbackSpeed model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _playbackSpeedModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("playbackSpeed"));
+    public global::Brick.Value _playbackSpeedModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("playbackSpeed"));
     /// <summary>
     /// Check if playbackSpeed is default value
     /// </summary>
@@ -232,10 +232,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             {
                 _playbackSpeed = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_playbackSpeedModel, cause);
+                throw new global::Brick.CircularEvaluationException(_playbackSpeedModel, cause);
             }
             finally
             {
@@ -259,7 +259,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the relaxationDuration model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _relaxationDurationModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("relaxationDuration"));
+    public global::Brick.Value _relaxationDurationModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("relaxationDuration"));
     /// <summary>
     /// Check if relaxationDuration is default value
     /// </summary>
@@ -298,10 +298,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             {
                 _relaxationDuration = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_relaxationDurationModel, cause);
+                throw new global::Brick.CircularEvaluationException(_relaxationDurationModel, cause);
             }
             finally
             {
@@ -325,7 +325,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the duration model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _durationModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("duration"));
+    public global::Brick.Value _durationModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("duration"));
     /// <summary>
     /// Check if duration is default value
     /// </summary>
@@ -356,10 +356,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             {
                 _duration = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_durationModel, cause);
+                throw new global::Brick.CircularEvaluationException(_durationModel, cause);
             }
             finally
             {
@@ -383,7 +383,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the startPaused model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _startPausedModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("startPaused"));
+    public global::Brick.Value _startPausedModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("startPaused"));
     /// <summary>
     /// Check if startPaused is default value
     /// </summary>
@@ -412,10 +412,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             {
                 _startPaused = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_startPausedModel, cause);
+                throw new global::Brick.CircularEvaluationException(_startPausedModel, cause);
             }
             finally
             {
@@ -439,7 +439,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the numThreads model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _numThreadsModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("numThreads"));
+    public global::Brick.Value _numThreadsModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("numThreads"));
     /// <summary>
     /// Check if numThreads is default value
     /// </summary>
@@ -470,10 +470,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             {
                 _numThreads = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_numThreadsModel, cause);
+                throw new global::Brick.CircularEvaluationException(_numThreadsModel, cause);
             }
             finally
             {
@@ -497,7 +497,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the agxViewerCliArguments model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _agxViewerCliArgumentsModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("agxViewerCliArguments"));
+    public global::Brick.Value _agxViewerCliArgumentsModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("agxViewerCliArguments"));
     /// <summary>
     /// Check if agxViewerCliArguments is default value
     /// </summary>
@@ -507,13 +507,13 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Additional CLI arguments to pass to agxViewer
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Core.ObjList<string> _agxViewerCliArguments;
+    public global::Brick.ObjList<string> _agxViewerCliArguments;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::System.Func<global::Brick.Core.ObjList<string>> _agxViewerCliArgumentsFn;
+    public global::System.Func<global::Brick.ObjList<string>> _agxViewerCliArgumentsFn;
     /// <summary>
     /// Additional CLI arguments to pass to agxViewer
     /// </summary>
-    public global::Brick.Core.ObjList<string> AgxViewerCliArguments
+    public global::Brick.ObjList<string> AgxViewerCliArguments
     {
         get
         {
@@ -521,15 +521,15 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
                 return _agxViewerCliArguments;
 
             var fn = _agxViewerCliArgumentsFn;
-            _agxViewerCliArgumentsFn = _circularEvaluationSentinel<global::Brick.Core.ObjList<string>>;
+            _agxViewerCliArgumentsFn = _circularEvaluationSentinel<global::Brick.ObjList<string>>;
             try
             {
                 _agxViewerCliArguments = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_agxViewerCliArgumentsModel, cause);
+                throw new global::Brick.CircularEvaluationException(_agxViewerCliArgumentsModel, cause);
             }
             finally
             {
@@ -553,7 +553,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the rcs model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _rcsModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("rcs"));
+    public global::Brick.Value _rcsModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("rcs"));
     /// <summary>
     /// Check if rcs is default value
     /// </summary>
@@ -582,10 +582,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             {
                 _rcs = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_rcsModel, cause);
+                throw new global::Brick.CircularEvaluationException(_rcsModel, cause);
             }
             finally
             {
@@ -609,7 +609,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the interactiveRemoteClient model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _interactiveRemoteClientModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("interactiveRemoteClient"));
+    public global::Brick.Value _interactiveRemoteClientModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("interactiveRemoteClient"));
     /// <summary>
     /// Check if interactiveRemoteClient is default value
     /// </summary>
@@ -642,10 +642,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             {
                 _interactiveRemoteClient = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_interactiveRemoteClientModel, cause);
+                throw new global::Brick.CircularEvaluationException(_interactiveRemoteClientModel, cause);
             }
             finally
             {
@@ -669,7 +669,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Locate the osgViewer model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Model.Value _osgViewerModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("osgViewer"));
+    public global::Brick.Value _osgViewerModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("osgViewer"));
     /// <summary>
     /// Check if osgViewer is default value
     /// </summary>
@@ -692,10 +692,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             {
                 _osgViewer = fn();
             }
-            catch (global::Brick.Reflection.CircularEvaluationException e)
+            catch (global::Brick.CircularEvaluationException e)
             {
                 var cause = e.Value != null ? e : null;
-                throw new global::Brick.Reflection.CircularEvaluationException(_osgViewerModel, cause);
+                throw new global::Brick.CircularEvaluationException(_osgViewerModel, cause);
             }
             finally
             {
@@ -725,29 +725,196 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     public Simulation()
     { }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public override global::Brick.Reflection.Type _ModelType => ModelType;
+    public override global::Brick.Type _ModelType => ModelType;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public override global::Brick.Reflection.TypePath _ModelPath => ModelPath;
-    public static global::Brick.Reflection.TypePath ModelPath = new global::Brick.Reflection.TypePath(global::Brick.Model.Path.Unsafe("Simulation"));
+    public override global::Brick.TypePath _ModelPath => ModelPath;
+    public static global::Brick.TypePath ModelPath = new global::Brick.TypePath(global::Brick.Path.Unsafe("Simulation"));
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Simulation", "Simulation", typeof(global::Brick.Simulation.Simulation), ModelPath, _initModel); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static ModelAttributes _ModelAttributes = new ModelAttributes();
     public static global::Brick.Simulation.Simulation Create() => ModelType.CreateInstance() as global::Brick.Simulation.Simulation;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    static global::Brick.Reflection.Type _modelType;
+    static global::Brick.Type _modelType;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public static global::Brick.Reflection.Type ModelType
+    public static global::Brick.Type ModelType
     {
         // The model is registered and loaded lazily on first access. Once loaded, its LoadState is
-        // no longer NotLoaded, so _initModel runs only once.
+        // no longer Uninitialized, so _initModel runs only once.
         get
         {
             registerModel();
-            if (_modelType.LoadState == global::Brick.Reflection.LoadState.NotLoaded)
-                _initModel((global::Brick.Reflection.EntityType)_modelType);
+            if (_modelType.LoadState == global::Brick.LoadState.Uninitialized)
+                _initModel((global::Brick.EntityType)_modelType);
             return _modelType;
         }
     }
     static bool _isRegistered = false;
+    /// <summary>
+    /// Builds the Simulation type on its first use: the compiled hooks and the twelve attributes,
+    /// with the same defaults that _preInitialize and _initialize give an instance. The type is
+    /// Loading while this runs and Loaded only at the end.
+    /// </summary>
+    private static void _initModel(global::Brick.EntityType t)
+    {
+        t.lDebug("Register compiled model");
+        t.LoadState = global::Brick.LoadState.Loading;
+        ((global::Brick.Node)t).Doc = "";
+        t.CompiledConstructor = typeof(global::Brick.Simulation.Simulation).GetMethod("_constructor", global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
+        t.CompiledPreConstructor = typeof(global::Brick.Simulation.Simulation).GetMethod("_preConstructor", global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
+        t.CompiledPreInitializer = typeof(global::Brick.Simulation.Simulation).GetMethod("_preInitialize", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
+        t.CompiledInitializer = typeof(global::Brick.Simulation.Simulation).GetMethod("_initialize", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
+        // Main creates the run through ModelType.CreateInstance, which builds it with _constructor.
+        t.DefaultValue.ValFn = _constructor;
+        t.DefaultValue.Scope = t.Scope;
+        t.DefaultValue.LinqDataInitializer = global::System.Linq.Expressions.Expression.Call(
+            t.CompiledConstructor
+        );
+        {
+            // No default: the scene stays undefined until a model or the program sets it.
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("scene"),
+                Type = global::Brick.Physics.Component.ModelType,
+            };
+            _ModelAttributes.scene = a;
+            t.AddAttribute(a);
+        }
+        {
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("timestep"),
+                Type = global::Brick._Real.ModelType,
+            };
+            _ModelAttributes.timestep = a;
+            a.Value = global::Brick._Real.ModelType.CreateValue();
+            a.Value.Val = 1.0 / 60;
+            a.Value.Name = global::Brick.Name.Unsafe("timestep");
+            t.AddAttribute(a);
+        }
+        {
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("realtimeThrottle"),
+                Type = global::Brick._Bool.ModelType,
+            };
+            _ModelAttributes.realtimeThrottle = a;
+            a.Value = global::Brick._Bool.ModelType.CreateValue();
+            a.Value.Val = false;
+            a.Value.Name = global::Brick.Name.Unsafe("realtimeThrottle");
+            t.AddAttribute(a);
+        }
+        {
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("playbackSpeed"),
+                Type = global::Brick._Real.ModelType,
+            };
+            _ModelAttributes.playbackSpeed = a;
+            a.Value = global::Brick._Real.ModelType.CreateValue();
+            a.Value.Val = 1.0;
+            a.Value.Name = global::Brick.Name.Unsafe("playbackSpeed");
+            t.AddAttribute(a);
+        }
+        {
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("relaxationDuration"),
+                Type = global::Brick._Real.ModelType,
+            };
+            _ModelAttributes.relaxationDuration = a;
+            a.Value = global::Brick._Real.ModelType.CreateValue();
+            a.Value.Val = 0.0;
+            a.Value.Name = global::Brick.Name.Unsafe("relaxationDuration");
+            t.AddAttribute(a);
+        }
+        {
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("duration"),
+                Type = global::Brick._Real.ModelType,
+            };
+            _ModelAttributes.duration = a;
+            a.Value = global::Brick._Real.ModelType.CreateValue();
+            a.Value.Val = double.PositiveInfinity;
+            a.Value.Name = global::Brick.Name.Unsafe("duration");
+            t.AddAttribute(a);
+        }
+        {
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("startPaused"),
+                Type = global::Brick._Bool.ModelType,
+            };
+            _ModelAttributes.startPaused = a;
+            a.Value = global::Brick._Bool.ModelType.CreateValue();
+            a.Value.Val = false;
+            a.Value.Name = global::Brick.Name.Unsafe("startPaused");
+            t.AddAttribute(a);
+        }
+        {
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("numThreads"),
+                Type = global::Brick._Int.ModelType,
+            };
+            _ModelAttributes.numThreads = a;
+            a.Value = global::Brick._Int.ModelType.CreateValue();
+            a.Value.Val = 1;
+            a.Value.Name = global::Brick.Name.Unsafe("numThreads");
+            t.AddAttribute(a);
+        }
+        {
+            // An empty list of strings, as _default_agxViewerCliArguments gives.
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("agxViewerCliArguments"),
+                Type = global::Brick._List.ModelType.GetGenericInstance(global::Brick._String.ModelType),
+            };
+            _ModelAttributes.agxViewerCliArguments = a;
+            a.Value = global::Brick._List.ModelType.GetGenericInstance(global::Brick._String.ModelType).CreateValue();
+            a.Value.Name = global::Brick.Name.Unsafe("agxViewerCliArguments");
+            t.AddAttribute(a);
+        }
+        {
+            // A server with its own defaults, as _default_rcs gives.
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("rcs"),
+                Type = global::Brick.Simulation.Simulation.RemoteCommandServer.ModelType,
+            };
+            _ModelAttributes.rcs = a;
+            a.Value = global::Brick.Simulation.Simulation.RemoteCommandServer.ModelType.CreateValue();
+            a.Value.Name = global::Brick.Name.Unsafe("rcs");
+            a.Value.Origin = global::Brick.Simulation.Simulation.RemoteCommandServer.ModelType.DefaultValue;
+            a.Value.LinqCompiledInitializer = new global::System.Func<global::Brick.Simulation.Simulation.RemoteCommandServer>(global::Brick.Simulation.Simulation.RemoteCommandServer._constructor);
+            t.AddAttribute(a);
+        }
+        {
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("interactiveRemoteClient"),
+                Type = global::Brick._Bool.ModelType,
+            };
+            _ModelAttributes.interactiveRemoteClient = a;
+            a.Value = global::Brick._Bool.ModelType.CreateValue();
+            a.Value.Val = false;
+            a.Value.Name = global::Brick.Name.Unsafe("interactiveRemoteClient");
+            t.AddAttribute(a);
+        }
+        {
+            var a = new global::Brick.Attribute()
+            {
+                Name = global::Brick.Name.Unsafe("osgViewer"),
+                Type = global::Brick._Bool.ModelType,
+            };
+            _ModelAttributes.osgViewer = a;
+            a.Value = global::Brick._Bool.ModelType.CreateValue();
+            a.Value.Val = false;
+            a.Value.Name = global::Brick.Name.Unsafe("osgViewer");
+            t.AddAttribute(a);
+        }
+        t.LoadState = global::Brick.LoadState.Loaded;
+    }
     /// <summary>
     /// Allocates the object without running normal construction, binds it to the type's default
     /// model value, and sets the attribute defaults. It does not run _initialize or OnInit.
@@ -756,7 +923,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     {
         var _ret = new global::Brick.Simulation.Simulation(OnlyAllocate)
         {
-            _ModelValue = (global::Brick.Model.EntityValue)(global::Brick.Simulation.Simulation.ModelType.DefaultValue)
+            _ModelValue = (global::Brick.EntityValue)(global::Brick.Simulation.Simulation.ModelType.DefaultValue)
         };
         _ret._preInitialize();
         return _ret;
@@ -838,7 +1005,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     public static double _undefinedFn_duration() => throw new global::System.Exception("Simulation.duration is undefined");
     public static bool _undefinedFn_startPaused() => throw new global::System.Exception("Simulation.startPaused is undefined");
     public static long _undefinedFn_numThreads() => throw new global::System.Exception("Simulation.numThreads is undefined");
-    public static global::Brick.Core.ObjList<string> _undefinedFn_agxViewerCliArguments() => throw new global::System.Exception("Simulation.agxViewerCliArguments is undefined");
+    public static global::Brick.ObjList<string> _undefinedFn_agxViewerCliArguments() => throw new global::System.Exception("Simulation.agxViewerCliArguments is undefined");
     public static global::Brick.Simulation.Simulation.RemoteCommandServer _undefinedFn_rcs() => throw new global::System.Exception("Simulation.rcs is undefined");
     public static bool _undefinedFn_interactiveRemoteClient() => throw new global::System.Exception("Simulation.interactiveRemoteClient is undefined");
     public static bool _undefinedFn_osgViewer() => throw new global::System.Exception("Simulation.osgViewer is undefined");
@@ -846,10 +1013,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     /// Returns the given list unchanged when it is not null. Otherwise it returns a new empty list,
     /// so the property is never null after _initialize.
     /// </summary>
-    public static global::Brick.Core.ObjList<string> _default_agxViewerCliArguments(global::Brick.Simulation.Simulation _this, global::Brick.Core.ObjList<string> _val)
+    public static global::Brick.ObjList<string> _default_agxViewerCliArguments(global::Brick.Simulation.Simulation _this, global::Brick.ObjList<string> _val)
     {
         if (_val == null)
-            _val = new global::Brick.Core.ObjList<string>();
+            _val = new global::Brick.ObjList<string>();
         return _val;
     }
     /// <summary>
@@ -1035,33 +1202,33 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
     }
     public class ModelAttributes
     {
-        public global::Brick.Reflection.Attribute scene;
-        public global::Brick.Reflection.Attribute timestep;
-        public global::Brick.Reflection.Attribute realtimeThrottle;
-        public global::Brick.Reflection.Attribute playbackSpeed;
-        public global::Brick.Reflection.Attribute relaxationDuration;
-        public global::Brick.Reflection.Attribute duration;
-        public global::Brick.Reflection.Attribute startPaused;
-        public global::Brick.Reflection.Attribute numThreads;
-        public global::Brick.Reflection.Attribute agxViewerCliArguments;
-        public global::Brick.Reflection.Attribute rcs;
-        public global::Brick.Reflection.Attribute interactiveRemoteClient;
-        public global::Brick.Reflection.Attribute osgViewer;
+        public global::Brick.Attribute scene;
+        public global::Brick.Attribute timestep;
+        public global::Brick.Attribute realtimeThrottle;
+        public global::Brick.Attribute playbackSpeed;
+        public global::Brick.Attribute relaxationDuration;
+        public global::Brick.Attribute duration;
+        public global::Brick.Attribute startPaused;
+        public global::Brick.Attribute numThreads;
+        public global::Brick.Attribute agxViewerCliArguments;
+        public global::Brick.Attribute rcs;
+        public global::Brick.Attribute interactiveRemoteClient;
+        public global::Brick.Attribute osgViewer;
     }
-    public partial class RemoteCommandServer : global::Brick.Core.Object, global::Brick.Simulation.Simulation.IRemoteCommandServer, global::Brick.Core.IObject
+    public partial class RemoteCommandServer : global::Brick.Object, global::Brick.Simulation.Simulation.IRemoteCommandServer, global::Brick.IObject
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        static global::Brick.Reflection.Type _modelType;
+        static global::Brick.Type _modelType;
         /// <summary>
-        /// LoadState is LoadingCompiled while the attributes are being added and becomes Loaded
+        /// LoadState is Loading while the attributes are being added and becomes Loaded
         /// only at the end. If an exception occurs partway through, the type stays in the loading
         /// state.
         /// </summary>
-        private static void _initModel(global::Brick.Reflection.EntityType t)
+        private static void _initModel(global::Brick.EntityType t)
         {
             t.lDebug("Register compiled model");
-            t.LoadState = global::Brick.Reflection.LoadState.LoadingCompiled;
-            ((global::Brick.Model.Node)t).Doc = "";
+            t.LoadState = global::Brick.LoadState.Loading;
+            ((global::Brick.Node)t).Doc = "";
             t.CompiledConstructor = typeof(global::Brick.Simulation.Simulation.RemoteCommandServer).GetMethod("_constructor", global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
             t.CompiledPreConstructor = typeof(global::Brick.Simulation.Simulation.RemoteCommandServer).GetMethod("_preConstructor", global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
             t.CompiledPreInitializer = typeof(global::Brick.Simulation.Simulation.RemoteCommandServer).GetMethod("_preInitialize", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
@@ -1074,59 +1241,59 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
                 t.CompiledConstructor
             );
             {
-                var a = new global::Brick.Reflection.Attribute()
+                var a = new global::Brick.Attribute()
                 {
-                    Name = global::Brick.Model.Name.Unsafe("enable"),
-                    Type = global::Brick.Std._Bool.ModelType,
+                    Name = global::Brick.Name.Unsafe("enable"),
+                    Type = global::Brick._Bool.ModelType,
                 };
                 _ModelAttributes.enable = a;
-                a.Value = global::Brick.Std._Bool.ModelType.CreateValue();
+                a.Value = global::Brick._Bool.ModelType.CreateValue();
                 a.Value.Val = true;
-                a.Value.Name = global::Brick.Model.Name.Unsafe("enable");
+                a.Value.Name = global::Brick.Name.Unsafe("enable");
                 t.AddAttribute(a);
             }
             {
-                var a = new global::Brick.Reflection.Attribute()
+                var a = new global::Brick.Attribute()
                 {
-                    Name = global::Brick.Model.Name.Unsafe("port"),
-                    Type = global::Brick.Std._Int.ModelType,
+                    Name = global::Brick.Name.Unsafe("port"),
+                    Type = global::Brick._Int.ModelType,
                 };
                 _ModelAttributes.port = a;
-                a.Value = global::Brick.Std._Int.ModelType.CreateValue();
+                a.Value = global::Brick._Int.ModelType.CreateValue();
                 // Port default 0, matching _preInitialize.
                 a.Value.Val = 0;
-                a.Value.Name = global::Brick.Model.Name.Unsafe("port");
+                a.Value.Name = global::Brick.Name.Unsafe("port");
                 t.AddAttribute(a);
             }
             {
-                var a = new global::Brick.Reflection.Attribute()
+                var a = new global::Brick.Attribute()
                 {
-                    Name = global::Brick.Model.Name.Unsafe("allowExternal"),
-                    Type = global::Brick.Std._Bool.ModelType,
+                    Name = global::Brick.Name.Unsafe("allowExternal"),
+                    Type = global::Brick._Bool.ModelType,
                 };
                 _ModelAttributes.allowExternal = a;
-                a.Value = global::Brick.Std._Bool.ModelType.CreateValue();
+                a.Value = global::Brick._Bool.ModelType.CreateValue();
                 a.Value.Val = false;
-                a.Value.Name = global::Brick.Model.Name.Unsafe("allowExternal");
+                a.Value.Name = global::Brick.Name.Unsafe("allowExternal");
                 t.AddAttribute(a);
             }
             {
-                var a = new global::Brick.Reflection.Attribute()
+                var a = new global::Brick.Attribute()
                 {
-                    Name = global::Brick.Model.Name.Unsafe("authToken"),
-                    Type = global::Brick.Std._String.ModelType,
+                    Name = global::Brick.Name.Unsafe("authToken"),
+                    Type = global::Brick._String.ModelType,
                 };
                 _ModelAttributes.authToken = a;
                 // authToken defaults to a typed null model value, which matches the null set in
                 // _preInitialize.
-                a.Value = new global::Brick.Std.Null(global::Brick.Std._String.ModelType);
-                a.Value.Name = global::Brick.Model.Name.Unsafe("authToken");
+                a.Value = new global::Brick.Null(global::Brick._String.ModelType);
+                a.Value.Name = global::Brick.Name.Unsafe("authToken");
                 t.AddAttribute(a);
             }
-            t.LoadState = global::Brick.Reflection.LoadState.Loaded;
+            t.LoadState = global::Brick.LoadState.Loaded;
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public global::Brick.Model.Value _enableModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("enable"));
+        public global::Brick.Value _enableModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("enable"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _enableIsDefault => _enableModel == null || _enableModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -1146,10 +1313,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
                 {
                     _enable = fn();
                 }
-                catch (global::Brick.Reflection.CircularEvaluationException e)
+                catch (global::Brick.CircularEvaluationException e)
                 {
                     var cause = e.Value != null ? e : null;
-                    throw new global::Brick.Reflection.CircularEvaluationException(_enableModel, cause);
+                    throw new global::Brick.CircularEvaluationException(_enableModel, cause);
                 }
                 finally
                 {
@@ -1169,7 +1336,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _enableIsUndefined => _enableFn == _undefinedFn_enable;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public global::Brick.Model.Value _portModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("port"));
+        public global::Brick.Value _portModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("port"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _portIsDefault => _portModel == null || _portModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -1189,10 +1356,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
                 {
                     _port = fn();
                 }
-                catch (global::Brick.Reflection.CircularEvaluationException e)
+                catch (global::Brick.CircularEvaluationException e)
                 {
                     var cause = e.Value != null ? e : null;
-                    throw new global::Brick.Reflection.CircularEvaluationException(_portModel, cause);
+                    throw new global::Brick.CircularEvaluationException(_portModel, cause);
                 }
                 finally
                 {
@@ -1212,7 +1379,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _portIsUndefined => _portFn == _undefinedFn_port;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public global::Brick.Model.Value _allowExternalModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("allowExternal"));
+        public global::Brick.Value _allowExternalModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("allowExternal"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _allowExternalIsDefault => _allowExternalModel == null || _allowExternalModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -1232,10 +1399,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
                 {
                     _allowExternal = fn();
                 }
-                catch (global::Brick.Reflection.CircularEvaluationException e)
+                catch (global::Brick.CircularEvaluationException e)
                 {
                     var cause = e.Value != null ? e : null;
-                    throw new global::Brick.Reflection.CircularEvaluationException(_allowExternalModel, cause);
+                    throw new global::Brick.CircularEvaluationException(_allowExternalModel, cause);
                 }
                 finally
                 {
@@ -1255,7 +1422,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _allowExternalIsUndefined => _allowExternalFn == _undefinedFn_allowExternal;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public global::Brick.Model.Value _authTokenModel => ((global::Brick.Model.EntityValue)_ModelValue)?.LocateElement(global::Brick.Model.Name.Unsafe("authToken"));
+        public global::Brick.Value _authTokenModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("authToken"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _authTokenIsDefault => _authTokenModel == null || _authTokenModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -1275,10 +1442,10 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
                 {
                     _authToken = fn();
                 }
-                catch (global::Brick.Reflection.CircularEvaluationException e)
+                catch (global::Brick.CircularEvaluationException e)
                 {
                     var cause = e.Value != null ? e : null;
-                    throw new global::Brick.Reflection.CircularEvaluationException(_authTokenModel, cause);
+                    throw new global::Brick.CircularEvaluationException(_authTokenModel, cause);
                 }
                 finally
                 {
@@ -1307,37 +1474,38 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
         public RemoteCommandServer()
         { }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public override global::Brick.Reflection.Type _ModelType => ModelType;
+        public override global::Brick.Type _ModelType => ModelType;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public override global::Brick.Reflection.TypePath _ModelPath => ModelPath;
-        public static global::Brick.Reflection.TypePath ModelPath = new global::Brick.Reflection.TypePath(global::Brick.Model.Path.Unsafe("Simulation.RemoteCommandServer"));
+        public override global::Brick.TypePath _ModelPath => ModelPath;
+        public static global::Brick.TypePath ModelPath = new global::Brick.TypePath(global::Brick.Path.Unsafe("Simulation.RemoteCommandServer"));
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Simulation", "RemoteCommandServer", typeof(global::Brick.Simulation.Simulation.RemoteCommandServer), ModelPath, _initModel, isDefault: false); }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
         public static global::Brick.Simulation.Simulation.RemoteCommandServer Create() => ModelType.CreateInstance() as global::Brick.Simulation.Simulation.RemoteCommandServer;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public static global::Brick.Reflection.Type ModelType
+        public static global::Brick.Type ModelType
         {
             get
             {
                 registerModel();
-                if (_modelType.LoadState == global::Brick.Reflection.LoadState.NotLoaded)
-                    _initModel((global::Brick.Reflection.EntityType)_modelType);
+                if (_modelType.LoadState == global::Brick.LoadState.Uninitialized)
+                    _initModel((global::Brick.EntityType)_modelType);
                 return _modelType;
             }
         }
         static bool _isRegistered = false;
         public class ModelAttributes
         {
-            public global::Brick.Reflection.Attribute enable;
-            public global::Brick.Reflection.Attribute port;
-            public global::Brick.Reflection.Attribute allowExternal;
-            public global::Brick.Reflection.Attribute authToken;
+            public global::Brick.Attribute enable;
+            public global::Brick.Attribute port;
+            public global::Brick.Attribute allowExternal;
+            public global::Brick.Attribute authToken;
         }
         public static global::Brick.Simulation.Simulation.RemoteCommandServer _preConstructor()
         {
             var _ret = new global::Brick.Simulation.Simulation.RemoteCommandServer(OnlyAllocate)
             {
-                _ModelValue = (global::Brick.Model.EntityValue)(global::Brick.Simulation.Simulation.RemoteCommandServer.ModelType.DefaultValue)
+                _ModelValue = (global::Brick.EntityValue)(global::Brick.Simulation.Simulation.RemoteCommandServer.ModelType.DefaultValue)
             };
             _ret._preInitialize();
             return _ret;
@@ -1388,7 +1556,7 @@ public partial class Simulation : global::Brick.Core.Object, ISimulation, global
             OnInit();
         }
     }
-    public interface IRemoteCommandServer : global::Brick.Core.IObject
+    public interface IRemoteCommandServer : global::Brick.IObject
     {
         bool Enable { get; set; }
         long Port { get; set; }

@@ -1,4 +1,3 @@
-using Brick.Core;
 using M = Brick.Core;
 using System;
 using System.Collections.Generic;
@@ -111,8 +110,8 @@ namespace Brick.Simulation
                 // Total covers registration, dependency initialization and model registration.
                 Instance.InitTime = new TimeMetric("init", total.Elapsed);
                 Instance.AddMetric(Instance.InitTime);
-                // Set last so Complete is reported only once imports and metrics are in place.
-                Instance.InitState = Module.InitializationState.Complete;
+                // Set last so Initialized is reported only once imports and metrics are in place.
+                Instance.InitState = Module.InitializationState.Initialized;
             }
         }
     }

@@ -1,4 +1,3 @@
-using Brick.Core;
 
 namespace Brick.MachineLearning.ReinforcementLearning;
 

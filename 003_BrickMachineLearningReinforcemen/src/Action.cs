@@ -2,14 +2,13 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Reflection;
-using Brick.Core;
 using Brick.Signal;
-using _Real = Brick.Core._Real;
-using _List = Brick.Core._List;
+using _Real = Brick._Real;
+using _List = Brick._List;
 
 namespace Brick.MachineLearning.ReinforcementLearning;
 
-public partial class Action : Brick.Core.Object, IAction
+public partial class Action : Brick.Object, IAction
 {
   #region Model
   /// <summary>
@@ -17,13 +16,14 @@ public partial class Action : Brick.Core.Object, IAction
   /// beneath it.
   /// </summary>
   public new static TypePath ModelPath = new(Path.Unsafe(@"MachineLearning.ReinforcementLearning.Action"), null);
+  internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ReinforcementLearning.Action", "Action", typeof(Action), ModelPath, _initModel); }
   #region Attribute definitions
 
   /// <summary>
   /// Holds the registered attribute objects so property setters can name the attribute in their
   /// update events; filled in by _initModel.
   /// </summary>
-  public class ModelAttributes { public Brick.Core.Attribute signal; }
+  public class ModelAttributes { public Brick.Attribute signal; }
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
 public new static ModelAttributes _ModelAttributes = new();
   #endregion
@@ -66,9 +66,9 @@ public virtual Brick.Signal.SignalBase GetSignal() { return this.Signal; }
       // Registration must happen before the load state is checked, because _modelType is only
       // assigned by registration.
       registerModel();
-      // Loading is lazy and happens once: _initModel moves the state away from Unloaded, so later
+      // Loading is lazy and happens once: _initModel moves the state away from Uninitialized, so later
       // reads skip it.
-      if(_modelType.LoadState == LoadState.Unloaded) _initModel((EntityType)_modelType);
+      if(_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
       return _modelType;
     }
   }
@@ -76,7 +76,7 @@ public virtual Brick.Signal.SignalBase GetSignal() { return this.Signal; }
   /// When inheriting, call _PreInitialize() at some point.
   /// Origin-based inheriting avoids using this constructor.
   /// </summary>
-  public Action(Brick.Core.Object._OnlyAllocate _) : base(_) { }
+  public Action(Brick.Object._OnlyAllocate _) : base(_) { }
   /// <summary> Construct using _constructor() instead </summary>
   public Action() { }
 
@@ -84,7 +84,7 @@ public virtual Brick.Signal.SignalBase GetSignal() { return this.Signal; }
   /// Only allocates and applies defaults from the model value; the instance is not initialized and
   /// OnInit has not run.
   /// </summary>
-  public static Action _preConstructor() { var instance = new Action(Brick.Core.Object.OnlyAllocate){_ModelValue = (EntityValue)ModelType.DefaultValue}; instance._preInitialize(); return instance; }
+  public static Action _preConstructor() { var instance = new Action(Brick.Object.OnlyAllocate){_ModelValue = (EntityValue)ModelType.DefaultValue}; instance._preInitialize(); return instance; }
   /// <summary>
   /// Fixed order: pre-initialize defaults, then initialize, then fire OnInit; the model's
   /// DefaultValue builds instances through this.
@@ -114,11 +114,11 @@ public virtual Brick.Signal.SignalBase GetSignal() { return this.Signal; }
       var _f = _signalFn;
       // While the evaluator runs, a sentinel replaces it, so a re-entrant read of Signal from
       // inside the evaluator raises a circular evaluation error instead of recursing forever.
-      _signalFn = Brick.Core.Object._circularEvaluationSentinel<Brick.Signal.SignalBase>;
+      _signalFn = Brick.Object._circularEvaluationSentinel<Brick.Signal.SignalBase>;
       // The result is cached in _signal, but the evaluator is always put back in finally, so every
       // read evaluates again. A circular error that already carries a value is wrapped with this
       // attribute's model so the chain of attributes can be traced.
-      try { return _signal = _f(); } catch (Brick.Core.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.Core.CircularEvaluationException(_signalModel, _e); } finally { _signalFn = _f; }
+      try { return _signal = _f(); } catch (Brick.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.CircularEvaluationException(_signalModel, _e); } finally { _signalFn = _f; }
     }
     // Direct assignment drops any evaluator, so the assigned value wins over later bindings, and
     // listeners get the signal attribute.
@@ -155,10 +155,10 @@ public virtual Brick.Signal.SignalBase GetSignal() { return this.Signal; }
 
   /// <summary>
   /// Fills in the registered type: documentation, compiled constructors found by reflection, and
-  /// attributes. Marked Incomplete while running and Loaded only at the end.
+  /// attributes. Marked Loading while running and Loaded only at the end.
   /// </summary>
   private static void _initModel(EntityType t) { t.lDebug("Register compiled model");
-    t.LoadState = LoadState.Incomplete;
+    t.LoadState = LoadState.Loading;
     t.Doc = @"Generic action";
     // Looked up by name through reflection, so renaming _constructor or the other hooks below
     // breaks registration.
@@ -192,14 +192,14 @@ public virtual Brick.Signal.SignalBase GetSignal() { return this.Signal; }
 /// <summary>
 /// Extends the base attribute set with scalar and per-component bounds.
 /// </summary>
-public new class ModelAttributes : Action.ModelAttributes { public Brick.Core.Attribute maxValue, minValue, maxValues, minValues; }
+public new class ModelAttributes : Action.ModelAttributes { public Brick.Attribute maxValue, minValue, maxValues, minValues; }
   #endregion
 
 /// <summary>
 /// Registers ContinuousAction with Action as its origin, so its default value builds on Action's.
 /// </summary>
 private static new void _initModel(EntityType t) { t.lDebug("Register compiled model");
-    t.LoadState = LoadState.Incomplete;
+    t.LoadState = LoadState.Loading;
     // The scalar bounds apply to single-value signals; the lists bound each component of
     // structured signals, index by index.
     t.Doc = @"Action with a continuous value between maxValue and minValue Use min/maxValues when the signal is a single value signal. If the signal is a Vec3 or Transform or similar, the min/maxValues lists can be used to scale each individual value.";
@@ -249,6 +249,7 @@ private static new void _initModel(EntityType t) { t.lDebug("Register compiled m
 
 #region Definition
   public new static TypePath ModelPath = new(Path.Unsafe(@"MachineLearning.ReinforcementLearning.Action.ContinuousAction"), null);
+  internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ReinforcementLearning.Action", "ContinuousAction", typeof(ContinuousAction), ModelPath, _initModel, isDefault: false); }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public new static ModelAttributes _ModelAttributes = new();
   static bool _isRegistered = false;
@@ -269,13 +270,13 @@ private static new void _initModel(EntityType t) { t.lDebug("Register compiled m
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public System.Func<double> _minValueFn;
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public Brick.Core.ObjList<double> _maxValues;
+  public Brick.ObjList<double> _maxValues;
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public System.Func<Brick.Core.ObjList<double>> _maxValuesFn;
+  public System.Func<Brick.ObjList<double>> _maxValuesFn;
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public Brick.Core.ObjList<double> _minValues;
+  public Brick.ObjList<double> _minValues;
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public System.Func<Brick.Core.ObjList<double>> _minValuesFn;
+  public System.Func<Brick.ObjList<double>> _minValuesFn;
 public override Brick.Signal.SignalBase GetSignal() { return this.Signal; }
   public new object this[string name] { get { return base[name]; } set { base[name] = value; } }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -288,7 +289,7 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Signal; }
   public new static Type ModelType {
     get {
       registerModel();
-      if(_modelType.LoadState == LoadState.Unloaded) _initModel((EntityType)_modelType);
+      if(_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
       return _modelType;
     }
   }
@@ -296,7 +297,7 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Signal; }
   /// When inheriting, call _PreInitialize() at some point.
   /// Origin-based inheriting avoids using this constructor.
   /// </summary>
-  public ContinuousAction(Brick.Core.Object._OnlyAllocate _) : base(_) { }
+  public ContinuousAction(Brick.Object._OnlyAllocate _) : base(_) { }
   /// <summary> Construct using _constructor() instead </summary>
   public ContinuousAction() { }
 
@@ -326,8 +327,8 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Signal; }
       // Same lazy, re-entrancy-guarded evaluation as Signal.
       if(_maxValueFn == null) return _maxValue;
       var _f = _maxValueFn;
-      _maxValueFn = Brick.Core.Object._circularEvaluationSentinel<double>;
-      try { return _maxValue = _f(); } catch (Brick.Core.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.Core.CircularEvaluationException(_maxValueModel, _e); } finally { _maxValueFn = _f; }
+      _maxValueFn = Brick.Object._circularEvaluationSentinel<double>;
+      try { return _maxValue = _f(); } catch (Brick.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.CircularEvaluationException(_maxValueModel, _e); } finally { _maxValueFn = _f; }
     }
     set { _maxValueFn = null; _maxValue = value; _triggerUpdateEvent(_ModelAttributes?.maxValue); }
   }
@@ -345,8 +346,8 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Signal; }
     get {
       if(_minValueFn == null) return _minValue;
       var _f = _minValueFn;
-      _minValueFn = Brick.Core.Object._circularEvaluationSentinel<double>;
-      try { return _minValue = _f(); } catch (Brick.Core.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.Core.CircularEvaluationException(_minValueModel, _e); } finally { _minValueFn = _f; }
+      _minValueFn = Brick.Object._circularEvaluationSentinel<double>;
+      try { return _minValue = _f(); } catch (Brick.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.CircularEvaluationException(_minValueModel, _e); } finally { _minValueFn = _f; }
     }
     set { _minValueFn = null; _minValue = value; _triggerUpdateEvent(_ModelAttributes?.minValue); }
   }
@@ -360,12 +361,12 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Signal; }
   /// <summary>
   /// List of max values to replace MaxValue when signal is a value-type (per component max values). Learnt values are saved in same positions (use path-indices).
   /// </summary>
-  public Brick.Core.ObjList<double> MaxValues {
+  public Brick.ObjList<double> MaxValues {
     get {
       if(_maxValuesFn == null) return _maxValues;
       var _f = _maxValuesFn;
-      _maxValuesFn = Brick.Core.Object._circularEvaluationSentinel<Brick.Core.ObjList<double>>;
-      try { return _maxValues = _f(); } catch (Brick.Core.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.Core.CircularEvaluationException(_maxValuesModel, _e); } finally { _maxValuesFn = _f; }
+      _maxValuesFn = Brick.Object._circularEvaluationSentinel<Brick.ObjList<double>>;
+      try { return _maxValues = _f(); } catch (Brick.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.CircularEvaluationException(_maxValuesModel, _e); } finally { _maxValuesFn = _f; }
     }
     set { _maxValuesFn = null; _maxValues = value; _triggerUpdateEvent(_ModelAttributes?.maxValues); }
   }
@@ -379,12 +380,12 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Signal; }
   /// <summary>
   /// List of min values to replace MinValue when signal is a value-type (per component min values). Learnt values are saved in same positions (use path-indices).
   /// </summary>
-  public Brick.Core.ObjList<double> MinValues {
+  public Brick.ObjList<double> MinValues {
     get {
       if(_minValuesFn == null) return _minValues;
       var _f = _minValuesFn;
-      _minValuesFn = Brick.Core.Object._circularEvaluationSentinel<Brick.Core.ObjList<double>>;
-      try { return _minValues = _f(); } catch (Brick.Core.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.Core.CircularEvaluationException(_minValuesModel, _e); } finally { _minValuesFn = _f; }
+      _minValuesFn = Brick.Object._circularEvaluationSentinel<Brick.ObjList<double>>;
+      try { return _minValues = _f(); } catch (Brick.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.CircularEvaluationException(_minValuesModel, _e); } finally { _minValuesFn = _f; }
     }
     set { _minValuesFn = null; _minValues = value; _triggerUpdateEvent(_ModelAttributes?.minValues); }
   }
@@ -398,22 +399,22 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Signal; }
   /// <summary>
   /// Placeholders that make a read of an unset bound list throw.
   /// </summary>
-  public static Brick.Core.ObjList<double> _undefinedFn_maxValues() => throw new System.Exception("MachineLearning.ReinforcementLearning.Action.ContinuousAction.maxValues is undefined");
-  public static Brick.Core.ObjList<double> _undefinedFn_minValues() => throw new System.Exception("MachineLearning.ReinforcementLearning.Action.ContinuousAction.minValues is undefined");
+  public static Brick.ObjList<double> _undefinedFn_maxValues() => throw new System.Exception("MachineLearning.ReinforcementLearning.Action.ContinuousAction.maxValues is undefined");
+  public static Brick.ObjList<double> _undefinedFn_minValues() => throw new System.Exception("MachineLearning.ReinforcementLearning.Action.ContinuousAction.minValues is undefined");
   /// <summary>
   /// Supplies an empty list when none is given; _this is not used.
   /// </summary>
-  public static Brick.Core.ObjList<double> _default_maxValues(Brick.MachineLearning.ReinforcementLearning.Action.ContinuousAction _this, Brick.Core.ObjList<double> _val) {
+  public static Brick.ObjList<double> _default_maxValues(Brick.MachineLearning.ReinforcementLearning.Action.ContinuousAction _this, Brick.ObjList<double> _val) {
   if(_val == null) _val = (new ObjList<double>());
   return _val;
   }
 
-  public static Brick.Core.ObjList<double> _default_minValues(Brick.MachineLearning.ReinforcementLearning.Action.ContinuousAction _this, Brick.Core.ObjList<double> _val) {
+  public static Brick.ObjList<double> _default_minValues(Brick.MachineLearning.ReinforcementLearning.Action.ContinuousAction _this, Brick.ObjList<double> _val) {
   if(_val == null) _val = (new ObjList<double>());
   return _val;
   }
 
-  public static new ContinuousAction _preConstructor() { var instance = new ContinuousAction(Brick.Core.Object.OnlyAllocate){_ModelValue = (EntityValue)ModelType.DefaultValue}; instance._preInitialize(); return instance; }
+  public static new ContinuousAction _preConstructor() { var instance = new ContinuousAction(Brick.Object.OnlyAllocate){_ModelValue = (EntityValue)ModelType.DefaultValue}; instance._preInitialize(); return instance; }
   public static new ContinuousAction _constructor() { var instance = _preConstructor(); instance._initialize(); instance._TriggerOnInit(); return instance; }
 
   public new void _initialize() {
@@ -452,11 +453,11 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Signal; }
 /// <summary>
 /// Adds the joint attribute on top of the continuous-action attributes.
 /// </summary>
-public new class ModelAttributes : Action.ContinuousAction.ModelAttributes { public Brick.Core.Attribute joint; }
+public new class ModelAttributes : Action.ContinuousAction.ModelAttributes { public Brick.Attribute joint; }
   #endregion
 
 private static new void _initModel(EntityType t) { t.lDebug("Register compiled model");
-    t.LoadState = LoadState.Incomplete;
+    t.LoadState = LoadState.Loading;
     // The signal comes from the joint's input, so the signal attribute is overridden to null
     // below.
     t.Doc = @"Action connected to a robotic joint instead of a signal. The robotic joint must containt a signal instead.";
@@ -487,6 +488,7 @@ private static new void _initModel(EntityType t) { t.lDebug("Register compiled m
 
 #region Definition
   public new static TypePath ModelPath = new(Path.Unsafe(@"MachineLearning.ReinforcementLearning.Action.JointAction"), null);
+  internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ReinforcementLearning.Action", "JointAction", typeof(JointAction), ModelPath, _initModel, isDefault: false); }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public new static ModelAttributes _ModelAttributes = new();
   static bool _isRegistered = false;
@@ -513,7 +515,7 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Joint.GetOrCre
   public new static Type ModelType {
     get {
       registerModel();
-      if(_modelType.LoadState == LoadState.Unloaded) _initModel((EntityType)_modelType);
+      if(_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
       return _modelType;
     }
   }
@@ -521,11 +523,11 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Joint.GetOrCre
   /// When inheriting, call _PreInitialize() at some point.
   /// Origin-based inheriting avoids using this constructor.
   /// </summary>
-  public JointAction(Brick.Core.Object._OnlyAllocate _) : base(_) { }
+  public JointAction(Brick.Object._OnlyAllocate _) : base(_) { }
   /// <summary> Construct using _constructor() instead </summary>
   public JointAction() { }
 
-  public static new JointAction _preConstructor() { var instance = new JointAction(Brick.Core.Object.OnlyAllocate){_ModelValue = (EntityValue)ModelType.DefaultValue}; instance._preInitialize(); return instance; }
+  public static new JointAction _preConstructor() { var instance = new JointAction(Brick.Object.OnlyAllocate){_ModelValue = (EntityValue)ModelType.DefaultValue}; instance._preInitialize(); return instance; }
   public static new JointAction _constructor() { var instance = _preConstructor(); instance._initialize(); instance._TriggerOnInit(); return instance; }
 
   public new void _defaultAllocator() {
@@ -549,8 +551,8 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Joint.GetOrCre
     get {
       if(_jointFn == null) return _joint;
       var _f = _jointFn;
-      _jointFn = Brick.Core.Object._circularEvaluationSentinel<Brick.Robotics.Joint>;
-      try { return _joint = _f(); } catch (Brick.Core.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.Core.CircularEvaluationException(_jointModel, _e); } finally { _jointFn = _f; }
+      _jointFn = Brick.Object._circularEvaluationSentinel<Brick.Robotics.Joint>;
+      try { return _joint = _f(); } catch (Brick.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.CircularEvaluationException(_jointModel, _e); } finally { _jointFn = _f; }
     }
     set { _jointFn = null; _joint = value; _triggerUpdateEvent(_ModelAttributes?.joint); }
   }
@@ -592,11 +594,11 @@ public override Brick.Signal.SignalBase GetSignal() { return this.Joint.GetOrCre
 /// <summary>
 /// Adds the list of permitted action values.
 /// </summary>
-public new class ModelAttributes : Action.ModelAttributes { public Brick.Core.Attribute values; }
+public new class ModelAttributes : Action.ModelAttributes { public Brick.Attribute values; }
   #endregion
 
 private static new void _initModel(EntityType t) { t.lDebug("Register compiled model");
-    t.LoadState = LoadState.Incomplete;
+    t.LoadState = LoadState.Loading;
     t.Doc = @"Action can only be one of the values listed";
     t.Origin = (EntityType)Action.ModelType;
     t.CompiledConstructor = typeof(Action.DiscreteAction).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
@@ -622,17 +624,18 @@ private static new void _initModel(EntityType t) { t.lDebug("Register compiled m
 
 #region Definition
   public new static TypePath ModelPath = new(Path.Unsafe(@"MachineLearning.ReinforcementLearning.Action.DiscreteAction"), null);
+  internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ReinforcementLearning.Action", "DiscreteAction", typeof(DiscreteAction), ModelPath, _initModel, isDefault: false); }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public new static ModelAttributes _ModelAttributes = new();
   static bool _isRegistered = false;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   static Type _modelType;
-  public static Brick.Core.ObjList<double> _undefinedFn_values() => throw new System.Exception("MachineLearning.ReinforcementLearning.Action.DiscreteAction.values is undefined");
+  public static Brick.ObjList<double> _undefinedFn_values() => throw new System.Exception("MachineLearning.ReinforcementLearning.Action.DiscreteAction.values is undefined");
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public Brick.Core.ObjList<double> _values;
+  public Brick.ObjList<double> _values;
 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public System.Func<Brick.Core.ObjList<double>> _valuesFn;
-public DiscreteAction(Brick.Core.Object._OnlyAllocate _) : base(_) { }
+  public System.Func<Brick.ObjList<double>> _valuesFn;
+public DiscreteAction(Brick.Object._OnlyAllocate _) : base(_) { }
 public DiscreteAction() { }
   public new object this[string name] { get { return base[name]; } set { base[name] = value; } }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -645,12 +648,12 @@ public DiscreteAction() { }
   public new static Type ModelType {
     get {
       registerModel();
-      if(_modelType.LoadState == LoadState.Unloaded) _initModel((EntityType)_modelType);
+      if(_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
       return _modelType;
     }
   }
 
-  public static new DiscreteAction _preConstructor() { var instance = new DiscreteAction(Brick.Core.Object.OnlyAllocate){_ModelValue = (EntityValue)ModelType.DefaultValue}; instance._preInitialize(); return instance; }
+  public static new DiscreteAction _preConstructor() { var instance = new DiscreteAction(Brick.Object.OnlyAllocate){_ModelValue = (EntityValue)ModelType.DefaultValue}; instance._preInitialize(); return instance; }
   public static new DiscreteAction _constructor() { var instance = _preConstructor(); instance._initialize(); instance._TriggerOnInit(); return instance; }
 
   public new void _defaultAllocator() {
@@ -664,12 +667,12 @@ public DiscreteAction() { }
     _valuesFn = _undefinedFn_values;
   }
 
-  public Brick.Core.ObjList<double> Values {
+  public Brick.ObjList<double> Values {
     get {
       if(_valuesFn == null) return _values;
       var _f = _valuesFn;
-      _valuesFn = Brick.Core.Object._circularEvaluationSentinel<Brick.Core.ObjList<double>>;
-      try { return _values = _f(); } catch (Brick.Core.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.Core.CircularEvaluationException(_valuesModel, _e); } finally { _valuesFn = _f; }
+      _valuesFn = Brick.Object._circularEvaluationSentinel<Brick.ObjList<double>>;
+      try { return _values = _f(); } catch (Brick.CircularEvaluationException _e) when(_e.Value != null) { throw new Brick.CircularEvaluationException(_valuesModel, _e); } finally { _valuesFn = _f; }
     }
     set { _valuesFn = null; _values = value; _triggerUpdateEvent(_ModelAttributes?.values); }
   }
@@ -700,7 +703,7 @@ public DiscreteAction() { }
   /// <summary>
   /// Supplies an empty list when none is given; _this is not used.
   /// </summary>
-  public static Brick.Core.ObjList<double> _default_values(Brick.MachineLearning.ReinforcementLearning.Action.DiscreteAction _this, Brick.Core.ObjList<double> _val) {
+  public static Brick.ObjList<double> _default_values(Brick.MachineLearning.ReinforcementLearning.Action.DiscreteAction _this, Brick.ObjList<double> _val) {
   if(_val == null) _val = (new ObjList<double>());
   return _val;
   }

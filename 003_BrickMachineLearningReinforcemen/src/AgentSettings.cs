@@ -36,6 +36,7 @@ namespace Brick.MachineLearning.ReinforcementLearning
         public Func<bool> _scaleActionsFn;
 
         public static TypePath ModelPath = new TypePath(Path.Unsafe("MachineLearning.ReinforcementLearning.AgentSettings"), null);
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ReinforcementLearning.AgentSettings", "AgentSettings", typeof(AgentSettings), ModelPath, _initModel); }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static AgentSettings.ModelAttributes _ModelAttributes = new AgentSettings.ModelAttributes();
         private static bool _isRegistered = false;
@@ -99,8 +100,8 @@ namespace Brick.MachineLearning.ReinforcementLearning
             {
                 registerModel();
                 // The model is registered on every access, but the attribute setup below runs only
-                // while the type is still NotLoaded.
-                if (_modelType.LoadState == LoadState.NotLoaded) {
+                // while the type is still Uninitialized.
+                if (_modelType.LoadState == LoadState.Uninitialized) {
                     _initModel((EntityType)_modelType);
                 }
                 return _modelType;

@@ -143,8 +143,8 @@ using System.Runtime.CompilerServices;
         // after it.
         registerModel();
         // The model is built lazily the first time ModelType is read, and only while it is still
-        // Unloaded, so later reads skip _initModel.
-        if (_modelType.LoadState == LoadState.Unloaded)
+        // Uninitialized, so later reads skip _initModel.
+        if (_modelType.LoadState == LoadState.Uninitialized)
         {
           _initModel((EntityType)_modelType);
         }
@@ -597,10 +597,11 @@ using System.Runtime.CompilerServices;
     public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
     /// <summary>
-    /// _isRegistered is presumably used by registerModel, which is declared elsewhere in this
-    /// partial class.
+    /// _isRegistered guards registerModel below, so the type is registered once per
+    /// process.
     /// </summary>
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ReinforcementLearning.Observation", "Observation", typeof(Observation), ModelPath, _initModel); }
 
     public class ModelAttributes
     {

@@ -79,7 +79,7 @@ public partial class Observation
       get
       {
         registerModel();
-        if (_modelType.LoadState == LoadState.Unloaded)
+        if (_modelType.LoadState == LoadState.Uninitialized)
         {
           _initModel((EntityType)_modelType);
         }
@@ -237,6 +237,7 @@ public partial class Observation
     }
 
     public static TypePath ModelPath = new TypePath(Path.Unsafe("MachineLearning.ReinforcementLearning.Observation.SensorObservation"), (IEnumerable<TypePath>)null);
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ReinforcementLearning.Observation", "SensorObservation", typeof(SensorObservation), ModelPath, _initModel, isDefault: false); }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static ModelAttributes _ModelAttributes = new ModelAttributes();

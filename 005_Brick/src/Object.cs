@@ -198,7 +198,7 @@ namespace Brick
                     yield break;
                 foreach (var val in _ModelValue.LocateAllElements)
                 {
-                    PropertyInfo? pi = GetType().GetProperty("_" + val.Name + "IsUndefined");
+                    PropertyInfo? pi = GetType().GetProperty("_" + (string)val.Name + "IsUndefined");
 
                     // Attributes whose generated IsUndefined flag is true are skipped, so reading
                     // them does not throw.

@@ -47,30 +47,18 @@ namespace Brick.Robotics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new Type ModelType { get
             {
                 registerModel();
-                if(_modelType.LoadState == LoadState.Unloaded)
+                if(_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }}
 
             static bool _isRegistered = false;
-            static void registerModel()
-            {
-                if(_isRegistered)
-                    return;
-                _isRegistered = true;
-
-                _modelType = new EntityType() {
-                    Name = Brick.Name.Unsafe("AdaptiveInverseDynamics"), 
-                    DefaultValue = new EntityValue(),
-                    IsAbstract = false,
-                    IsExternal = true,
-                };
-            }
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("AssistedControlType", "AdaptiveInverseDynamics", typeof(AssistedControlType.AdaptiveInverseDynamics), ModelPath, _initModel, isDefault: false); }
 
             private static new void _initModel(EntityType t)
             {
                 t.lDebug("Register compiled model");
-                t.LoadState = LoadState.Initializing;
+                t.LoadState = LoadState.Loading;
 
                 t.Doc = "Inverse dynamics with a sync of all transforms and velocities for each time step. Will try to reach a specific pose in space, just like SequentialInverseDynamics,  and is preferable if contacts with unknown objects might happen. Will listen to the same signal inputs also, and the target and target time can be  changed every frame, if wanted.";
                 t.Origin = (EntityType)AssistedControlType.ModelType;
@@ -94,7 +82,7 @@ namespace Brick.Robotics
 
             public static new AdaptiveInverseDynamics _preConstructor()
             {
-                var x = new AdaptiveInverseDynamics(Object.OnlyAllocate) { _ModelValue = ModelType.DefaultValue };
+                var x = new AdaptiveInverseDynamics(Object.OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
                 x._preInitialize();
                 return x;
             }

@@ -47,30 +47,18 @@ namespace Brick.Robotics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new Type ModelType { get
             {
                 registerModel();
-                if(_modelType.LoadState == LoadState.Unloaded)
+                if(_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }}
 
             static bool _isRegistered = false;
-            static void registerModel()
-            {
-                if(_isRegistered)
-                    return;
-                _isRegistered = true;
-
-                _modelType = new EntityType() {
-                    Name = Brick.Name.Unsafe("GravityCompensation"), 
-                    DefaultValue = new EntityValue(),
-                    IsAbstract = false,
-                    IsExternal = true,
-                };
-            }
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("AssistedControlType", "GravityCompensation", typeof(AssistedControlType.GravityCompensation), ModelPath, _initModel, isDefault: false); }
 
             private static new void _initModel(EntityType t)
             {
                 t.lDebug("Register compiled model");
-                t.LoadState = LoadState.Initializing;
+                t.LoadState = LoadState.Loading;
 
                 t.Doc = "When set to a Robot, all Joints with inputSignalType set to InputForceSignal of all included RobotArm's will be gravity compensated. This means that forces will be added to those joints to keep the robot in its current  position. External forces added will however change the movement of the robot.";
                 t.Origin = (EntityType)AssistedControlType.ModelType;
@@ -94,7 +82,7 @@ namespace Brick.Robotics
 
             public static new GravityCompensation _preConstructor()
             {
-                var x = new GravityCompensation(Object.OnlyAllocate) { _ModelValue = ModelType.DefaultValue };
+                var x = new GravityCompensation(Object.OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
                 x._preInitialize();
                 return x;
             }

@@ -47,30 +47,18 @@ namespace Brick.Robotics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new Type ModelType { get
             {
                 registerModel();
-                if(_modelType.LoadState == LoadState.Unloaded)
+                if(_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }}
 
             static bool _isRegistered = false;
-            static void registerModel()
-            {
-                if(_isRegistered)
-                    return;
-                _isRegistered = true;
-
-                _modelType = new EntityType() {
-                    Name = Brick.Name.Unsafe("SequentialInverseDynamics"), 
-                    DefaultValue = new EntityValue(),
-                    IsAbstract = false,
-                    IsExternal = true,
-                };
-            }
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("AssistedControlType", "SequentialInverseDynamics", typeof(AssistedControlType.SequentialInverseDynamics), ModelPath, _initModel, isDefault: false); }
 
             private static new void _initModel(EntityType t)
             {
                 t.lDebug("Register compiled model");
-                t.LoadState = LoadState.Initializing;
+                t.LoadState = LoadState.Loading;
 
                 t.Doc = "Will listen for instructions for wanted position and orientation for a  specific rigid body, in a specific time. On updated, instructions for a  control path is calculated, adding forces at the controlled joints to reach the wanted position. When the wanted position is reached, all force inputs  will stop. Will not recalibrate path or forces added until after a new  position is set.";
                 t.Origin = (EntityType)AssistedControlType.ModelType;
@@ -94,7 +82,7 @@ namespace Brick.Robotics
 
             public static new SequentialInverseDynamics _preConstructor()
             {
-                var x = new SequentialInverseDynamics(Object.OnlyAllocate) { _ModelValue = ModelType.DefaultValue };
+                var x = new SequentialInverseDynamics(Object.OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
                 x._preInitialize();
                 return x;
             }

@@ -47,30 +47,18 @@ namespace Brick.Robotics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new Type ModelType { get
             {
                 registerModel();
-                if(_modelType.LoadState == LoadState.Unloaded)
+                if(_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }}
 
             static bool _isRegistered = false;
-            static void registerModel()
-            {
-                if(_isRegistered)
-                    return;
-                _isRegistered = true;
-
-                _modelType = new EntityType() {
-                    Name = Brick.Name.Unsafe("SequentialInverseDynamicsWithGravityCompensation"), 
-                    DefaultValue = new EntityValue(),
-                    IsAbstract = false,
-                    IsExternal = true,
-                };
-            }
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("AssistedControlType", "SequentialInverseDynamicsWithGravityCompensation", typeof(AssistedControlType.SequentialInverseDynamicsWithGravityCompensation), ModelPath, _initModel, isDefault: false); }
 
             private static new void _initModel(EntityType t)
             {
                 t.lDebug("Register compiled model");
-                t.LoadState = LoadState.Initializing;
+                t.LoadState = LoadState.Loading;
 
                 t.Doc = "Similar to SequentialInverseDynamics, but when reaching a position  GravityCompensation is activated, so that the robot stays at the given  position. When a new position is given, GravityCompensation is disablead  and SequentialInverseDynamics activated again.";
                 t.Origin = (EntityType)AssistedControlType.ModelType;
@@ -94,7 +82,7 @@ namespace Brick.Robotics
 
             public static new SequentialInverseDynamicsWithGravityCompensation _preConstructor()
             {
-                var x = new SequentialInverseDynamicsWithGravityCompensation(Object.OnlyAllocate) { _ModelValue = ModelType.DefaultValue };
+                var x = new SequentialInverseDynamicsWithGravityCompensation(Object.OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
                 x._preInitialize();
                 return x;
             }

@@ -40,36 +40,24 @@ namespace Brick.Robotics
 
         public class ModelAttributes
         {
-            public Model.Attribute name;
+            public Attribute name;
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static Type ModelType { get
         {
             registerModel();
-            if(_modelType.LoadState == LoadState.Unloaded)
+            if(_modelType.LoadState == LoadState.Uninitialized)
                 _initModel((EntityType)_modelType);
             return _modelType;
         }}
 
         static bool _isRegistered = false;
-        static void registerModel()
-        {
-            if(_isRegistered)
-                return;
-            _isRegistered = true;
-
-            _modelType = new EntityType() {
-                Name = Brick.Name.Unsafe("AssistedControlType"), 
-                DefaultValue = new EntityValue(),
-                IsAbstract = true,
-                IsExternal = true,
-            };
-        }
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("AssistedControlType", "AssistedControlType", typeof(AssistedControlType), ModelPath, _initModel); _modelType.IsAbstract = true; }
 
         private static void _initModel(EntityType t)
         {
             t.lDebug("Register compiled model");
-            t.LoadState = LoadState.Initializing;
+            t.LoadState = LoadState.Loading;
 
             t.Doc = "A status for a Robotics.Robot using inverse dynamics to control the robot joints in different ways. Forces will be added to each joint with inputSignalType set to InputForceSignal. All included RigidBodies will be included in the system that computes the  forces and torques, including non force controlled joints and other connectors. If there are components or RigidBodies outside the robot definition to be  included in the assisted control system, RigidBodies to grasp or to collide  with, those should be added to the assistedControlExternals list of the Robot.";
             
@@ -81,7 +69,7 @@ namespace Brick.Robotics
             t.DefaultValue.Scope = t.Scope;
             t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
 
-            var attr_name = new Model.Attribute {
+            var attr_name = new Attribute {
                 Name = Brick.Name.Unsafe("name"),
                 Type = _String.ModelType,
             };
@@ -98,7 +86,7 @@ namespace Brick.Robotics
 
         public static AssistedControlType _preConstructor()
         {
-            var x = new AssistedControlType(Object.OnlyAllocate) { _ModelValue = ModelType.DefaultValue };
+            var x = new AssistedControlType(Object.OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
             x._preInitialize();
             return x;
         }

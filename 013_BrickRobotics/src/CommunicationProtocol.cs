@@ -46,9 +46,9 @@ namespace Brick.Robotics
             get
             {
                 // Registration runs on every access; the load state then decides whether the model
-                // is built, so _initModel runs at most once while the state stays past Unloaded.
+                // is built, so _initModel runs at most once while the state stays past Uninitialized.
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -198,6 +198,7 @@ namespace Brick.Robotics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static new ModelAttributes _ModelAttributes = new ModelAttributes();
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("CommunicationProtocol", "CommunicationProtocol", typeof(CommunicationProtocol), ModelPath, _initModel); }
 
         public new class ModelAttributes
         {
@@ -240,7 +241,7 @@ namespace Brick.Robotics
                 get
                 {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.Unloaded)
+                    if (_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -322,6 +323,7 @@ namespace Brick.Robotics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static new ModelAttributes _ModelAttributes = new ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("CommunicationProtocol", "Ros2CommunicationProtocol", typeof(Ros2CommunicationProtocol), ModelPath, _initModel, isDefault: false); }
 
             public new class ModelAttributes : CommunicationProtocol.ModelAttributes
             {
@@ -364,7 +366,7 @@ namespace Brick.Robotics
                 get
                 {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.Unloaded)
+                    if (_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -446,6 +448,7 @@ namespace Brick.Robotics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static new ModelAttributes _ModelAttributes = new ModelAttributes();
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("CommunicationProtocol", "RosCommunicationProtocol", typeof(RosCommunicationProtocol), ModelPath, _initModel, isDefault: false); }
 
             public new class ModelAttributes : CommunicationProtocol.ModelAttributes
             {

@@ -68,7 +68,7 @@ namespace Brick.Robotics
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -92,10 +92,10 @@ namespace Brick.Robotics
             type.DefaultValue.LinqDataInitializer = Expression.Call(type.CompiledConstructor);
             Value positioningValue = _Bool.ModelType.CreateValue();
             positioningValue.Val = true;
-            positioningValue.Name = Name.Unsafe("wantInternalPositioning");
+            positioningValue.Name = Brick.Name.Unsafe("wantInternalPositioning");
             // The model default for wantInternalPositioning must agree with the field value set in
             // _preInitialize.
-            type.DefaultValue.Set((string)Name.Unsafe("wantInternalPositioning"), positioningValue);
+            type.DefaultValue.Set((string)Brick.Name.Unsafe("wantInternalPositioning"), positioningValue);
             type.LoadState = LoadState.Loaded;
         }
 
@@ -155,6 +155,7 @@ namespace Brick.Robotics
         }
 
         public static new TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.Equipment"), null);
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Equipment", "Equipment", typeof(Equipment), ModelPath, _initModel); }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static new ModelAttributes _ModelAttributes = new ModelAttributes();
         private static bool _isRegistered = false;

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Collections;
 using System.Diagnostics;
 using Brick;
-using Brick.Core;
 using Brick.Math;
 using BindingFlags = System.Reflection.BindingFlags;
 using Brick.Scene;
@@ -20,6 +19,7 @@ public partial class HingeJoint : Joint, IHingeJoint
 {
 
 	public static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.HingeJoint"), (IEnumerable<TypePath>)null);
+	internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("HingeJoint", "HingeJoint", typeof(HingeJoint), ModelPath, _initModel); }
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public static HingeJoint.ModelAttributes _ModelAttributes = new HingeJoint.ModelAttributes();
@@ -84,8 +84,8 @@ public partial class HingeJoint : Joint, IHingeJoint
 		{
 			registerModel();
 			// The type is declared once, on first access; after that its load state is no longer
-			// Undeclared.
-			if (_modelType.LoadState == LoadState.Undeclared)
+			// Uninitialized.
+			if (_modelType.LoadState == LoadState.Uninitialized)
 			{
 				_initModel((EntityType)_modelType);
 			}
@@ -97,8 +97,8 @@ public partial class HingeJoint : Joint, IHingeJoint
 	private static void _initModel(EntityType t) /// Declare the model type (but not its properties).
 	{
 		t.lDebug("Register compiled model");
-		// It is marked Declared before its defaults are filled in, and Loaded only at the end.
-		t.LoadState = LoadState.Declared;
+		// It is marked Loading before its defaults are filled in, and Loaded only at the end.
+		t.LoadState = LoadState.Loading;
 		t.Doc = "A HingeJoint is connecting two Segments with a Hinge.";
 		t.Origin = (EntityType)Joint.ModelType;
 		// The compiled hooks are found by name through reflection, so renaming those methods
@@ -114,16 +114,16 @@ public partial class HingeJoint : Joint, IHingeJoint
 		/// ### Declare model properties.
 		var a_hingeConnector = new Attribute()
 		{
-			Name = Name.Unsafe("hingeConnector"),
+			Name = Brick.Name.Unsafe("hingeConnector"),
 			Type = Brick.Physics.Mechanics.HingeConnector.ModelType,
 		};
 		_ModelAttributes.hingeConnector = a_hingeConnector;
-		a_hingeConnector.Value = new Null(Brick.Physics.Mechanics.HingeConnector.ModelType) /* HingeConnector */ { Name = Name.Unsafe("hingeConnector") };
+		a_hingeConnector.Value = new Null(Brick.Physics.Mechanics.HingeConnector.ModelType) /* HingeConnector */ { Name = Brick.Name.Unsafe("hingeConnector") };
 		t.AddAttribute(a_hingeConnector);
 		/// Load the defaults into the Model/body.
 		/// Value/this.connector
 		var v_connector = new ValueRef(){
-			Name = Name.Unsafe("connector"),
+			Name = Brick.Name.Unsafe("connector"),
 			Target = (TypePath) "this.hingeConnector",
 			Type = Brick.Physics.Mechanics.HingeConnector.ModelType,
 			Declaration = "this.hingeConnector",
@@ -159,7 +159,7 @@ public partial class HingeJoint : Joint, IHingeJoint
 	}
 	
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	public Value _hingeConnectorModel { get { return _ModelValue?.LocateElement(Name.Unsafe("hingeConnector")); } }
+	public Value _hingeConnectorModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("hingeConnector")); } }
 	
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public bool _hingeConnectorIsDefault { get { return _hingeConnectorModel == null || _hingeConnectorModel.IsDefault; } }
@@ -172,7 +172,7 @@ public partial class HingeJoint : Joint, IHingeJoint
 	{
 		// Builds on the type's default value, so ModelType must be loaded first; the ModelType
 		// getter ensures that.
-		var obj = new HingeJoint(OnlyAllocate) { _ModelValue = ModelType.DefaultValue };
+		var obj = new HingeJoint(OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
 		obj._preInitialize(); return obj;
 	}
 	

@@ -1,14 +1,11 @@
 using System.Diagnostics;
 using System.Linq.Expressions;
 using Brick.Scene;
-using Brick.Core;
 using Brick.Geometry;
-using Brick.Geometry.SolidModelling;
 using Brick.Math;
 using Brick.Physics;
 using Brick.Physics.Mechanics;
 using Brick.Signal;
-using Console=Brick.Core.Console;
 namespace Brick.Robotics{
 /** A nominal IMU.  Will meassure the Linear Acceleration and Angular Velocity of the attachment relative to its parent RigidBody. Has internally two different Brick.Robotics.Sensor's, LinearAccelerationSensor and AngularVelocitySensor. */
 public partial class IMU: Equipment,IIMU
@@ -125,9 +122,9 @@ public partial class IMU: Equipment,IIMU
   {
     if(_initialized)return;
     _initialized=true;
-    if(_transform!=null){((Brick.Core.Object)_transform)._TriggerOnInit();}
-    if(_localTransform!=null){((Brick.Core.Object)_localTransform)._TriggerOnInit();}
-    if(_attachment!=null){((Brick.Core.Object)_attachment)._TriggerOnInit();}
+    if(_transform!=null){((Brick.Object)_transform)._TriggerOnInit();}
+    if(_localTransform!=null){((Brick.Object)_localTransform)._TriggerOnInit();}
+    if(_attachment!=null){((Brick.Object)_attachment)._TriggerOnInit();}
     if(_linearAcceleration!=null){_linearAcceleration._TriggerOnInit();}
     if(_angularVelocity!=null){_angularVelocity._TriggerOnInit();}
     _TriggerDynamicChildrenOnInit();
@@ -198,8 +195,8 @@ public partial class IMU: Equipment,IIMU
     {
       if(_initialized)return;
       _initialized=true;
-      if(_frame!=null){((Brick.Core.Object)_frame)._TriggerOnInit();}
-      if(_kinematicsSignal!=null){((Brick.Core.Object)_kinematicsSignal)._TriggerOnInit();}
+      if(_frame!=null){((Brick.Object)_frame)._TriggerOnInit();}
+      if(_kinematicsSignal!=null){((Brick.Object)_kinematicsSignal)._TriggerOnInit();}
       _TriggerDynamicChildrenOnInit();
       OnInit();
     }

@@ -1,13 +1,10 @@
 using System.Linq.Expressions;
 using Brick.Scene;
-using Brick.Core;
 using Brick.Geometry;
-using Brick.Geometry.SolidModelling;
 using Brick.Math;
 using Brick.Physics;
 using Brick.Physics.Mechanics;
 using Brick.Signal;
-using Console=Brick.Core.Console;
 namespace Brick.Robotics{
 public partial class IMU{
   public partial class KinematicsSensor: Brick.Robotics.Sensor,Brick.Robotics.IMU.IKinematicsSensor
@@ -15,14 +12,15 @@ public partial class IMU{
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     static Type _modelType=null;
     public static TypePath ModelPath=new TypePath(Path.Unsafe("Robotics.IMU.KinematicsSensor"),null);
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("IMU", "KinematicsSensor", typeof(KinematicsSensor), ModelPath, _initModel, isDefault: false); }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 public new static Brick.Type ModelType{get{
   // registerModel is called on every read; _initModel then runs only while the type is still
-  // Unloaded, so the LoadState check keeps registration from repeating.
+  // Uninitialized, so the LoadState check keeps registration from repeating.
   registerModel();
   // Loading is set during _initModel, so a nested ModelType read from inside it sees Loading
-  // rather than Unloaded and does not re-enter.
-  if(_modelType.LoadState==LoadState.Unloaded){_initModel((EntityType)_modelType);}
+  // rather than Uninitialized and does not re-enter.
+  if(_modelType.LoadState==LoadState.Uninitialized){_initModel((EntityType)_modelType);}
   return _modelType;
 }}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -69,8 +67,8 @@ public new static Brick.Type ModelType{get{
     /** Attributes for KinematicsSensor */
     public new partial class ModelAttributes: Brick.Robotics.Sensor.ModelAttributes
     {
-      public Brick.Core.Attribute frame;
-      public Brick.Core.Attribute kinematicsSignal;
+      public Brick.Attribute frame;
+      public Brick.Attribute kinematicsSignal;
     }
 
     public Brick.Physics.Mechanics.RigidBodyAttachment Frame {
@@ -101,7 +99,7 @@ public new static Brick.Type ModelType{get{
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Core.Value _frameModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("frame"));}}
+    public Brick.Value _frameModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("frame"));}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _frameIsDefault{get{return _frameModel==null||_frameModel.IsDefault;}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -131,7 +129,7 @@ public new static Brick.Type ModelType{get{
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Core.Value _kinematicsSignalModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("kinematicsSignal"));}}
+    public Brick.Value _kinematicsSignalModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("kinematicsSignal"));}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _kinematicsSignalIsDefault{get{return _kinematicsSignalModel==null||_kinematicsSignalModel.IsDefault;}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -1,24 +1,22 @@
 using System.Linq.Expressions;
 using Brick.Scene;
-using Brick.Core;
 using Brick.Geometry;
-using Brick.Geometry.SolidModelling;
 using Brick.Math;
 using Brick.Physics;
 using Brick.Physics.Mechanics;
 using Brick.Signal;
-using Console=Brick.Core.Console;
 namespace Brick.Robotics{
 public partial class IMU{
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     static Type _modelType=null;
     public static TypePath ModelPath=new TypePath(Path.Unsafe("Robotics.IMU"),null);
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("IMU", "IMU", typeof(IMU), ModelPath, _initModel); }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 public new static Brick.Type ModelType{get{
   registerModel();
   // The Loading state set inside _initModel prevents a re-entrant call from registering the type
   // twice.
-  if(_modelType.LoadState==LoadState.Unloaded){_initModel((EntityType)_modelType);}
+  if(_modelType.LoadState==LoadState.Uninitialized){_initModel((EntityType)_modelType);}
   return _modelType;
 }}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -51,53 +49,53 @@ public new static Brick.Type ModelType{get{
       t.DefaultValue.Origin=t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer=Expression.Call(t.CompiledConstructor);
       // No Value is set, so a model that omits attachment leaves it undefined.
-      var _Anon5 = new Attribute(){Name=Name.Unsafe("attachment"),Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType};var _Anon6=_Anon5;
+      var _Anon5 = new Attribute(){Name=Brick.Name.Unsafe("attachment"),Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType};var _Anon6=_Anon5;
           _ModelAttributes.attachment=_Anon6;t.AddAttribute(_Anon6);
-      var _Anon7 = new Attribute(){Name=Name.Unsafe("linearAcceleration"),Type=Brick.Robotics.Sensor.LinearAccelerationSensor.ModelType};var _Anon8=_Anon7;
+      var _Anon7 = new Attribute(){Name=Brick.Name.Unsafe("linearAcceleration"),Type=Brick.Robotics.Sensor.LinearAccelerationSensor.ModelType};var _Anon8=_Anon7;
           // Unlike attachment, this attribute is added only after its default value is fully
           // built, so it never appears without one.
           _ModelAttributes.linearAcceleration=_Anon8;
           _Anon8.Value=Brick.Robotics.Sensor.LinearAccelerationSensor.ModelType.CreateValue();
-          _Anon8.Value.Name=Name.Unsafe("linearAcceleration");
+          _Anon8.Value.Name=Brick.Name.Unsafe("linearAcceleration");
           _Anon8.Value.Origin=Brick.Robotics.Sensor.LinearAccelerationSensor.ModelType.DefaultValue;
           // Instances made from this default run the sensor's full constructor, including its init
           // event.
           _Anon8.Value.LinqCompiledInitializer=Brick.Robotics.Sensor.LinearAccelerationSensor._constructor;
-          ((EntityValue)_Anon8.Value).Set((string)Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
-            Declaration="this.attachment",Name=Name.Unsafe("attachment"),
+          ((EntityValue)_Anon8.Value).Set((string)Brick.Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
+            Declaration="this.attachment",Name=Brick.Name.Unsafe("attachment"),
           });
           // The name must match the string set in _default_linearAcceleration so compiled and
           // model defaults agree.
           var _Anon11=_String.ModelType.CreateValue();
           _Anon11.Val="linearAcceleration";
-          _Anon11.Name=Name.Unsafe("name");
-          ((EntityValue)_Anon8.Value).Set((string)Name.Unsafe("name"),_Anon11);
+          _Anon11.Name=Brick.Name.Unsafe("name");
+          ((EntityValue)_Anon8.Value).Set((string)Brick.Name.Unsafe("name"),_Anon11);
           t.AddAttribute(_Anon8);
-      var _Anon9 = new Attribute(){Name=Name.Unsafe("angularVelocity"),Type=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType};var _Anon10=_Anon9;
+      var _Anon9 = new Attribute(){Name=Brick.Name.Unsafe("angularVelocity"),Type=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType};var _Anon10=_Anon9;
           _ModelAttributes.angularVelocity=_Anon10;
           // Same layout as linearAcceleration: default sub-value with a reference to the shared
           // attachment and a fixed name.
           _Anon10.Value=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType.CreateValue();
-          _Anon10.Value.Name=Name.Unsafe("angularVelocity");
+          _Anon10.Value.Name=Brick.Name.Unsafe("angularVelocity");
           _Anon10.Value.Origin=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType.DefaultValue;
           _Anon10.Value.LinqCompiledInitializer=Brick.Robotics.Sensor.AngularVelocitySensor._constructor;
-          ((EntityValue)_Anon10.Value).Set((string)Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
-            Declaration="this.attachment",Name=Name.Unsafe("attachment"),
+          ((EntityValue)_Anon10.Value).Set((string)Brick.Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
+            Declaration="this.attachment",Name=Brick.Name.Unsafe("attachment"),
           });
           // The name must match the string set in _default_angularVelocity.
           var _Anon12=_String.ModelType.CreateValue();
           _Anon12.Val="angularVelocity";
-          _Anon12.Name=Name.Unsafe("name");
-          ((EntityValue)_Anon10.Value).Set((string)Name.Unsafe("name"),_Anon12);
+          _Anon12.Name=Brick.Name.Unsafe("name");
+          ((EntityValue)_Anon10.Value).Set((string)Brick.Name.Unsafe("name"),_Anon12);
           t.AddAttribute(_Anon10);
       t.LoadState=LoadState.Loaded;
     }
   /** Attributes for IMU */
   public new partial class ModelAttributes: Brick.Robotics.Equipment.ModelAttributes
   {
-    public Brick.Core.Attribute attachment;
-    public Brick.Core.Attribute linearAcceleration;
-    public Brick.Core.Attribute angularVelocity;
+    public Brick.Attribute attachment;
+    public Brick.Attribute linearAcceleration;
+    public Brick.Attribute angularVelocity;
   }
 
     public Brick.Physics.Mechanics.RigidBodyAttachment Attachment {
@@ -129,7 +127,7 @@ public new static Brick.Type ModelType{get{
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Core.Value _attachmentModel{get{return _ModelValue?.LocateElement((string)Name.Unsafe("attachment"));}}
+    public Brick.Value _attachmentModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("attachment"));}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _attachmentIsDefault{get{return _attachmentModel==null||_attachmentModel.IsDefault;}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -159,7 +157,7 @@ public new static Brick.Type ModelType{get{
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Core.Value _linearAccelerationModel{get{return _ModelValue?.LocateElement((string)Name.Unsafe("linearAcceleration"));}}
+    public Brick.Value _linearAccelerationModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("linearAcceleration"));}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _linearAccelerationIsDefault{get{return _linearAccelerationModel==null||_linearAccelerationModel.IsDefault;}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -189,7 +187,7 @@ public new static Brick.Type ModelType{get{
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Core.Value _angularVelocityModel{get{return _ModelValue?.LocateElement((string)Name.Unsafe("angularVelocity"));}}
+    public Brick.Value _angularVelocityModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("angularVelocity"));}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _angularVelocityIsDefault{get{return _angularVelocityModel==null||_angularVelocityModel.IsDefault;}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

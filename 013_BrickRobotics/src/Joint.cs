@@ -6,14 +6,7 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.Threading;
 using Brick;
-using Brick.Collections;
-using Brick.Core;
-using Brick.Core.Reflection;
-using Brick.Diagnostics;
-using Brick.MathTools;
 using Brick.Physics;
-using Brick.Physics.Collision;
-using Brick.Physics.CollisionShape;
 using Brick.Physics.Mechanics;
 using Brick.Scene;
 using Brick.Signal;
@@ -92,6 +85,7 @@ namespace Brick.Robotics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public override TypePath _ModelPath => ModelPath;
         public static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.Joint"));
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Joint", "Joint", typeof(Joint), ModelPath, _initModel); }
         public class ModelAttributes
         {
             public Attribute externalReference = null;
@@ -124,7 +118,7 @@ namespace Brick.Robotics
                 registerModel();
                 // The model description is built on first access, so the first read of ModelType
                 // also registers the attributes.
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }
@@ -140,9 +134,9 @@ namespace Brick.Robotics
         static void _initModel(EntityType t)
         {
             t.lDebug("Register compiled model");
-            // The state is set to compiling before attributes are added, so the check in ModelType
+            // The state is set to loading before attributes are added, so the check in ModelType
             // does not start a second build while this one runs.
-            t.LoadState = LoadState.Compiling;
+            t.LoadState = LoadState.Loading;
 
             t.Doc = @"A Joint is connecting two Segments. Segment1 and Segment2
   Each joint need a reference to an AttachmentPairConnector, which will be responsible for the positioning of the Segments.
@@ -1052,7 +1046,7 @@ namespace Brick.Robotics
                 // The absolute value is used so a negative limit still gives a symmetric range,
                 // for example -50 gives a maximum of 50 and a minimum of -50; the default of
                 // positive infinity gives an unbounded range.
-                double maxForce = Math.Abs(MaxMotorForce);
+                double maxForce = System.Math.Abs(MaxMotorForce);
                 interaction.MaxForce = maxForce;
                 interaction.MinForce = -maxForce;
             }

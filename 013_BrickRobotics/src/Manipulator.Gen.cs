@@ -1,7 +1,6 @@
-using System; using System.Collections.Generic; using System.Diagnostics; using System.Linq.Expressions; using System.Linq; using System.Reflection; using System.Text; using System.Text.RegularExpressions; using System.Threading; using System.Threading.Tasks; using Brick; using Brick.Core; using Brick.Math; using Brick.Signal; using Brick.Scene; using Brick.Physics; using Brick.Physics.Mechanics; using Brick.Robotics;
+using System; using System.Collections.Generic; using System.Diagnostics; using System.Linq.Expressions; using System.Linq; using System.Reflection; using System.Text; using System.Text.RegularExpressions; using System.Threading; using System.Threading.Tasks; using Brick; using Brick.Math; using Brick.Signal; using Brick.Scene; using Brick.Physics; using Brick.Physics.Mechanics; using Brick.Robotics;
 
 using Brick;
-using Brick.Core;
 using Brick.Math;
 using Brick.Signal;
 using Brick.Scene;
@@ -30,12 +29,13 @@ namespace Brick.Robotics
                 // Registration runs on every access, and the model is initialised only while still
                 // unloaded, so the first caller pays the load cost once.
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }
         }
         public static TypePath ModelPath = new TypePath(Brick.Path.Unsafe("Robotics.Manipulator"), null);
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Manipulator", "Manipulator", typeof(Manipulator), ModelPath, _initModel); }
         public class ModelAttributes : Equipment.ModelAttributes
         {
         
@@ -82,7 +82,7 @@ namespace Brick.Robotics
             t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
             var data___0 = _Bool.ModelType.CreateValue();
             data___0.Val = true;
-            data___0.Name = Name.Unsafe("wantInternalPositioning");
+            data___0.Name = Brick.Name.Unsafe("wantInternalPositioning");
             // The model default turns on internal positioning; _preInitialize sets the same value
             // on each instance.
             t.DefaultValue.Set("wantInternalPositioning", data___0);
@@ -94,7 +94,7 @@ namespace Brick.Robotics
             // Allocates without running the normal constructor, then attaches the shared default
             // model value before field setup.
             var __ctx__this = new Manipulator(Object.OnlyAllocate);
-            __ctx__this._ModelValue = ModelType.DefaultValue;
+            __ctx__this._ModelValue = (EntityValue)ModelType.DefaultValue;
             __ctx__this._preInitialize();
             return __ctx__this;
         }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Brick;
-using Brick.Core;
 using Brick.Math;
 using Brick.Signal;
 using Brick.Scene;

@@ -293,8 +293,8 @@ namespace Brick.Robotics
                 Instance.InitTime = new TimeMetric("init", initTimer.Elapsed);
                 Instance.AddMetric(Instance.InitTime);
                 // Set last, after both metrics are recorded, so the state reports
-                // InitializedModels only once every registerModel call above has returned.
-                Instance.InitState = Module.InitializationState.InitializedModels;
+                // Initialized only once every registerModel call above has returned.
+                Instance.InitState = Module.InitializationState.Initialized;
             }
         }
     }

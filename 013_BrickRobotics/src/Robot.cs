@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
-using Brick.Core;
 using Brick.Math;
 using Brick.Physics;
 using Brick.Scene;
@@ -1196,6 +1195,7 @@ namespace Brick.Robotics
 
 		#region Path
 		public static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.Robot"));
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Robot", "Robot", typeof(Robot), ModelPath, _initModel); }
                 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public override TypePath _ModelPath
@@ -1228,12 +1228,12 @@ namespace Brick.Robotics
 
         public new class ModelAttributes : Brick.Physics.Component.ModelAttributes
         {
-            public Brick.Core.Attribute _base;
-            public Brick.Core.Attribute communicationProtocol;
-            public Brick.Core.Attribute defaultInputSignalType;
-            public Brick.Core.Attribute createJointSensorsOfExternals;
-            public Brick.Core.Attribute assistedControlType;
-            public Brick.Core.Attribute assistedControlExternals;
+            public Brick.Attribute _base;
+            public Brick.Attribute communicationProtocol;
+            public Brick.Attribute defaultInputSignalType;
+            public Brick.Attribute createJointSensorsOfExternals;
+            public Brick.Attribute assistedControlType;
+            public Brick.Attribute assistedControlExternals;
 
             public ModelAttributes()
             {
@@ -1253,7 +1253,7 @@ namespace Brick.Robotics
                 // Registration happens on first access. The model is initialized only while it is
                 // still unloaded, so repeated reads do not rebuild it.
                 registerModel();
-                if (_modelType.LoadState == Brick.Core.Object.LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -1267,12 +1267,12 @@ namespace Brick.Robotics
         /// and the attributes with their defaults. The defaults are position input, joint sensors
         /// for externals on, no assistance and an empty list of external nodes.
         /// wantInternalPositioning is switched on in the default value. The load state moves to
-        /// ModelExtended only at the end.
+        /// Loaded only at the end.
         /// </summary>
         private static void _initModel(EntityType t)
         {
             t.lDebug("Register compiled model");
-            t.LoadState = Brick.Core.Object.LoadState.Loaded;
+            t.LoadState = LoadState.Loading;
             t.Doc = "The Brick.Physics.Robotics.Robot model is built up by one robot base and one or more robot arms.\n  It is possible to interpret an external component (see Physics.Component) as a robot. To do this a segment can be created on Robot level (otherwise segments are at RobotArm level) with an externalReference to the Name or unique ID if the rigid body or connector/constraint that is wanted to be interpreted as a segment or joint.\n  The Robot module will try following a linear structure starting from the external rigid body or connector to build an arm. If the structure is branching it is assumed the arm ends. It is possible to declare several external segments/joints, they will join in the same external arm.\n  Only HingeConnector and PrismaticConnector are supported types for generating Joints from external connectors.\n  Note! For the mechanism for parsing the connectivity and creating Robot arms with segments and joints at least one segment or joint needs to be declared at robot root level.";
             t.Origin = (EntityType)Brick.Physics.Component.ModelType;
             t.CompiledConstructor = typeof(Robot).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Public|System.Reflection.BindingFlags.Static);
@@ -1283,72 +1283,72 @@ namespace Brick.Robotics
             t.DefaultValue.Scope = t.Scope;
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
-            _ModelAttributes._base = new Brick.Core.Attribute() 
+            _ModelAttributes._base = new Brick.Attribute() 
             {
-                Name = Name.Unsafe("base"), 
+                Name = Brick.Name.Unsafe("base"), 
                 Type = Brick.Robotics.RobotBase.ModelType,
                 Value = new Null(Brick.Robotics.RobotBase.ModelType)
                 {
-                    Name = Name.Unsafe("base")
+                    Name = Brick.Name.Unsafe("base")
                 }
             };            
             t.AddAttribute(_ModelAttributes._base);
-            _ModelAttributes.communicationProtocol = new Brick.Core.Attribute() 
+            _ModelAttributes.communicationProtocol = new Brick.Attribute() 
             {
-                Name = Name.Unsafe("communicationProtocol"), 
+                Name = Brick.Name.Unsafe("communicationProtocol"), 
                 Type = Brick.Robotics.CommunicationProtocol.ModelType,
                 Value = new Null(Brick.Robotics.CommunicationProtocol.ModelType)
                 {
-                    Name = Name.Unsafe("communicationProtocol")
+                    Name = Brick.Name.Unsafe("communicationProtocol")
                 }
             };            
             t.AddAttribute(_ModelAttributes.communicationProtocol);
-            var defaultInputSignalType = new Brick.Core.Attribute() 
+            var defaultInputSignalType = new Brick.Attribute() 
             {
-                Name = Name.Unsafe("defaultInputSignalType"), 
+                Name = Brick.Name.Unsafe("defaultInputSignalType"), 
                 Type = Brick.Robotics.SignalType.ModelType
             };
             _ModelAttributes.defaultInputSignalType = defaultInputSignalType;
             defaultInputSignalType.Value = Brick.Robotics.SignalType.InputPositionSignal.ModelType.CreateValue();
-            defaultInputSignalType.Value.Name = Name.Unsafe("defaultInputSignalType");
+            defaultInputSignalType.Value.Name = Brick.Name.Unsafe("defaultInputSignalType");
             defaultInputSignalType.Value.Origin = Brick.Robotics.SignalType.InputPositionSignal.ModelType.DefaultValue;
             defaultInputSignalType.Value.LinqCompiledInitializer = new Func<SignalType.InputPositionSignal>(Brick.Robotics.SignalType.InputPositionSignal._constructor);
             t.AddAttribute(_ModelAttributes.defaultInputSignalType);
-            var createJointSensorsOfExternals = new Brick.Core.Attribute() 
+            var createJointSensorsOfExternals = new Brick.Attribute() 
             {
-                Name = Name.Unsafe("createJointSensorsOfExternals"), 
+                Name = Brick.Name.Unsafe("createJointSensorsOfExternals"), 
                 Type = _Bool.ModelType
             };
             _ModelAttributes.createJointSensorsOfExternals = createJointSensorsOfExternals;
             createJointSensorsOfExternals.Value = _Bool.ModelType.CreateValue();
             createJointSensorsOfExternals.Value.Val = true;
-            createJointSensorsOfExternals.Value.Name = Name.Unsafe("createJointSensorsOfExternals");
+            createJointSensorsOfExternals.Value.Name = Brick.Name.Unsafe("createJointSensorsOfExternals");
             t.AddAttribute(_ModelAttributes.createJointSensorsOfExternals);
-            var assistedControlType = new Brick.Core.Attribute() 
+            var assistedControlType = new Brick.Attribute() 
             {
-                Name = Name.Unsafe("assistedControlType"), 
+                Name = Brick.Name.Unsafe("assistedControlType"), 
                 Type = Brick.Robotics.AssistedControlType.ModelType
             };
             _ModelAttributes.assistedControlType = assistedControlType;
             assistedControlType.Value = Brick.Robotics.AssistedControlType.NoAssistance.ModelType.CreateValue();
-            assistedControlType.Value.Name = Name.Unsafe("assistedControlType");
+            assistedControlType.Value.Name = Brick.Name.Unsafe("assistedControlType");
             assistedControlType.Value.Origin = Brick.Robotics.AssistedControlType.NoAssistance.ModelType.DefaultValue;
             assistedControlType.Value.LinqCompiledInitializer = new Func<AssistedControlType.NoAssistance>(Brick.Robotics.AssistedControlType.NoAssistance._constructor);
             t.AddAttribute(_ModelAttributes.assistedControlType);
-            var assistedControlExternals = new Brick.Core.Attribute() 
+            var assistedControlExternals = new Brick.Attribute() 
             {
-                Name = Name.Unsafe("assistedControlExternals"), 
-                Type = Brick.Core._List.ModelType.GetGenericInstance(new[] { Brick.Scene.Node.ModelType })
+                Name = Brick.Name.Unsafe("assistedControlExternals"), 
+                Type = Brick._List.ModelType.GetGenericInstance(new[] { Brick.Scene.Node.ModelType })
             };
             _ModelAttributes.assistedControlExternals = assistedControlExternals;
-            assistedControlExternals.Value = Brick.Core._List.ModelType.GetGenericInstance(new[] { Brick.Scene.Node.ModelType }).CreateValue();
-            assistedControlExternals.Value.Name = Name.Unsafe("assistedControlExternals");
+            assistedControlExternals.Value = Brick._List.ModelType.GetGenericInstance(new[] { Brick.Scene.Node.ModelType }).CreateValue();
+            assistedControlExternals.Value.Name = Brick.Name.Unsafe("assistedControlExternals");
             t.AddAttribute(_ModelAttributes.assistedControlExternals);
             var wantInternalPositioning = _Bool.ModelType.CreateValue();
             wantInternalPositioning.Val = true;
-            wantInternalPositioning.Name = Name.Unsafe("wantInternalPositioning");
-            t.DefaultValue.Set(Name.Unsafe("wantInternalPositioning"), wantInternalPositioning);
-            t.LoadState = Brick.Core.Object.LoadState.ModelExtended;
+            wantInternalPositioning.Name = Brick.Name.Unsafe("wantInternalPositioning");
+            t.DefaultValue.Set(Brick.Name.Unsafe("wantInternalPositioning"), wantInternalPositioning);
+            t.LoadState = LoadState.Loaded;
         }
 
 		#endregion		
@@ -1363,7 +1363,7 @@ namespace Brick.Robotics
 		{
 			get
             {
-                return _ModelValue?.LocateElement(Name.Unsafe("base"));
+                return _ModelValue?.LocateElement(Brick.Name.Unsafe("base"));
             }
 		}
 		
@@ -1404,10 +1404,10 @@ namespace Brick.Robotics
                     {
                         _base = valFn();
                     }
-                    catch (Brick.Core.CircularEvaluationException e)
+                    catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.Core.CircularEvaluationException;
-                        throw new Brick.Core.CircularEvaluationException(_baseModel, _e);
+                        var _e = e as Brick.CircularEvaluationException;
+                        throw new Brick.CircularEvaluationException(_baseModel, _e);
                     }
                     finally
                     {
@@ -1436,7 +1436,7 @@ namespace Brick.Robotics
 		{
 			get
             {
-                return _ModelValue?.LocateElement(Name.Unsafe("communicationProtocol"));
+                return _ModelValue?.LocateElement(Brick.Name.Unsafe("communicationProtocol"));
             }
 		}
 		
@@ -1473,10 +1473,10 @@ namespace Brick.Robotics
                     {
                         _communicationProtocol = valFn();
                     }
-                    catch (Brick.Core.CircularEvaluationException e)
+                    catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.Core.CircularEvaluationException;
-                        throw new Brick.Core.CircularEvaluationException(_communicationProtocolModel, _e);
+                        var _e = e as Brick.CircularEvaluationException;
+                        throw new Brick.CircularEvaluationException(_communicationProtocolModel, _e);
                     }
                     finally
                     {
@@ -1505,7 +1505,7 @@ namespace Brick.Robotics
 		{
 			get
             {
-                return _ModelValue?.LocateElement(Name.Unsafe("defaultInputSignalType"));
+                return _ModelValue?.LocateElement(Brick.Name.Unsafe("defaultInputSignalType"));
             }
 		}
 		
@@ -1542,10 +1542,10 @@ namespace Brick.Robotics
                     {
                         _defaultInputSignalType = valFn();
                     }
-                    catch (Brick.Core.CircularEvaluationException e)
+                    catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.Core.CircularEvaluationException;
-                        throw new Brick.Core.CircularEvaluationException(_defaultInputSignalTypeModel, _e);
+                        var _e = e as Brick.CircularEvaluationException;
+                        throw new Brick.CircularEvaluationException(_defaultInputSignalTypeModel, _e);
                     }
                     finally
                     {
@@ -1574,7 +1574,7 @@ namespace Brick.Robotics
 		{
 			get
             {
-                return _ModelValue?.LocateElement(Name.Unsafe("createJointSensorsOfExternals"));
+                return _ModelValue?.LocateElement(Brick.Name.Unsafe("createJointSensorsOfExternals"));
             }
 		}
 		
@@ -1611,10 +1611,10 @@ namespace Brick.Robotics
                     {
                         _createJointSensorsOfExternals = valFn();
                     }
-                    catch (Brick.Core.CircularEvaluationException e)
+                    catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.Core.CircularEvaluationException;
-                        throw new Brick.Core.CircularEvaluationException(_createJointSensorsOfExternalsModel, _e);
+                        var _e = e as Brick.CircularEvaluationException;
+                        throw new Brick.CircularEvaluationException(_createJointSensorsOfExternalsModel, _e);
                     }
                     finally
                     {
@@ -1643,7 +1643,7 @@ namespace Brick.Robotics
 		{
 			get
             {
-                return _ModelValue?.LocateElement(Name.Unsafe("assistedControlType"));
+                return _ModelValue?.LocateElement(Brick.Name.Unsafe("assistedControlType"));
             }
 		}
 		
@@ -1680,10 +1680,10 @@ namespace Brick.Robotics
                     {
                         _assistedControlType = valFn();
                     }
-                    catch (Brick.Core.CircularEvaluationException e)
+                    catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.Core.CircularEvaluationException;
-                        throw new Brick.Core.CircularEvaluationException(_assistedControlTypeModel, _e);
+                        var _e = e as Brick.CircularEvaluationException;
+                        throw new Brick.CircularEvaluationException(_assistedControlTypeModel, _e);
                     }
                     finally
                     {
@@ -1712,7 +1712,7 @@ namespace Brick.Robotics
 		{
 			get
             {
-                return _ModelValue?.LocateElement(Name.Unsafe("assistedControlExternals"));
+                return _ModelValue?.LocateElement(Brick.Name.Unsafe("assistedControlExternals"));
             }
 		}
 		
@@ -1749,10 +1749,10 @@ namespace Brick.Robotics
                     {
                         _assistedControlExternals = valFn();
                     }
-                    catch (Brick.Core.CircularEvaluationException e)
+                    catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.Core.CircularEvaluationException;
-                        throw new Brick.Core.CircularEvaluationException(_assistedControlExternalsModel, _e);
+                        var _e = e as Brick.CircularEvaluationException;
+                        throw new Brick.CircularEvaluationException(_assistedControlExternalsModel, _e);
                     }
                     finally
                     {
@@ -1778,7 +1778,7 @@ namespace Brick.Robotics
 		{
 			// The object starts out allocated only, with the model default value as its model, and
 			// the pre-initializer fills it. Full initialization is left to the caller.
-			var obj = new Robot(Brick.Core.Object.OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
+			var obj = new Robot(Brick.Object.OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
 		    
 			obj._preInitialize();
 			return obj;
@@ -1898,7 +1898,7 @@ namespace Brick.Robotics
         {
             if (_val == null)
             {
-                _val = new Brick.Core.ObjList<Brick.Scene.Node>();                
+                _val = new Brick.ObjList<Brick.Scene.Node>();                
             }
             return _val;
         }

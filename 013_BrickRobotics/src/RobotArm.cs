@@ -179,6 +179,7 @@ namespace Brick.Robotics
         /// Path under which this type is registered as a creatable model.
         /// </summary>
         public static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.RobotArm"));
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("RobotArm", "RobotArm", typeof(RobotArm), ModelPath, _initModel); }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static RobotArm.ModelAttributes _ModelAttributes = new ModelAttributes();
         public class ModelAttributes : Manipulator.ModelAttributes
@@ -210,7 +211,7 @@ namespace Brick.Robotics
             {
                 registerModel();
                 // Lazy one-time load; later reads see Loaded and skip it.
-                if (_modelType.LoadState == LoadState.Unloaded) _initModel(_modelType);
+                if (_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
                 return _modelType;
             }
         }
@@ -225,7 +226,7 @@ namespace Brick.Robotics
             t.Doc            = "A linear structure of Segments, connected by Joints.";
             // Origin must be the base model type, since the default value's Origin is taken from
             // it further down.
-            t.Origin         = Manipulator.ModelType;   
+            t.Origin         = (EntityType)Manipulator.ModelType;   
             // Looks the methods up by name, so renaming _constructor, _preConstructor,
             // _preInitialize or _initialize leaves these fields null.
             t.CompiledConstructor           = typeof(RobotArm).GetMethod("_constructor", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public); // supply constructor for derived methods
@@ -248,7 +249,7 @@ namespace Brick.Robotics
         {
             // Allocates without running the normal constructor, then gives the instance the type's
             // default value before pre-initialisation.
-            var result = new RobotArm(Object.OnlyAllocate) { _ModelValue = ModelType.DefaultValue };
+            var result = new RobotArm(Object.OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
             result._preInitialize();
             return result;
         }

@@ -33,6 +33,7 @@ namespace Brick.Robotics
         /// Path under which the base is registered as a creatable model.
         /// </summary>
         public static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.RobotBase"));
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("RobotBase", "RobotBase", typeof(RobotBase), ModelPath, _initModel); }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static RobotBase.ModelAttributes _ModelAttributes = new ModelAttributes();
         public class ModelAttributes : Segment.ModelAttributes
@@ -63,7 +64,7 @@ namespace Brick.Robotics
                 // Registration must come before the load check, because _initModel reads
                 // _modelType.
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded) _initModel(_modelType);
+                if (_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
                 return _modelType;
             }
         }
@@ -74,7 +75,7 @@ namespace Brick.Robotics
             // type a second time.
             t.LoadState      = LoadState.Loading;       
             t.Doc            = "Maybe this should not exist?";
-            t.Origin         = Segment.ModelType;   
+            t.Origin         = (EntityType)Segment.ModelType;   
             // Looks the methods up by name; renaming them leaves these fields null.
             t.CompiledConstructor           = typeof(RobotBase).GetMethod("_constructor", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public); // supply constructor for derived methods
             t.CompiledPreConstructor        = typeof(RobotBase).GetMethod("_preConstructor", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public); // supply constructor for derived methods
@@ -95,7 +96,7 @@ namespace Brick.Robotics
         {
             // Allocates without the normal constructor and attaches the default value before
             // pre-initialisation.
-            var result = new RobotBase(Object.OnlyAllocate) { _ModelValue = ModelType.DefaultValue };
+            var result = new RobotBase(Object.OnlyAllocate) { _ModelValue = (EntityValue)ModelType.DefaultValue };
             result._preInitialize();
             return result;
         }

@@ -5,7 +5,7 @@ using Brick.Scene;
 using Brick.Math;
 using System.Linq.Expressions;
 using System.Linq;
-using Brick.Core;
+using Mechanics = Brick.Physics.Mechanics;
 using System.Reflection;
 using System.Diagnostics;
 
@@ -90,9 +90,9 @@ namespace Brick.Robotics
          get
          {
             // Registration runs on every access; the model is built only while its load state is
-            // Unloaded.
+            // Uninitialized.
             registerModel();
-            if (_modelType.LoadState is LoadState.Unloaded)
+            if (_modelType.LoadState is LoadState.Uninitialized)
                _initModel(_modelType as EntityType);
             return _modelType;
          }
@@ -125,59 +125,59 @@ namespace Brick.Robotics
          t.DefaultValue.Origin = (t.Origin as EntityType).DefaultValue;
          t.DefaultValue.LinqDataInitializer = Expression.Call(null, t.CompiledConstructor as MethodInfo);
          Attribute _a0; // externalReference
-         _a0 = new Attribute { Name = Name.Unsafe(@"externalReference"), Type = _String.ModelType };
+         _a0 = new Attribute { Name = Brick.Name.Unsafe(@"externalReference"), Type = _String.ModelType };
          _ModelAttributes.externalReference = _a0;
          // externalReference and body default to typed nulls in the model, matching the plain null
          // fields set in _preInitialize.
          _a0.Value = new Null(_String.ModelType);
-         _a0.Value.Name = Name.Unsafe(@"externalReference");
-         t.AddAttribute(_a0, overrideExisting: false);
+         _a0.Value.Name = Brick.Name.Unsafe(@"externalReference");
+         t.AddAttribute(_a0);
          Attribute _a1; // body
-         _a1 = new Attribute { Name = Name.Unsafe(@"body"), Type = Mechanics.RigidBody.ModelType };
+         _a1 = new Attribute { Name = Brick.Name.Unsafe(@"body"), Type = Mechanics.RigidBody.ModelType };
          _ModelAttributes.body = _a1;
          _a1.Value = new Null(Mechanics.RigidBody.ModelType);
-         _a1.Value.Name = Name.Unsafe(@"body");
-         t.AddAttribute(_a1, overrideExisting: false);
+         _a1.Value.Name = Brick.Name.Unsafe(@"body");
+         t.AddAttribute(_a1);
          Attribute _a2; // inputAttachment
-         _a2 = new Attribute { Name = Name.Unsafe(@"inputAttachment"), Type = Mechanics.RigidBodyAttachment.ModelType };
+         _a2 = new Attribute { Name = Brick.Name.Unsafe(@"inputAttachment"), Type = Mechanics.RigidBodyAttachment.ModelType };
          _ModelAttributes.inputAttachment = _a2;
          // Each attachment attribute is declared as a general rigid body attachment but defaults
          // to a hinge named after the attribute.
          _a2.Value = Mechanics.HingeAttachment.ModelType.CreateValue();
-         _a2.Value.Name = Name.Unsafe(@"inputAttachment");
+         _a2.Value.Name = Brick.Name.Unsafe(@"inputAttachment");
          _a2.Value.Origin = Mechanics.HingeAttachment.ModelType.DefaultValue;
          _a2.Value.LinqCompiledInitializer = Mechanics.HingeAttachment._constructor;
          Value _v0; // name
          _v0 = _String.ModelType.CreateValue();
          _v0.Val = @"inputAttachment";
-         _v0.Name = Name.Unsafe(@"name");
-         ((EntityValue)_a2.Value).Set(Name.Unsafe(@"name"), _v0);
-         t.AddAttribute(_a2, overrideExisting: false);
+         _v0.Name = Brick.Name.Unsafe(@"name");
+         ((EntityValue)_a2.Value).Set(Brick.Name.Unsafe(@"name"), _v0);
+         t.AddAttribute(_a2);
          Attribute _a3; // outputAttachment
-         _a3 = new Attribute { Name = Name.Unsafe(@"outputAttachment"), Type = Mechanics.RigidBodyAttachment.ModelType };
+         _a3 = new Attribute { Name = Brick.Name.Unsafe(@"outputAttachment"), Type = Mechanics.RigidBodyAttachment.ModelType };
          _ModelAttributes.outputAttachment = _a3;
          _a3.Value = Mechanics.HingeAttachment.ModelType.CreateValue();
-         _a3.Value.Name = Name.Unsafe(@"outputAttachment");
+         _a3.Value.Name = Brick.Name.Unsafe(@"outputAttachment");
          _a3.Value.Origin = Mechanics.HingeAttachment.ModelType.DefaultValue;
          _a3.Value.LinqCompiledInitializer = Mechanics.HingeAttachment._constructor;
          Value _v1; // name
          _v1 = _String.ModelType.CreateValue();
          _v1.Val = @"outputAttachment";
-         _v1.Name = Name.Unsafe(@"name");
-         ((EntityValue)_a3.Value).Set(Name.Unsafe(@"name"), _v1);
-         t.AddAttribute(_a3, overrideExisting: false);
+         _v1.Name = Brick.Name.Unsafe(@"name");
+         ((EntityValue)_a3.Value).Set(Brick.Name.Unsafe(@"name"), _v1);
+         t.AddAttribute(_a3);
          Value _v2; // wantInternalPositioning
          _v2 = _Bool.ModelType.CreateValue();
          // wantInternalPositioning defaults to false and positionAsBlock to true, the same values
          // _preInitialize writes to the instance fields.
          _v2.Val = (bool)false;
-         _v2.Name = Name.Unsafe(@"wantInternalPositioning");
-         t.DefaultValue.Set(Name.Unsafe(@"wantInternalPositioning"), _v2);
+         _v2.Name = Brick.Name.Unsafe(@"wantInternalPositioning");
+         t.DefaultValue.Set(Brick.Name.Unsafe(@"wantInternalPositioning"), _v2);
          Value _v3; // positionAsBlock
          _v3 = _Bool.ModelType.CreateValue();
          _v3.Val = (bool)true;
-         _v3.Name = Name.Unsafe(@"positionAsBlock");
-         t.DefaultValue.Set(Name.Unsafe(@"positionAsBlock"), _v3);
+         _v3.Name = Brick.Name.Unsafe(@"positionAsBlock");
+         t.DefaultValue.Set(Brick.Name.Unsafe(@"positionAsBlock"), _v3);
          // Loaded is set only at the very end, so a throw during setup leaves the type in Loading
          // and it is not rebuilt on the next access.
          t.LoadState = LoadState.Loaded;
@@ -236,7 +236,7 @@ namespace Brick.Robotics
          }
       }
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      public Value _externalReferenceModel => _ModelValue?.LocateElement(Name.Unsafe("externalReference"));
+      public Value _externalReferenceModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("externalReference"));
       /// <summary>
       /// A missing model element counts as default.
       /// </summary>
@@ -293,7 +293,7 @@ namespace Brick.Robotics
          }
       }
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      public Value _bodyModel => _ModelValue?.LocateElement(Name.Unsafe("body"));
+      public Value _bodyModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("body"));
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool _bodyIsDefault => _bodyModel is null || _bodyModel.IsDefault;
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -343,7 +343,7 @@ namespace Brick.Robotics
          }
       }
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      public Value _inputAttachmentModel => _ModelValue?.LocateElement(Name.Unsafe("inputAttachment"));
+      public Value _inputAttachmentModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("inputAttachment"));
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool _inputAttachmentIsDefault => _inputAttachmentModel is null || _inputAttachmentModel.IsDefault;
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -393,7 +393,7 @@ namespace Brick.Robotics
          }
       }
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      public Value _outputAttachmentModel => _ModelValue?.LocateElement(Name.Unsafe("outputAttachment"));
+      public Value _outputAttachmentModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("outputAttachment"));
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool _outputAttachmentIsDefault => _outputAttachmentModel is null || _outputAttachmentModel.IsDefault;
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -556,6 +556,7 @@ namespace Brick.Robotics
       #region ModelInitializers
       /// <summary>ModelPath of type instance</summary>
       public static TypePath ModelPath = new TypePath(Path.Unsafe($"Robotics.{nameof(Segment)}"));
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Segment", "Segment", typeof(Segment), ModelPath, _initModel); }
 
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public static new ModelAttributes _ModelAttributes = new ModelAttributes();

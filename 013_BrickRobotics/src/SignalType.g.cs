@@ -4,10 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Numerics;
-using Brick.Value;
-using Brick.Structure;
-using Brick.Functional;
-using Brick.Diagnostics;
 
 namespace Brick.Robotics
 {
@@ -23,6 +19,7 @@ namespace Brick.Robotics
   = new SignalType.ModelAttributes();
 
 		public static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.SignalType"));
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SignalType", "SignalType", typeof(SignalType), ModelPath, _initModel); }
 
 		static bool _isRegistered;
 
@@ -71,7 +68,7 @@ namespace Brick.Robotics
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Registered)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
 					_initModel((EntityType)_modelType); 
 				} 
@@ -128,7 +125,7 @@ namespace Brick.Robotics
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value.Value _nameModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("name"));
+		public Value _nameModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("name"));
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _nameIsDefault => _nameModel is null || _nameModel.IsDefault;
@@ -208,6 +205,7 @@ namespace Brick.Robotics
 		}
 
 		public new static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.SignalType.ArbitraryInputSignal"));
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SignalType", "ArbitraryInputSignal", typeof(ArbitraryInputSignal), ModelPath, _initModel, isDefault: false); }
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public new static SignalType.ArbitraryInputSignal.ModelAttributes _ModelAttributes 
@@ -254,7 +252,7 @@ namespace Brick.Robotics
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Registered)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
 					_initModel((EntityType)_modelType); 
 				} 
@@ -364,6 +362,7 @@ namespace Brick.Robotics
 		}
 
 		public new static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.SignalType.InputForceSignal"));
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SignalType", "InputForceSignal", typeof(InputForceSignal), ModelPath, _initModel, isDefault: false); }
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public new static SignalType.InputForceSignal.ModelAttributes _ModelAttributes 
@@ -410,7 +409,7 @@ namespace Brick.Robotics
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Registered)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
 					_initModel((EntityType)_modelType); 
 				} 
@@ -520,6 +519,7 @@ namespace Brick.Robotics
 		}
 
 		public new static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.SignalType.InputPositionSignal"));
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SignalType", "InputPositionSignal", typeof(InputPositionSignal), ModelPath, _initModel, isDefault: false); }
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public new static SignalType.InputPositionSignal.ModelAttributes _ModelAttributes 
@@ -566,7 +566,7 @@ namespace Brick.Robotics
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Registered)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
 					_initModel((EntityType)_modelType); 
 				} 
@@ -676,6 +676,7 @@ namespace Brick.Robotics
 		}
 
 		public new static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.SignalType.InputVelocitySignal"));
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SignalType", "InputVelocitySignal", typeof(InputVelocitySignal), ModelPath, _initModel, isDefault: false); }
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public new static SignalType.InputVelocitySignal.ModelAttributes _ModelAttributes 
@@ -722,7 +723,7 @@ namespace Brick.Robotics
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Registered)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
 					_initModel((EntityType)_modelType); 
 				} 
@@ -832,6 +833,7 @@ namespace Brick.Robotics
 		}
 
 		public new static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.SignalType.OutputDistanceSignal"));
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SignalType", "OutputDistanceSignal", typeof(OutputDistanceSignal), ModelPath, _initModel, isDefault: false); }
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public new static SignalType.OutputDistanceSignal.ModelAttributes _ModelAttributes 
@@ -878,7 +880,7 @@ namespace Brick.Robotics
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Registered)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
 					_initModel((EntityType)_modelType); 
 				} 
@@ -988,6 +990,7 @@ namespace Brick.Robotics
 		}
 
 		public new static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.SignalType.OutputForceSignal"));
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SignalType", "OutputForceSignal", typeof(OutputForceSignal), ModelPath, _initModel, isDefault: false); }
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public new static SignalType.OutputForceSignal.ModelAttributes _ModelAttributes 
@@ -1034,7 +1037,7 @@ namespace Brick.Robotics
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Registered)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
 					_initModel((EntityType)_modelType); 
 				} 
@@ -1144,6 +1147,7 @@ namespace Brick.Robotics
 		}
 
 		public new static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.SignalType.OutputPositionSignal"));
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SignalType", "OutputPositionSignal", typeof(OutputPositionSignal), ModelPath, _initModel, isDefault: false); }
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public new static SignalType.OutputPositionSignal.ModelAttributes _ModelAttributes 
@@ -1190,7 +1194,7 @@ namespace Brick.Robotics
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Registered)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
 					_initModel((EntityType)_modelType); 
 				} 
@@ -1300,6 +1304,7 @@ namespace Brick.Robotics
 		}
 
 		public new static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.SignalType.OutputVelocitySignal"));
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SignalType", "OutputVelocitySignal", typeof(OutputVelocitySignal), ModelPath, _initModel, isDefault: false); }
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public new static SignalType.OutputVelocitySignal.ModelAttributes _ModelAttributes 
@@ -1346,7 +1351,7 @@ namespace Brick.Robotics
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Registered)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
 					_initModel((EntityType)_modelType); 
 				} 

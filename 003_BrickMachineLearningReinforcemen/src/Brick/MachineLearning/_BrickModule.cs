@@ -32,7 +32,7 @@ public static class _BrickModule
             // refers to that dependency's Instance after its own Init has run.
             Math._BrickModule.Init();
             if (!importsHaveBeenInjected)
-                Instance.AddImport(new()
+                Instance.AddImport(new Module.Import()
                 {
                     Name = "Math",
                     Filepath = "../Math",
@@ -42,7 +42,7 @@ public static class _BrickModule
                 });
             Scene._BrickModule.Init();
             if (!importsHaveBeenInjected)
-                Instance.AddImport(new()
+                Instance.AddImport(new Module.Import()
                 {
                     Name = "Scene",
                     Filepath = "../Scene",
@@ -52,7 +52,7 @@ public static class _BrickModule
                 });
             Physics._BrickModule.Init();
             if (!importsHaveBeenInjected)
-                Instance.AddImport(new()
+                Instance.AddImport(new Module.Import()
                 {
                     Name = "Physics",
                     Filepath = "../Physics",
@@ -62,7 +62,7 @@ public static class _BrickModule
                 });
             Signal._BrickModule.Init();
             if (!importsHaveBeenInjected)
-                Instance.AddImport(new()
+                Instance.AddImport(new Module.Import()
                 {
                     Name = "Signal",
                     Filepath = "../Signal",
@@ -72,7 +72,7 @@ public static class _BrickModule
                 });
             Robotics._BrickModule.Init();
             if (!importsHaveBeenInjected)
-                Instance.AddImport(new()
+                Instance.AddImport(new Module.Import()
                 {
                     Name = "Robotics",
                     Filepath = "../Robotics",
