@@ -127,7 +127,7 @@ namespace Brick.Visual {
                // widths inherits from Vec2's default value, and only x and y are overridden to 10,
                // which gives a default plane of 10 by 10.
                widths.Value.Origin = Vec2.ModelType.DefaultValue;
-               widths.Value.LinqCompiledInitializer = Vec2._constructor;
+               widths.Value.LinqCompiledInitializer = (System.Func<Vec2>)Vec2._constructor;
                var x = _Real.ModelType.CreateValue();
                x.Val = 10;
                x.Name = Name.Unsafe("x");

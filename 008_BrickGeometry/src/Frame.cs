@@ -97,7 +97,7 @@ namespace Brick.Geometry {
 			a_world_Attribute.Value = Brick.Scene.Transform.ModelType.CreateValue();
 			a_world_Attribute.Value.Name=Name.Unsafe("world");
 			a_world_Attribute.Value.Origin = Brick.Scene.Transform.ModelType.DefaultValue;
-			a_world_Attribute.Value.LinqCompiledInitializer = Brick.Scene.Transform._constructor;
+			a_world_Attribute.Value.LinqCompiledInitializer = (System.Func<Brick.Scene.Transform>)Brick.Scene.Transform._constructor;
 			t.AddAttribute(a_world_Attribute);
 			var a_local_Attribute = new Brick.Attribute() {
 				Name=Name.Unsafe("local"),
@@ -107,7 +107,7 @@ namespace Brick.Geometry {
 			a_local_Attribute.Value = Brick.Scene.Transform.ModelType.CreateValue();
 			a_local_Attribute.Value.Name=Name.Unsafe("local");
 			a_local_Attribute.Value.Origin = Brick.Scene.Transform.ModelType.DefaultValue;
-			a_local_Attribute.Value.LinqCompiledInitializer = Brick.Scene.Transform._constructor;
+			a_local_Attribute.Value.LinqCompiledInitializer = (System.Func<Brick.Scene.Transform>)Brick.Scene.Transform._constructor;
 			t.AddAttribute(a_local_Attribute);
 			var a_parent_Attribute = new Brick.Attribute() {
 				Name=Name.Unsafe("parent"),

@@ -1,4 +1,3 @@
-using AgxMathDotNet = agxMathDotNet;
 using MathF = System.MathF;
 using TreeModel = Brick.Model;
 using Brick;
@@ -60,7 +59,7 @@ namespace Brick.Physics {
       writer.WriteLine($"{indent}{bodyName}:");
       // Everything until the matching decrement is nested one level under the body's key, and the
       // indent object comes back to its starting level before returning.
-      ++indent;
+      indent += 1;
 
       writer.WriteLine($"{indent}.extends: {_ModelPath.Str}");
       writer.WriteLine($"{indent}motionControl: {GetMotionControlString(MotionControl)}");
@@ -72,7 +71,7 @@ namespace Brick.Physics {
         c.WriteYml(writer, indent);
       }
 
-      --indent;
+      indent -= 1;
     }
 
     public override void OnInit() {
@@ -143,7 +142,7 @@ namespace Brick.Physics {
         registerModel();
         // The model is built only once, on the first access while it is unloaded; loads that start
         // later see Loading or Loaded and skip this.
-        if (_modelType.LoadState == LoadState.Unloaded) {
+        if (_modelType.LoadState == LoadState.Uninitialized) {
           _initModel((EntityType)_modelType);
         }
         return _modelType;
@@ -509,6 +508,7 @@ namespace Brick.Physics {
     new static public ModelAttributes _ModelAttributes = new ModelAttributes {
     };
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Body", "Body", typeof(Body), ModelPath, _initModel); }
     
     public new class ModelAttributes : Scene.Node.ModelAttributes {
       public Attribute name;

@@ -1,4 +1,3 @@
-using Brick.Core;
 using Brick.Scene;
 
 namespace Brick.Physics {
@@ -35,7 +34,7 @@ namespace Brick.Physics {
         // Registration runs on every access, but _initModel runs only while the type is still
         // Inactive. It sets Compiling first, so a nested ModelType read during setup does not
         // start a second initialisation.
-        registerModel(); if (_modelType.LoadState == LoadState.Inactive) {_initModel((EntityType)_modelType);}
+        registerModel(); if (_modelType.LoadState == LoadState.Uninitialized) {_initModel((EntityType)_modelType);}
         return _modelType;
       }
     }
@@ -46,7 +45,7 @@ namespace Brick.Physics {
     /// </summary>
     static void _initModel(EntityType t) {
       t.lDebug("Register compiled model");
-      t.LoadState = LoadState.Compiling;
+      t.LoadState = LoadState.Loading;
       t.Doc = "Abstract, fundamental property of a Physics.Body.";
       // Node is the origin, so attributes and defaults are inherited from Node's model type before
       // this type adds its own.
@@ -64,7 +63,7 @@ namespace Brick.Physics {
       t.AddAttribute(dimensionAttribute);
       // The type is marked Active only after every attribute is added, so no caller sees a
       // half-built type.
-      t.LoadState = LoadState.Active;
+      t.LoadState = LoadState.Loaded;
     }
     public class ModelAttributes : Scene.Node.ModelAttributes {
       public Attribute dimension;
@@ -156,6 +155,7 @@ namespace Brick.Physics {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public static ModelAttributes _ModelAttributes = new ModelAttributes();
     static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("MassProperties", "MassProperties", typeof(MassProperties), ModelPath, _initModel); }
     #region MassProperties3D
     public partial class MassProperties3D : MassProperties, IMassProperties3D {
       public override void WriteYml(System.IO.TextWriter writer, Indentation indent) {
@@ -186,13 +186,13 @@ namespace Brick.Physics {
         get {
           // This shadows the base ModelType; both the base and this type are registered on first
           // access, and the base is reached through t.Origin.
-          registerModel(); if (_modelType.LoadState == LoadState.Inactive) {_initModel((EntityType)_modelType);}
+          registerModel(); if (_modelType.LoadState == LoadState.Uninitialized) {_initModel((EntityType)_modelType);}
           return _modelType;
         }
       }
       static void _initModel(EntityType t) {
         t.lDebug("Register compiled model");
-        t.LoadState = LoadState.Compiling;
+        t.LoadState = LoadState.Loading;
         t.Doc = "";
         t.Origin = (EntityType)MassProperties.ModelType;
         t.CompiledConstructor = typeof(MassProperties3D).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static );
@@ -229,7 +229,7 @@ namespace Brick.Physics {
         // Resolution is run after every attribute is added, so the parsed expression can find
         // names on the completed type.
         _ModelAttributes.inertia.Value.InitResolve();
-        t.LoadState = LoadState.Active;
+        t.LoadState = LoadState.Loaded;
       }
       public new class ModelAttributes : MassProperties.ModelAttributes {
         public Attribute mass;
@@ -314,6 +314,7 @@ namespace Brick.Physics {
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       public static new ModelAttributes _ModelAttributes = new ModelAttributes();
       static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("MassProperties", "MassProperties3D", typeof(MassProperties3D), ModelPath, _initModel, isDefault: false); }
     }
     #endregion
     #region MassProperties1D
@@ -334,13 +335,13 @@ namespace Brick.Physics {
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       public static new Type ModelType {
         get {
-          registerModel(); if (_modelType.LoadState == LoadState.Inactive) {_initModel((EntityType)_modelType);}
+          registerModel(); if (_modelType.LoadState == LoadState.Uninitialized) {_initModel((EntityType)_modelType);}
           return _modelType;
         }
       }
       static void _initModel(EntityType t) {
         t.lDebug("Register compiled model");
-        t.LoadState = LoadState.Compiling;
+        t.LoadState = LoadState.Loading;
         t.Doc = "";
         t.Origin = (EntityType)MassProperties.ModelType;
         t.CompiledConstructor = typeof(MassProperties1D).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static );
@@ -363,7 +364,7 @@ namespace Brick.Physics {
         dimensionValue.Val = 1;
         dimensionValue.Name = Name.Unsafe("dimension");
         t.DefaultValue.Set(Name.Unsafe("dimension"), dimensionValue);
-        t.LoadState = LoadState.Active;
+        t.LoadState = LoadState.Loaded;
       }
       public new class ModelAttributes : MassProperties.ModelAttributes {
         public Attribute inertia;
@@ -422,6 +423,7 @@ namespace Brick.Physics {
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       public static new ModelAttributes _ModelAttributes = new ModelAttributes();
       static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("MassProperties", "MassProperties1D", typeof(MassProperties1D), ModelPath, _initModel, isDefault: false); }
     }
     #endregion
   }
@@ -466,13 +468,13 @@ namespace Brick.Physics {
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       public static new Type ModelType {
         get {
-          registerModel(); if (_modelType.LoadState == LoadState.Inactive) {_initModel((EntityType)_modelType);}
+          registerModel(); if (_modelType.LoadState == LoadState.Uninitialized) {_initModel((EntityType)_modelType);}
           return _modelType;
         }
       }
       static void _initModel(EntityType t) {
         t.lDebug("Register compiled model");
-        t.LoadState = LoadState.Compiling;
+        t.LoadState = LoadState.Loading;
         t.Doc = "Defines full 3x3 matrix for the inertia tensor. Defines a Vec3 for the mass, allowing for different mass  in different directions. The inertia matrix must be positive definite. Three off diagonal elements are possible to declare, inertia12_21, inertia13_31 inertia23_32 Forcing it to be symmetric,";
         t.Origin = (EntityType)MassProperties3D.ModelType;
         t.CompiledConstructor = typeof(OffDiagonalMassProperties3D).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static );
@@ -536,7 +538,7 @@ namespace Brick.Physics {
         // Only massCoefficients is resolved here; the inherited inertia expression was already
         // resolved when the base type was set up.
         _ModelAttributes.massCoefficients.Value.InitResolve();
-        t.LoadState = LoadState.Active;
+        t.LoadState = LoadState.Loaded;
       }
       public new class ModelAttributes : MassProperties3D.ModelAttributes {
         public Attribute effectiveMass;
@@ -699,6 +701,7 @@ namespace Brick.Physics {
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       public static new ModelAttributes _ModelAttributes = new ModelAttributes();
       static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("MassProperties", "OffDiagonalMassProperties3D", typeof(OffDiagonalMassProperties3D), ModelPath, _initModel, isDefault: false); }
     }
     #endregion
   }

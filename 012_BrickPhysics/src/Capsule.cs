@@ -1,3 +1,4 @@
+using System;
 namespace Brick.Physics;
 
 public partial class Geometry
@@ -16,6 +17,7 @@ public partial class Geometry
         }
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Capsule", typeof(Capsule), ModelPath, _initModel, isDefault: false); }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private static Type _modelType = null;
@@ -30,7 +32,7 @@ public partial class Geometry
                 // Registration is required before the load-state check reads _modelType.
                 registerModel();
 
-                if ((_modelType as Model).LoadState == LoadState.Unloaded)
+                if ((_modelType as Model).LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -43,7 +45,7 @@ public partial class Geometry
             // Marked unfinished while attributes are added, so reentrant ModelType reads do not
             // initialise the model twice.
             t.lDebug("Register compiled model");
-            (t as Model).LoadState = LoadState.Unfinished;
+            (t as Model).LoadState = LoadState.Loading;
             t.Doc = "";
             t.Origin = (EntityType)Geometry.ModelType;
             (t as Type).CompiledConstructor = typeof(Geometry.Capsule).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
@@ -56,9 +58,9 @@ public partial class Geometry
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call((t as Type).CompiledConstructor);
             Attribute attr;
             // Unlike Convex, length and radius get no default value in the model.
-            _ModelAttributes.length = attr = new Attribute{Name = Name.Unsafe("length"), Type=_Real.ModelType};
+            _ModelAttributes.length = attr = new Attribute{Name = Brick.Name.Unsafe("length"), Type=_Real.ModelType};
             t.AddAttribute(attr);
-            _ModelAttributes.radius = attr = new Attribute{Name = Name.Unsafe("radius"), Type=_Real.ModelType};
+            _ModelAttributes.radius = attr = new Attribute{Name = Brick.Name.Unsafe("radius"), Type=_Real.ModelType};
             t.AddAttribute(attr);
             (t as Model).LoadState = LoadState.Loaded;
         }
@@ -102,7 +104,7 @@ public partial class Geometry
                     try {
                         // Rethrown with this attribute's model value to build a chain of the
                         // attributes involved.
-                        _length = fn(); } catch (Brick.Base.CircularEvaluationException e) { throw new Base.CircularEvaluationException(_lengthModel, (object)e.Value != null ? e : null); } finally { _lengthFn = fn; } }
+                        _length = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_lengthModel, (object)e.Value != null ? e : null); } finally { _lengthFn = fn; } }
                 return _length;
             }
             set {
@@ -113,7 +115,7 @@ public partial class Geometry
             }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Brick.Base.Value _lengthModel => _ModelValue?.LocateElement(Name.Unsafe("length"));
+        public Brick.Value _lengthModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("length"));
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _lengthIsDefault => _lengthModel == null || _lengthModel.IsDefault;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -131,7 +133,7 @@ public partial class Geometry
                     // Same sentinel guard as Length, for radius.
                     _radiusFn = Object._circularEvaluationSentinel<double>;
                     try {
-                        _radius = fn(); } catch (Brick.Base.CircularEvaluationException e) { throw new Base.CircularEvaluationException(_radiusModel, (object)e.Value != null ? e : null); } finally { _radiusFn = fn; } }
+                        _radius = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_radiusModel, (object)e.Value != null ? e : null); } finally { _radiusFn = fn; } }
                 return _radius;
             }
             set {
@@ -141,7 +143,7 @@ public partial class Geometry
             }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Brick.Base.Value _radiusModel => _ModelValue?.LocateElement(Name.Unsafe("radius"));
+        public Brick.Value _radiusModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("radius"));
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _radiusIsDefault => _radiusModel == null || _radiusModel.IsDefault;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -201,11 +203,11 @@ public partial class Geometry
             _initialized = true;
             if (_transform != null)
             {
-                (_transform as Brick.Scene.Object)._TriggerOnInit();
+                (_transform as Brick.Object)._TriggerOnInit();
             }
             if (_localTransform != null)
             {
-                (_localTransform as Brick.Scene.Object)._TriggerOnInit();
+                (_localTransform as Brick.Object)._TriggerOnInit();
             }
             if (_material != null)
             {

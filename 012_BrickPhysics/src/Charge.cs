@@ -55,7 +55,7 @@ namespace Brick.Physics
               // Initialization runs only while the type is Unloaded. _initModel moves it to
               // Loading at once, so a re-entrant read of ModelType during setup returns the partly
               // built type instead of initializing twice.
-              if (_modelType.LoadState == LoadState.Unloaded) {
+              if (_modelType.LoadState == LoadState.Uninitialized) {
                   _initModel((EntityType)_modelType);
               }
               return _modelType;
@@ -119,6 +119,7 @@ namespace Brick.Physics
           t.LoadState = LoadState.Loaded;
       }
       static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Charge", "Charge", typeof(Charge), ModelPath, _initModel); }
       
       public string/*String*/ Name {
           get {

@@ -1,9 +1,8 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq.Expressions;
-using Brick.Core;
 using Brick.Scene;
-using Path = Brick.Core.Path;
+using Path = Brick.Path;
 
 namespace Brick.Physics
 {
@@ -45,6 +44,7 @@ namespace Brick.Physics
             public override TypePath _ModelPath { get { return ModelPath; }} 
 
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("CollisionGroup", "CollisionGroupPair", typeof(CollisionGroupPair), ModelPath, _initModel, isDefault: false); }
 
             public class ModelAttributes
             {
@@ -95,7 +95,7 @@ namespace Brick.Physics
                     // Registration runs before the load-state check, so _modelType is set before
                     // it is read; the model is built lazily on first access.
                     registerModel();
-                    if (_modelType.LoadState == LoadState.None)
+                    if (_modelType.LoadState == LoadState.Uninitialized)
                         _initModel((EntityType)_modelType);
                     return _modelType;
                 }
@@ -108,7 +108,7 @@ namespace Brick.Physics
 
                 // BeginLoad is set before the attributes are built, so a nested ModelType read
                 // during setup sees a state other than None and does not start _initModel again.
-                t.LoadState = LoadState.BeginLoad;
+                t.LoadState = LoadState.Loading;
                 t.Doc = "";
 
                 t.CompiledConstructor =
@@ -132,24 +132,24 @@ namespace Brick.Physics
 
                 // Construct Attributes
                         
-                Brick.Core.Attribute group1 = new Core.Attribute()
+                Brick.Attribute group1 = new Brick.Attribute()
                 {
                     Name = Brick.Name.Unsafe("group1"),
                     Type = Brick.Physics.CollisionGroup.ModelType
                 };
-                _ModelAttributes.group1 = (Brick.Core.Attribute) group1;
+                _ModelAttributes.group1 = (Brick.Attribute) group1;
                 t.AddAttribute(group1);      
                         
-                Brick.Core.Attribute group2 = new Core.Attribute()
+                Brick.Attribute group2 = new Brick.Attribute()
                 {
                     Name = Brick.Name.Unsafe("group2"),
                     Type = Brick.Physics.CollisionGroup.ModelType
                 };
-                _ModelAttributes.group2 = (Brick.Core.Attribute) group2;
+                _ModelAttributes.group2 = (Brick.Attribute) group2;
                 t.AddAttribute(group2);      
                 // FullLoad is set only after both attributes are added, marking the model as
                 // complete.
-                t.LoadState = LoadState.FullLoad;
+                t.LoadState = LoadState.Loaded;
             }
 #pragma warning restore 618
 
@@ -199,7 +199,7 @@ namespace Brick.Physics
             }
 
             [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Core.Value _group1Model
+            public Brick.Value _group1Model
             {
                 get => _ModelValue?.LocateElement("group1");
             }
@@ -265,7 +265,7 @@ namespace Brick.Physics
             }
 
             [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Core.Value _group2Model
+            public Brick.Value _group2Model
             {
                 get => _ModelValue?.LocateElement("group2");
             }
@@ -368,6 +368,7 @@ namespace Brick.Physics
         public override TypePath _ModelPath { get { return ModelPath; }} 
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("CollisionGroup", "CollisionGroup", typeof(CollisionGroup), ModelPath, _initModel); }
 
         public class ModelAttributes
         {
@@ -421,7 +422,7 @@ namespace Brick.Physics
                 // Registration must come first so _modelType is not null when its load state is
                 // checked.
                 registerModel();
-                if (_modelType.LoadState == LoadState.None)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }
@@ -437,7 +438,7 @@ namespace Brick.Physics
 
             // BeginLoad before building attributes keeps a reentrant ModelType read from calling
             // _initModel a second time.
-            t.LoadState = LoadState.BeginLoad;
+            t.LoadState = LoadState.Loading;
             t.Doc = "";
 
             t.CompiledConstructor =
@@ -461,7 +462,7 @@ namespace Brick.Physics
 
             // Construct Attributes
                     
-            Brick.Core.Attribute name = new Core.Attribute()
+            Brick.Attribute name = new Brick.Attribute()
             {
                 Name = Brick.Name.Unsafe("name"),
                 Type = _String.ModelType,
@@ -470,17 +471,17 @@ namespace Brick.Physics
                     Name = Brick.Name.Unsafe("name")
                 }
             };
-            _ModelAttributes.name = (Brick.Core.Attribute) name;
+            _ModelAttributes.name = (Brick.Attribute) name;
             t.AddAttribute(name);      
                     
-            Brick.Core.Attribute members = new Core.Attribute()
+            Brick.Attribute members = new Brick.Attribute()
             {
                 Name = Brick.Name.Unsafe("members"),
                 Type = _List.ModelType.GetGenericInstance(new Type[] {
                     Brick.Scene.Node.ModelType
                 })
             };
-            _ModelAttributes.members = (Brick.Core.Attribute) members;
+            _ModelAttributes.members = (Brick.Attribute) members;
             // Members has a default empty list value in the model, unlike the pair's groups, which
             // have none.
             members.Value = _List.ModelType.GetGenericInstance(new Type[] {
@@ -489,7 +490,7 @@ namespace Brick.Physics
             members.Value.Name = Brick.Name.Unsafe("members");
             t.AddAttribute(members);      
             // FullLoad only after both attributes are registered.
-            t.LoadState = LoadState.FullLoad;
+            t.LoadState = LoadState.Loaded;
         }
 #pragma warning restore 618
 
@@ -532,7 +533,7 @@ namespace Brick.Physics
         }
 
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Core.Value _nameModel
+        public Brick.Value _nameModel
         {
             get => _ModelValue?.LocateElement("name");
         }
@@ -591,7 +592,7 @@ namespace Brick.Physics
         }
 
         [System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Core.Value _membersModel
+        public Brick.Value _membersModel
         {
             get => _ModelValue?.LocateElement("members");
         }

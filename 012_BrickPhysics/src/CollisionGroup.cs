@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Brick.Core;
 using Brick.Scene;
 
 namespace Brick.Physics

@@ -16,7 +16,6 @@ using Brick.Math;
 using Convert = System.Convert;
 using Zs = System.ValueTuple<Brick.Math.Vec3, double>;
 using TypePath = Brick.TypePath;
-using Brick.Common.CoreCodeGen;
 
 #pragma warning disable CS0219
 #pragma warning disable CS0414
@@ -25,6 +24,7 @@ using Brick.Common.CoreCodeGen;
 #pragma warning disable CS0169
 namespace Brick.Physics
 {
+    using Node = Brick.Scene.Node;
 #pragma warning restore CS0219, CS0414
     public partial class Component : Node, IComponent
     {
@@ -285,10 +285,10 @@ namespace Brick.Physics
             if (writer == null) // Checking for top level component
             {
                 topLevelComponent = true;
-                if (!Directory.Exists(folderPath))
+                if (!System.IO.Directory.Exists(folderPath))
                 {
                     Log.Debug("Creating generated file directory "+folderPath);
-                    Directory.CreateDirectory(folderPath);
+                    System.IO.Directory.CreateDirectory(folderPath);
                 }
                 writer = new StreamWriter(System.IO.Path.Combine(folderPath, cmpName+".yml"));
                 writer.WriteLine($"{indent}.format: 4");

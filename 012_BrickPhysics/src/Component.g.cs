@@ -33,7 +33,7 @@ namespace Brick.Physics
         {
             get
             {
-                registerModel(); if (_modelType.LoadState == global::Brick.LoadState.Allocated) {_initModel((global::Brick.EntityType)_modelType);} ; return _modelType;
+                registerModel(); if (_modelType.LoadState == global::Brick.LoadState.Uninitialized) {_initModel((global::Brick.EntityType)_modelType);} ; return _modelType;
             } 
         }
         
@@ -51,93 +51,93 @@ namespace Brick.Physics
             t.DefaultValue.Scope = t.Scope;
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = global::System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
-            var NameAttr = new global::Brick.Scene.Attribute {
+            var NameAttr = new global::Brick.Attribute {
                 Name = global::Brick.Name.Unsafe("name"),
-                Type = global::Brick.Scene._String.ModelType,
+                Type = global::Brick._String.ModelType,
             };
             _ModelAttributes.name = NameAttr;
-            (NameAttr as global::Brick.Scene.IAttribute).Value = (global::Brick.Scene._String.ModelType.CreateValue());
+            NameAttr.Value = (global::Brick._String.ModelType.CreateValue());
             NameAttr.Value.Val = "";
             NameAttr.Value.Name = global::Brick.Name.Unsafe("name");
             t.AddAttribute(NameAttr);
-            var InternalCollisionsEnabledAttr = new global::Brick.Scene.Attribute {
+            var InternalCollisionsEnabledAttr = new global::Brick.Attribute {
                 Name = global::Brick.Name.Unsafe("internalCollisionsEnabled"),
-                Type = global::Brick.Scene._Bool.ModelType,
+                Type = global::Brick._Bool.ModelType,
             };
             _ModelAttributes.internalCollisionsEnabled = InternalCollisionsEnabledAttr;
-            (InternalCollisionsEnabledAttr as global::Brick.Scene.IAttribute).Value = (global::Brick.Scene._Bool.ModelType.CreateValue());
+            InternalCollisionsEnabledAttr.Value = (global::Brick._Bool.ModelType.CreateValue());
             InternalCollisionsEnabledAttr.Value.Val = true;
             InternalCollisionsEnabledAttr.Value.Name = global::Brick.Name.Unsafe("internalCollisionsEnabled");
             t.AddAttribute(InternalCollisionsEnabledAttr);
-            var DataBindingsAttr = new global::Brick.Scene.Attribute {
+            var DataBindingsAttr = new global::Brick.Attribute {
                 Name = global::Brick.Name.Unsafe("dataBindings"),
-                Type = global::Brick.Scene._List.ModelType.GetGenericInstance(global::Brick.Physics.DataBinding.ModelType),
+                Type = global::Brick._List.ModelType.GetGenericInstance(global::Brick.DataBinding.ModelType),
             };
             _ModelAttributes.dataBindings = DataBindingsAttr;
-            (DataBindingsAttr as global::Brick.Scene.IAttribute).Value = (new global::Brick.Scene.Null(global::Brick.Scene._List.ModelType.GetGenericInstance(global::Brick.Physics.DataBinding.ModelType)));
+            DataBindingsAttr.Value = (new global::Brick.Null(global::Brick._List.ModelType.GetGenericInstance(global::Brick.DataBinding.ModelType)));
             DataBindingsAttr.Value.Name = global::Brick.Name.Unsafe("dataBindings");
             t.AddAttribute(DataBindingsAttr);
-            var PositioningThresholdAttr = new global::Brick.Scene.Attribute {
+            var PositioningThresholdAttr = new global::Brick.Attribute {
                 Name = global::Brick.Name.Unsafe("positioningThreshold"),
-                Type = global::Brick.Scene._Real.ModelType,
+                Type = global::Brick._Real.ModelType,
             };
             _ModelAttributes.positioningThreshold = PositioningThresholdAttr;
-            (PositioningThresholdAttr as global::Brick.Scene.IAttribute).Value = (global::Brick.Scene._Real.ModelType.CreateValue());
+            PositioningThresholdAttr.Value = (global::Brick._Real.ModelType.CreateValue());
             PositioningThresholdAttr.Value.Val = 1E-07;
             PositioningThresholdAttr.Value.Name = global::Brick.Name.Unsafe("positioningThreshold");
             t.AddAttribute(PositioningThresholdAttr);
-            var PositionAsBlockAttr = new global::Brick.Scene.Attribute {
+            var PositionAsBlockAttr = new global::Brick.Attribute {
                 Name = global::Brick.Name.Unsafe("positionAsBlock"),
-                Type = global::Brick.Scene._Bool.ModelType,
+                Type = global::Brick._Bool.ModelType,
             };
             _ModelAttributes.positionAsBlock = PositionAsBlockAttr;
-            (PositionAsBlockAttr as global::Brick.Scene.IAttribute).Value = (new global::Brick.Scene.ValueRef {
+            PositionAsBlockAttr.Value = (new global::Brick.ValueRef {
                 Target = (global::Brick.TypePath)"this.wantInternalPositioning",
-                Type = global::Brick.Scene._Bool.ModelType
+                Type = global::Brick._Bool.ModelType
             });
             PositionAsBlockAttr.Value.Declaration = "this.wantInternalPositioning";
             PositionAsBlockAttr.Value.Name = global::Brick.Name.Unsafe("positionAsBlock");
             t.AddAttribute(PositionAsBlockAttr);
-            var WantInternalPositioningAttr = new global::Brick.Scene.Attribute {
+            var WantInternalPositioningAttr = new global::Brick.Attribute {
                 Name = global::Brick.Name.Unsafe("wantInternalPositioning"),
-                Type = global::Brick.Scene._Bool.ModelType,
+                Type = global::Brick._Bool.ModelType,
             };
             _ModelAttributes.wantInternalPositioning = WantInternalPositioningAttr;
-            (WantInternalPositioningAttr as global::Brick.Scene.IAttribute).Value = (global::Brick.Scene._Bool.ModelType.CreateValue());
+            WantInternalPositioningAttr.Value = (global::Brick._Bool.ModelType.CreateValue());
             WantInternalPositioningAttr.Value.Val = false;
             WantInternalPositioningAttr.Value.Name = global::Brick.Name.Unsafe("wantInternalPositioning");
             t.AddAttribute(WantInternalPositioningAttr);
-            var OrderedConnectorLimitAttr = new global::Brick.Scene.Attribute {
+            var OrderedConnectorLimitAttr = new global::Brick.Attribute {
                 Name = global::Brick.Name.Unsafe("orderedConnectorLimit"),
-                Type = global::Brick.Scene._Int.ModelType,
+                Type = global::Brick._Int.ModelType,
             };
             _ModelAttributes.orderedConnectorLimit = OrderedConnectorLimitAttr;
-            (OrderedConnectorLimitAttr as global::Brick.Scene.IAttribute).Value = (global::Brick.Scene._Int.ModelType.CreateValue());
+            OrderedConnectorLimitAttr.Value = (global::Brick._Int.ModelType.CreateValue());
             OrderedConnectorLimitAttr.Value.Val = -1;
             OrderedConnectorLimitAttr.Value.Name = global::Brick.Name.Unsafe("orderedConnectorLimit");
             t.AddAttribute(OrderedConnectorLimitAttr);
-            var DefinedConnectorsOrderAttr = new global::Brick.Scene.Attribute {
+            var DefinedConnectorsOrderAttr = new global::Brick.Attribute {
                 Name = global::Brick.Name.Unsafe("definedConnectorsOrder"),
-                Type = global::Brick.Scene._List.ModelType.GetGenericInstance(global::Brick.Physics.Connector.ModelType),
+                Type = global::Brick._List.ModelType.GetGenericInstance(global::Brick.Physics.Connector.ModelType),
             };
             _ModelAttributes.definedConnectorsOrder = DefinedConnectorsOrderAttr;
-            (DefinedConnectorsOrderAttr as global::Brick.Scene.IAttribute).Value = (global::Brick.Scene._List.ModelType.GetGenericInstance(global::Brick.Physics.Connector.ModelType).CreateValue());
+            DefinedConnectorsOrderAttr.Value = (global::Brick._List.ModelType.GetGenericInstance(global::Brick.Physics.Connector.ModelType).CreateValue());
             DefinedConnectorsOrderAttr.Value.Name = global::Brick.Name.Unsafe("definedConnectorsOrder");
             t.AddAttribute(DefinedConnectorsOrderAttr);
-            var ExternalFilepathAttr = new global::Brick.Scene.Attribute {
+            var ExternalFilepathAttr = new global::Brick.Attribute {
                 Name = global::Brick.Name.Unsafe("externalFilepath"),
-                Type = global::Brick.Scene._String.ModelType,
+                Type = global::Brick._String.ModelType,
             };
             _ModelAttributes.externalFilepath = ExternalFilepathAttr;
-            (ExternalFilepathAttr as global::Brick.Scene.IAttribute).Value = (new global::Brick.Scene.Null(global::Brick.Scene._String.ModelType));
+            ExternalFilepathAttr.Value = (new global::Brick.Null(global::Brick._String.ModelType));
             ExternalFilepathAttr.Value.Name = global::Brick.Name.Unsafe("externalFilepath");
             t.AddAttribute(ExternalFilepathAttr);
-            var LogPositioningResultsAttr = new global::Brick.Scene.Attribute {
+            var LogPositioningResultsAttr = new global::Brick.Attribute {
                 Name = global::Brick.Name.Unsafe("logPositioningResults"),
-                Type = global::Brick.Scene._Bool.ModelType,
+                Type = global::Brick._Bool.ModelType,
             };
             _ModelAttributes.logPositioningResults = LogPositioningResultsAttr;
-            (LogPositioningResultsAttr as global::Brick.Scene.IAttribute).Value = (global::Brick.Scene._Bool.ModelType.CreateValue());
+            LogPositioningResultsAttr.Value = (global::Brick._Bool.ModelType.CreateValue());
             LogPositioningResultsAttr.Value.Val = false;
             LogPositioningResultsAttr.Value.Name = global::Brick.Name.Unsafe("logPositioningResults");
             t.AddAttribute(LogPositioningResultsAttr);
@@ -147,7 +147,7 @@ namespace Brick.Physics
 
         /// <summary>
         ///  <para>name.</para>
-        /// Instance of <see cref="global::Brick.Scene._String"/> (declared in <see cref="Scene.Node"/>). 
+        /// Instance of <see cref="global::Brick._String"/> (declared in <see cref="Scene.Node"/>). 
         /// Hierarchical name of node, for use with YML scripting and logging.
         /// 
         /// </summary>
@@ -179,7 +179,7 @@ namespace Brick.Physics
         
         /// <summary>
         ///  <para>internalCollisionsEnabled.</para>
-        /// Instance of <see cref="global::Brick.Scene._Bool"/>. 
+        /// Instance of <see cref="global::Brick._Bool"/>. 
         /// True to have collisions with outer and inner bodies (generally if the Component is a robot or
         ///             compound object).
         /// 
@@ -212,18 +212,18 @@ namespace Brick.Physics
         
         /// <summary>
         ///  <para>dataBindings.</para>
-        /// Instance of <see cref="global::Brick.Scene._List"/>. 
+        /// Instance of <see cref="global::Brick._List"/>. 
         /// Connections between context data and communication protocol.
         /// 
         /// </summary>
-        public global::Brick.ObjList<global::Brick.Physics.DataBinding> DataBindings 
+        public global::Brick.ObjList<global::Brick.DataBinding> DataBindings 
         {
             get {
                 if (_dataBindingsFn == null)
                 {
                    return _dataBindings;
                 }
-                else { var fn = _dataBindingsFn; _dataBindingsFn = _circularEvaluationSentinel<global::Brick.ObjList<global::Brick.Physics.DataBinding>>; try { _dataBindings = fn(); } catch (global::Brick.CircularEvaluationException ex_) { var inner_ = ex_.Value != null ? ex_ : null; throw new global::Brick.CircularEvaluationException(_dataBindingsModel, inner_); } finally { _dataBindingsFn = fn; } return _dataBindings; };
+                else { var fn = _dataBindingsFn; _dataBindingsFn = _circularEvaluationSentinel<global::Brick.ObjList<global::Brick.DataBinding>>; try { _dataBindings = fn(); } catch (global::Brick.CircularEvaluationException ex_) { var inner_ = ex_.Value != null ? ex_ : null; throw new global::Brick.CircularEvaluationException(_dataBindingsModel, inner_); } finally { _dataBindingsFn = fn; } return _dataBindings; };
             }
             set
             {
@@ -236,15 +236,15 @@ namespace Brick.Physics
         public bool _dataBindingsIsDefault => _dataBindingsModel == null || _dataBindingsModel.IsDefault;
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _dataBindingsIsUndefined => _dataBindingsFn == _undefinedFn_dataBindings;
-        public static global::Brick.ObjList<global::Brick.Physics.DataBinding> _undefinedFn_dataBindings() { throw new global::System.Exception("Physics.Component.dataBindings is undefined"); }
+        public static global::Brick.ObjList<global::Brick.DataBinding> _undefinedFn_dataBindings() { throw new global::System.Exception("Physics.Component.dataBindings is undefined"); }
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-        public global::Brick.ObjList<global::Brick.Physics.DataBinding> _dataBindings = null;
+        public global::Brick.ObjList<global::Brick.DataBinding> _dataBindings = null;
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-        public global::System.Func<global::Brick.ObjList<global::Brick.Physics.DataBinding>> _dataBindingsFn;
+        public global::System.Func<global::Brick.ObjList<global::Brick.DataBinding>> _dataBindingsFn;
         
         /// <summary>
         ///  <para>positioningThreshold.</para>
-        /// Instance of <see cref="global::Brick.Scene._Real"/>. 
+        /// Instance of <see cref="global::Brick._Real"/>. 
         /// Determines threshold for overlap of elements during positioning.
         /// 
         /// </summary>
@@ -276,7 +276,7 @@ namespace Brick.Physics
         
         /// <summary>
         ///  <para>positionAsBlock.</para>
-        /// Instance of <see cref="global::Brick.Scene._Bool"/>. 
+        /// Instance of <see cref="global::Brick._Bool"/>. 
         /// has a proper coordinate frame, but has a fixed pose relative to its container (in that
         ///             container frame) (inherits if container (instance present) has proper frame,
         ///             otherwise false).
@@ -310,7 +310,7 @@ namespace Brick.Physics
         
         /// <summary>
         ///  <para>wantInternalPositioning.</para>
-        /// Instance of <see cref="global::Brick.Scene._Bool"/>. 
+        /// Instance of <see cref="global::Brick._Bool"/>. 
         /// Whether to allow internal geometries to be positioned.
         /// 
         /// </summary>
@@ -342,7 +342,7 @@ namespace Brick.Physics
         
         /// <summary>
         ///  <para>orderedConnectorLimit.</para>
-        /// Instance of <see cref="global::Brick.Scene._Int"/>. 
+        /// Instance of <see cref="global::Brick._Int"/>. 
         /// If greater than zero positioning will be attempted in <see cref="definedConnectorsOrder"/>
         ///             up to this value.
         /// 
@@ -375,7 +375,7 @@ namespace Brick.Physics
         
         /// <summary>
         ///  <para>definedConnectorsOrder.</para>
-        /// Instance of <see cref="global::Brick.Scene._List"/>. 
+        /// Instance of <see cref="global::Brick._List"/>. 
         /// Used with available Ordered Connectors
         /// 
         /// </summary>
@@ -412,7 +412,7 @@ namespace Brick.Physics
         
         /// <summary>
         ///  <para>externalFilepath.</para>
-        /// Instance of <see cref="global::Brick.Scene._String"/>. 
+        /// Instance of <see cref="global::Brick._String"/>. 
         /// Specifies file that geometry file will be loaded from. Generally only useful
         ///             to overall system configuration script. If defined externally internal
         ///             positioning will be ignored.
@@ -446,7 +446,7 @@ namespace Brick.Physics
         
         /// <summary>
         ///  <para>logPositioningResults.</para>
-        /// Instance of <see cref="global::Brick.Scene._Bool"/>. 
+        /// Instance of <see cref="global::Brick._Bool"/>. 
         /// Writes the result of the Component's positioning to a file in the same directory.
         /// 
         /// </summary>
@@ -480,19 +480,20 @@ namespace Brick.Physics
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
         public class ModelAttributes : global::Brick.Scene.Node.ModelAttributes
         {
-            public global::Brick.Scene.Attribute name;
-            public global::Brick.Scene.Attribute internalCollisionsEnabled;
-            public global::Brick.Scene.Attribute dataBindings;
-            public global::Brick.Scene.Attribute positioningThreshold;
-            public global::Brick.Scene.Attribute positionAsBlock;
-            public global::Brick.Scene.Attribute wantInternalPositioning;
-            public global::Brick.Scene.Attribute orderedConnectorLimit;
-            public global::Brick.Scene.Attribute definedConnectorsOrder;
-            public global::Brick.Scene.Attribute externalFilepath;
-            public global::Brick.Scene.Attribute logPositioningResults;
+            public global::Brick.Attribute name;
+            public global::Brick.Attribute internalCollisionsEnabled;
+            public global::Brick.Attribute dataBindings;
+            public global::Brick.Attribute positioningThreshold;
+            public global::Brick.Attribute positionAsBlock;
+            public global::Brick.Attribute wantInternalPositioning;
+            public global::Brick.Attribute orderedConnectorLimit;
+            public global::Brick.Attribute definedConnectorsOrder;
+            public global::Brick.Attribute externalFilepath;
+            public global::Brick.Attribute logPositioningResults;
             public ModelAttributes() {}
         }
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Component", "Component", typeof(Component), ModelPath, _initModel); }
         public static Component _preConstructor()
         {
             var _this = new Brick.Physics.Component(global::Brick.Object.OnlyAllocate) { _ModelValue = (global::Brick.EntityValue)ModelType.DefaultValue };

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Brick.Core;
 using Brick.Geometry;
 using Brick.Math;
 using Brick.Physics.Mechanics;
 using Brick.Scene;
-using Brick.Core.Exceptions;
 using System.Diagnostics;
 using Serilog;
 
@@ -124,7 +122,7 @@ public static class ComponentLoader
                     {
                         if (dof is DegreeOfFreedom.RotationalDegreeOfFreedom rDof)
                         {
-                            var allowsRot = AttachmentPairConnector.NodeAllowRotation(rb, rb.Attachments, rDof);
+                            var allowsRot = AttachmentPairConnector.NodeAllowRotation(rb, rb.Attachments, rDof, 0.0);
                             if (allowsRot != null)
                             {
                                 // The method returns right after changing the Dofs list, so the
@@ -155,7 +153,7 @@ public static class ComponentLoader
                     {
                         if (dof is DegreeOfFreedom.TranslationalDegreeOfFreedom tDof)
                         {
-                            var allowsTrans = AttachmentPairConnector.NodeAllowTranslation(rb, rb.Attachments, tDof);
+                            var allowsTrans = AttachmentPairConnector.NodeAllowTranslation(rb, rb.Attachments, tDof, 0.0);
                             if (allowsTrans != null)
                             {
                                 cAttachment.Dofs.Remove(tDof);
@@ -561,7 +559,7 @@ public static class ComponentLoader
     /// Adds the body to the component, then gives a rigid body the geometry; every charge is added
     /// to the body whatever its kind.
     /// </summary>
-    static void CollectBody(Component component, Body bBody, Geometry.Geometry bGeom, List<Charge> charges)
+    static void CollectBody(Component component, Body bBody, Geometry bGeom, List<Charge> charges)
     {
         component.Add(bBody);
 

@@ -1,15 +1,11 @@
 using Brick.Geometry;
-using Brick.Core;
 using Brick.Scene;
-using Brick.Core.Exceptions;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
-using static Brick.Math.M;
-using static Brick.Core.Reflection;
 using System.Diagnostics;
 
-using Object = Brick.Core.Object;
+using Object = Brick.Object;
 using Brick.Physics.Mechanics;
 
 /*DOC
@@ -100,7 +96,7 @@ namespace Brick.Physics
                 // The model is built lazily on first access and only while unloaded. _initModel
                 // marks it Initializing before any other work, so a nested access does not start
                 // it again.
-                if (_modelType.LoadState == LoadState.Unloaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -110,11 +106,12 @@ namespace Brick.Physics
         }
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ComponentTest", "ComponentTest", typeof(ComponentTest), ModelPath, _initModel); }
 
         static void _initModel(EntityType t)
         {
             t.lDebug("Register compiled model");
-            t.LoadState = LoadState.Initializing;
+            t.LoadState = LoadState.Loading;
             t.Doc = "Perform `Physics.Component` initialization, including positioning, before evaluating assertions";
 
             // The origin is Unittest, so this model inherits the base test's default value and

@@ -7,6 +7,7 @@ namespace Brick.Physics
       public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Geometry.Cone"), null);
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public static Geometry.Cone.ModelAttributes _ModelAttributes = new Geometry.Cone.ModelAttributes();
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Cone", typeof(Cone), ModelPath, _initModel, isDefault: false); }
       public class ModelAttributes : Geometry.ModelAttributes
       {
         public Attribute topRadius;
@@ -18,9 +19,9 @@ namespace Brick.Physics
         t.lDebug("Register compiled model");
         // The type stays in Compiling until every attribute is added; Loaded is set only at the
         // end.
-        t.LoadState = LoadState.Compiling;
+        t.LoadState = LoadState.Loading;
         t.Doc = "A regular cone for topRadius = 0. A truncated cone for topRadius > 0.";
-        t.Origin = Geometry.ModelType;
+        t.Origin = (EntityType)Geometry.ModelType;
 
         t.CompiledConstructor = typeof(Cone).GetMethod("_constructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
         t.CompiledPreConstructor = typeof(Cone).GetMethod("_preConstructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
@@ -34,21 +35,21 @@ namespace Brick.Physics
         t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         var a_topRadius = new Attribute()
         {
-          Name = Name.Unsafe("topRadius"),
+          Name = Brick.Name.Unsafe("topRadius"),
           Type = _Real.ModelType
         };
         _ModelAttributes.topRadius = a_topRadius;
         t.AddAttribute(a_topRadius);
         var a_bottomRadius = new Attribute()
         {
-          Name = Name.Unsafe("bottomRadius"),
+          Name = Brick.Name.Unsafe("bottomRadius"),
           Type = _Real.ModelType
         };
         _ModelAttributes.bottomRadius = a_bottomRadius;
         t.AddAttribute(a_bottomRadius);
         var a_height = new Attribute()
         {
-          Name = Name.Unsafe("height"),
+          Name = Brick.Name.Unsafe("height"),
           Type = _Real.ModelType
         };
         _ModelAttributes.height = a_height;
@@ -82,7 +83,7 @@ namespace Brick.Physics
         // reads return the field directly and the IsUndefined check turns false.
         set { _topRadiusFn = null; _topRadius = value; _triggerUpdateEvent(_ModelAttributes?.topRadius); }
       }
-      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _topRadiusModel { get { return _ModelValue?.LocateElement(Name.Unsafe("topRadius")); } }
+      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _topRadiusModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("topRadius")); } }
       /// <summary>
       /// With no model value located the attribute counts as default.
       /// </summary>
@@ -113,7 +114,7 @@ namespace Brick.Physics
         }
         set { _bottomRadiusFn = null; _bottomRadius = value; _triggerUpdateEvent(_ModelAttributes?.bottomRadius); }
       }
-      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _bottomRadiusModel { get { return _ModelValue?.LocateElement(Name.Unsafe("bottomRadius")); } }
+      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _bottomRadiusModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("bottomRadius")); } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _bottomRadiusIsDefault { get { return _bottomRadiusModel == null || _bottomRadiusModel.IsDefault; } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _bottomRadiusIsUndefined { get { return _bottomRadiusFn == _undefinedFn_bottomRadius; } }
       public double Height
@@ -137,7 +138,7 @@ namespace Brick.Physics
         }
         set { _heightFn = null; _height = value; _triggerUpdateEvent(_ModelAttributes?.height); }
       }
-      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _heightModel { get { return _ModelValue?.LocateElement(Name.Unsafe("height")); } }
+      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _heightModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("height")); } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _heightIsDefault { get { return _heightModel == null || _heightModel.IsDefault; } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _heightIsUndefined { get { return _heightFn == _undefinedFn_height; } }
       public static Cone _preConstructor()

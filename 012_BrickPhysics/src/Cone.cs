@@ -1,3 +1,4 @@
+using System;
 namespace Brick.Physics;
 
 public partial class Geometry
@@ -56,7 +57,7 @@ public partial class Geometry
 
                 // Attributes are initialised only on first access while the model is unloaded,
                 // after registration.
-                if ((_modelType as Model).LoadState == LoadState.Unloaded)
+                if ((_modelType as Model).LoadState == LoadState.Uninitialized)
                 {
                     // Cone's _initModel is called here; reading ModelType triggers it on first
                     // use.

@@ -115,13 +115,14 @@ namespace Brick.Physics {
 			t.AddAttribute(positioningResultString);
 			
 
-			t.LoadState = LoadState.Complete;
+			t.LoadState = LoadState.Loaded;
 		}
 		
 		/// <summary>
 		/// Whether the model type has been registered.
 		/// </summary>
 		static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Connector", "Connector", typeof(Connector), ModelPath, _initModel); }
 		
 		/// <summary>
 		/// The model path for this class.
@@ -349,7 +350,7 @@ namespace Brick.Physics {
 				registerModel();
 				// Registration alone does not fill in the type. _initModel runs once, while the
 				// state is still Initial, and it moves the state to Loading and then Complete.
-				if (_modelType.LoadState == LoadState.Initial) {
+				if (_modelType.LoadState == LoadState.Uninitialized) {
 					_initModel(_modelType as EntityType);
 				}
 				return _modelType;

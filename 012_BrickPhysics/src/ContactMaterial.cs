@@ -8,7 +8,6 @@ using Brick;
 using Brick.Math;
 using Brick.Scene;
 using Brick.Geometry;
-using Brick.Geometry.MeshOps;
 using Serilog;
 
 namespace Brick.Physics
@@ -1097,7 +1096,7 @@ namespace Brick.Physics
     /// Writes this material as a YAML mapping keyed by its name. Writing reads every property and
     /// so evaluates its expression, which means a circular or undefined value throws here.
     /// </summary>
-    public virtual void WriteYml(Brick.Core.Component component, TextWriter writer, Indentation indent)
+    public virtual void WriteYml(Brick.Physics.Component component, TextWriter writer, Indentation indent)
     {
       // An empty or null Name falls back to a name derived from the model value path, so the
       // mapping key is never blank as long as that path yields one.
@@ -1105,7 +1104,7 @@ namespace Brick.Physics
 			writer.WriteLine($"{indent}{name}:");
 			// Indentation is mutated in place. The decrement at the end must match this increment,
 			// or the caller's later output shifts.
-			indent ++;
+			indent += 1;
 			writer.WriteLine($"{indent}.type: {_ModelPath.Str}");
 
 			// A locally defined material is written by name. Any other material is written as its
@@ -1133,7 +1132,7 @@ namespace Brick.Physics
 			// A YAML path is built only for a non-null node, relative to the given component.
 			if (FrictionReferenceNode != null)
 				writer.WriteLine($"{indent}frictionReferenceNode: {WriteYmlUtils.AccumulateFullYmlPath(component, FrictionReferenceNode)}");
-			indent --;
+			indent -= 1;
     }
 	}
 }

@@ -10,7 +10,6 @@ using Brick.Math;
 using Brick.Scene;
 using System.Numerics;
 using Brick.Geometry;
-using Brick.Geometry.MeshOps;
 using Serilog;
 
 namespace Brick.Physics
@@ -66,7 +65,7 @@ namespace Brick.Physics
 			get
 			{
 				registerModel();
-				if(_modelType.LoadState == LoadState.None)
+				if(_modelType.LoadState == LoadState.Uninitialized)
 					_initModel((EntityType)(object)_modelType);
 				return _modelType;
 			}
@@ -247,6 +246,7 @@ namespace Brick.Physics
 		}
 
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ContactMaterial", "ContactMaterial", typeof(ContactMaterial), ModelPath, _initModel); }
 
     /// <summary>
     /// Each thrower doubles as a marker: the IsUndefined properties compare against it by
@@ -304,7 +304,7 @@ namespace Brick.Physics
     public static ContactMaterial _preConstructor()
     {
       ContactMaterial n = new ContactMaterial(Object.OnlyAllocate);
-      ((Node)n)._ModelValue = (EntityValue)ContactMaterial.ModelType.DefaultValue;
+      n._ModelValue = (EntityValue)ContactMaterial.ModelType.DefaultValue;
       n._preInitialize();
       return n;
     }

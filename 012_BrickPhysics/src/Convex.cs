@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using MIConvexHull;
 
 namespace Brick.Physics;
@@ -88,12 +90,12 @@ public partial class Geometry
 
             Geometry.Trimesh trimesh = new Geometry.Trimesh();
 
-            trimesh.Vertices = new List<agx.Vec3>();
+            trimesh.Vertices = new List<Brick.Math.Vec3>();
             trimesh.Indices = new List<int>();
 
             foreach (var mi_vertex in mi_vertex_list)
             {
-                trimesh.Vertices.Add(new agx.Vec3(mi_vertex.X, mi_vertex.Y, mi_vertex.Z));
+                trimesh.Vertices.Add(new Brick.Math.Vec3(mi_vertex.X, mi_vertex.Y, mi_vertex.Z));
             }
 
             // Each hull face is a triangle, giving three indices per face into the vertex list;
@@ -159,6 +161,7 @@ public partial class Geometry
         }
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Convex", typeof(Convex), ModelPath, _initModel, isDefault: false); }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public override Type _ModelType { get => ModelType; }
@@ -180,7 +183,7 @@ public partial class Geometry
                 // _modelType through a cast.
                 registerModel();
 
-                if ((_modelType as Model).LoadState == LoadState.Unloaded)
+                if ((_modelType as Model).LoadState == LoadState.Uninitialized)
                 {
                     // Attributes are built only once, on first access while the model is still
                     // unloaded.
@@ -193,7 +196,7 @@ public partial class Geometry
         static void _initModel(EntityType t)
         {
             t.lDebug("Register compiled model");
-            (t as Model).LoadState = LoadState.Unfinished;
+            (t as Model).LoadState = LoadState.Loading;
             t.Doc = "";
             t.Origin = (EntityType)Geometry.ModelType;
             (t as Type).CompiledConstructor = typeof(Geometry.Convex).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
@@ -206,21 +209,21 @@ public partial class Geometry
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call((t as Type).CompiledConstructor);
             Attribute attr;
             // The vertices default is an empty list of Vec3, not undefined.
-            _ModelAttributes.vertices = attr = new Attribute { Name = Name.Unsafe("vertices"), Type = _List.ModelType.GetGenericInstance(Brick.Math.Vec3.ModelType) };
+            _ModelAttributes.vertices = attr = new Attribute { Name = Brick.Name.Unsafe("vertices"), Type = _List.ModelType.GetGenericInstance(Brick.Math.Vec3.ModelType) };
             attr.Value = _List.ModelType.GetGenericInstance(Brick.Math.Vec3.ModelType).CreateValue();
-            attr.Value.Name = Name.Unsafe("vertices");
+            attr.Value.Name = Brick.Name.Unsafe("vertices");
             t.AddAttribute(attr);
-            _ModelAttributes.scale = attr = new Attribute{Name = Name.Unsafe("scale"), Type=_Real.ModelType};
+            _ModelAttributes.scale = attr = new Attribute{Name = Brick.Name.Unsafe("scale"), Type=_Real.ModelType};
             attr.Value = _Real.ModelType.CreateValue();
             // Scale defaults to 1 so that unscaled vertices pass through unchanged; this matches
             // _preInitialize.
             attr.Value.Val = 1;
-            attr.Value.Name = Name.Unsafe("scale");
+            attr.Value.Name = Brick.Name.Unsafe("scale");
             t.AddAttribute(attr);
-            _ModelAttributes.asTrimesh = attr = new Attribute{Name = Name.Unsafe("asTrimesh"), Type=_Bool.ModelType};
+            _ModelAttributes.asTrimesh = attr = new Attribute{Name = Brick.Name.Unsafe("asTrimesh"), Type=_Bool.ModelType};
             attr.Value = _Bool.ModelType.CreateValue();
             attr.Value.Val = false;
-            attr.Value.Name = Name.Unsafe("asTrimesh");
+            attr.Value.Name = Brick.Name.Unsafe("asTrimesh");
             t.AddAttribute(attr);
             (t as Model).LoadState = LoadState.Loaded;
         }
@@ -245,7 +248,7 @@ public partial class Geometry
                         // Wraps the inner circular error with this attribute's model value to give
                         // a chain of the attributes involved; the inner error is attached only
                         // when it carries a value.
-                        _vertices = fn(); } catch (Brick.Base.CircularEvaluationException e) { throw new Base.CircularEvaluationException(_verticesModel, (object)e.Value != null ? e : null); } finally { _verticesFn = fn; } }
+                        _vertices = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_verticesModel, (object)e.Value != null ? e : null); } finally { _verticesFn = fn; } }
                 return _vertices;
             }
             set {
@@ -257,7 +260,7 @@ public partial class Geometry
             }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Brick.Base.Value _verticesModel => _ModelValue?.LocateElement(Name.Unsafe("vertices"));
+        public Brick.Value _verticesModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("vertices"));
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _verticesIsDefault => _verticesModel == null || _verticesModel.IsDefault;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -274,7 +277,7 @@ public partial class Geometry
                     var fn = _scaleFn;
                     _scaleFn = Object._circularEvaluationSentinel<double>;
                     try {
-                        _scale = fn(); } catch (Brick.Base.CircularEvaluationException e) { throw new Base.CircularEvaluationException(_scaleModel, (object)e.Value != null ? e : null); } finally { _scaleFn = fn; } }
+                        _scale = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_scaleModel, (object)e.Value != null ? e : null); } finally { _scaleFn = fn; } }
                 return _scale;
             }
             set {
@@ -284,7 +287,7 @@ public partial class Geometry
             }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Brick.Base.Value _scaleModel => _ModelValue?.LocateElement(Name.Unsafe("scale"));
+        public Brick.Value _scaleModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("scale"));
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _scaleIsDefault => _scaleModel == null || _scaleModel.IsDefault;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -301,7 +304,7 @@ public partial class Geometry
                     var fn = _asTrimeshFn;
                     _asTrimeshFn = Object._circularEvaluationSentinel<bool>;
                     try {
-                        _asTrimesh = fn(); } catch (Brick.Base.CircularEvaluationException e) { throw new Base.CircularEvaluationException(_asTrimeshModel, (object)e.Value != null ? e : null); } finally { _asTrimeshFn = fn; } }
+                        _asTrimesh = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_asTrimeshModel, (object)e.Value != null ? e : null); } finally { _asTrimeshFn = fn; } }
                 return _asTrimesh;
             }
             set {
@@ -311,7 +314,7 @@ public partial class Geometry
             }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Brick.Base.Value _asTrimeshModel => _ModelValue?.LocateElement(Name.Unsafe("asTrimesh"));
+        public Brick.Value _asTrimeshModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("asTrimesh"));
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _asTrimeshIsDefault => _asTrimeshModel == null || _asTrimeshModel.IsDefault;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -389,11 +392,11 @@ public partial class Geometry
             // ready when it runs.
             if (_transform != null)
             {
-                (_transform as Brick.Scene.Object)._TriggerOnInit();
+                (_transform as Brick.Object)._TriggerOnInit();
             }
             if (_localTransform != null)
             {
-                (_localTransform as Brick.Scene.Object)._TriggerOnInit();
+                (_localTransform as Brick.Object)._TriggerOnInit();
             }
             if (_material != null)
             {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Diagnostics;
 using Brick;
 using Brick.Math;
-using Brick.Reflect;
 using Brick.Scene;
 using System.ComponentModel;
 namespace Brick.Physics
@@ -19,6 +18,7 @@ public partial class ExperimentCurriculumDimension : ExperimentDimension, IExper
     protected int _lessonNr = 0;
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ExperimentCurriculumDimension", "ExperimentCurriculumDimension", typeof(ExperimentCurriculumDimension), ModelPath, _initModel); }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     static Type _modelType;
@@ -151,7 +151,7 @@ public partial class ExperimentCurriculumDimension : ExperimentDimension, IExper
             registerModel();
             // The model type is filled in lazily on first access and only while Unloaded, so
             // Loading or Loaded states are not initialized again.
-            if (_modelType.LoadState == LoadState.Unloaded)
+            if (_modelType.LoadState == LoadState.Uninitialized)
                 _initModel((EntityType)_modelType);
             return _modelType;
         }
@@ -211,7 +211,7 @@ public partial class ExperimentCurriculumDimension : ExperimentDimension, IExper
     {
         // The instance starts from the type's default value and gets only pre-initialization;
         // _constructor then runs _initialize and OnInit.
-        var newObj = new ExperimentCurriculumDimension(_OnlyAllocate) { _ModelValue = (EntityValue) ModelType.DefaultValue};
+        var newObj = new ExperimentCurriculumDimension(Object.OnlyAllocate) { _ModelValue = (EntityValue) ModelType.DefaultValue};
         newObj._preInitialize();
         return newObj;
     }

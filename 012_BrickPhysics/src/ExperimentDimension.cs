@@ -6,7 +6,6 @@ using System.IO;
 using System.Diagnostics;
 using Brick;
 using Brick.Math;
-using Brick.Reflect;
 using Brick.Scene;
 using System.ComponentModel;
 using System.Collections.Generic;
@@ -24,6 +23,7 @@ public abstract partial class ExperimentDimension : Object, IExperimentDimension
     protected double _current;
     
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ExperimentDimension", "ExperimentDimension", typeof(ExperimentDimension), ModelPath, _initModel); }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     static Type _modelType;
@@ -177,7 +177,7 @@ public abstract partial class ExperimentDimension : Object, IExperimentDimension
             registerModel();
             // Lazy init only from Unloaded; the Loading state set below keeps re-entrant reads
             // from initializing twice.
-            if (_modelType.LoadState == LoadState.Unloaded)
+            if (_modelType.LoadState == LoadState.Uninitialized)
                 _initModel((EntityType)_modelType);
             return _modelType;
         }

@@ -2,7 +2,7 @@ namespace Brick.Physics
  {
 public partial class ExperimentFactorialDimension : ExperimentDimension, IExperimentFactorialDimension
 {
-	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private static Brick.Meta.Type _modelType;
+	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private static Brick.Type _modelType;
 	
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public double _start;
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public System.Func<double> _startFn;
@@ -58,7 +58,7 @@ public partial class ExperimentFactorialDimension : ExperimentDimension, IExperi
 		#region Model
 		/// <summary>This is the runtime version of this type in the meta-model, independent from this Entity type name with versioning and without possible downsampling. To be used by OnX</summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public override Brick.Meta.Type _ModelType => ModelType;
+		public override Brick.Type _ModelType => ModelType;
 
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		public override Brick.TypePath _ModelPath => ModelPath;
@@ -72,50 +72,51 @@ public partial class ExperimentFactorialDimension : ExperimentDimension, IExperi
 		public static ModelAttributes _ModelAttributes = new ModelAttributes();
 		public class ModelAttributes : ExperimentDimension.ModelAttributes
 		{
-			public Brick.Meta.Attribute start;
-			public Brick.Meta.Attribute stop;
-			public Brick.Meta.Attribute numStep;
+			public Brick.Attribute start;
+			public Brick.Attribute stop;
+			public Brick.Attribute numStep;
 		}
 		#endregion
 
 		#region ModelType
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		public static Brick.Meta.Type ModelType { get {
+		public static Brick.Type ModelType { get {
 			registerModel();
 			// _initModel runs only once, while the state is Initialized. It switches the state to
 			// _Initializing first, so a re-entrant ModelType read during setup (for example
 			// through ExperimentDimension.ModelType) does not start it again.
-			if(_modelType.LoadState==Brick.Meta.LoadState.Initialized)	_initModel((Brick.Meta.EntityType)_modelType);
+			if(_modelType.LoadState==Brick.LoadState.Uninitialized)	_initModel((Brick.EntityType)_modelType);
 			return _modelType;
 		}}
 		static bool _isRegistered = false;
-		static void _initModel(Brick.Meta.EntityType t) {
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ExperimentFactorialDimension", "ExperimentFactorialDimension", typeof(ExperimentFactorialDimension), ModelPath, _initModel); }
+		static void _initModel(Brick.EntityType t) {
 			t.lDebug("Register compiled model");
-			t.LoadState = Brick.Meta.LoadState._Initializing;
+			t.LoadState = Brick.LoadState.Loading;
 			t.Doc = "Dimension where the value is updated depending such that every possible value in this dimension is tried with every possible value of any other ExperimentFactorialDimension in the current ExperimentParameterSpace.\n  The value starts a the start value and stops at the stop value. In between there are numStep steps.";
-			t.Origin = (Brick.Meta.EntityType)ExperimentDimension.ModelType;
-			((Brick.Meta.Type)t).CompiledConstructor = typeof(ExperimentFactorialDimension).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
-			((Brick.Meta.Type)t).CompiledPreConstructor = typeof(ExperimentFactorialDimension).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
-			((Brick.Meta.Type)t).CompiledPreInitializer = typeof(ExperimentFactorialDimension).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
-			((Brick.Meta.Type)t).CompiledInitializer = typeof(ExperimentFactorialDimension).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+			t.Origin = (Brick.EntityType)ExperimentDimension.ModelType;
+			((Brick.Type)t).CompiledConstructor = typeof(ExperimentFactorialDimension).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+			((Brick.Type)t).CompiledPreConstructor = typeof(ExperimentFactorialDimension).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+			((Brick.Type)t).CompiledPreInitializer = typeof(ExperimentFactorialDimension).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+			((Brick.Type)t).CompiledInitializer = typeof(ExperimentFactorialDimension).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
 			t.DefaultValue.ValFn = ExperimentFactorialDimension._constructor;
 			t.DefaultValue.Scope = t.Scope;
-			t.DefaultValue.Origin = (Brick.Meta.Value)t.Origin.DefaultValue;
-			t.DefaultValue.LinqDataInitializer =  System.Linq.Expressions.Expression.Call(((Brick.Meta.Type)t).CompiledConstructor);
+			t.DefaultValue.Origin = (Brick.Value)t.Origin.DefaultValue;
+			t.DefaultValue.LinqDataInitializer =  System.Linq.Expressions.Expression.Call(((Brick.Type)t).CompiledConstructor);
 			// The attribute names must match the strings passed to LocateElement in the slot model
 			// properties.
-			var att0 = new Brick.Meta.Attribute() { Name = Brick.Name.Unsafe("start"), Type=Brick.Physics._Real.ModelType};
+			var att0 = new Brick.Attribute() { Name = Brick.Name.Unsafe("start"), Type=Brick._Real.ModelType};
 			ExperimentFactorialDimension._ModelAttributes.start = att0;
 			t.AddAttribute(att0);
-			var att1 = new Brick.Meta.Attribute() { Name = Brick.Name.Unsafe("stop"), Type=Brick.Physics._Real.ModelType};
+			var att1 = new Brick.Attribute() { Name = Brick.Name.Unsafe("stop"), Type=Brick._Real.ModelType};
 			ExperimentFactorialDimension._ModelAttributes.stop = att1;
 			t.AddAttribute(att1);
-			var att2 = new Brick.Meta.Attribute() { Name = Brick.Name.Unsafe("numStep"), Type=Brick.Physics._Real.ModelType};
+			var att2 = new Brick.Attribute() { Name = Brick.Name.Unsafe("numStep"), Type=Brick._Real.ModelType};
 			ExperimentFactorialDimension._ModelAttributes.numStep = att2;
 			t.AddAttribute(att2);
 			// The state is marked _Initialized only after all three attributes are added and the
 			// slot getters have their attribute handles.
-			t.LoadState = Brick.Meta.LoadState._Initialized;
+			t.LoadState = Brick.LoadState.Loaded;
 		}
 		#endregion
 	#endregion
@@ -136,7 +137,7 @@ public partial class ExperimentFactorialDimension : ExperimentDimension, IExperi
 		// Clearing _startFn makes the assigned value take precedence over any bound function,
 		// before listeners are notified.
 		set {_startFn=null; _start=value; _triggerUpdateEvent(_ModelAttributes?.start);}}
-		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Brick.Meta.Value _startModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("start"));			
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Brick.Value _startModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("start"));			
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _startIsDefault => _startModel==null || _startModel.IsDefault;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _startIsUndefined => _startFn==_undefinedFn_start;
 		#endregion start
@@ -151,7 +152,7 @@ public partial class ExperimentFactorialDimension : ExperimentDimension, IExperi
 			return _stop;		
 		} 
 		set {_stopFn=null; _stop=value; _triggerUpdateEvent(_ModelAttributes?.stop);}}
-		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Brick.Meta.Value _stopModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("stop"));			
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Brick.Value _stopModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("stop"));			
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _stopIsDefault => _stopModel==null || _stopModel.IsDefault;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _stopIsUndefined => _stopFn==_undefinedFn_stop;
 		#endregion stop
@@ -166,7 +167,7 @@ public partial class ExperimentFactorialDimension : ExperimentDimension, IExperi
 			return _numStep;		
 		} 
 		set {_numStepFn=null; _numStep=value; _triggerUpdateEvent(_ModelAttributes?.numStep);}}
-		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Brick.Meta.Value _numStepModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("numStep"));			
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Brick.Value _numStepModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("numStep"));			
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _numStepIsDefault => _numStepModel==null || _numStepModel.IsDefault;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _numStepIsUndefined => _numStepFn==_undefinedFn_numStep;
 		#endregion numStep
@@ -174,7 +175,7 @@ public partial class ExperimentFactorialDimension : ExperimentDimension, IExperi
 	#region Constructor
 	public static ExperimentFactorialDimension _preConstructor() {
 		var o = new ExperimentFactorialDimension(OnlyAllocate);
-		o._ModelValue = (Brick.Meta.EntityValue)ModelType.DefaultValue;
+		o._ModelValue = (Brick.EntityValue)ModelType.DefaultValue;
 		o._preInitialize();
 		return o;
 	}

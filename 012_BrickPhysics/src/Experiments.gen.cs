@@ -139,7 +139,7 @@ namespace Brick.Physics{
             registerModel();
             // Loading is set at the start of _initModel. Because of that, a nested ModelType read
             // during registration does not start a second initialization.
-            if(_modelType.LoadState == LoadState.Unloaded) _initModel((EntityType)_modelType);
+            if(_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
             return _modelType;
 }}
         ///<summary>Construct a new entity instance</summary>
@@ -438,6 +438,7 @@ namespace Brick.Physics{
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ExperimentParameterSpace", "ExperimentParameterSpace", typeof(ExperimentParameterSpace), ModelPath, _initModel); }
         new public class ModelAttributes{
             public Brick.Attribute uniformRandomDimensions;
             public Brick.Attribute factorialDimensions;
@@ -505,7 +506,7 @@ namespace Brick.Physics{
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         new public static Type ModelType{get{
             registerModel();
-            if(_modelType.LoadState == LoadState.Unloaded) _initModel((EntityType)_modelType);
+            if(_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
             return _modelType;
 }}
         ///<summary>Construct a new entity instance</summary>
@@ -531,13 +532,13 @@ namespace Brick.Physics{
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
             
             
-            var min = new Attribute{Name = Name.Unsafe("min"), Type = _Real.ModelType};
+            var min = new Attribute{Name = Brick.Name.Unsafe("min"), Type = _Real.ModelType};
             _ModelAttributes.min = min;
             
             t.AddAttribute(min);
             
             
-            var max = new Attribute{Name = Name.Unsafe("max"), Type = _Real.ModelType};
+            var max = new Attribute{Name = Brick.Name.Unsafe("max"), Type = _Real.ModelType};
             _ModelAttributes.max = max;
             
             t.AddAttribute(max);
@@ -660,6 +661,7 @@ namespace Brick.Physics{
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ExperimentUniformRandomDimension", "ExperimentUniformRandomDimension", typeof(ExperimentUniformRandomDimension), ModelPath, _initModel); }
         new public class ModelAttributes: ExperimentDimension.ModelAttributes{
             public Brick.Attribute min;
             public Brick.Attribute max;

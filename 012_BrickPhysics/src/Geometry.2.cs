@@ -9,7 +9,7 @@ namespace Brick.Physics
 			private static void _initModel(EntityType t)
 			{
 				t.lDebug("Register compiled model");
-				t.LoadState = LoadState.PreLoaded;
+				t.LoadState = LoadState.Loading;
 				t.Doc = "";
 				t.CompiledConstructor = typeof(Geometry.RenderData).GetMethod("_constructor", 
 					System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
@@ -33,7 +33,7 @@ namespace Brick.Physics
 					((ExpressionValue)a.Value).Declaration = "Vec3(0.7,0.7,0.7)";
 					((ValueRef)(ExpressionValue)a.Value).Binding = a.Value;
 					((Value)a.Value).Name = Brick.Name.Unsafe("defaultColor");
-					((Node)t).AddAttribute(a);
+					t.AddAttribute(a);
 				}
 				
 				{
@@ -44,9 +44,9 @@ namespace Brick.Physics
 					// The default is a reference to defaultColor rather than a copied literal,
 					// which mirrors the lazy getter set up in _initialize.
 					a.Value = new ValueRef{ Target = "this.defaultColor",  Type = Brick.Math.Vec3.ModelType};
-					((ExpressionValue)a.Value).Declaration = "this.defaultColor";
+					a.Value.Declaration = "this.defaultColor";
 					((Value)a.Value).Name = Brick.Name.Unsafe("ambientColor");
-					((Node)t).AddAttribute(a);
+					t.AddAttribute(a);
 				}
 				
 				{
@@ -55,9 +55,9 @@ namespace Brick.Physics
 					a.Name = Brick.Name.Unsafe("emissiveColor");
 					a.Type = Brick.Math.Vec3.ModelType;
 					a.Value = new ValueRef{ Target = "this.defaultColor",  Type = Brick.Math.Vec3.ModelType};
-					((ExpressionValue)a.Value).Declaration = "this.defaultColor";
+					a.Value.Declaration = "this.defaultColor";
 					((Value)a.Value).Name = Brick.Name.Unsafe("emissiveColor");
-					((Node)t).AddAttribute(a);
+					t.AddAttribute(a);
 				}
 				
 				{
@@ -66,9 +66,9 @@ namespace Brick.Physics
 					a.Name = Brick.Name.Unsafe("specularColor");
 					a.Type = Brick.Math.Vec3.ModelType;
 					a.Value = new ValueRef{ Target = "this.defaultColor",  Type = Brick.Math.Vec3.ModelType};
-					((ExpressionValue)a.Value).Declaration = "this.defaultColor";
+					a.Value.Declaration = "this.defaultColor";
 					((Value)a.Value).Name = Brick.Name.Unsafe("specularColor");
-					((Node)t).AddAttribute(a);
+					t.AddAttribute(a);
 				}
 				
 				{
@@ -77,9 +77,9 @@ namespace Brick.Physics
 					a.Name = Brick.Name.Unsafe("diffuseColor");
 					a.Type = Brick.Math.Vec3.ModelType;
 					a.Value = new ValueRef{ Target = "this.defaultColor",  Type = Brick.Math.Vec3.ModelType};
-					((ExpressionValue)a.Value).Declaration = "this.defaultColor";
+					a.Value.Declaration = "this.defaultColor";
 					((Value)a.Value).Name = Brick.Name.Unsafe("diffuseColor");
-					((Node)t).AddAttribute(a);
+					t.AddAttribute(a);
 				}
 				
 				{
@@ -90,7 +90,7 @@ namespace Brick.Physics
 					a.Value = Brick._Real.ModelType.CreateValue();
 					(a.Value).Val = 1;
 					((Value)a.Value).Name = Brick.Name.Unsafe("opacity");
-					((Node)t).AddAttribute(a);
+					t.AddAttribute(a);
 				}
 				
 				{
@@ -101,7 +101,7 @@ namespace Brick.Physics
 					a.Value = Brick._String.ModelType.CreateValue();
 					(a.Value).Val = "";
 					((Value)a.Value).Name = Brick.Name.Unsafe("texture");
-					((Node)t).AddAttribute(a);
+					t.AddAttribute(a);
 				}
 				
 				{
@@ -112,7 +112,7 @@ namespace Brick.Physics
 					a.Value = Brick._String.ModelType.CreateValue();
 					(a.Value).Val = "";
 					((Value)a.Value).Name = Brick.Name.Unsafe("name");
-					((Node)t).AddAttribute(a);
+					t.AddAttribute(a);
 				}
 				
 				// Resolution runs only after all attributes are added. The ValueRef targets
@@ -150,6 +150,7 @@ namespace Brick.Physics
 			#region Model Type
 			
 			static bool _isRegistered = false;
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "RenderData", typeof(RenderData), ModelPath, _initModel, isDefault: false); }
 			
 			#endregion
 			#region Instance Elements
@@ -601,7 +602,7 @@ namespace Brick.Physics
 					// The type is initialised on first access only while its state is Undefined;
 					// once _initModel sets PreLoaded, a re-entrant access skips initialising it
 					// again.
-					if (_modelType.LoadState == LoadState.Undefined)
+					if (_modelType.LoadState == LoadState.Uninitialized)
 					{
 						_initModel((EntityType)_modelType);
 					}
@@ -613,7 +614,7 @@ namespace Brick.Physics
 			private new static void _initModel(EntityType t) 
 			{
 				t.lDebug("Register compiled model");
-				t.LoadState = LoadState.PreLoaded;
+				t.LoadState = LoadState.Loading;
 				t.Doc = "";
 				// Origin is set before DefaultValue.Origin, which reads t.Origin.DefaultValue.
 				// Reversing the two would dereference an unset origin.

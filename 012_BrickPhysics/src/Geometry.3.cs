@@ -10,6 +10,7 @@ namespace Brick.Physics
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public static Geometry.Box.ModelAttributes _ModelAttributes = new Geometry.Box.ModelAttributes();
 			private static bool _isRegistered = false;
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Box", typeof(Box), ModelPath, _initModel, isDefault: false); }
 			public class ModelAttributes : Geometry.ModelAttributes
 			{
 				public Attribute lengths;
@@ -97,7 +98,7 @@ namespace Brick.Physics
 					// registerModel must run before _modelType is dereferenced, since it is what
 					// assigns the static type object.
 					registerModel();
-					if (_modelType.LoadState == LoadState.None)
+					if (_modelType.LoadState == LoadState.Uninitialized)
 						_initModel((EntityType)_modelType); // In case loading the model lead to `LoadState == None` we will now try again.
 					return _modelType;
 				}
@@ -148,6 +149,7 @@ namespace Brick.Physics
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public static Geometry.Sphere.ModelAttributes _ModelAttributes = new Geometry.Sphere.ModelAttributes();
 			private static bool _isRegistered = false;
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Sphere", typeof(Sphere), ModelPath, _initModel, isDefault: false); }
 			public class ModelAttributes : Geometry.ModelAttributes
 			{
 				public Attribute radius;
@@ -311,7 +313,7 @@ namespace Brick.Physics
 				get
 				{
 					registerModel();
-					if (_modelType.LoadState == LoadState.None)
+					if (_modelType.LoadState == LoadState.Uninitialized)
 						_initModel((EntityType)_modelType); // In case loading the model lead to `LoadState == None` we will now try again.
 					return _modelType;
 				}
@@ -362,6 +364,7 @@ namespace Brick.Physics
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public static Geometry.Cylinder.ModelAttributes _ModelAttributes = new Geometry.Cylinder.ModelAttributes();
 			private static bool _isRegistered = false;
+			internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Cylinder", typeof(Cylinder), ModelPath, _initModel, isDefault: false); }
 			public class ModelAttributes : Geometry.ModelAttributes
 			{
 				public Attribute length;
@@ -577,7 +580,7 @@ namespace Brick.Physics
 				get
 				{
 					registerModel();
-					if (_modelType.LoadState == LoadState.None)
+					if (_modelType.LoadState == LoadState.Uninitialized)
 						_initModel((EntityType)_modelType); // In case loading the model lead to `LoadState == None` we will now try again.
 					return _modelType;
 				}

@@ -224,7 +224,7 @@ namespace Brick.Physics
                     registerModel();
                     // The model is built only once, while it is still Unloaded. _initModel sets
                     // Loading first, so a re-entrant read during the build skips the rebuild.
-                    if (_modelType.LoadState == LoadState.Unloaded)
+                    if (_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }

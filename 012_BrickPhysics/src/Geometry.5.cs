@@ -32,5 +32,16 @@ public partial class Geometry
             t.AddEnumCase("Quadratic");
             return t;
         }
+
+        internal static void registerModel()
+        {
+            if (_isRegistered) return;
+            _isRegistered = true;
+            // ModelType keeps an instance built by an earlier read, so the cog attributes and the namespace share it.
+            ModelType.LoadState = LoadState.Loaded;
+            var ns = _BrickModule.Instance.GetOrCreateNamespace(Path.Unsafe("Geometry"));
+            ns.AddChildNode(_modelType);
+            ModelRegistry.RegisterModel(new TypeRegistration { Path = ModelPath.Path, Class = typeof(CogType) });
+        }
     }
 }

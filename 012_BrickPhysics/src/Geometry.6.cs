@@ -1,7 +1,5 @@
 using System;
 using Brick;
-using Rock;
-using Rock.Aspect;
 namespace Brick.Physics
 {
 public partial class Geometry : Brick.Scene.Node, IGeometry
@@ -18,6 +16,7 @@ public Attribute thickness;
 public static  ModelAttributes _ModelAttributes = (ModelAttributes)new ModelAttributes();
 public static  TypePath ModelPath = ((TypePath)(new TypePath(((Path)Path.Unsafe("Physics.Geometry.HollowCylinder")))));
 static bool _isRegistered = false;
+internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "HollowCylinder", typeof(HollowCylinder), ModelPath, _initModel, isDefault: false); }
 public double Length
 {
 get
@@ -252,7 +251,7 @@ throw new Exception("Physics.Geometry.HollowCylinder.thickness is undefined");
 private static void _initModel(EntityType t)
 {
 t.lDebug("Register compiled model");
-t.LoadState = LoadState.CompiledModel;
+t.LoadState = LoadState.Loading;
 // The outer radius is not stored; it follows from the other two, e.g. innerRadius 0.5 with
 // thickness 0.1 gives an outer radius of 0.6.
 t.Doc = "A hollow cylinder with a centrered circular hole  with radius innerRadius.  The full radius is calculated by the thickness and inner radius.";
@@ -282,7 +281,7 @@ attributethickness.Name = Brick.Name.Unsafe("thickness");
 attributethickness.Type = _Real.ModelType;
 _ModelAttributes.thickness = attributethickness;
 t.AddAttribute(attributethickness);
-t.LoadState = LoadState.CompiledAttributes;
+t.LoadState = LoadState.Loaded;
 }
 public static  Geometry.HollowCylinder _preConstructor()
 {
@@ -365,6 +364,7 @@ public Attribute point2;
 public static  ModelAttributes _ModelAttributes = (ModelAttributes)new ModelAttributes();
 public static  TypePath ModelPath = ((TypePath)(new TypePath(((Path)Path.Unsafe("Physics.Geometry.Line")))));
 static bool _isRegistered = false;
+internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Line", typeof(Line), ModelPath, _initModel, isDefault: false); }
 /** <summary>Point1 variable local to instance</summary>*/
 [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 public Brick.Math.Vec3 _point1;
@@ -543,7 +543,7 @@ get
 // Registration runs first, then the attributes load lazily on the first access while the type is
 // still only a Header.
 registerModel();
-if (_modelType.LoadState == LoadState.Header)
+if (_modelType.LoadState == LoadState.Uninitialized)
 {
 _initModel(((EntityType)(_modelType)));
 }
@@ -556,7 +556,7 @@ return _modelType;
 private static void _initModel(EntityType t)
 {
 t.lDebug("Register compiled model");
-t.LoadState = LoadState.CompiledModel;
+t.LoadState = LoadState.Loading;
 t.Doc = "A line between the two local points of the parent of the geometry";
 t.Origin = (EntityType)Geometry.ModelType;
 t.CompiledConstructor = typeof(Geometry.Line).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
@@ -577,7 +577,7 @@ attributepoint2.Name = Brick.Name.Unsafe("point2");
 attributepoint2.Type = Brick.Math.Vec3.ModelType;
 _ModelAttributes.point2 = attributepoint2;
 t.AddAttribute(attributepoint2);
-t.LoadState = LoadState.CompiledAttributes;
+t.LoadState = LoadState.Loaded;
 }
 public static  Geometry.Line _preConstructor()
 {
@@ -931,5 +931,7 @@ set;
 }
 
 }
+public interface IBox : IGeometry {}
+public interface ILine : IGeometry {}
 }
 }

@@ -7,6 +7,7 @@ namespace Brick.Physics {
         #region Static Model
 
         static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Geometry", typeof(Geometry), ModelPath, _initModel); }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         static Type _modelType;
 
@@ -19,7 +20,7 @@ namespace Brick.Physics {
             // still Unloaded. The caller therefore always gets a populated type.
             get {
                 registerModel();
-                if (_modelType.LoadState == LoadState.Unloaded) {
+                if (_modelType.LoadState == LoadState.Uninitialized) {
                     _initModel((EntityType)_modelType);
                 }
                 return _modelType;
@@ -349,7 +350,7 @@ namespace Brick.Physics {
             public new static Type ModelType { 
                 get {
                     registerModel();
-                    if (_modelType.LoadState == LoadState.Unloaded) {
+                    if (_modelType.LoadState == LoadState.Uninitialized) {
                         _initModel((EntityType)_modelType);
                     }
                     return _modelType;

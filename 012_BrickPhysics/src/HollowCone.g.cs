@@ -34,17 +34,17 @@ namespace Brick.Physics
         get
         {
           registerModel();
-          if (_modelType.LoadState == LoadState.Not)
-            _initModel(_modelType);
+          if (_modelType.LoadState == LoadState.Uninitialized)
+            _initModel((EntityType)_modelType);
           return _modelType;
         }
       }
       private static void _initModel(EntityType t)
       {
         t.lDebug("Register compiled model");
-        t.LoadState = LoadState.Compiling;
+        t.LoadState = LoadState.Loading;
         t.Doc = "A hollow cone.  If the top inner radius is larger than zero, it will be a cut of cone, with the outerHeight ignored and set to the declared innerHeight.";
-        t.Origin = Geometry.ModelType;
+        t.Origin = (EntityType)Geometry.ModelType;
 
         t.CompiledConstructor = typeof(HollowCone).GetMethod("_constructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
         t.CompiledPreConstructor = typeof(HollowCone).GetMethod("_preConstructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
@@ -56,35 +56,35 @@ namespace Brick.Physics
         t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         var a_topInnerRadius = new Attribute()
         {
-          Name = Name.Unsafe("topInnerRadius"),
+          Name = Brick.Name.Unsafe("topInnerRadius"),
           Type = _Real.ModelType
         };
         _ModelAttributes.topInnerRadius = a_topInnerRadius;
         t.AddAttribute(a_topInnerRadius);
         var a_bottomInnerRadius = new Attribute()
         {
-          Name = Name.Unsafe("bottomInnerRadius"),
+          Name = Brick.Name.Unsafe("bottomInnerRadius"),
           Type = _Real.ModelType
         };
         _ModelAttributes.bottomInnerRadius = a_bottomInnerRadius;
         t.AddAttribute(a_bottomInnerRadius);
         var a_innerHeight = new Attribute()
         {
-          Name = Name.Unsafe("innerHeight"),
+          Name = Brick.Name.Unsafe("innerHeight"),
           Type = _Real.ModelType
         };
         _ModelAttributes.innerHeight = a_innerHeight;
         t.AddAttribute(a_innerHeight);
         var a_outerHeight = new Attribute()
         {
-          Name = Name.Unsafe("outerHeight"),
+          Name = Brick.Name.Unsafe("outerHeight"),
           Type = _Real.ModelType
         };
         _ModelAttributes.outerHeight = a_outerHeight;
         t.AddAttribute(a_outerHeight);
         var a_thickness = new Attribute()
         {
-          Name = Name.Unsafe("thickness"),
+          Name = Brick.Name.Unsafe("thickness"),
           Type = _Real.ModelType
         };
         _ModelAttributes.thickness = a_thickness;
@@ -112,7 +112,7 @@ namespace Brick.Physics
         }
         set { _topInnerRadiusFn = null; _topInnerRadius = value; _triggerUpdateEvent(_ModelAttributes?.topInnerRadius); }
       }
-      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _topInnerRadiusModel { get { return _ModelValue?.LocateElement(Name.Unsafe("topInnerRadius")); } }
+      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _topInnerRadiusModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("topInnerRadius")); } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _topInnerRadiusIsDefault { get { return _topInnerRadiusModel == null || _topInnerRadiusModel.IsDefault; } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _topInnerRadiusIsUndefined { get { return _topInnerRadiusFn == _undefinedFn_topInnerRadius; } }
       public double BottomInnerRadius
@@ -136,7 +136,7 @@ namespace Brick.Physics
         }
         set { _bottomInnerRadiusFn = null; _bottomInnerRadius = value; _triggerUpdateEvent(_ModelAttributes?.bottomInnerRadius); }
       }
-      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _bottomInnerRadiusModel { get { return _ModelValue?.LocateElement(Name.Unsafe("bottomInnerRadius")); } }
+      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _bottomInnerRadiusModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("bottomInnerRadius")); } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _bottomInnerRadiusIsDefault { get { return _bottomInnerRadiusModel == null || _bottomInnerRadiusModel.IsDefault; } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _bottomInnerRadiusIsUndefined { get { return _bottomInnerRadiusFn == _undefinedFn_bottomInnerRadius; } }
       public double InnerHeight
@@ -160,7 +160,7 @@ namespace Brick.Physics
         }
         set { _innerHeightFn = null; _innerHeight = value; _triggerUpdateEvent(_ModelAttributes?.innerHeight); }
       }
-      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _innerHeightModel { get { return _ModelValue?.LocateElement(Name.Unsafe("innerHeight")); } }
+      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _innerHeightModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("innerHeight")); } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _innerHeightIsDefault { get { return _innerHeightModel == null || _innerHeightModel.IsDefault; } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _innerHeightIsUndefined { get { return _innerHeightFn == _undefinedFn_innerHeight; } }
       public double OuterHeight
@@ -184,7 +184,7 @@ namespace Brick.Physics
         }
         set { _outerHeightFn = null; _outerHeight = value; _triggerUpdateEvent(_ModelAttributes?.outerHeight); }
       }
-      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _outerHeightModel { get { return _ModelValue?.LocateElement(Name.Unsafe("outerHeight")); } }
+      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _outerHeightModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("outerHeight")); } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _outerHeightIsDefault { get { return _outerHeightModel == null || _outerHeightModel.IsDefault; } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _outerHeightIsUndefined { get { return _outerHeightFn == _undefinedFn_outerHeight; } }
       public double Thickness
@@ -208,7 +208,7 @@ namespace Brick.Physics
         }
         set { _thicknessFn = null; _thickness = value; _triggerUpdateEvent(_ModelAttributes?.thickness); }
       }
-      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _thicknessModel { get { return _ModelValue?.LocateElement(Name.Unsafe("thickness")); } }
+      [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _thicknessModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("thickness")); } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _thicknessIsDefault { get { return _thicknessModel == null || _thicknessModel.IsDefault; } }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _thicknessIsUndefined { get { return _thicknessFn == _undefinedFn_thickness; } }
       public static HollowCone _preConstructor()

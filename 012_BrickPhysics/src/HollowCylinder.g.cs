@@ -30,8 +30,8 @@ namespace Brick.Physics
         get
         {
           registerModel();
-          if (_modelType.LoadState == LoadState.Not)
-            _initModel(_modelType);
+          if (_modelType.LoadState == LoadState.Uninitialized)
+            _initModel((EntityType)_modelType);
           return _modelType;
         }
       }

@@ -5,7 +5,7 @@ namespace Brick.Physics
     /// <summary>
     /// A variable swept in a batch, starting from Default and moving by Step.
     /// </summary>
-    public interface IBatchVariable : Brick.Core.IObject
+    public interface IBatchVariable : Brick.IObject
     {
          
 

@@ -3,12 +3,12 @@ namespace Brick.Physics
     /// <summary>
     /// A named set of scene nodes.
     /// </summary>
-    public interface ICollisionGroup : Brick.Core.IObject
+    public interface ICollisionGroup : Brick.IObject
     {
          
 
             string Name { get; set; }
 
-            Brick.Core.ObjList<Scene.Node> Members { get; set; }
+            Brick.ObjList<Scene.Node> Members { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace Brick.Physics
 
             bool InternalCollisionsEnabled { get; set; }
 
-            Brick.Core.ObjList<DataBinding> DataBindings { get; set; }
+            Brick.ObjList<DataBinding> DataBindings { get; set; }
 
             double PositioningThreshold { get; set; }
 
@@ -26,7 +26,7 @@ namespace Brick.Physics
             /// </summary>
             long OrderedConnectorLimit { get; set; }
 
-            Brick.Core.ObjList<Connector> DefinedConnectorsOrder { get; set; }
+            Brick.ObjList<Connector> DefinedConnectorsOrder { get; set; }
 
             string ExternalFilepath { get; set; }
 

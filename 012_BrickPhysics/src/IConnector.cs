@@ -4,7 +4,7 @@ namespace Brick.Physics
     /// A named connector whose positioning, interactions and DOF constraint are each switched on or
     /// off on their own.
     /// </summary>
-    public interface IConnector : Brick.Core.IObject
+    public interface IConnector : Brick.IObject
     {
          
 

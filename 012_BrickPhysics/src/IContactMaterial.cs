@@ -3,7 +3,7 @@ namespace Brick.Physics
     /// <summary>
     /// Contact properties for one pair of materials, held as Material1 and Material2.
     /// </summary>
-    public interface IContactMaterial : Brick.Core.IObject
+    public interface IContactMaterial : Brick.IObject
     {
          
 

@@ -3,7 +3,7 @@ namespace Brick.Physics
     /// <summary>
     /// A factorial dimension running from Start to Stop; note that NumStep here is a double.
     /// </summary>
-    public interface IExperimentFactorialDimension : IExperimentDimension, Brick.Core.IObject
+    public interface IExperimentFactorialDimension : IExperimentDimension, Brick.IObject
     {
          
 

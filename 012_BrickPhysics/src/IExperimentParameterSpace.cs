@@ -3,15 +3,15 @@ namespace Brick.Physics
     /// <summary>
     /// Collects the random, factorial and curriculum dimensions of an experiment.
     /// </summary>
-    public interface IExperimentParameterSpace : Brick.Core.IObject
+    public interface IExperimentParameterSpace : Brick.IObject
     {
          
 
-            Brick.Core.ObjList<ExperimentUniformRandomDimension> UniformRandomDimensions { get; set; }
+            Brick.ObjList<ExperimentUniformRandomDimension> UniformRandomDimensions { get; set; }
 
-            Brick.Core.ObjList<ExperimentFactorialDimension> FactorialDimensions { get; set; }
+            Brick.ObjList<ExperimentFactorialDimension> FactorialDimensions { get; set; }
 
-            Brick.Core.ObjList<ExperimentCurriculumDimension> CurriculumDimensions { get; set; }
+            Brick.ObjList<ExperimentCurriculumDimension> CurriculumDimensions { get; set; }
 
             /// <summary>
             /// The seed for random sampling.

@@ -3,7 +3,7 @@ namespace Brick.Physics
     /// <summary>
     /// A dimension sampled uniformly between Min and Max.
     /// </summary>
-    public interface IExperimentUniformRandomDimension : IExperimentDimension, Brick.Core.IObject
+    public interface IExperimentUniformRandomDimension : IExperimentDimension, Brick.IObject
     {
          
 

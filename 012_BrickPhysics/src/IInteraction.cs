@@ -3,7 +3,7 @@ namespace Brick.Physics
     /// <summary>
     /// A named link between parts that has stiffness, damping and a type string.
     /// </summary>
-    public interface IInteraction : Brick.Core.IObject
+    public interface IInteraction : Brick.IObject
     {
          
 

@@ -3,7 +3,7 @@ namespace Brick.Physics
     /// <summary>
     /// Kinematic data whose dimension is held as a long.
     /// </summary>
-    public interface IKinematicsData : Brick.Core.IObject
+    public interface IKinematicsData : Brick.IObject
     {
          
 

@@ -3,7 +3,7 @@ namespace Brick.Physics
     /// <summary>
     /// A material made of a surface part and a bulk part.
     /// </summary>
-    public interface IMaterial : Brick.Core.IObject
+    public interface IMaterial : Brick.IObject
     {
          
 

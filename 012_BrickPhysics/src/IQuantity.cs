@@ -3,7 +3,7 @@ namespace Brick.Physics
     /// <summary>
     /// A physical quantity with its SI unit and any other units it can be given in.
     /// </summary>
-    public interface IQuantity : Brick.Core.IObject
+    public interface IQuantity : Brick.IObject
     {
          
 
@@ -13,7 +13,7 @@ namespace Brick.Physics
 
             Unit SI_unit { get; set; }
 
-            Brick.Core.ObjList< Unit > Units { get; set; }
+            Brick.ObjList< Unit > Units { get; set; }
 
             string Dimension { get; set; }
     }

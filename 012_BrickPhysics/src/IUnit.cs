@@ -3,7 +3,7 @@ namespace Brick.Physics
     /// <summary>
     /// A unit of measure with a name and a symbol.
     /// </summary>
-    public interface IUnit : Brick.Core.IObject
+    public interface IUnit : Brick.IObject
     {
          
 

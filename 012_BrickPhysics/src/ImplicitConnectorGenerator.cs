@@ -1,14 +1,13 @@
 using Brick;
-using Rock;
 using Brick.Math;
 using Brick.Geometry;
 using Rock.Collections;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Charge = Brick.Physics.Mechanics.Charge;
+using Charge = Brick.Physics.Charge;
 using Attachment = Brick.Physics.Mechanics.RigidBodyAttachment;
-using Connector = Brick.Physics.Mechanics.Connector;
+using Connector = Brick.Physics.Connector;
 using AttachmentPairConnector = Brick.Physics.Mechanics.AttachmentPairConnector;
 using Body = Brick.Physics.Body;
 

@@ -79,7 +79,7 @@ namespace Brick.Physics
 				// Initialization runs only once, while the type is still Planned; _initModel sets
 				// Loading at once and Ready at the end, so a nested read of ModelType during setup
 				// returns the partly built type instead of re-entering.
-				if (_modelType.LoadState == LoadState.Planned)
+				if (_modelType.LoadState == LoadState.Uninitialized)
         	_initModel((EntityType)_modelType);
       	return _modelType;
       }
@@ -110,7 +110,7 @@ namespace Brick.Physics
       t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor, new System.Linq.Expressions.Expression[0]);
 
 			Brick.Name nam_name = Brick.Name.Unsafe("name");
-      Brick.Physics.Attribute at_name = new Attribute
+      Brick.Attribute at_name = new Attribute
 			{
 				Name = nam_name,
 				Type = _String.ModelType,
@@ -124,7 +124,7 @@ namespace Brick.Physics
 			t.AddAttribute(at_name);
 
 			Brick.Name nam_enabled = Brick.Name.Unsafe("enabled");
-      Brick.Physics.Attribute at_enabled = new Attribute
+      Brick.Attribute at_enabled = new Attribute
 			{
 				Name = nam_enabled,
 				Type = _Bool.ModelType,
@@ -136,7 +136,7 @@ namespace Brick.Physics
 			t.AddAttribute(at_enabled);
 
 			Brick.Name nam_stiffness = Brick.Name.Unsafe("stiffness");
-      Brick.Physics.Attribute at_stiffness = new Attribute
+      Brick.Attribute at_stiffness = new Attribute
 			{
 				Name = nam_stiffness,
 				Type = _Real.ModelType,
@@ -150,7 +150,7 @@ namespace Brick.Physics
 			t.AddAttribute(at_stiffness);
 
 			Brick.Name nam_damping = Brick.Name.Unsafe("damping");
-      Brick.Physics.Attribute at_damping = new Attribute
+      Brick.Attribute at_damping = new Attribute
 			{
 				Name = nam_damping,
 				Type = _Real.ModelType,
@@ -163,7 +163,7 @@ namespace Brick.Physics
 			t.AddAttribute(at_damping);
 
 			Brick.Name nam_interactionType = Brick.Name.Unsafe("interactionType");
-      Brick.Physics.Attribute at_interactionType = new Attribute
+      Brick.Attribute at_interactionType = new Attribute
 			{
 				Name = nam_interactionType,
 				Type = _String.ModelType,
@@ -175,7 +175,7 @@ namespace Brick.Physics
 
 			// Set Ready only after every attribute is added, so the Planned check in ModelType
 			// never runs setup twice.
-			t.LoadState = LoadState.Ready;
+			t.LoadState = LoadState.Loaded;
     }
 
 
@@ -183,11 +183,11 @@ namespace Brick.Physics
     public static ModelAttributes _ModelAttributes = new ModelAttributes();
     public class ModelAttributes
     {
-      public Brick.Physics.Attribute name;
-      public Brick.Physics.Attribute enabled;
-      public Brick.Physics.Attribute stiffness;
-      public Brick.Physics.Attribute damping;
-      public Brick.Physics.Attribute interactionType;
+      public Brick.Attribute name;
+      public Brick.Attribute enabled;
+      public Brick.Attribute stiffness;
+      public Brick.Attribute damping;
+      public Brick.Attribute interactionType;
     }
     
 
@@ -197,7 +197,7 @@ namespace Brick.Physics
 		public string _name;
 		
 		/// <summary>Name of the interaction element.</summary>
-		/// <returns>Brick.Physics._String.Val value of the attribute. May trigger evaluator, thus execution.</returns>
+		/// <returns>Brick._String.Val value of the attribute. May trigger evaluator, thus execution.</returns>
 		//
 		// Type: _String
 		public string Name
@@ -255,7 +255,7 @@ namespace Brick.Physics
 		public bool _enabled;
 		
 		/// <summary>If true, the interaction is enabled for subscribed friction data.</summary>
-		/// <returns>Brick.Physics._Bool.Cs value of the attribute. May trigger evaluator, thus execution.</returns>
+		/// <returns>Brick._Bool.Cs value of the attribute. May trigger evaluator, thus execution.</returns>
 		/// Default value: true
 		//
 		// Type: _Bool
@@ -304,7 +304,7 @@ namespace Brick.Physics
 		public double _stiffness;
 		
 		/// <summary>Desired Stiffness value. Any value larger than 0 will be applied.</summary>
-		/// <returns>Brick.Physics._Real.Cs value of the attribute. May trigger evaluator, thus execution.</returns>
+		/// <returns>Brick._Real.Cs value of the attribute. May trigger evaluator, thus execution.</returns>
 		/// Default value: 2000000000
 		//
 		// Type: _Real
@@ -353,7 +353,7 @@ namespace Brick.Physics
 		public double _damping;
 		
 		/// <summary>Desired Damping value. 0 will bypass using a constraint controller.</summary>
-		/// <returns>Brick.Physics._Real.Cs value of the attribute. May trigger evaluator, thus execution.</returns>
+		/// <returns>Brick._Real.Cs value of the attribute. May trigger evaluator, thus execution.</returns>
 		/// Default value: 100000000
 		//
 		// Type: _Real
@@ -402,7 +402,7 @@ namespace Brick.Physics
 		public string _interactionType;
 		
 		/// <summary>InteractionType indicating the separated normal and ta0 translation directions per interaction.</summary>
-		/// <returns>Brick.Physics._String.Cs value of the attribute. May trigger evaluator, thus execution.</returns>
+		/// <returns>Brick._String.Cs value of the attribute. May trigger evaluator, thus execution.</returns>
 		//
 		// Type: _String
 		public string InteractionType
@@ -520,6 +520,7 @@ namespace Brick.Physics
 
     /// <summary>Has trait been registered with the type regsistery.</summary>
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Interaction", "Interaction", typeof(Interaction), ModelPath, _initModel); }
 
   }
 }

@@ -63,6 +63,7 @@ public partial class KinematicsData : Object, IKinematicsData
     #region Model
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("KinematicsData", "KinematicsData", typeof(KinematicsData), ModelPath, _initModel); }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     new public static Type ModelType
     {
@@ -72,7 +73,7 @@ public partial class KinematicsData : Object, IKinematicsData
             // Unloaded. _initModel marks it Loading at once, so a re-entrant access during setup
             // does not start a second build.
             registerModel();
-            if(((Model)_modelType).LoadState == LoadState.Unloaded)
+            if(((Model)_modelType).LoadState == LoadState.Uninitialized)
                 _initModel((EntityType)_modelType);
             return _modelType;
         }
@@ -165,7 +166,7 @@ public partial class KinematicsData : Object, IKinematicsData
     }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _dimensionModel => (_ModelValue as Value)?.LocateElement(Name.Unsafe("dimension")) as Value;
+    public Value _dimensionModel => _ModelValue?.LocateElement(Name.Unsafe("dimension")) as Value;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _dimensionIsDefault => _dimensionModel == null || _dimensionModel.IsDefault;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -203,7 +204,7 @@ public partial class KinematicsData : Object, IKinematicsData
     }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _linearVelocityModel => (_ModelValue as Value)?.LocateElement(Name.Unsafe("linearVelocity")) as Value;
+    public Value _linearVelocityModel => _ModelValue?.LocateElement(Name.Unsafe("linearVelocity")) as Value;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _linearVelocityIsDefault => _linearVelocityModel == null || _linearVelocityModel.IsDefault;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -238,7 +239,7 @@ public partial class KinematicsData : Object, IKinematicsData
     }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _angularVelocityModel => (_ModelValue as Value)?.LocateElement(Name.Unsafe("angularVelocity")) as Value;
+    public Value _angularVelocityModel => _ModelValue?.LocateElement(Name.Unsafe("angularVelocity")) as Value;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _angularVelocityIsDefault => _angularVelocityModel == null || _angularVelocityModel.IsDefault;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -248,7 +249,6 @@ public partial class KinematicsData : Object, IKinematicsData
     #endregion
 
     #region ModelAttributes
-    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] 
     new public class ModelAttributes
     {
 
@@ -361,13 +361,14 @@ public partial class KinematicsData : Object, IKinematicsData
         #region Model
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("KinematicsData", "Kinematics1D", typeof(Kinematics1D), ModelPath, _initModel, isDefault: false); }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         new public static Type ModelType
         {
             get
             {
                 registerModel();
-                if(((Model)_modelType).LoadState == LoadState.Unloaded)
+                if(((Model)_modelType).LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }
@@ -428,7 +429,6 @@ public partial class KinematicsData : Object, IKinematicsData
         #endregion
 
         #region ModelAttributes
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] 
         new public class ModelAttributes : KinematicsData.ModelAttributes { }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] 
         new public static Kinematics1D.ModelAttributes _ModelAttributes = new Kinematics1D.ModelAttributes();
@@ -524,13 +524,14 @@ public partial class KinematicsData : Object, IKinematicsData
         #region Model
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("KinematicsData", "Kinematics3D", typeof(Kinematics3D), ModelPath, _initModel, isDefault: false); }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         new public static Type ModelType
         {
             get
             {
                 registerModel();
-                if(((Model)_modelType).LoadState == LoadState.Unloaded)
+                if(((Model)_modelType).LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }
@@ -586,7 +587,6 @@ public partial class KinematicsData : Object, IKinematicsData
         #endregion
 
         #region ModelAttributes
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] 
         new public class ModelAttributes : KinematicsData.ModelAttributes { }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] 
         new public static Kinematics3D.ModelAttributes _ModelAttributes = new Kinematics3D.ModelAttributes();
@@ -673,6 +673,8 @@ public partial class KinematicsData : Object, IKinematicsData
 
     #endregion
 
+    public interface IKinematics1D : IKinematicsData {}
+    public interface IKinematics3D : IKinematicsData {}
 }
 
 }

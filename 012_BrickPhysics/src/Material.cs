@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using Brick;
-using Brick.Meta;
 namespace Brick.Physics {
   public partial class Material : Object, IMaterial {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -147,7 +146,7 @@ public partial class SurfaceMaterial : Object, Material.ISurfaceMaterial {
         // Model metadata is built lazily on first access. The Loading state is set before
         // attributes are added, so a re-entrant access during _initModel does not start a second
         // build.
-        if(_modelType.LoadState == LoadState.Unloaded) {
+        if(_modelType.LoadState == LoadState.Uninitialized) {
           _initModel((EntityType)_modelType);
         }
         return _modelType;
@@ -424,12 +423,13 @@ public partial class SurfaceMaterial : Object, Material.ISurfaceMaterial {
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
     new private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Material", "SurfaceMaterial", typeof(SurfaceMaterial), ModelPath, _initModel, isDefault: false); }
 
     new public class ModelAttributes {
-        public Brick.Meta.Attribute roughness;
-        public Brick.Meta.Attribute viscosity;
-        public Brick.Meta.Attribute adhesiveForce;
-        public Brick.Meta.Attribute adhesiveOverlap;
+        public Brick.Attribute roughness;
+        public Brick.Attribute viscosity;
+        public Brick.Attribute adhesiveForce;
+        public Brick.Attribute adhesiveOverlap;
     } // ModelAttributes
   } // SurfaceMaterial
 
@@ -492,7 +492,7 @@ public partial class BulkMaterial : Object, Material.IBulkMaterial {
     public static Brick.Type ModelType {
       get {
         registerModel();
-        if(_modelType.LoadState == LoadState.Unloaded) {
+        if(_modelType.LoadState == LoadState.Uninitialized) {
           _initModel((EntityType)_modelType);
         }
         return _modelType;
@@ -754,12 +754,13 @@ public partial class BulkMaterial : Object, Material.IBulkMaterial {
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
     new private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Material", "BulkMaterial", typeof(BulkMaterial), ModelPath, _initModel, isDefault: false); }
 
     new public class ModelAttributes {
-        public Brick.Meta.Attribute density;
-        public Brick.Meta.Attribute viscosity;
-        public Brick.Meta.Attribute damping;
-        public Brick.Meta.Attribute youngsModulus;
+        public Brick.Attribute density;
+        public Brick.Attribute viscosity;
+        public Brick.Attribute damping;
+        public Brick.Attribute youngsModulus;
     } // ModelAttributes
   } // BulkMaterial
 
@@ -768,11 +769,11 @@ public partial class BulkMaterial : Object, Material.IBulkMaterial {
 /// passed to update events from the setters.
 /// </summary>
 public class ModelAttributes {
-    public Brick.Meta.Attribute name;
-    public Brick.Meta.Attribute surface;
-    public Brick.Meta.Attribute bulk;
-    public Brick.Meta.Attribute locallyDefined;
-    public Brick.Meta.Attribute externalReference;
+    public Brick.Attribute name;
+    public Brick.Attribute surface;
+    public Brick.Attribute bulk;
+    public Brick.Attribute locallyDefined;
+    public Brick.Attribute externalReference;
 } // ModelAttributes
 
       public Material(Object._OnlyAllocate a) : base(a) {}
@@ -807,7 +808,7 @@ public class ModelAttributes {
     new public static Brick.Type ModelType {
       get {
         registerModel();
-        if(_modelType.LoadState == LoadState.Unloaded) {
+        if(_modelType.LoadState == LoadState.Uninitialized) {
           _initModel((EntityType)_modelType);
         }
         return _modelType;
@@ -1136,6 +1137,7 @@ public class ModelAttributes {
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
     new private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Material", "Material", typeof(Material), ModelPath, _initModel); }
 
     /// <summary>
     /// Contract for the surface properties exposed by Material.SurfaceMaterial.

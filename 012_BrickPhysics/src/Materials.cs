@@ -64,7 +64,7 @@ namespace Brick.Physics
                     // Registration runs at most once per load state. _initModel moves the type out
                     // of Unregistered_, so later reads return the cached type without rebuilding
                     // the default value tree.
-                    if (_modelType.LoadState == (LoadState)LoadState.Unregistered_)
+                    if (_modelType.LoadState == (LoadState)LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -79,7 +79,7 @@ namespace Brick.Physics
                 // Marked RegisteredCompiled_ while the defaults are being built, and only set to
                 // Registered_ at the end. A read during this window does not re-enter _initModel,
                 // because the state is no longer Unregistered_.
-                t.LoadState = LoadState.RegisteredCompiled_;
+                t.LoadState = LoadState.Loading;
                 t.Doc = @"";
                 // The parent type's default value becomes the origin of this type's defaults.
                 // Material.ModelType is therefore registered first, as a side effect of this read.
@@ -177,7 +177,7 @@ namespace Brick.Physics
 
                 // Reached only if every Set above succeeded. An exception leaves the state at
                 // RegisteredCompiled_.
-                t.LoadState = LoadState.Registered_;
+                t.LoadState = LoadState.Loaded;
             }
 
             /// <summary>
@@ -336,6 +336,7 @@ namespace Brick.Physics
             /// DefaultMaterial keeps its own copy.
             /// </summary>
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Materials", "Steel", typeof(Steel), ModelPath, _initModel, isDefault: false); }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             private static global::Brick.Type? _modelType;
         }
@@ -397,7 +398,7 @@ namespace Brick.Physics
                     registerModel();
                     // Same one-time registration as Steel: the type is rebuilt only while it is
                     // Unregistered_.
-                    if (_modelType.LoadState == (LoadState)LoadState.Unregistered_)
+                    if (_modelType.LoadState == (LoadState)LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -409,7 +410,7 @@ namespace Brick.Physics
             private static void _initModel(EntityType t)
             {
                 t.lDebug("Register compiled model");
-                t.LoadState = LoadState.RegisteredCompiled_;
+                t.LoadState = LoadState.Loading;
                 t.Doc = @"";
                 t.Origin = (EntityType)Material.ModelType;
                 t.CompiledConstructor = typeof(DefaultMaterial).GetMethod(@"_constructor", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Static);
@@ -493,7 +494,7 @@ namespace Brick.Physics
                 value18 = (global::Brick.Name.Unsafe(@"bulk"), (Value)value19);
                 t.DefaultValue.Set((string)value18.name, value18.value);
 
-                t.LoadState = LoadState.Registered_;
+                t.LoadState = LoadState.Loaded;
             }
 
             /// <summary>
@@ -628,8 +629,11 @@ namespace Brick.Physics
             }
 
             private static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Materials", "DefaultMaterial", typeof(DefaultMaterial), ModelPath, _initModel, isDefault: false); }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             private static global::Brick.Type? _modelType;
         }
+        public interface ISteel : IMaterial {}
+        public interface IDefaultMaterial : IMaterial {}
     }
 }

@@ -20,6 +20,7 @@ namespace Brick.Physics
       public static TypePath ModelPath = new TypePath( Path.Unsafe("Physics.Geometry.Plane"));
       [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new ModelAttributes _ModelAttributes = new ModelAttributes();
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Plane", typeof(Plane), ModelPath, _initModel, isDefault: false); }
 
       public partial class ModelAttributes : Physics.Geometry.ModelAttributes
       {

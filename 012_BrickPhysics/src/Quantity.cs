@@ -65,7 +65,7 @@ public partial class Quantity : Brick.Object, IQuantity {
   public string Name {
     // Reads go through the sentinel with the backing field and its function by ref, so a lazily
     // computed value can be evaluated and stored in place.
-    get => Object._circularEvaluationSentinel<string>(ref _name, ref _nameFn);
+    get { if (_nameFn == null) return _name; var fn = _nameFn; _nameFn = _circularEvaluationSentinel<string>; try { _name = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_nameModel, e.Value != null ? e : null); } finally { _nameFn = fn; } return _name; }
     // The function is cleared before the value is stored so a later read returns this value
     // instead of re-running the old function.
     set { _nameFn = null; _name = value; _triggerUpdateEvent(_ModelAttributes?.name); }
@@ -85,7 +85,7 @@ public partial class Quantity : Brick.Object, IQuantity {
   public bool _nameIsUndefined => (_nameFn == (Func<string>) _undefinedFn_name);
         
   public string Symbol {
-    get => Object._circularEvaluationSentinel<string>(ref _symbol, ref _symbolFn);
+    get { if (_symbolFn == null) return _symbol; var fn = _symbolFn; _symbolFn = _circularEvaluationSentinel<string>; try { _symbol = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_symbolModel, e.Value != null ? e : null); } finally { _symbolFn = fn; } return _symbol; }
     set { _symbolFn = null; _symbol = value; _triggerUpdateEvent(_ModelAttributes?.symbol); }
   }
 
@@ -102,7 +102,7 @@ public partial class Quantity : Brick.Object, IQuantity {
         
   public Unit SI_unit {
     // SI_unit follows the same lazy pattern as Name, holding a Unit object rather than a string.
-    get => Object._circularEvaluationSentinel<Unit>(ref _sI_unit, ref _sI_unitFn);
+    get { if (_sI_unitFn == null) return _sI_unit; var fn = _sI_unitFn; _sI_unitFn = _circularEvaluationSentinel<Unit>; try { _sI_unit = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_sI_unitModel, e.Value != null ? e : null); } finally { _sI_unitFn = fn; } return _sI_unit; }
     set { _sI_unitFn = null; _sI_unit = value; _triggerUpdateEvent(_ModelAttributes?.SI_unit); }
   }
 
@@ -120,7 +120,7 @@ public partial class Quantity : Brick.Object, IQuantity {
   public ObjList<Unit> Units {
     // The list itself is replaced on set; changes made inside the list do not pass through this
     // setter and raise no update event here.
-    get => Object._circularEvaluationSentinel<ObjList<Unit>>(ref _units, ref _unitsFn);
+    get { if (_unitsFn == null) return _units; var fn = _unitsFn; _unitsFn = _circularEvaluationSentinel<ObjList<Unit>>; try { _units = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_unitsModel, e.Value != null ? e : null); } finally { _unitsFn = fn; } return _units; }
     set { _unitsFn = null; _units = value; _triggerUpdateEvent(_ModelAttributes?.units); }
   }
 
@@ -136,7 +136,7 @@ public partial class Quantity : Brick.Object, IQuantity {
   public bool _unitsIsUndefined => (_unitsFn == (Func<ObjList<Unit>>) _undefinedFn_units);
         
   public string Dimension {
-    get => Object._circularEvaluationSentinel<string>(ref _dimension, ref _dimensionFn);
+    get { if (_dimensionFn == null) return _dimension; var fn = _dimensionFn; _dimensionFn = _circularEvaluationSentinel<string>; try { _dimension = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_dimensionModel, e.Value != null ? e : null); } finally { _dimensionFn = fn; } return _dimension; }
     set { _dimensionFn = null; _dimension = value; _triggerUpdateEvent(_ModelAttributes?.dimension); }
   }
 
@@ -260,7 +260,7 @@ public partial class Quantity : Brick.Object, IQuantity {
     /// </summary>
     private static void _initModel(EntityType t) {
       t.lDebug($"Register compiled model");
-      t.LoadState = LoadState.ModelInitializing;
+      t.LoadState = LoadState.Loading;
       t.Doc = "Physical quantity definition";
       // Reflection looks these methods up by name, so renaming _constructor, _preConstructor,
       // _preInitialize or _initialize makes these lookups return null.
@@ -298,12 +298,13 @@ public partial class Quantity : Brick.Object, IQuantity {
       attr4.Type = Brick._String.ModelType;
       _ModelAttributes.dimension = attr4;
       t.AddAttribute(attr4);
-      t.LoadState = LoadState.ModelInitialized;
+      t.LoadState = LoadState.Loaded;
     }
     #endregion
     #region ModelRegistration
 
     static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Quantity", "Quantity", typeof(Quantity), ModelPath, _initModel); }
     /// <summary>The type object for Physics.Quantity</summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static Type ModelType {
@@ -313,7 +314,7 @@ public partial class Quantity : Brick.Object, IQuantity {
         registerModel();
         // The type is initialised only while it is still Unloaded, so a call made during
         // initialisation does not start it again.
-        if (_modelType.LoadState == LoadState.Unloaded) {
+        if (_modelType.LoadState == LoadState.Uninitialized) {
           _initModel((EntityType) _modelType);
         }
         return _modelType;

@@ -28,5 +28,6 @@ public partial class Geometry
         }
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Rotated2DPolygonMesh", typeof(Rotated2DPolygonMesh), ModelPath, _initModel, isDefault: false); }
     }
 }

@@ -22,8 +22,8 @@ namespace Brick.Physics
       static Dictionary<string, Trimesh> meshCache = new Dictionary<string, Trimesh>();
 
       public List<int> Indices;
-      public List<agx.Vec3> Vertices;
-      public List<agx.Vec3> Normals;
+      public List<Brick.Math.Vec3> Vertices;
+      public List<Brick.Math.Vec3> Normals;
 
       /// <summary>
       /// Resolves Filepath against the directory of the file the model value came from; this needs
@@ -35,8 +35,8 @@ namespace Brick.Physics
       {
         base.OnInit();
         // The lists are reset on every init before any read fills them.
-        Vertices = new List<agx.Vec3>();
-        Normals = new List<agx.Vec3>();
+        Vertices = new List<Brick.Math.Vec3>();
+        Normals = new List<Brick.Math.Vec3>();
         Indices = new List<int>();
 
         // The file is loaded on a worker thread; callers must await InitTask before using the mesh
@@ -117,7 +117,7 @@ namespace Brick.Physics
             if (name != "POSITION")
               continue;
             foreach (var v in accessor.AsVector3Array())
-              Vertices.Add(new agx.Vec3(v.X, v.Y, v.Z));
+              Vertices.Add(new Brick.Math.Vec3(v.X, v.Y, v.Z));
           }
           
           foreach (var i in primitive.GetIndexAccessor().AsIndicesArray())
@@ -125,8 +125,8 @@ namespace Brick.Physics
         }
       }
 
-      private static SharpGLTF.Geometry.VertexTypes.VertexPosition Vec3ToGltfVertex(agx.Vec3 v)
-        => new SharpGLTF.Geometry.VertexTypes.VertexPosition((float)v.x, (float)v.y, (float)v.z);
+      private static SharpGLTF.Geometry.VertexTypes.VertexPosition Vec3ToGltfVertex(Brick.Math.Vec3 v)
+        => new SharpGLTF.Geometry.VertexTypes.VertexPosition((float)v.X, (float)v.Y, (float)v.Z);
 
       public void WriteGltf(string filepath)
       {
@@ -165,7 +165,7 @@ namespace Brick.Physics
         obj.LoadObj(filepath);
        
         foreach(var vertex in obj.VertexList)
-          Vertices.Add(new agx.Vec3(vertex.X, vertex.Y, vertex.Z));
+          Vertices.Add(new Brick.Math.Vec3(vertex.X, vertex.Y, vertex.Z));
         
         foreach(var face in obj.FaceList)
           foreach(var i in face.VertexIndexList)
@@ -180,7 +180,7 @@ namespace Brick.Physics
         var obj = new Obj();
 
         foreach (var v in Vertices)
-          obj.VertexList.Add(new Vertex() { X = v.x, Y = v.y, Z = v.z });
+          obj.VertexList.Add(new Vertex() { X = v.X, Y = v.Y, Z = v.Z });
         
         // Consumes three indices per face; a trailing incomplete triangle is dropped.
         for (int i = 0; i < Indices.Count;)

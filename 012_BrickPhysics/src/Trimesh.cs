@@ -24,6 +24,7 @@ namespace Brick.Physics
       public static TypePath ModelPath = new TypePath( Path.Unsafe("Physics.Geometry.Trimesh"));
       [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static new ModelAttributes _ModelAttributes = new ModelAttributes();
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Trimesh", typeof(Trimesh), ModelPath, _initModel, isDefault: false); }
 
       /// <summary>
       /// Allocation-only constructor: fields are left unset until _preInitialize runs.
@@ -87,7 +88,7 @@ namespace Brick.Physics
       /// If model is not initialized, then initialize compiled model.
       /// <br/>Reference: <see cref="Geometry.Trimesh._initModel"/>
       /// </summary>
-      [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static Type ModelType { get { registerModel(); if(_modelType.LoadState == LoadState.Unloaded) _initModel((EntityType)_modelType); return _modelType; } }
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)] public static Type ModelType { get { registerModel(); if(_modelType.LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType); return _modelType; } }
 
       /// <summary>
       /// Initialize the current entity model
@@ -100,7 +101,7 @@ namespace Brick.Physics
 
         // Marked Loaded before the attributes are added, so a re-entrant ModelType access does not
         // run _initModel again.
-        t.LoadState = LoadState.Loaded;
+        t.LoadState = LoadState.Loading;
         t.Doc = "";
 
         // The base Geometry model is the origin, so inherited attributes and the default value
@@ -145,7 +146,7 @@ namespace Brick.Physics
         t.AddAttribute(scale);
         
         // Initialized is set only after both attributes are added.
-        t.LoadState = LoadState.Initialized;
+        t.LoadState = LoadState.Loaded;
       }
 
       /// <summary>
@@ -280,7 +281,7 @@ namespace Brick.Physics
       {
         // The model's default value is attached before _preInitialize so field defaults can be
         // resolved against it.
-        var o = new Trimesh(Object.OnlyAllocate) {_ModelValue = Geometry.Trimesh.ModelType.DefaultValue};
+        var o = new Trimesh(Object.OnlyAllocate) {_ModelValue = (EntityValue)Geometry.Trimesh.ModelType.DefaultValue};
         o._preInitialize();
         return o;
       }

@@ -49,7 +49,7 @@ public partial class Unit : Brick.Object, IUnit {
 
   public string Name {
     // Evaluates the lazy function at most through the sentinel and keeps the result in _name.
-    get => Object._circularEvaluationSentinel<string>(ref _name, ref _nameFn);
+    get { if (_nameFn == null) return _name; var fn = _nameFn; _nameFn = _circularEvaluationSentinel<string>; try { _name = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_nameModel, e.Value != null ? e : null); } finally { _nameFn = fn; } return _name; }
     // Clearing the function first keeps a later read from overwriting the assigned value.
     set { _nameFn = null; _name = value; _triggerUpdateEvent(_ModelAttributes?.name); }
   }
@@ -69,7 +69,7 @@ public partial class Unit : Brick.Object, IUnit {
   public bool _nameIsUndefined => (_nameFn == (Func<string>) _undefinedFn_name);
         
   public string Symbol {
-    get => Object._circularEvaluationSentinel<string>(ref _symbol, ref _symbolFn);
+    get { if (_symbolFn == null) return _symbol; var fn = _symbolFn; _symbolFn = _circularEvaluationSentinel<string>; try { _symbol = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_symbolModel, e.Value != null ? e : null); } finally { _symbolFn = fn; } return _symbol; }
     set { _symbolFn = null; _symbol = value; _triggerUpdateEvent(_ModelAttributes?.symbol); }
   }
 
@@ -162,7 +162,7 @@ public partial class Unit : Brick.Object, IUnit {
 
     private static void _initModel(EntityType t) {
       t.lDebug($"Register compiled model");
-      t.LoadState = LoadState.ModelInitializing;
+      t.LoadState = LoadState.Loading;
       t.Doc = "Physical unit definition";
       // Looked up by name through reflection; these methods have to keep their names and static or
       // instance binding.
@@ -183,19 +183,20 @@ public partial class Unit : Brick.Object, IUnit {
       attr1.Type = Brick._String.ModelType;
       _ModelAttributes.symbol = attr1;
       t.AddAttribute(attr1);
-      t.LoadState = LoadState.ModelInitialized;
+      t.LoadState = LoadState.Loaded;
     }
     #endregion
     #region ModelRegistration
 
     static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Unit", "Unit", typeof(Unit), ModelPath, _initModel); }
     /// <summary>The type object for Physics.Unit</summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static Type ModelType {
       get {
         registerModel();
         // Runs _initModel only once, while the type is still Unloaded.
-        if (_modelType.LoadState == LoadState.Unloaded) {
+        if (_modelType.LoadState == LoadState.Uninitialized) {
           _initModel((EntityType) _modelType);
         }
         return _modelType;

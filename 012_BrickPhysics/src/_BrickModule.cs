@@ -1,7 +1,7 @@
-namespace Brick.Physics;
-
 using System.Diagnostics;
 using System.Reflection;
+namespace Brick.Physics;
+
 
 /// <summary>The Brick Module</summary>
 public static class _BrickModule {
@@ -41,19 +41,19 @@ public static class _BrickModule {
       if (skip_imports) {
         // Math is the only dependency marked AutoImport; Scene and Geometry are linked with
         // AutoImport false.
-        Instance.AddImport(new() {Name = "Math", Filepath = "../Math", AutoImport = true, ExternalBuild = false, ResolvedModule = Brick.Math._BrickModule.Instance});
+        Instance.AddImport(new Module.Import {Name = "Math", Filepath = "../Math", AutoImport = true, ExternalBuild = false, ResolvedModule = Brick.Math._BrickModule.Instance});
       }
       // Init and register brick_scene
       Brick.Scene._BrickModule.Init();
       // Scene is brought up after Math and before Geometry; keep this order when adding or moving
       // layers.
       if (skip_imports) {
-        Instance.AddImport(new() {Name = "Scene", Filepath = "../Scene", AutoImport = false, ExternalBuild = false, ResolvedModule = Brick.Scene._BrickModule.Instance});
+        Instance.AddImport(new Module.Import {Name = "Scene", Filepath = "../Scene", AutoImport = false, ExternalBuild = false, ResolvedModule = Brick.Scene._BrickModule.Instance});
       }
       // Init and register brick_geometry
       Brick.Geometry._BrickModule.Init();
       if (skip_imports) {
-        Instance.AddImport(new() {Name = "Geometry", Filepath = "../Geometry", AutoImport = false, ExternalBuild = false, ResolvedModule = Brick.Geometry._BrickModule.Instance});
+        Instance.AddImport(new Module.Import {Name = "Geometry", Filepath = "../Geometry", AutoImport = false, ExternalBuild = false, ResolvedModule = Brick.Geometry._BrickModule.Instance});
       }
       // This second timer starts after the dependencies are up, so the reg metric counts only the
       // registerModel calls of this layer. For example, if the whole call takes 120 ms and the
@@ -295,10 +295,6 @@ public static class _BrickModule {
       Mechanics.MultiRelativeDistanceConnector.registerModel();
       // Register Mechanics.MultiRelativeDistanceConnector.AttachmentDistancePair
       Mechanics.MultiRelativeDistanceConnector.AttachmentDistancePair.registerModel();
-      // Register Mechanics.MultiTranslateRelativeLockConnector
-      Mechanics.MultiTranslateRelativeLockConnector.registerModel();
-      // Register Mechanics.MultiTranslateRelativeLockConnector.AttachmentDistancePair
-      Mechanics.MultiTranslateRelativeLockConnector.AttachmentDistancePair.registerModel();
       // Register Mechanics.PrismaticAttachment
       Mechanics.PrismaticAttachment.registerModel();
       // Register Mechanics.PrismaticConnector

@@ -28,5 +28,15 @@ public static class _MotionControl {
     t0.AddEnumCase("Kinematics");
     return t0;
   }
+  internal static void registerModel() {
+    if (_isRegistered) return;
+    _isRegistered = true;
+    // ModelType keeps an instance built by an earlier read, so Body's motionControl attribute and the namespace share it.
+    ModelType.LoadState = LoadState.Loaded;
+    var ns = _BrickModule.Instance.GetOrCreateNamespace(Path.Unsafe("MotionControl"));
+    ns.AddChildNode(_modelType);
+    ns.DefaultModel = _modelType;
+    ModelRegistry.RegisterModel(new TypeRegistration { Path = ModelPath.Path, Class = typeof(MotionControl) });
+  }
 }
 }

@@ -221,7 +221,7 @@ namespace Brick.Robotics
             _attachmentStiffness.Value = Brick.Physics.Mechanics.InteractionData6D.Stiffness6D.ModelType.CreateValue();
             _attachmentStiffness.Value.Name = "attachmentStiffness";
             _attachmentStiffness.Value.Origin = Brick.Physics.Mechanics.InteractionData6D.Stiffness6D.ModelType.DefaultValue;
-            _attachmentStiffness.Value.LinqCompiledInitializer = Brick.Physics.Mechanics.InteractionData6D.Stiffness6D._constructor;
+            _attachmentStiffness.Value.LinqCompiledInitializer = (System.Func<Brick.Physics.Mechanics.InteractionData6D.Stiffness6D>)Brick.Physics.Mechanics.InteractionData6D.Stiffness6D._constructor;
             {
                 // The attachment stiffness default is declared as a reference to
                 // this.motorStiffness, so both start from the same 2e9 unless one is overridden.

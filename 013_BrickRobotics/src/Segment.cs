@@ -146,7 +146,7 @@ namespace Brick.Robotics
          _a2.Value = Mechanics.HingeAttachment.ModelType.CreateValue();
          _a2.Value.Name = Brick.Name.Unsafe(@"inputAttachment");
          _a2.Value.Origin = Mechanics.HingeAttachment.ModelType.DefaultValue;
-         _a2.Value.LinqCompiledInitializer = Mechanics.HingeAttachment._constructor;
+         _a2.Value.LinqCompiledInitializer = (System.Func<Mechanics.HingeAttachment>)Mechanics.HingeAttachment._constructor;
          Value _v0; // name
          _v0 = _String.ModelType.CreateValue();
          _v0.Val = @"inputAttachment";
@@ -159,7 +159,7 @@ namespace Brick.Robotics
          _a3.Value = Mechanics.HingeAttachment.ModelType.CreateValue();
          _a3.Value.Name = Brick.Name.Unsafe(@"outputAttachment");
          _a3.Value.Origin = Mechanics.HingeAttachment.ModelType.DefaultValue;
-         _a3.Value.LinqCompiledInitializer = Mechanics.HingeAttachment._constructor;
+         _a3.Value.LinqCompiledInitializer = (System.Func<Mechanics.HingeAttachment>)Mechanics.HingeAttachment._constructor;
          Value _v1; // name
          _v1 = _String.ModelType.CreateValue();
          _v1.Val = @"outputAttachment";

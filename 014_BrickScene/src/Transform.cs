@@ -84,7 +84,7 @@ namespace Brick.Scene
                 a.Value  = Brick.Math.Vec3.ModelType.CreateValue();
                 a.Value.Name   = Name.Unsafe("position");
                 a.Value.Origin = Brick.Math.Vec3.ModelType.DefaultValue;
-                a.Value.LinqCompiledInitializer = Brick.Math.Vec3._constructor;
+                a.Value.LinqCompiledInitializer = (Func<Brick.Math.Vec3>)Brick.Math.Vec3._constructor;
                 t.AddAttribute(a);
             }
             {
@@ -96,7 +96,7 @@ namespace Brick.Scene
                 a.Value  = Brick.Math.Quat.ModelType.CreateValue();
                 a.Value.Name   = Name.Unsafe("rotation");
                 a.Value.Origin = Brick.Math.Quat.ModelType.DefaultValue;
-                a.Value.LinqCompiledInitializer = Brick.Math.Quat._constructor;
+                a.Value.LinqCompiledInitializer = (Func<Brick.Math.Quat>)Brick.Math.Quat._constructor;
                 t.AddAttribute(a);
             }
             {

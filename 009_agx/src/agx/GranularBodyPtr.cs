@@ -3,12 +3,9 @@ namespace agx {
 using System;
 using System.Runtime.InteropServices;
 using agxCollide;
-using agxMaterial;
 using agxModel;
 using cylaRia;
 using agxSDK;
-using agxSensor;
-using agxSimulation;
 using agxUtil;
 using evmeTor;
 

@@ -1,7 +1,6 @@
 namespace agx {
 using global::System;
 using global::System.Runtime.InteropServices;
-using agxDotNet;
 using agxStream;
 
 /// <summary>

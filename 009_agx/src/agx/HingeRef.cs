@@ -1,12 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using agxCollide;
-using agxController;
-using agxCore;
 using agxModel;
-using agxPropertyClosure;
 using agxSDK;
-using agxSensor;
 using agxStream;
 using agxTerrain;
 using agxUtil;

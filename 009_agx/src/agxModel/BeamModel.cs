@@ -27,7 +27,7 @@ public class BeamModel : agx.Referenced, agx.IPoolable {
   /// Both the derived handle and the upcast base handle must be replaced together, otherwise the
   /// two views would point at different native objects.
   /// </summary>
-  protected override void ReconfigureSwigPointer( IntPtr cPtr ) {
+  protected new void ReconfigureSwigPointer( IntPtr cPtr ) {
     swigCPtr = new HandleRef( this, cPtr );
     base.ReconfigureSwigPointer(agxModelSWIGPINVOKE.BeamModel_SWIGUpcast(cPtr));
   }

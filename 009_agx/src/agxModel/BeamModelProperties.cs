@@ -30,7 +30,7 @@ public class BeamModelProperties : agx.Referenced {
   /// The derived and base handles are replaced together so both always refer to the same native
   /// object.
   /// </summary>
-  protected override void ReconfigureSwigPointer( IntPtr cPtr ) {
+  protected new void ReconfigureSwigPointer( IntPtr cPtr ) {
     swigCPtr = new HandleRef( this, cPtr );
     base.ReconfigureSwigPointer(agxModelSWIGPINVOKE.BeamModelProperties_SWIGUpcast(cPtr));
   }

@@ -36,7 +36,7 @@ public class Simulation : agx.Component {
   /// pointer are replaced here; if only one changed, calls through this class and through
   /// agx.Component would reach different objects.
   /// </summary>
-  protected override void ReconfigureSwigPointer(global::System.IntPtr cPtr) {
+  protected new void ReconfigureSwigPointer(global::System.IntPtr cPtr) {
   
     // The derived pointer is set first, then the base gets the same address converted by the same
     // upcast used in the constructor.

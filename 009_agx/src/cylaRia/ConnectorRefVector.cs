@@ -9,7 +9,7 @@ namespace cylaRia {
 /// Managed view of a native list of ConnectorRef. Every call goes to native code, and a native
 /// error is raised here as the pending managed exception right after the call returns.
 /// </summary>
-public class ConnectorRefVector : ixdedor.CSBase, IDisposable, ICollection, IEnumerable, IEnumerable<ConnectorRef> {
+public class ConnectorRefVector : agx.CSBase, IDisposable, ICollection, IEnumerable, IEnumerable<ConnectorRef> {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
   private object _syncRoot;

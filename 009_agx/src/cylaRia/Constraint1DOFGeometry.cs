@@ -57,7 +57,7 @@ public class Constraint1DOFGeometry : ControllerConstraintGeometry {
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Constraint1DOFGeometry(ixdedor.Constraint1DOF constraint) : this(cylaRiaSWIGPINVOKE.new_Constraint1DOFGeometry__SWIG_1(ixdedor.Constraint1DOF.getCPtr(constraint)), true) {
+  public Constraint1DOFGeometry(agx.Constraint1DOF constraint) : this(cylaRiaSWIGPINVOKE.new_Constraint1DOFGeometry__SWIG_1(agx.Constraint1DOF.getCPtr(constraint)), true) {
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -67,9 +67,9 @@ public class Constraint1DOFGeometry : ControllerConstraintGeometry {
     return ret;
   }
 
-  public override bool setConstraint(ixdedor.Constraint constraint) {
+  public override bool setConstraint(agx.Constraint constraint) {
     // The result comes from native code, and any native error is raised before it is returned.
-    bool ret = cylaRiaSWIGPINVOKE.Constraint1DOFGeometry_setConstraint(swigCPtr, ixdedor.Constraint.getCPtr(constraint));
+    bool ret = cylaRiaSWIGPINVOKE.Constraint1DOFGeometry_setConstraint(swigCPtr, agx.Constraint.getCPtr(constraint));
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -22,7 +22,7 @@ public class PhysicalDimensionMultiBodyConstraintImplementation : agx.Constraint
   /// Both pointers must be refreshed together when the wrapper is retargeted, or this class and its
   /// base would address different native objects.
   /// </summary>
-  protected override void ReconfigureSwigPointer(IntPtr cPtr) 
+  protected new void ReconfigureSwigPointer(IntPtr cPtr) 
   {
     this.swigCPtr = new HandleRef(this, cPtr);
     base.ReconfigureSwigPointer(cylaRiaSWIGPINVOKE.PhysicalDimensionMultiBodyConstraintImplementation_SWIGUpcast(cPtr));

@@ -102,7 +102,7 @@ public class PhysicalDimensionPtrVector : agx.CSBase, System.IDisposable, System
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
-  protected override void ReconfigureSwigPointer(IntPtr cPtr) 
+  protected void ReconfigureSwigPointer(IntPtr cPtr) 
   {
     this.swigCPtr = new HandleRef(this, cPtr);
   }

@@ -31,7 +31,7 @@ public class RotationalDimension : PhysicalDimension {
   /// Both the derived and the upcast base pointer must be replaced together, or later calls through
   /// base methods would reach the old native object.
   /// </summary>
-  protected override void ReconfigureSwigPointer(global::System.IntPtr cPtr) {
+  protected new void ReconfigureSwigPointer(global::System.IntPtr cPtr) {
     swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
     base.ReconfigureSwigPointer(cylaRiaSWIGPINVOKE.RotationalDimension_SWIGUpcast(cPtr));
   }

@@ -20,7 +20,7 @@ public class RotationalTranslationalConnector : Connector {
   /// <summary>
   /// Updates this pointer and the base's upcast pointer together so both stay on one native object.
   /// </summary>
-  protected override void ReconfigureSwigPointer(global::System.IntPtr cPtr) {
+  protected new void ReconfigureSwigPointer(global::System.IntPtr cPtr) {
     swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
     base.ReconfigureSwigPointer(cylaRiaSWIGPINVOKE.RotationalTranslationalConnector_SWIGUpcast(cPtr));
   }

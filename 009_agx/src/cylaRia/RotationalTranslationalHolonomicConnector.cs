@@ -22,7 +22,7 @@ public class RotationalTranslationalHolonomicConnector : RotationalTranslational
   /// Both pointers are replaced so calls through this type and through the base reach the same
   /// native object.
   /// </summary>
-  protected override void ReconfigureSwigPointer(global::System.IntPtr cPtr) {
+  protected new void ReconfigureSwigPointer(global::System.IntPtr cPtr) {
     swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
     base.ReconfigureSwigPointer(cylaRiaSWIGPINVOKE.RotationalTranslationalHolonomicConnector_SWIGUpcast(cPtr));
   }

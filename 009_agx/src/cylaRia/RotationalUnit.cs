@@ -21,7 +21,7 @@ public class RotationalUnit : Unit {
   /// <summary>
   /// Keeps this type's pointer and the base's upcast pointer on the same native object.
   /// </summary>
-  protected override void ReconfigureSwigPointer(global::System.IntPtr cPtr) {
+  protected new void ReconfigureSwigPointer(global::System.IntPtr cPtr) {
     swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
     base.ReconfigureSwigPointer(cylaRiaSWIGPINVOKE.RotationalUnit_SWIGUpcast(cPtr));
   }

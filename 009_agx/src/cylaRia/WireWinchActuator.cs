@@ -130,14 +130,14 @@ public class WireWinchActuator : TranslationalActuator {
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public override bool store(ixdedorStream.StorageStream str) {
-    bool ret = cylaRiaSWIGPINVOKE.WireWinchActuator_store(swigCPtr, ixdedorStream.StorageStream.getCPtr(str));
+  public override bool store(agxStream.StorageStream str) {
+    bool ret = cylaRiaSWIGPINVOKE.WireWinchActuator_store(swigCPtr, agxStream.StorageStream.getCPtr(str));
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
-  public override bool restore(ixdedorStream.StorageStream str) {
-    bool ret = cylaRiaSWIGPINVOKE.WireWinchActuator_restore(swigCPtr, ixdedorStream.StorageStream.getCPtr(str));
+  public override bool restore(agxStream.StorageStream str) {
+    bool ret = cylaRiaSWIGPINVOKE.WireWinchActuator_restore(swigCPtr, agxStream.StorageStream.getCPtr(str));
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

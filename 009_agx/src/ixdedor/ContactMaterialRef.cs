@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace ixdedor {
+namespace agx {
 
 /// <summary>
 /// Wraps a native reference-counted handle. The managed instance either owns one reference,

@@ -1,4 +1,4 @@
-namespace ixdedor {
+namespace agx {
 
 using System;
 using System.Runtime.InteropServices;
@@ -102,81 +102,81 @@ public class GranularBodyData : CSBase, IDisposable {
   /// The getter returns a non-owning view of the native array, or null when the native side returns
   /// a zero pointer. A native error is rethrown after each call.
   /// </summary>
-  public SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t angularVelocity {
+  public SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t angularVelocity {
     set {
       // A null value passes a zero pointer through getCPtr.
-      ixdedorSWIGPINVOKE.GranularBodyData_angularVelocity_set(swigCPtr, SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyData_angularVelocity_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_angularVelocity_get(swigCPtr);
       // Passing false means disposing the view never frees the array inside this object.
-      SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t(cPtr, false);
+      SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t oldAngularVelocity {
+  public SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t oldAngularVelocity {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyData_oldAngularVelocity_set(swigCPtr, SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyData_oldAngularVelocity_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_oldAngularVelocity_get(swigCPtr);
-      SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t(cPtr, false);
+      SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__QuatTT_double_t_t rotation {
+  public SWIGTYPE_p_agxData__ArrayT_agx__QuatTT_double_t_t rotation {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyData_rotation_set(swigCPtr, SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__QuatTT_double_t_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyData_rotation_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__QuatTT_double_t_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_rotation_get(swigCPtr);
-      SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__QuatTT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__QuatTT_double_t_t(cPtr, false);
+      SWIGTYPE_p_agxData__ArrayT_agx__QuatTT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_agx__QuatTT_double_t_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t torque {
+  public SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t torque {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyData_torque_set(swigCPtr, SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyData_torque_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_torque_get(swigCPtr);
-      SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ArrayT_ixdedor__Vec3TT_double_t_t(cPtr, false);
+      SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public SWIGTYPE_p_ixdedorData__ArrayT_double_t inertia {
+  public SWIGTYPE_p_agxData__ArrayT_double_t inertia {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyData_inertia_set(swigCPtr, SWIGTYPE_p_ixdedorData__ArrayT_double_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyData_inertia_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_double_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_inertia_get(swigCPtr);
-      SWIGTYPE_p_ixdedorData__ArrayT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ArrayT_double_t(cPtr, false);
+      SWIGTYPE_p_agxData__ArrayT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_double_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public SWIGTYPE_p_ixdedorData__ArrayT_double_t invInertia {
+  public SWIGTYPE_p_agxData__ArrayT_double_t invInertia {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyData_invInertia_set(swigCPtr, SWIGTYPE_p_ixdedorData__ArrayT_double_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyData_invInertia_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_double_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_invInertia_get(swigCPtr);
-      SWIGTYPE_p_ixdedorData__ArrayT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ArrayT_double_t(cPtr, false);
+      SWIGTYPE_p_agxData__ArrayT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_double_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 

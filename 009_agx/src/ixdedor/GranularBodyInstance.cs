@@ -1,4 +1,4 @@
-namespace ixdedor {
+namespace agx {
 
 using System;
 using System.Runtime.InteropServices;
@@ -63,11 +63,11 @@ public class GranularBodyInstance : ParticleInstance {
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public GranularBodyInstance(ixdedorData.EntityInstance other) : this(ixdedorSWIGPINVOKE.new_GranularBodyInstance__SWIG_2(ixdedorData.EntityInstance.getCPtr(other)), true) {
+  public GranularBodyInstance(agxData.EntityInstance other) : this(ixdedorSWIGPINVOKE.new_GranularBodyInstance__SWIG_2(agxData.EntityInstance.getCPtr(other)), true) {
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public GranularBodyInstance(ixdedorData.EntityPtr ptr) : this(ixdedorSWIGPINVOKE.new_GranularBodyInstance__SWIG_3(ixdedorData.EntityPtr.getCPtr(ptr)), true) {
+  public GranularBodyInstance(agxData.EntityPtr ptr) : this(ixdedorSWIGPINVOKE.new_GranularBodyInstance__SWIG_3(agxData.EntityPtr.getCPtr(ptr)), true) {
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 

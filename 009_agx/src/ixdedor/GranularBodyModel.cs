@@ -1,4 +1,4 @@
-namespace ixdedor {
+namespace agx {
 
 using System;
 using System.Runtime.InteropServices;
@@ -78,7 +78,7 @@ public class GranularBodyModel : CSBase, IDisposable {
   /// <summary>
   /// The name crosses to native code as UTF-8 bytes.
   /// </summary>
-  public GranularBodyModel(string name) : this(ixdedorSWIGPINVOKE.new_GranularBodyModel__SWIG_0(ixdedorSWIG.StringToUtf8Bytes(name)), true) {
+  public GranularBodyModel(string name) : this(ixdedorSWIGPINVOKE.new_GranularBodyModel__SWIG_0(agxSWIG.StringToUtf8Bytes(name)), true) {
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -124,82 +124,82 @@ public class GranularBodyModel : CSBase, IDisposable {
   /// These attribute handles are static and reach native code without an instance pointer. Every
   /// GranularBodyModel wrapper therefore sees the same values.
   /// </summary>
-  public static SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t angularVelocityAttribute {
+  public static SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t angularVelocityAttribute {
     set {
       // A null value passes a zero pointer through getCPtr.
-      ixdedorSWIGPINVOKE.GranularBodyModel_angularVelocityAttribute_set(SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyModel_angularVelocityAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_angularVelocityAttribute_get();
       // The getter wraps the native attribute without taking ownership. It returns null when the
       // native pointer is zero.
-      SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t(cPtr, false);
+      SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t oldAngularVelocityAttribute {
+  public static SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t oldAngularVelocityAttribute {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyModel_oldAngularVelocityAttribute_set(SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyModel_oldAngularVelocityAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_oldAngularVelocityAttribute_get();
-      SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t(cPtr, false);
+      SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__QuatTT_double_t_t rotationAttribute {
+  public static SWIGTYPE_p_agxData__ScalarAttributeTT_agx__QuatTT_double_t_t rotationAttribute {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyModel_rotationAttribute_set(SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__QuatTT_double_t_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyModel_rotationAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__QuatTT_double_t_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_rotationAttribute_get();
-      SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__QuatTT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__QuatTT_double_t_t(cPtr, false);
+      SWIGTYPE_p_agxData__ScalarAttributeTT_agx__QuatTT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_agx__QuatTT_double_t_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t torqueAttribute {
+  public static SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t torqueAttribute {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyModel_torqueAttribute_set(SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyModel_torqueAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_torqueAttribute_get();
-      SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ScalarAttributeTT_ixdedor__Vec3TT_double_t_t(cPtr, false);
+      SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static SWIGTYPE_p_ixdedorData__ScalarAttributeTT_double_t inertiaAttribute {
+  public static SWIGTYPE_p_agxData__ScalarAttributeTT_double_t inertiaAttribute {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyModel_inertiaAttribute_set(SWIGTYPE_p_ixdedorData__ScalarAttributeTT_double_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyModel_inertiaAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_double_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_inertiaAttribute_get();
-      SWIGTYPE_p_ixdedorData__ScalarAttributeTT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ScalarAttributeTT_double_t(cPtr, false);
+      SWIGTYPE_p_agxData__ScalarAttributeTT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_double_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
-  public static SWIGTYPE_p_ixdedorData__ScalarAttributeTT_double_t invInertiaAttribute {
+  public static SWIGTYPE_p_agxData__ScalarAttributeTT_double_t invInertiaAttribute {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyModel_invInertiaAttribute_set(SWIGTYPE_p_ixdedorData__ScalarAttributeTT_double_t.getCPtr(value));
+      ixdedorSWIGPINVOKE.GranularBodyModel_invInertiaAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_double_t.getCPtr(value));
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
       IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_invInertiaAttribute_get();
-      SWIGTYPE_p_ixdedorData__ScalarAttributeTT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_ixdedorData__ScalarAttributeTT_double_t(cPtr, false);
+      SWIGTYPE_p_agxData__ScalarAttributeTT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_double_t(cPtr, false);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 

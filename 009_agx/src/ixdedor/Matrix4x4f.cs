@@ -1,4 +1,4 @@
-namespace ixdedor {
+namespace agx {
 
 using System;
 using System.Runtime.InteropServices;
@@ -142,11 +142,11 @@ public class Matrix4x4f : CSBase, IDisposable {
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Matrix4x4f(SWIGTYPE_p_ixdedor__QuatTT_float_t rotation, Vec3f translation) : this(ixdedorSWIGPINVOKE.new_Matrix4x4f__SWIG_3(SWIGTYPE_p_ixdedor__QuatTT_float_t.getCPtr(rotation), translation), true) {
+  public Matrix4x4f(SWIGTYPE_p_agx__QuatTT_float_t rotation, Vec3f translation) : this(ixdedorSWIGPINVOKE.new_Matrix4x4f__SWIG_3(SWIGTYPE_p_agx__QuatTT_float_t.getCPtr(rotation), translation), true) {
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Matrix4x4f(SWIGTYPE_p_ixdedor__QuatTT_float_t rotation) : this(ixdedorSWIGPINVOKE.new_Matrix4x4f__SWIG_4(SWIGTYPE_p_ixdedor__QuatTT_float_t.getCPtr(rotation)), true) {
+  public Matrix4x4f(SWIGTYPE_p_agx__QuatTT_float_t rotation) : this(ixdedorSWIGPINVOKE.new_Matrix4x4f__SWIG_4(SWIGTYPE_p_agx__QuatTT_float_t.getCPtr(rotation)), true) {
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -232,8 +232,8 @@ public class Matrix4x4f : CSBase, IDisposable {
     return ret;
   }
 
-  public Matrix4x4f set(SWIGTYPE_p_ixdedor__QuatTT_float_t q) {
-    Matrix4x4f ret = new Matrix4x4f(ixdedorSWIGPINVOKE.Matrix4x4f_set__SWIG_2(swigCPtr, SWIGTYPE_p_ixdedor__QuatTT_float_t.getCPtr(q)), false);
+  public Matrix4x4f set(SWIGTYPE_p_agx__QuatTT_float_t q) {
+    Matrix4x4f ret = new Matrix4x4f(ixdedorSWIGPINVOKE.Matrix4x4f_set__SWIG_2(swigCPtr, SWIGTYPE_p_agx__QuatTT_float_t.getCPtr(q)), false);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -276,8 +276,8 @@ public class Matrix4x4f : CSBase, IDisposable {
     return ret;
   }
 
-  public Matrix4x4f setRotate(SWIGTYPE_p_ixdedor__QuatTT_float_t q) {
-    Matrix4x4f ret = new Matrix4x4f(ixdedorSWIGPINVOKE.Matrix4x4f_setRotate__SWIG_0(swigCPtr, SWIGTYPE_p_ixdedor__QuatTT_float_t.getCPtr(q)), false);
+  public Matrix4x4f setRotate(SWIGTYPE_p_agx__QuatTT_float_t q) {
+    Matrix4x4f ret = new Matrix4x4f(ixdedorSWIGPINVOKE.Matrix4x4f_setRotate__SWIG_0(swigCPtr, SWIGTYPE_p_agx__QuatTT_float_t.getCPtr(q)), false);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -354,10 +354,10 @@ public class Matrix4x4f : CSBase, IDisposable {
     return ret;
   }
 
-  public SWIGTYPE_p_ixdedor__QuatTT_float_t getRotate() {
+  public SWIGTYPE_p_agx__QuatTT_float_t getRotate() {
     // The returned quaternion wrapper owns its native memory and must be disposed separately from
     // this matrix.
-    SWIGTYPE_p_ixdedor__QuatTT_float_t ret = new SWIGTYPE_p_ixdedor__QuatTT_float_t(ixdedorSWIGPINVOKE.Matrix4x4f_getRotate(swigCPtr), true);
+    SWIGTYPE_p_agx__QuatTT_float_t ret = new SWIGTYPE_p_agx__QuatTT_float_t(ixdedorSWIGPINVOKE.Matrix4x4f_getRotate(swigCPtr), true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -365,8 +365,8 @@ public class Matrix4x4f : CSBase, IDisposable {
   /// <summary>
   /// Writes into q rather than returning a new object, so q must already be a live wrapper.
   /// </summary>
-  public void get(SWIGTYPE_p_ixdedor__QuatTT_float_t q) {
-    ixdedorSWIGPINVOKE.Matrix4x4f_get__SWIG_0(swigCPtr, SWIGTYPE_p_ixdedor__QuatTT_float_t.getCPtr(q));
+  public void get(SWIGTYPE_p_agx__QuatTT_float_t q) {
+    ixdedorSWIGPINVOKE.Matrix4x4f_get__SWIG_0(swigCPtr, SWIGTYPE_p_agx__QuatTT_float_t.getCPtr(q));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 

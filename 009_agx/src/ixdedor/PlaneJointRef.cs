@@ -1,4 +1,4 @@
-namespace ixdedor {
+namespace agx {
 
 using System;
 using System.Runtime.InteropServices;
@@ -597,7 +597,7 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool addElementaryConstraint(string name, ElementaryConstraint elementaryConstraint)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_addElementaryConstraint(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(elementaryConstraint));
+    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_addElementaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(elementaryConstraint));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -607,7 +607,7 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool addSecondaryConstraint(string name, ElementaryConstraint secondaryConstraint)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_addSecondaryConstraint(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(secondaryConstraint));
+    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_addSecondaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(secondaryConstraint));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -624,7 +624,7 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool removeElementaryConstraint(string name)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_removeElementaryConstraint__SWIG_1(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name));
+    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_removeElementaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -638,7 +638,7 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
 
   public bool removeSecondaryConstraint(string name)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_removeSecondaryConstraint__SWIG_1(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name));
+    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_removeSecondaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -659,7 +659,7 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// A name that is not found gives null when native code returns zero.
   /// </summary>
   public ElementaryConstraint getElementaryConstraintGivenName(string name) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getElementaryConstraintGivenName(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name));
+    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getElementaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     ElementaryConstraint ret = (cPtr == System.IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
@@ -675,7 +675,7 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   }
 
   public ElementaryConstraint getSecondaryConstraintGivenName(string name) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getSecondaryConstraintGivenName(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name));
+    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getSecondaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     ElementaryConstraint ret = (cPtr == System.IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
@@ -739,18 +739,18 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
     return ret;
   }
 
-  public void storeLightData(ixdedorStream.StorageStream str)
+  public void storeLightData(agxStream.StorageStream str)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_storeLightData(swigCPtr, ixdedorStream.StorageStream.getCPtr(str));
+    ixdedorSWIGPINVOKE.PlaneJointRef_storeLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// Should read the stream in the same layout storeLightData writes.
   /// </summary>
-  public void restoreLightData(ixdedorStream.StorageStream str)
+  public void restoreLightData(agxStream.StorageStream str)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_restoreLightData(swigCPtr, ixdedorStream.StorageStream.getCPtr(str));
+    ixdedorSWIGPINVOKE.PlaneJointRef_restoreLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -891,12 +891,12 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   {
     // Names cross as UTF-8 bytes in both directions, so getName returns the same text that setName
     // stored.
-    ixdedorSWIGPINVOKE.PlaneJointRef_setName(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name));
+    ixdedorSWIGPINVOKE.PlaneJointRef_setName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public string getName() {
-    string ret = ixdedorSWIG.Utf8BytesToString(ixdedorSWIGPINVOKE.PlaneJointRef_getName(swigCPtr));
+    string ret = agxSWIG.Utf8BytesToString(ixdedorSWIGPINVOKE.PlaneJointRef_getName(swigCPtr));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace ixdedor {
+namespace agx {
 
 using System;
 using System.Runtime.InteropServices;

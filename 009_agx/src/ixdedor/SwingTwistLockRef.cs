@@ -1,4 +1,4 @@
-namespace ixdedor {
+namespace agx {
 
 using System;
 using System.Runtime.InteropServices;
@@ -513,13 +513,13 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// The name is sent as UTF-8 bytes, so non-ASCII names reach native code intact.
   /// </summary>
   public bool addElementaryConstraint(string name, ElementaryConstraint elementaryConstraint) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_addElementaryConstraint(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(elementaryConstraint));
+    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_addElementaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(elementaryConstraint));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool addSecondaryConstraint(string name, ElementaryConstraint secondaryConstraint) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_addSecondaryConstraint(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(secondaryConstraint));
+    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_addSecondaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(secondaryConstraint));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -531,7 +531,7 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   }
 
   public bool removeElementaryConstraint(string name) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_removeElementaryConstraint__SWIG_1(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name));
+    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_removeElementaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -543,7 +543,7 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   }
 
   public bool removeSecondaryConstraint(string name) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_removeSecondaryConstraint__SWIG_1(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name));
+    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_removeSecondaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -561,7 +561,7 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   }
 
   public ElementaryConstraint getElementaryConstraintGivenName(string name) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getElementaryConstraintGivenName(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name));
+    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getElementaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
@@ -577,7 +577,7 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   }
 
   public ElementaryConstraint getSecondaryConstraintGivenName(string name) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getSecondaryConstraintGivenName(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name));
+    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getSecondaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
@@ -626,13 +626,13 @@ public class SwingTwistLockRef : CSBase, IDisposable {
     return ret;
   }
 
-  public void storeLightData(ixdedorStream.StorageStream str) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_storeLightData(swigCPtr, ixdedorStream.StorageStream.getCPtr(str));
+  public void storeLightData(agxStream.StorageStream str) {
+    ixdedorSWIGPINVOKE.SwingTwistLockRef_storeLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public void restoreLightData(ixdedorStream.StorageStream str) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_restoreLightData(swigCPtr, ixdedorStream.StorageStream.getCPtr(str));
+  public void restoreLightData(agxStream.StorageStream str) {
+    ixdedorSWIGPINVOKE.SwingTwistLockRef_restoreLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -766,13 +766,13 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   }
 
   public void setName(string name) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setName(swigCPtr, ixdedorSWIG.StringToUtf8Bytes(name));
+    ixdedorSWIGPINVOKE.SwingTwistLockRef_setName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public string getName() {
     // The native name arrives as UTF-8 bytes and is decoded here, mirroring setName.
-    string ret = ixdedorSWIG.Utf8BytesToString(ixdedorSWIGPINVOKE.SwingTwistLockRef_getName(swigCPtr));
+    string ret = agxSWIG.Utf8BytesToString(ixdedorSWIGPINVOKE.SwingTwistLockRef_getName(swigCPtr));
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

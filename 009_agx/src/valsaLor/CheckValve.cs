@@ -88,8 +88,8 @@ public class CheckValve : FlowUnit {
     return ret;
   }
 
-  public override bool addNotification(ixdedorSDK.Simulation simulation) {
-    bool ret = valsaLorSWIGPINVOKE.CheckValve_addNotification(swigCPtr, ixdedorSDK.Simulation.getCPtr(simulation));
+  public override bool addNotification(agxSDK.Simulation simulation) {
+    bool ret = valsaLorSWIGPINVOKE.CheckValve_addNotification(swigCPtr, agxSDK.Simulation.getCPtr(simulation));
     if (valsaLorSWIGPINVOKE.SWIGPendingException.Pending) throw valsaLorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

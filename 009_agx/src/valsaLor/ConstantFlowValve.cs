@@ -98,14 +98,14 @@ public class ConstantFlowValve : FlowUnit {
   /// Unlike the other getters, the pending error is checked before wrapping, so no pooled object is
   /// taken when the call fails.
   /// </summary>
-  public ixdedor.Constraint getConstraint() {
+  public agx.Constraint getConstraint() {
     IntPtr cPtr = valsaLorSWIGPINVOKE.ConstantFlowValve_getConstraint__SWIG_0(swigCPtr);
     if (valsaLorSWIGPINVOKE.SWIGPendingException.Pending) throw valsaLorSWIGPINVOKE.SWIGPendingException.Retrieve();
-    ixdedor.Constraint ret = null;
+    agx.Constraint ret = null;
     if (cPtr != IntPtr.Zero) {
       // A pooled wrapper is reused and pointed at the native constraint without ownership; a null
       // pointer yields null instead.
-      ret = ixdedor.Constraint.GetObjectPool().GetItem();
+      ret = agx.Constraint.GetObjectPool().GetItem();
       ret.ReconfigurePooledObject(cPtr, false);
     }
     return ret;
@@ -120,8 +120,8 @@ public class ConstantFlowValve : FlowUnit {
     return ret;
   }
 
-  public override bool addNotification(ixdedorSDK.Simulation simulation) {
-    bool ret = valsaLorSWIGPINVOKE.ConstantFlowValve_addNotification(swigCPtr, ixdedorSDK.Simulation.getCPtr(simulation));
+  public override bool addNotification(agxSDK.Simulation simulation) {
+    bool ret = valsaLorSWIGPINVOKE.ConstantFlowValve_addNotification(swigCPtr, agxSDK.Simulation.getCPtr(simulation));
     if (valsaLorSWIGPINVOKE.SWIGPendingException.Pending) throw valsaLorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -165,10 +165,10 @@ public class FlowConnector : PressureConnector {
   /// Compliance and damping are written back through the ref arguments; the returned integer is
   /// cast to VariableType.
   /// </summary>
-  public override ixdedor.RegularizationParameters.VariableType calculateComplianceAndDamping(double timeStep, ref double compliance, ref double damping) {
+  public override agx.RegularizationParameters.VariableType calculateComplianceAndDamping(double timeStep, ref double compliance, ref double damping) {
     int ret = valsaLorSWIGPINVOKE.FlowConnector_calculateComplianceAndDamping(swigCPtr, timeStep, ref compliance, ref damping);
     if (valsaLorSWIGPINVOKE.SWIGPendingException.Pending) throw valsaLorSWIGPINVOKE.SWIGPendingException.Retrieve();
-    return (ixdedor.RegularizationParameters.VariableType)ret;
+    return (agx.RegularizationParameters.VariableType)ret;
   }
 
   public void setIsImpacting(bool impact) {

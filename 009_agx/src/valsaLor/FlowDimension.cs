@@ -53,7 +53,7 @@ public class FlowDimension : cylaRia.PhysicalDimension {
   /// <summary>
   /// The slot is a single byte, so only values 0 to 255 can be passed.
   /// </summary>
-  public FlowDimension(FlowUnit unit, ixdedor.RigidBody body, byte slot) : this(valsaLorSWIGPINVOKE.new_FlowDimension__SWIG_1(FlowUnit.getCPtr(unit), ixdedor.RigidBody.getCPtr(body), slot), true) {
+  public FlowDimension(FlowUnit unit, agx.RigidBody body, byte slot) : this(valsaLorSWIGPINVOKE.new_FlowDimension__SWIG_1(FlowUnit.getCPtr(unit), agx.RigidBody.getCPtr(body), slot), true) {
     if (valsaLorSWIGPINVOKE.SWIGPendingException.Pending) throw valsaLorSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// Handle to a native direction object; it owns native memory only when constructed with cMemoryOwn
 /// true.
 /// </summary>
-public class FlowDirection : ixdedor.CSBase, IDisposable {
+public class FlowDirection : agx.CSBase, IDisposable {
   internal new HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

@@ -1,7 +1,7 @@
 namespace weldaVia {
 
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Managed proxy for a native generator whose getValue can be overridden in C#; the native side
@@ -190,7 +190,7 @@ public class DataGenerator : agx.Referenced {
   private bool SwigDerivedClassHasMethod(string methodName, global::System.Type[] methodTypes) {
     // The exact empty parameter list picks the no-argument overload, both public and non-public
     // instance methods being searched.
-    System.Reflection.MethodInfo methodInfo = GetType().GetMethod(methodName, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, methodTypes, null);
+    global::System.Reflection.MethodInfo methodInfo = GetType().GetMethod(methodName, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, methodTypes, null);
     // True only when the override is declared in a subclass, not in this class itself.
     bool hasDerivedMethod = methodInfo.DeclaringType.IsSubclassOf(typeof(DataGenerator));
     return hasDerivedMethod;

@@ -1,7 +1,7 @@
 namespace weldaVia {
 
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Event-listener proxy whose event hooks and getValue can all be overridden in C# and dispatched
@@ -130,7 +130,7 @@ public class DataListener : agxSDK.EventListener {
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, global::System.Type[] methodTypes) {
-    System.Reflection.MethodInfo methodInfo = GetType().GetMethod(methodName, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, methodTypes, null);
+    global::System.Reflection.MethodInfo methodInfo = GetType().GetMethod(methodName, global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, methodTypes, null);
     // Reflection finds the base methods too, so a method counts as overridden only when it is
     // declared in a subclass.
     bool hasDerivedMethod = methodInfo.DeclaringType.IsSubclassOf(typeof(DataListener));

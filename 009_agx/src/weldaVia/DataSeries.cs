@@ -1,7 +1,7 @@
 namespace weldaVia {
 
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// A single series of sampled values with a name, unit, scaling and statistic; the constructors

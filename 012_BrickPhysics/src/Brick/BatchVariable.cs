@@ -453,6 +453,7 @@ namespace Brick
             /// Guards registration of the model type so it happens at most once.
             /// </summary>
             static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("BatchVariable", "BatchVariable", typeof(BatchVariable), ModelPath, _initModel); }
             /// <summary>
             /// The Batch Variable allow declaration of a parameter space for a Real value. The parameter, when updated will iterate between the 'numStep' different values the parameter can have. The initial value is the 'default' value. For each update the .Current() value (accessible from the runtime application) will increase by 'step'. A Physics.Component will iterate over all of its BatchVariables, and update one of them when: Physics.Component.UpdateBatchConfiguration() is called. Physics.Component.GetNumBatchConfigurations() will tell the running application how many different parameter configurations there are.
             /// </summary>
@@ -464,7 +465,7 @@ namespace Brick
                 get
                 {
                     registerModel();
-                    if (((Brick.Model)_modelType).LoadState == LoadState.Unloaded) _initModel((EntityType)_modelType);
+                    if (((Brick.Model)_modelType).LoadState == LoadState.Uninitialized) _initModel((EntityType)_modelType);
                     return _modelType;
                 }
             }

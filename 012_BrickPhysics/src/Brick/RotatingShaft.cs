@@ -3,7 +3,6 @@ using System.Diagnostics;
 using Brick.Math;
 using Brick.Scene;
 using System.Collections.Generic;
-using A=Brick.Abbreviation;
 using R=System.Reflection.Emit;
 using H=System.Collections.Generic.HashSet<Brick.Name>;
 using VE=Brick.Physics.DriveTrain.RotatingShaft.ModelAttributes;
@@ -55,7 +54,7 @@ namespace Brick
                     // The full model is built only once; later reads find PartiallyLoaded or
                     // Loaded and skip this call, which also stops recursion when the model refers
                     // back to itself.
-                    if(_modelType.LoadState == LoadState.NotLoaded)
+                    if(_modelType.LoadState == LoadState.Uninitialized)
                         _initModel((EntityType)_modelType);
                     return _modelType;
                 }
@@ -67,7 +66,7 @@ namespace Brick
                 t.lDebug("Register compiled model");
                 // This must be set before any other type's ModelType is read below, because those
                 // reads can lead back here.
-                t.LoadState = LoadState.PartiallyLoaded; // We are working on it: Recursive functions may encounter incomplete model and must therefore wait
+                t.LoadState = LoadState.Loading; // We are working on it: Recursive functions may encounter incomplete model and must therefore wait
                 t.Doc = @"";
                 // Reading the base ModelType here can load the base model first, so the base is
                 // complete before this type points its origin at it.
@@ -197,6 +196,7 @@ namespace Brick
                 set { ((Object)this)[name] = value; }
             }
             static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.RotatingShaft", "RotatingShaft", typeof(RotatingShaft), ModelPath, _initModel); }
 
             /// <summary>
             /// Gives an instance whose attributes are all still undefined; callers must run

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using Brick.Math;
 using Brick.Scene;
 using System.Collections.Generic;
-using A=Brick.Abbreviation;
 using R=System.Reflection.Emit;
 using H=System.Collections.Generic.HashSet<Brick.Name>;
 using VE=Brick.Physics.DriveTrain.RotationalActuator.ModelAttributes;
@@ -41,7 +40,7 @@ namespace Brick
                     registerModel();
                     // Built only while NotLoaded; a recursive read during loading gets the
                     // partially built type.
-                    if(_modelType.LoadState == LoadState.NotLoaded)
+                    if(_modelType.LoadState == LoadState.Uninitialized)
                         _initModel((EntityType)_modelType);
                     return _modelType;
                 }
@@ -53,7 +52,7 @@ namespace Brick
                 t.lDebug("Register compiled model");
                 // Set before reading other types' ModelType below, because those reads may lead
                 // back here.
-                t.LoadState = LoadState.PartiallyLoaded; // We are working on it: Recursive functions may encounter incomplete model and must therefore wait
+                t.LoadState = LoadState.Loading; // We are working on it: Recursive functions may encounter incomplete model and must therefore wait
                 t.Doc = @"";
                 t.Origin = (EntityType)Brick.Physics.DriveTrain.RotatingBody1D.ModelType;
                 // Found by name, so renaming these methods leaves the fields null.
@@ -149,6 +148,7 @@ namespace Brick
                 set { ((Object)this)[name] = value; }
             }
             static bool _isRegistered = false;
+            internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.RotationalActuator", "RotationalActuator", typeof(RotationalActuator), ModelPath, _initModel); }
 
             /// <summary>
             /// Attributes stay undefined here; run _initialize before reading them.

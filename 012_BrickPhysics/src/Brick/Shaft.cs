@@ -2,7 +2,6 @@ using System;
 using Brick.Math;
 using Brick.Scene;
 using System.Collections.Generic;
-using A=Brick.Abbreviation;
 using R=System.Reflection.Emit;
 using H=System.Collections.Generic.HashSet<Brick.Name>;
 

@@ -2,7 +2,7 @@ using System;
 using System.Linq.Expressions;
 using System.Diagnostics;
 using System.Reflection;
-using Brick.Physics.MassProperties;
+using static Brick.Physics.MassProperties;
 using static System.Linq.Expressions.Expression;
 namespace Brick.Physics.DriveTrain;
 public partial class Body1D : Body, IBody1D
@@ -14,6 +14,7 @@ public partial class Body1D : Body, IBody1D
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public new static ModelAttributes _ModelAttributes = new ModelAttributes();
   private static bool _isRegistered = false;
+  internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.Body1D", "Body1D", typeof(Body1D), ModelPath, _initModel); }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static Type _modelType;
   public Body1D(Brick.Object._OnlyAllocate a) : base(a)
@@ -36,7 +37,7 @@ public partial class Body1D : Body, IBody1D
   public new static Type ModelType {
     get {
       registerModel();
-      if (_modelType.LoadState == LoadState.Unloaded) {
+      if (_modelType.LoadState == LoadState.Uninitialized) {
         _initModel((EntityType)_modelType);
       }
       return _modelType;
@@ -48,7 +49,7 @@ public partial class Body1D : Body, IBody1D
     t.lDebug("Register compiled model");
     t.LoadState = LoadState.Loading;
     t.Doc = "";
-    t.Origin = Body.ModelType;
+    t.Origin = (EntityType)Body.ModelType;
     t.CompiledConstructor = typeof(Body1D).GetMethod("_constructor", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
     t.CompiledPreConstructor = typeof(Body1D).GetMethod("_preConstructor", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
     t.CompiledPreInitializer = typeof(Body1D).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -62,10 +63,10 @@ public partial class Body1D : Body, IBody1D
       // The massProperties default is taken from the MassProperties1D model, so scenes inherit its
       // defaults.
       var attr = MassProperties1D.ModelType.CreateValue();
-      attr.Name = Name.Unsafe("massProperties");
+      attr.Name = Brick.Name.Unsafe("massProperties");
       attr.Origin = MassProperties1D.ModelType.DefaultValue;
-      attr.LinqCompiledInitializer = MassProperties1D._constructor;
-      t.DefaultValue.Set(Name.Unsafe("massProperties"), attr);
+      attr.LinqCompiledInitializer = (System.Func<MassProperties1D>)MassProperties1D._constructor;
+      t.DefaultValue.Set(Brick.Name.Unsafe("massProperties"), attr);
     }
     #endregion Attributes
     t.LoadState = LoadState.Loaded;

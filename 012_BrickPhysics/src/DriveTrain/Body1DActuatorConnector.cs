@@ -14,6 +14,7 @@ public partial class Body1DActuatorConnector : Connector, IBody1DActuatorConnect
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public new static ModelAttributes _ModelAttributes = new ModelAttributes();
   private static bool _isRegistered = false;
+  internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.Body1DActuatorConnector", "Body1DActuatorConnector", typeof(Body1DActuatorConnector), ModelPath, _initModel); }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static Type _modelType;
   public Body1DActuatorConnector(Brick.Object._OnlyAllocate a) : base(a)
@@ -36,7 +37,7 @@ public partial class Body1DActuatorConnector : Connector, IBody1DActuatorConnect
   public new static Type ModelType {
     get {
       registerModel();
-      if (_modelType.LoadState == LoadState.Unloaded) {
+      if (_modelType.LoadState == LoadState.Uninitialized) {
         _initModel((EntityType)_modelType);
       }
       return _modelType;
@@ -52,7 +53,7 @@ public partial class Body1DActuatorConnector : Connector, IBody1DActuatorConnect
     t.lDebug("Register compiled model");
     t.LoadState = LoadState.Loading;
     t.Doc = "";
-    t.Origin = Connector.ModelType;
+    t.Origin = (EntityType)Connector.ModelType;
     t.CompiledConstructor = typeof(Body1DActuatorConnector).GetMethod("_constructor", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
     t.CompiledPreConstructor = typeof(Body1DActuatorConnector).GetMethod("_preConstructor", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
     t.CompiledPreInitializer = typeof(Body1DActuatorConnector).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -65,7 +66,7 @@ public partial class Body1DActuatorConnector : Connector, IBody1DActuatorConnect
     {
       // The attribute carries a type but no value, so scenes must supply body1D themselves.
       var attr = new Attribute();
-      attr.Name = Name.Unsafe("body1D");
+      attr.Name = Brick.Name.Unsafe("body1D");
       attr.Type = Body1D.ModelType;
       _ModelAttributes.body1D = attr;
       t.AddAttribute(attr);
@@ -100,7 +101,7 @@ public partial class Body1DActuatorConnector : Connector, IBody1DActuatorConnect
     }
   }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public Value _body1DModel => _ModelValue?.LocateElement(Name.Unsafe("body1D"));
+  public Value _body1DModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("body1D"));
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public bool _body1DIsDefault => _body1DModel == null || _body1DModel.IsDefault;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -2,7 +2,7 @@ using System;
 using System.Linq.Expressions;
 using System.Diagnostics;
 using System.Reflection;
-using Brick.Physics.Geometry;
+using static Brick.Physics.Geometry;
 using Brick.Scene;
 using static System.Linq.Expressions.Expression;
 namespace Brick.Physics.DriveTrain;
@@ -19,6 +19,7 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public new static ModelAttributes _ModelAttributes = new ModelAttributes();
   private static bool _isRegistered = false;
+  internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.DifferentialConnector", "DifferentialConnector", typeof(DifferentialConnector), ModelPath, _initModel); }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static Type _modelType;
   public override bool ReadyToUse()
@@ -81,7 +82,7 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
   public new static Type ModelType {
     get {
       registerModel();
-      if (_modelType.LoadState == LoadState.Unloaded) {
+      if (_modelType.LoadState == LoadState.Uninitialized) {
         _initModel((EntityType)_modelType);
       }
       return _modelType;
@@ -93,7 +94,7 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
     t.lDebug("Register compiled model");
     t.LoadState = LoadState.Loading;
     t.Doc = "";
-    t.Origin = Connector.ModelType;
+    t.Origin = (EntityType)Connector.ModelType;
     t.CompiledConstructor = typeof(DifferentialConnector).GetMethod("_constructor", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
     t.CompiledPreConstructor = typeof(DifferentialConnector).GetMethod("_preConstructor", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
     t.CompiledPreInitializer = typeof(DifferentialConnector).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -105,41 +106,41 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
     #region Attributes
     {
       var attr = new Attribute();
-      attr.Name = Name.Unsafe("lockEnable");
+      attr.Name = Brick.Name.Unsafe("lockEnable");
       attr.Type = _Bool.ModelType;
       _ModelAttributes.lockEnable = attr;
       // Default lock state is off. inputAttachment defaults to a typed null, and outputAttachments
       // to an empty list.
       attr.Value = _Bool.ModelType.CreateValue();
       attr.Value.Val = false;
-      attr.Value.Name = Name.Unsafe("lockEnable");
+      attr.Value.Name = Brick.Name.Unsafe("lockEnable");
       t.AddAttribute(attr);
     }
     {
       var attr = new Attribute();
-      attr.Name = Name.Unsafe("inputAttachment");
+      attr.Name = Brick.Name.Unsafe("inputAttachment");
       attr.Type = GearAttachment.ModelType;
       _ModelAttributes.inputAttachment = attr;
       attr.Value = new Null(GearAttachment.ModelType);
-      attr.Value.Name = Name.Unsafe("inputAttachment");
+      attr.Value.Name = Brick.Name.Unsafe("inputAttachment");
       t.AddAttribute(attr);
     }
     {
       var attr = new Attribute();
-      attr.Name = Name.Unsafe("outputAttachments");
+      attr.Name = Brick.Name.Unsafe("outputAttachments");
       attr.Type = _List.ModelType.GetGenericInstance(GearAttachment.ModelType);
       _ModelAttributes.outputAttachments = attr;
       attr.Value = _List.ModelType.GetGenericInstance(GearAttachment.ModelType).CreateValue();
-      attr.Value.Name = Name.Unsafe("outputAttachments");
+      attr.Value.Name = Brick.Name.Unsafe("outputAttachments");
       t.AddAttribute(attr);
     }
     {
       var attr = new Attribute();
-      attr.Name = Name.Unsafe("interaction");
+      attr.Name = Brick.Name.Unsafe("interaction");
       attr.Type = DifferentialInteraction.ModelType;
       _ModelAttributes.interaction = attr;
       attr.Value = DifferentialInteraction.ModelType.CreateValue();
-      attr.Value.Name = Name.Unsafe("interaction");
+      attr.Value.Name = Brick.Name.Unsafe("interaction");
       attr.Value.Origin = DifferentialInteraction.ModelType.DefaultValue;
       attr.Value.LinqCompiledInitializer = DifferentialInteraction._constructor;
       {
@@ -150,14 +151,14 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
           Type = GearAttachment.ModelType
         };
         m.Declaration = "this.inputAttachment";
-        m.Name = Name.Unsafe("inputAttachment");
-        ((EntityValue)attr.Value).Set(Name.Unsafe("inputAttachment"), m);
+        m.Name = Brick.Name.Unsafe("inputAttachment");
+        ((EntityValue)attr.Value).Set(Brick.Name.Unsafe("inputAttachment"), m);
       }
       {
         var m = _String.ModelType.CreateValue();
         m.Val = "interaction";
-        m.Name = Name.Unsafe("name");
-        ((EntityValue)attr.Value).Set(Name.Unsafe("name"), m);
+        m.Name = Brick.Name.Unsafe("name");
+        ((EntityValue)attr.Value).Set(Brick.Name.Unsafe("name"), m);
       }
       t.AddAttribute(attr);
     }
@@ -188,7 +189,7 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
     }
   }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public Value _lockEnableModel => _ModelValue?.LocateElement(Name.Unsafe("lockEnable"));
+  public Value _lockEnableModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("lockEnable"));
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public bool _lockEnableIsDefault => _lockEnableModel == null || _lockEnableModel.IsDefault;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -219,7 +220,7 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
     }
   }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public Value _inputAttachmentModel => _ModelValue?.LocateElement(Name.Unsafe("inputAttachment"));
+  public Value _inputAttachmentModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("inputAttachment"));
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public bool _inputAttachmentIsDefault => _inputAttachmentModel == null || _inputAttachmentModel.IsDefault;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -250,7 +251,7 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
     }
   }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public Value _outputAttachmentsModel => _ModelValue?.LocateElement(Name.Unsafe("outputAttachments"));
+  public Value _outputAttachmentsModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("outputAttachments"));
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public bool _outputAttachmentsIsDefault => _outputAttachmentsModel == null || _outputAttachmentsModel.IsDefault;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -281,7 +282,7 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
     }
   }
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public Value _interactionModel => _ModelValue?.LocateElement(Name.Unsafe("interaction"));
+  public Value _interactionModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("interaction"));
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public bool _interactionIsDefault => _interactionModel == null || _interactionModel.IsDefault;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]

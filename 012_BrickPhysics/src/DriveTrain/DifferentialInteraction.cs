@@ -69,7 +69,7 @@ namespace Brick.Physics.DriveTrain
                 registerModel();
                 // _initModel moves the state to Pending first, so a nested read of ModelType
                 // during registration does not start initialization a second time.
-                if (_modelType.LoadState == LoadState.Unknown)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel(_modelType as EntityType);
                 }
@@ -81,9 +81,9 @@ namespace Brick.Physics.DriveTrain
             t.lDebug("Register compiled model");
             // Set before touching Interaction.ModelType and the attribute types, which may read
             // this type back while it is still being filled in.
-            t.LoadState = LoadState.Pending;
+            t.LoadState = LoadState.Loading;
             t.Doc = @"";
-            t.Origin = Brick.Physics.DriveTrain.Interaction.ModelType as EntityType;
+            t.Origin = Brick.Physics.Interaction.ModelType as EntityType;
             // The compiled hooks are found by name through reflection, so renaming _constructor,
             // _preConstructor, _preInitialize or _initialize silently leaves these null.
             t.CompiledConstructor = typeof(DifferentialInteraction).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
@@ -98,37 +98,37 @@ namespace Brick.Physics.DriveTrain
             {
                 var a = new Attribute
                 {
-                    Name = Name.Unsafe("inputAttachment"),
+                    Name = Brick.Name.Unsafe("inputAttachment"),
                     Type = Brick.Physics.DriveTrain.GearAttachment.ModelType as Type
                 };
                 _ModelAttributes.inputAttachment = a;
                 // The input attachment defaults to a typed null, so a fresh differential has no
                 // input until one is assigned.
                 a.Value = new Null(Brick.Physics.DriveTrain.GearAttachment.ModelType);
-                a.Value.Name = Name.Unsafe("inputAttachment");
+                a.Value.Name = Brick.Name.Unsafe("inputAttachment");
                 t.AddAttribute(a);
             }
 
             {
                 var a = new Attribute
                 {
-                    Name = Name.Unsafe("outputAttachments"),
+                    Name = Brick.Name.Unsafe("outputAttachments"),
                     Type = _List.ModelType.GetGenericInstance(new Type[] { Brick.Physics.DriveTrain.GearAttachment.ModelType }) as Type
                 };
                 _ModelAttributes.outputAttachments = a;
                 // The output list defaults to an empty list value of GearAttachment, matching the
                 // empty ObjList created in _initialize.
                 a.Value = _List.ModelType.GetGenericInstance(new Type[] { Brick.Physics.DriveTrain.GearAttachment.ModelType }).CreateValue();
-                a.Value.Name = Name.Unsafe("outputAttachments");
+                a.Value.Name = Brick.Name.Unsafe("outputAttachments");
                 t.AddAttribute(a);
             }
             {
                 var _val2 = _String.ModelType.CreateValue();
                 _val2.Val = "Differential";
-                _val2.Name = Name.Unsafe("interactionType");
+                _val2.Name = Brick.Name.Unsafe("interactionType");
                 // Overrides the inherited interactionType default; _preInitialize sets the same
                 // string on the instance field and both must stay in step.
-                t.DefaultValue.Set(Name.Unsafe("interactionType"), _val2);
+                t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), _val2);
             }
             // Marked Loaded only after all attributes and defaults are in place.
             t.LoadState = LoadState.Loaded;
@@ -179,7 +179,7 @@ namespace Brick.Physics.DriveTrain
             }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Value _inputAttachmentModel => _ModelValue?.LocateElement(Name.Unsafe("inputAttachment"));
+        public Value _inputAttachmentModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("inputAttachment"));
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _inputAttachmentIsDefault => (_inputAttachmentModel == null) || _inputAttachmentModel.IsDefault;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -230,7 +230,7 @@ namespace Brick.Physics.DriveTrain
             }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Value _outputAttachmentsModel => _ModelValue?.LocateElement(Name.Unsafe("outputAttachments"));
+        public Value _outputAttachmentsModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("outputAttachments"));
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _outputAttachmentsIsDefault => (_outputAttachmentsModel == null) || _outputAttachmentsModel.IsDefault;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -246,6 +246,7 @@ namespace Brick.Physics.DriveTrain
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static DifferentialInteraction.ModelAttributes _ModelAttributes = new DifferentialInteraction.ModelAttributes();
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.DifferentialInteraction", "DifferentialInteraction", typeof(DifferentialInteraction), ModelPath, _initModel); }
         public bool LockEnable { get; set; }
         /// <summary>
         /// Builds an allocated but uninitialized instance on the type's default model value;
@@ -253,7 +254,7 @@ namespace Brick.Physics.DriveTrain
         /// </summary>
         public static DifferentialInteraction _preConstructor()
         {
-            var _instance = new DifferentialInteraction(Brick.Scene.Object.OnlyAllocate);
+            var _instance = new DifferentialInteraction(Brick.Object.OnlyAllocate);
             _instance._ModelValue = (EntityValue)ModelType.DefaultValue;
             _instance._preInitialize();
             return _instance;

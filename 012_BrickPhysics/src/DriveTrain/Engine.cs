@@ -73,7 +73,7 @@ namespace Brick.Physics.DriveTrain
             // returns the partly built type instead of starting over.
             registerModel();
 					
-            if (_modelType.LoadState == LoadState.Zero)
+            if (_modelType.LoadState == LoadState.Uninitialized)
             {
                 _initModel((EntityType)_modelType);
             }		
@@ -611,15 +611,15 @@ namespace Brick.Physics.DriveTrain
       // Children are triggered before this object's own OnInit, so OnInit can rely on them being
       // initialized; null children are skipped.
       if(_transform != null)
-		((Brick.Scene.Object)_transform)._TriggerOnInit();
+		((Brick.Object)_transform)._TriggerOnInit();
 				if(_localTransform != null)
-		((Brick.Scene.Object)_localTransform)._TriggerOnInit();
+		((Brick.Object)_localTransform)._TriggerOnInit();
 				if(_massProperties != null)
-		((Brick.Scene.Object)_massProperties)._TriggerOnInit();
+		((Brick.Object)_massProperties)._TriggerOnInit();
 				if(_kinematics != null)
 		_kinematics._TriggerOnInit();
 				if(_outputAttachment != null)
-		((Brick.Scene.Object)_outputAttachment)._TriggerOnInit();
+		((Brick.Object)_outputAttachment)._TriggerOnInit();
 			//lPClassicPostInitializerTriggerOnInit
       _TriggerDynamicChildrenOnInit();
       OnInit();
@@ -632,6 +632,7 @@ namespace Brick.Physics.DriveTrain
     public static new Engine.ModelAttributes _ModelAttributes = new Engine.ModelAttributes();
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.Engine", "Engine", typeof(Engine), ModelPath, _initModel); }
 
     public new class ModelAttributes : RotatingBody1D.ModelAttributes
     {

@@ -1,5 +1,4 @@
 using Brick.Math;
-using Brick.Physics.Contacts;
 using Brick.Scene;
 using System;
 using System.ComponentModel;
@@ -26,22 +25,22 @@ namespace Brick.Physics.DriveTrain {
     public override TypePath _ModelPath { get { return ModelPath; } }
     public static FixedVelocityEngine Create() { return ModelType.CreateInstance() as FixedVelocityEngine; }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public static Type ModelType {      get {        registerModel();        if(_modelType.LoadState==LoadState.Unborn) { _initModel((EntityType)_modelType); }        return _modelType;      }    }
+    public static Type ModelType {      get {        registerModel();        if(_modelType.LoadState==LoadState.Uninitialized) { _initModel((EntityType)_modelType); }        return _modelType;      }    }
 
     // compiled model type.
-    private static void _initModel(EntityType t) {        t.lDebug("Register compiled model");        t.LoadState = LoadState.Loading;        t.Doc = "";        t.Origin = (EntityType)RotatingBody1D.ModelType;        t.CompiledConstructor = typeof(FixedVelocityEngine).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);        t.CompiledPreConstructor = typeof(FixedVelocityEngine).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);        t.CompiledPreInitializer = typeof(FixedVelocityEngine).GetMethod("_preInitialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);        t.CompiledInitializer = typeof(FixedVelocityEngine).GetMethod("_initialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);        t.DefaultValue.ValFn = _constructor;        t.DefaultValue.Scope = t.Scope;        t.DefaultValue.Origin = t.Origin.DefaultValue;        t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);{          Attribute a = new Attribute();           _ModelAttributes.targetRPM = a;          a.Name = Brick.Name.Unsafe("targetRPM");          a.Value = (_Real.ModelType.CreateValue());          a.Value.Val = 0;          a.Value.Name = Brick.Name.Unsafe("targetRPM");          a.Type = _Real.ModelType;           t.AddAttribute(a);        }
-{          Attribute a = new Attribute();           _ModelAttributes.maxAcceleration = a;          a.Name = Brick.Name.Unsafe("maxAcceleration");          a.Value = (_Real.ModelType.CreateValue());          a.Value.Val = 1000000;          a.Value.Name = Brick.Name.Unsafe("maxAcceleration");          a.Type = _Real.ModelType;           t.AddAttribute(a);        }
-{          Attribute a = new Attribute();           _ModelAttributes.maxTorque = a;          a.Name = Brick.Name.Unsafe("maxTorque");          a.Value = (_Real.ModelType.CreateValue());          a.Value.Val = 1000000;          a.Value.Name = Brick.Name.Unsafe("maxTorque");          a.Type = _Real.ModelType;           t.AddAttribute(a);        }
-{          Attribute a = new Attribute();           _ModelAttributes.outputAttachment = a;          a.Name = Brick.Name.Unsafe("outputAttachment");          a.Value = (GearAttachment.ModelType.CreateValue());          a.Value.Name = Brick.Name.Unsafe("outputAttachment");          a.Value.Origin = GearAttachment.ModelType.DefaultValue;          a.Value.LinqCompiledInitializer = GearAttachment._constructor;{            var v = _Real.ModelType.CreateValue();            v.Val = 1;            v.Name = Brick.Name.Unsafe("sign");            ((EntityValue)a.Value).Set(Brick.Name.Unsafe("sign"), v);          }{            var v = _String.ModelType.CreateValue();            v.Val = "outputAttachment";            v.Name = Brick.Name.Unsafe("name");            ((EntityValue)a.Value).Set(Brick.Name.Unsafe("name"), v);          }          a.Type = GearAttachment.ModelType;           t.AddAttribute(a);        }        t.LoadState = LoadState.Loaded;    }
+    private static void _initModel(EntityType t) {        t.lDebug("Register compiled model");        t.LoadState = LoadState.Loading;        t.Doc = "";        t.Origin = (EntityType)RotatingBody1D.ModelType;        t.CompiledConstructor = typeof(FixedVelocityEngine).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);        t.CompiledPreConstructor = typeof(FixedVelocityEngine).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);        t.CompiledPreInitializer = typeof(FixedVelocityEngine).GetMethod("_preInitialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);        t.CompiledInitializer = typeof(FixedVelocityEngine).GetMethod("_initialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);        t.DefaultValue.ValFn = _constructor;        t.DefaultValue.Scope = t.Scope;        t.DefaultValue.Origin = t.Origin.DefaultValue;        t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);{          Attribute a = new Attribute();           _ModelAttributes.targetRPM = a;          a.Name = Brick.Name.Unsafe("targetRPM");          a.Type = _Real.ModelType;          a.Value = (_Real.ModelType.CreateValue());          a.Value.Val = 0;          a.Value.Name = Brick.Name.Unsafe("targetRPM");                     t.AddAttribute(a);        }
+{          Attribute a = new Attribute();           _ModelAttributes.maxAcceleration = a;          a.Name = Brick.Name.Unsafe("maxAcceleration");          a.Type = _Real.ModelType;          a.Value = (_Real.ModelType.CreateValue());          a.Value.Val = 1000000;          a.Value.Name = Brick.Name.Unsafe("maxAcceleration");                     t.AddAttribute(a);        }
+{          Attribute a = new Attribute();           _ModelAttributes.maxTorque = a;          a.Name = Brick.Name.Unsafe("maxTorque");          a.Type = _Real.ModelType;          a.Value = (_Real.ModelType.CreateValue());          a.Value.Val = 1000000;          a.Value.Name = Brick.Name.Unsafe("maxTorque");                     t.AddAttribute(a);        }
+{          Attribute a = new Attribute();           _ModelAttributes.outputAttachment = a;          a.Name = Brick.Name.Unsafe("outputAttachment");          a.Type = GearAttachment.ModelType;          a.Value = (GearAttachment.ModelType.CreateValue());          a.Value.Name = Brick.Name.Unsafe("outputAttachment");          a.Value.Origin = GearAttachment.ModelType.DefaultValue;          a.Value.LinqCompiledInitializer = (System.Func<GearAttachment>)GearAttachment._constructor;{            var v = _Real.ModelType.CreateValue();            v.Val = 1;            v.Name = Brick.Name.Unsafe("sign");            ((EntityValue)a.Value).Set(Brick.Name.Unsafe("sign"), v);          }{            var v = _String.ModelType.CreateValue();            v.Val = "outputAttachment";            v.Name = Brick.Name.Unsafe("name");            ((EntityValue)a.Value).Set(Brick.Name.Unsafe("name"), v);          }           t.AddAttribute(a);        }        t.LoadState = LoadState.Loaded;    }
     /// <summary>
     /// Reading through a bound function swaps in a circular-evaluation sentinel first, so an
     /// expression that reaches this attribute again throws instead of recursing without end; the
     /// function is restored in finally even when evaluation fails. Setting a plain value drops any
     /// bound function, so the stored number wins from then on.
     /// </summary>
-    public double TargetRPM { get {      if (_targetRPMFn != null) {        var __origFn = _targetRPMFn;        _targetRPMFn = _circularEvaluationSentinel<double>;        try {          _targetRPM = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new AttributeCircularEvaluationException(_targetRPMModel, e);          else throw;        }        finally {          _targetRPMFn = __origFn;        }      }      return _targetRPM;    } set {      _targetRPMFn = null;      {double v = value; _targetRPM = v;}      _triggerUpdateEvent(_ModelAttributes?.targetRPM);    } }
+    public double TargetRPM { get {      if (_targetRPMFn != null) {        var __origFn = _targetRPMFn;        _targetRPMFn = _circularEvaluationSentinel<double>;        try {          _targetRPM = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new CircularEvaluationException(_targetRPMModel, e);          else throw;        }        finally {          _targetRPMFn = __origFn;        }      }      return _targetRPM;    } set {      _targetRPMFn = null;      {double v = value; _targetRPM = v;}      _triggerUpdateEvent(_ModelAttributes?.targetRPM);    } }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _targetRPMModel {      get {        return ((Value)_ModelValue)?.LocateElement(Brick.Name.Unsafe("targetRPM"));      }    }
+    public Value _targetRPMModel {      get {        return _ModelValue?.LocateElement(Brick.Name.Unsafe("targetRPM"));      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _targetRPMIsDefault {      get {        return _targetRPMModel == null || _targetRPMModel.IsDefault;      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -50,9 +49,9 @@ namespace Brick.Physics.DriveTrain {
     /// Same evaluate-with-sentinel rule as TargetRPM. The default of 1000000 acts as a very loose
     /// acceleration limit until a model sets a real one.
     /// </summary>
-    public double MaxAcceleration { get {      if (_maxAccelerationFn != null) {        var __origFn = _maxAccelerationFn;        _maxAccelerationFn = _circularEvaluationSentinel<double>;        try {          _maxAcceleration = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new AttributeCircularEvaluationException(_maxAccelerationModel, e);          else throw;        }        finally {          _maxAccelerationFn = __origFn;        }      }      return _maxAcceleration;    } set {      _maxAccelerationFn = null;      {double v = value; _maxAcceleration = v;}      _triggerUpdateEvent(_ModelAttributes?.maxAcceleration);    } }
+    public double MaxAcceleration { get {      if (_maxAccelerationFn != null) {        var __origFn = _maxAccelerationFn;        _maxAccelerationFn = _circularEvaluationSentinel<double>;        try {          _maxAcceleration = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new CircularEvaluationException(_maxAccelerationModel, e);          else throw;        }        finally {          _maxAccelerationFn = __origFn;        }      }      return _maxAcceleration;    } set {      _maxAccelerationFn = null;      {double v = value; _maxAcceleration = v;}      _triggerUpdateEvent(_ModelAttributes?.maxAcceleration);    } }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _maxAccelerationModel {      get {        return ((Value)_ModelValue)?.LocateElement(Brick.Name.Unsafe("maxAcceleration"));      }    }
+    public Value _maxAccelerationModel {      get {        return _ModelValue?.LocateElement(Brick.Name.Unsafe("maxAcceleration"));      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _maxAccelerationIsDefault {      get {        return _maxAccelerationModel == null || _maxAccelerationModel.IsDefault;      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -61,9 +60,9 @@ namespace Brick.Physics.DriveTrain {
     /// Same evaluate-with-sentinel rule as TargetRPM; the 1000000 default leaves torque close to
     /// unbounded unless a model lowers it.
     /// </summary>
-    public double MaxTorque { get {      if (_maxTorqueFn != null) {        var __origFn = _maxTorqueFn;        _maxTorqueFn = _circularEvaluationSentinel<double>;        try {          _maxTorque = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new AttributeCircularEvaluationException(_maxTorqueModel, e);          else throw;        }        finally {          _maxTorqueFn = __origFn;        }      }      return _maxTorque;    } set {      _maxTorqueFn = null;      {double v = value; _maxTorque = v;}      _triggerUpdateEvent(_ModelAttributes?.maxTorque);    } }
+    public double MaxTorque { get {      if (_maxTorqueFn != null) {        var __origFn = _maxTorqueFn;        _maxTorqueFn = _circularEvaluationSentinel<double>;        try {          _maxTorque = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new CircularEvaluationException(_maxTorqueModel, e);          else throw;        }        finally {          _maxTorqueFn = __origFn;        }      }      return _maxTorque;    } set {      _maxTorqueFn = null;      {double v = value; _maxTorque = v;}      _triggerUpdateEvent(_ModelAttributes?.maxTorque);    } }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _maxTorqueModel {      get {        return ((Value)_ModelValue)?.LocateElement(Brick.Name.Unsafe("maxTorque"));      }    }
+    public Value _maxTorqueModel {      get {        return _ModelValue?.LocateElement(Brick.Name.Unsafe("maxTorque"));      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _maxTorqueIsDefault {      get {        return _maxTorqueModel == null || _maxTorqueModel.IsDefault;      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -72,9 +71,9 @@ namespace Brick.Physics.DriveTrain {
     /// Until _initialize runs, the bound function is the undefined thrower, so reading this
     /// property on a pre-initialized engine throws rather than returning null.
     /// </summary>
-    public GearAttachment OutputAttachment { get {      if (_outputAttachmentFn != null) {        var __origFn = _outputAttachmentFn;        _outputAttachmentFn = _circularEvaluationSentinel<GearAttachment>;        try {          _outputAttachment = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new AttributeCircularEvaluationException(_outputAttachmentModel, e);          else throw;        }        finally {          _outputAttachmentFn = __origFn;        }      }      return _outputAttachment;    } set {      _outputAttachmentFn = null;      {GearAttachment v = value; _outputAttachment = v;}      _triggerUpdateEvent(_ModelAttributes?.outputAttachment);    } }
+    public GearAttachment OutputAttachment { get {      if (_outputAttachmentFn != null) {        var __origFn = _outputAttachmentFn;        _outputAttachmentFn = _circularEvaluationSentinel<GearAttachment>;        try {          _outputAttachment = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new CircularEvaluationException(_outputAttachmentModel, e);          else throw;        }        finally {          _outputAttachmentFn = __origFn;        }      }      return _outputAttachment;    } set {      _outputAttachmentFn = null;      {GearAttachment v = value; _outputAttachment = v;}      _triggerUpdateEvent(_ModelAttributes?.outputAttachment);    } }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _outputAttachmentModel {      get {        return ((Value)_ModelValue)?.LocateElement(Brick.Name.Unsafe("outputAttachment"));      }    }
+    public Value _outputAttachmentModel {      get {        return _ModelValue?.LocateElement(Brick.Name.Unsafe("outputAttachment"));      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _outputAttachmentIsDefault {      get {        return _outputAttachmentModel == null || _outputAttachmentModel.IsDefault;      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -89,6 +88,7 @@ namespace Brick.Physics.DriveTrain {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public static ModelAttributes _ModelAttributes = new ModelAttributes();
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.FixedVelocityEngine", "FixedVelocityEngine", typeof(FixedVelocityEngine), ModelPath, _initModel); }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     private static Type _modelType;
@@ -113,7 +113,7 @@ namespace Brick.Physics.DriveTrain {
     /// still need to override values can do so before initialization.
     /// </summary>
     public static FixedVelocityEngine _preConstructor() {
-      FixedVelocityEngine o =       new FixedVelocityEngine(Object.OnlyAllocate) {        _ModelValue = ModelType.DefaultValue     };      o._preInitialize();      return o;
+      FixedVelocityEngine o =       new FixedVelocityEngine(Object.OnlyAllocate) {        _ModelValue = (EntityValue)ModelType.DefaultValue     };      o._preInitialize();      return o;
     }
 
     /// <summary>

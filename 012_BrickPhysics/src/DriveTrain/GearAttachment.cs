@@ -1,5 +1,4 @@
 using Brick.Math;
-using Brick.Physics.Contacts;
 using Brick.Scene;
 using System;
 using System.ComponentModel;
@@ -25,18 +24,18 @@ namespace Brick.Physics.DriveTrain {
     public override TypePath _ModelPath { get { return ModelPath; } }
     public static GearAttachment Create() { return ModelType.CreateInstance() as GearAttachment; }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public static Type ModelType {      get {        registerModel();        if(_modelType.LoadState==LoadState.Unborn) { _initModel((EntityType)_modelType); }        return _modelType;      }    }
+    public static Type ModelType {      get {        registerModel();        if(_modelType.LoadState==LoadState.Uninitialized) { _initModel((EntityType)_modelType); }        return _modelType;      }    }
 
     // compiled model type.
-    private static void _initModel(EntityType t) {        t.lDebug("Register compiled model");        t.LoadState = LoadState.Loading;        t.Doc = "";        t.Origin = (EntityType)Charge.ModelType;        t.CompiledConstructor = typeof(GearAttachment).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);        t.CompiledPreConstructor = typeof(GearAttachment).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);        t.CompiledPreInitializer = typeof(GearAttachment).GetMethod("_preInitialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);        t.CompiledInitializer = typeof(GearAttachment).GetMethod("_initialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);        t.DefaultValue.ValFn = _constructor;        t.DefaultValue.Scope = t.Scope;        t.DefaultValue.Origin = t.Origin.DefaultValue;        t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);{          Attribute a = new Attribute();           _ModelAttributes.sign = a;          a.Name = Brick.Name.Unsafe("sign");          a.Value = (_Real.ModelType.CreateValue());          a.Value.Val = 1;          a.Value.Name = Brick.Name.Unsafe("sign");          a.Type = _Real.ModelType;           t.AddAttribute(a);        }        t.LoadState = LoadState.Loaded;    }
+    private static void _initModel(EntityType t) {        t.lDebug("Register compiled model");        t.LoadState = LoadState.Loading;        t.Doc = "";        t.Origin = (EntityType)Charge.ModelType;        t.CompiledConstructor = typeof(GearAttachment).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);        t.CompiledPreConstructor = typeof(GearAttachment).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);        t.CompiledPreInitializer = typeof(GearAttachment).GetMethod("_preInitialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);        t.CompiledInitializer = typeof(GearAttachment).GetMethod("_initialize", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);        t.DefaultValue.ValFn = _constructor;        t.DefaultValue.Scope = t.Scope;        t.DefaultValue.Origin = t.Origin.DefaultValue;        t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);{          Attribute a = new Attribute();           _ModelAttributes.sign = a;          a.Name = Brick.Name.Unsafe("sign");          a.Type = _Real.ModelType;          a.Value = (_Real.ModelType.CreateValue());          a.Value.Val = 1;          a.Value.Name = Brick.Name.Unsafe("sign");                     t.AddAttribute(a);        }        t.LoadState = LoadState.Loaded;    }
     /// <summary>
     /// Evaluation through a bound function is guarded by a circular-evaluation sentinel and the
     /// original function is restored afterwards; assigning a number drops the function. The sign of
     /// this value decides rotation direction, so 1 and -1 give opposite directions.
     /// </summary>
-    public double Sign { get {      if (_signFn != null) {        var __origFn = _signFn;        _signFn = _circularEvaluationSentinel<double>;        try {          _sign = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new AttributeCircularEvaluationException(_signModel, e);          else throw;        }        finally {          _signFn = __origFn;        }      }      return _sign;    } set {      _signFn = null;      {double v = value; _sign = v;}      _triggerUpdateEvent(_ModelAttributes?.sign);    } }
+    public double Sign { get {      if (_signFn != null) {        var __origFn = _signFn;        _signFn = _circularEvaluationSentinel<double>;        try {          _sign = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new CircularEvaluationException(_signModel, e);          else throw;        }        finally {          _signFn = __origFn;        }      }      return _sign;    } set {      _signFn = null;      {double v = value; _sign = v;}      _triggerUpdateEvent(_ModelAttributes?.sign);    } }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _signModel {      get {        return ((Value)_ModelValue)?.LocateElement(Brick.Name.Unsafe("sign"));      }    }
+    public Value _signModel {      get {        return _ModelValue?.LocateElement(Brick.Name.Unsafe("sign"));      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _signIsDefault {      get {        return _signModel == null || _signModel.IsDefault;      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -46,6 +45,7 @@ namespace Brick.Physics.DriveTrain {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public static ModelAttributes _ModelAttributes = new ModelAttributes();
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.GearAttachment", "GearAttachment", typeof(GearAttachment), ModelPath, _initModel); }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     private static Type _modelType;
@@ -58,7 +58,7 @@ namespace Brick.Physics.DriveTrain {
     /// this to set its own sign and name before initialization completes.
     /// </summary>
     public static GearAttachment _preConstructor() {
-      GearAttachment o =       new GearAttachment(Object.OnlyAllocate) {        _ModelValue = ModelType.DefaultValue     };      o._preInitialize();      return o;
+      GearAttachment o =       new GearAttachment(Object.OnlyAllocate) {        _ModelValue = (EntityValue)ModelType.DefaultValue     };      o._preInitialize();      return o;
     }
 
     public static GearAttachment _constructor() { GearAttachment rc =       _preConstructor();      if(rc != null) {        rc._initialize();        rc._TriggerOnInit();      }      return rc;    }

@@ -1,9 +1,7 @@
-namespace Brick.Physics.DriveTrain;
-
-using DriveTrain;
-using Base;
 using System.Reflection;
 using System;
+namespace Brick.Physics.DriveTrain;
+
 
 public partial class GearBoxConnector : Connector, IGearBoxConnector
 {
@@ -21,29 +19,29 @@ public partial class GearBoxConnector : Connector, IGearBoxConnector
         ((Node)t).Doc = "Gear box connecor with multiple gears";
         // Origin must be set before DefaultValue.Origin below, which reads t.Origin.DefaultValue.
         t.Origin = (EntityType)Connector.ModelType;
-        ((Brick.Core.Type)t).CompiledConstructor = typeof(GearBoxConnector).GetMethod("_constructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-        ((Brick.Core.Type)t).CompiledPreConstructor = typeof(GearBoxConnector).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-        ((Brick.Core.Type)t).CompiledPreInitializer = typeof(GearBoxConnector).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-        ((Brick.Core.Type)t).CompiledInitializer = typeof(GearBoxConnector).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        ((Brick.Type)t).CompiledConstructor = typeof(GearBoxConnector).GetMethod("_constructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+        ((Brick.Type)t).CompiledPreConstructor = typeof(GearBoxConnector).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+        ((Brick.Type)t).CompiledPreInitializer = typeof(GearBoxConnector).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        ((Brick.Type)t).CompiledInitializer = typeof(GearBoxConnector).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
         ((Value)t.DefaultValue).ValFn = _constructor;
         ((Node)t.DefaultValue).Scope = ((Node)t).Scope;
         ((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
-        ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call((MethodInfo)((Brick.Core.Type)t).CompiledConstructor, Array.Empty<System.Linq.Expressions.Expression>());
+        ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call((MethodInfo)((Brick.Type)t).CompiledConstructor, Array.Empty<System.Linq.Expressions.Expression>());
         // attachment1 and attachment2 default to a typed Null rather than an undefined marker, so
         // a connector with no attachments still builds; readers get null until something is set.
-        Brick.Core.Attribute attribute_0 = new Brick.Core.Attribute { Name = Brick.Name.Unsafe("attachment1"), Type = GearAttachment.ModelType };
+        Brick.Attribute attribute_0 = new Brick.Attribute { Name = Brick.Name.Unsafe("attachment1"), Type = GearAttachment.ModelType };
         _ModelAttributes.attachment1 = attribute_0;
         attribute_0.Value = new Null(GearAttachment.ModelType);
         attribute_0.Value.Name = Brick.Name.Unsafe("attachment1");
         t.AddAttribute(attribute_0);
-        Brick.Core.Attribute attribute_1 = new Brick.Core.Attribute { Name = Brick.Name.Unsafe("attachment2"), Type = GearAttachment.ModelType };
+        Brick.Attribute attribute_1 = new Brick.Attribute { Name = Brick.Name.Unsafe("attachment2"), Type = GearAttachment.ModelType };
         _ModelAttributes.attachment2 = attribute_1;
         attribute_1.Value = new Null(GearAttachment.ModelType);
         attribute_1.Value.Name = Brick.Name.Unsafe("attachment2");
         t.AddAttribute(attribute_1);
         // The interaction attribute carries a full default value, so a connector built from the
         // model gets a GearBoxInteraction without one being declared.
-        Brick.Core.Attribute attribute_2 = new Brick.Core.Attribute { Name = Brick.Name.Unsafe("interaction"), Type = GearBoxInteraction.ModelType };
+        Brick.Attribute attribute_2 = new Brick.Attribute { Name = Brick.Name.Unsafe("interaction"), Type = GearBoxInteraction.ModelType };
         _ModelAttributes.interaction = attribute_2;
         attribute_2.Value = GearBoxInteraction.ModelType.CreateValue();
         attribute_2.Value.Name = Brick.Name.Unsafe("interaction");
@@ -82,20 +80,21 @@ public partial class GearBoxConnector : Connector, IGearBoxConnector
     /// check.
     /// </summary>
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.GearBoxConnector", "GearBoxConnector", typeof(GearBoxConnector), ModelPath, _initModel); }
 
     /// @category [auto]
     public class ModelAttributes : Connector.ModelAttributes
     {
-        public Brick.Core.Attribute attachment1;
-        public Brick.Core.Attribute attachment2;
-        public Brick.Core.Attribute interaction;
+        public Brick.Attribute attachment1;
+        public Brick.Attribute attachment2;
+        public Brick.Attribute interaction;
     }
 
     /// @category [auto]
     public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.GearBoxConnector"));
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private static Brick.Core.Type _modelType = null;
+    private static Brick.Type _modelType = null;
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public new static GearBoxConnector.ModelAttributes _ModelAttributes = new GearBoxConnector.ModelAttributes();
@@ -145,7 +144,7 @@ public partial class GearBoxConnector : Connector, IGearBoxConnector
             {
                 // Rethrown against this attribute's model value, which builds a chain naming each
                 // attribute in the loop. A cause whose Value is null is dropped.
-                throw new CircularEvaluationException(this._attachment1Model, cause: ex.Value != null ? ex : null);
+                throw new CircularEvaluationException(this._attachment1Model, inner: ex.Value != null ? ex : null);
             }
             finally { _attachment1Fn = fn; }
             return _attachment1;
@@ -194,7 +193,7 @@ public partial class GearBoxConnector : Connector, IGearBoxConnector
             }
             catch (CircularEvaluationException ex)
             {
-                throw new CircularEvaluationException(this._attachment2Model, cause: ex.Value != null ? ex : null);
+                throw new CircularEvaluationException(this._attachment2Model, inner: ex.Value != null ? ex : null);
             }
             finally { _attachment2Fn = fn; }
             return _attachment2;
@@ -238,7 +237,7 @@ public partial class GearBoxConnector : Connector, IGearBoxConnector
             }
             catch (CircularEvaluationException ex)
             {
-                throw new CircularEvaluationException(this._interactionModel, cause: ex.Value != null ? ex : null);
+                throw new CircularEvaluationException(this._interactionModel, inner: ex.Value != null ? ex : null);
             }
             finally { _interactionFn = fn; }
             return _interaction;
@@ -318,7 +317,7 @@ public partial class GearBoxConnector : Connector, IGearBoxConnector
         }
     }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public override Brick.Core.Type _ModelType => ModelType;
+    public override Brick.Type _ModelType => ModelType;
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public override TypePath _ModelPath => ModelPath;
@@ -330,14 +329,14 @@ public partial class GearBoxConnector : Connector, IGearBoxConnector
     }
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public new static Brick.Core.Type ModelType
+    public new static Brick.Type ModelType
     {
         // Every read registers the type and loads it lazily, so the first touch of ModelType pays
         // for _initModel.
         get
         {
             registerModel();
-            if (_modelType!.LoadState == LoadState.Unloaded)
+            if (_modelType!.LoadState == LoadState.Uninitialized)
             {
                 _initModel((EntityType)_modelType);
             }

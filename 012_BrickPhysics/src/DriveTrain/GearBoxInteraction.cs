@@ -1,9 +1,7 @@
-namespace Brick.Physics.DriveTrain;
-
-using DriveTrain;
-using Base;
 using System.Reflection;
 using System;
+namespace Brick.Physics.DriveTrain;
+
 
 public partial class GearBoxInteraction : Interaction, IGearBoxInteraction
 {
@@ -19,28 +17,28 @@ public partial class GearBoxInteraction : Interaction, IGearBoxInteraction
         ((Model)t).LoadState = LoadState.Loading;
         ((Node)t).Doc = "Gear box contains muliple gear ratios to switch between";
         t.Origin = (EntityType)Interaction.ModelType;
-        ((Brick.Core.Type)t).CompiledConstructor = typeof(GearBoxInteraction).GetMethod("_constructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-        ((Brick.Core.Type)t).CompiledPreConstructor = typeof(GearBoxInteraction).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-        ((Brick.Core.Type)t).CompiledPreInitializer = typeof(GearBoxInteraction).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-        ((Brick.Core.Type)t).CompiledInitializer = typeof(GearBoxInteraction).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        ((Brick.Type)t).CompiledConstructor = typeof(GearBoxInteraction).GetMethod("_constructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+        ((Brick.Type)t).CompiledPreConstructor = typeof(GearBoxInteraction).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+        ((Brick.Type)t).CompiledPreInitializer = typeof(GearBoxInteraction).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        ((Brick.Type)t).CompiledInitializer = typeof(GearBoxInteraction).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
         ((Value)t.DefaultValue).ValFn = _constructor;
         ((Node)t.DefaultValue).Scope = ((Node)t).Scope;
         ((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
-        ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call((MethodInfo)((Brick.Core.Type)t).CompiledConstructor, Array.Empty<System.Linq.Expressions.Expression>());
-        Brick.Core.Attribute attribute_0 = new Brick.Core.Attribute { Name = Brick.Name.Unsafe("attachment1"), Type = GearAttachment.ModelType };
+        ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call((MethodInfo)((Brick.Type)t).CompiledConstructor, Array.Empty<System.Linq.Expressions.Expression>());
+        Brick.Attribute attribute_0 = new Brick.Attribute { Name = Brick.Name.Unsafe("attachment1"), Type = GearAttachment.ModelType };
         _ModelAttributes.attachment1 = attribute_0;
         t.AddAttribute(attribute_0);
-        Brick.Core.Attribute attribute_1 = new Brick.Core.Attribute { Name = Brick.Name.Unsafe("attachment2"), Type = GearAttachment.ModelType };
+        Brick.Attribute attribute_1 = new Brick.Attribute { Name = Brick.Name.Unsafe("attachment2"), Type = GearAttachment.ModelType };
         _ModelAttributes.attachment2 = attribute_1;
         t.AddAttribute(attribute_1);
         // The list type is resolved twice, for the attribute type and for its default value, and
         // the two must agree. The default is an empty list of reals.
-        Brick.Core.Attribute attribute_2 = new Brick.Core.Attribute { Name = Brick.Name.Unsafe("gearRatios"), Type = _List.ModelType.GetGenericInstance(new[] { _Real.ModelType }) };
+        Brick.Attribute attribute_2 = new Brick.Attribute { Name = Brick.Name.Unsafe("gearRatios"), Type = _List.ModelType.GetGenericInstance(new[] { _Real.ModelType }) };
         _ModelAttributes.gearRatios = attribute_2;
         attribute_2.Value = _List.ModelType.GetGenericInstance(new[] { _Real.ModelType }).CreateValue();
         attribute_2.Value.Name = Brick.Name.Unsafe("gearRatios");
         t.AddAttribute(attribute_2);
-        Brick.Core.Attribute attribute_3 = new Brick.Core.Attribute { Name = Brick.Name.Unsafe("gear"), Type = _Int.ModelType };
+        Brick.Attribute attribute_3 = new Brick.Attribute { Name = Brick.Name.Unsafe("gear"), Type = _Int.ModelType };
         _ModelAttributes.gear = attribute_3;
         attribute_3.Value = _Int.ModelType.CreateValue();
         // The gear defaults to 0, which is also the value _preInitialize writes into _gear.
@@ -56,21 +54,22 @@ public partial class GearBoxInteraction : Interaction, IGearBoxInteraction
         ((Model)t).LoadState = LoadState.Loaded;
     }
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.GearBoxInteraction", "GearBoxInteraction", typeof(GearBoxInteraction), ModelPath, _initModel); }
 
     /// @category [auto]
     public class ModelAttributes : Interaction.ModelAttributes
     {
-        public Brick.Core.Attribute attachment1;
-        public Brick.Core.Attribute attachment2;
-        public Brick.Core.Attribute gearRatios;
-        public Brick.Core.Attribute gear;
+        public Brick.Attribute attachment1;
+        public Brick.Attribute attachment2;
+        public Brick.Attribute gearRatios;
+        public Brick.Attribute gear;
     }
 
     /// @category [auto]
     public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.GearBoxInteraction"));
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private static Brick.Core.Type _modelType = null;
+    private static Brick.Type _modelType = null;
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public new static GearBoxInteraction.ModelAttributes _ModelAttributes = new GearBoxInteraction.ModelAttributes();
@@ -119,7 +118,7 @@ public partial class GearBoxInteraction : Interaction, IGearBoxInteraction
             }
             catch (CircularEvaluationException ex)
             {
-                throw new CircularEvaluationException(this._attachment1Model, cause: ex.Value != null ? ex : null);
+                throw new CircularEvaluationException(this._attachment1Model, inner: ex.Value != null ? ex : null);
             }
             finally { _attachment1Fn = fn; }
             return _attachment1;
@@ -161,7 +160,7 @@ public partial class GearBoxInteraction : Interaction, IGearBoxInteraction
             }
             catch (CircularEvaluationException ex)
             {
-                throw new CircularEvaluationException(this._attachment2Model, cause: ex.Value != null ? ex : null);
+                throw new CircularEvaluationException(this._attachment2Model, inner: ex.Value != null ? ex : null);
             }
             finally { _attachment2Fn = fn; }
             return _attachment2;
@@ -205,7 +204,7 @@ public partial class GearBoxInteraction : Interaction, IGearBoxInteraction
             }
             catch (CircularEvaluationException ex)
             {
-                throw new CircularEvaluationException(this._gearRatiosModel, cause: ex.Value != null ? ex : null);
+                throw new CircularEvaluationException(this._gearRatiosModel, inner: ex.Value != null ? ex : null);
             }
             finally { _gearRatiosFn = fn; }
             return _gearRatios;
@@ -250,7 +249,7 @@ public partial class GearBoxInteraction : Interaction, IGearBoxInteraction
             }
             catch (CircularEvaluationException ex)
             {
-                throw new CircularEvaluationException(this._gearModel, cause: ex.Value != null ? ex : null);
+                throw new CircularEvaluationException(this._gearModel, inner: ex.Value != null ? ex : null);
             }
             finally { _gearFn = fn; }
             return _gear;
@@ -318,7 +317,7 @@ public partial class GearBoxInteraction : Interaction, IGearBoxInteraction
         }
     }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public override Brick.Core.Type _ModelType => ModelType;
+    public override Brick.Type _ModelType => ModelType;
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public override TypePath _ModelPath => ModelPath;
@@ -329,12 +328,12 @@ public partial class GearBoxInteraction : Interaction, IGearBoxInteraction
     }
 
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public new static Brick.Core.Type ModelType
+    public new static Brick.Type ModelType
     {
         get
         {
             registerModel();
-            if (_modelType!.LoadState == LoadState.Unloaded)
+            if (_modelType!.LoadState == LoadState.Uninitialized)
             {
                 _initModel((EntityType)_modelType);
             }

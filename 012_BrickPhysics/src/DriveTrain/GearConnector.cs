@@ -65,7 +65,7 @@ public class GearConnector : Connector, IGearConnector
       // Registration runs on every access; the model is filled only while its load state is still
       // Undefined, so the attribute setup runs once per type.
       registerModel();
-      if (_modelType.LoadState == LoadState.Undefined)
+      if (_modelType.LoadState == LoadState.Uninitialized)
       {
         _initModel((EntityType)_modelType);
       }
@@ -74,15 +74,16 @@ public class GearConnector : Connector, IGearConnector
   }
 
   private static bool _isRegistered = false;
+  internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.GearConnector", "GearConnector", typeof(GearConnector), ModelPath, _initModel); }
   private static void _initModel(EntityType t)
   {
     t.lDebug("Register compiled model");
 
     // The state is set to Compiled before attributes are added and to Completed after, so a
     // re-entrant read of ModelType during setup does not start the initialization a second time.
-    t.LoadState = LoadState.Compiled;
+    t.LoadState = LoadState.Loading;
     t.Doc = "Gear connecor with no memory of position";
-    t.Origin = (EntityType)Brick.Physics.DriveTrain.Connector.ModelType;
+    t.Origin = (EntityType)Brick.Physics.Connector.ModelType;
     t.CompiledConstructor = typeof(GearConnector).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
     t.CompiledPreConstructor = typeof(GearConnector).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
     t.CompiledPreInitializer = typeof(GearConnector).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
@@ -153,14 +154,14 @@ public class GearConnector : Connector, IGearConnector
         Value _loc = new ValueRef { Target = (TypePath)"this.attachment1", Type = GearAttachment.ModelType };
         _loc.Declaration = "this.attachment1";
         _loc.Name = Brick.Name.Unsafe("attachment1");
-        ((Kernel.EntityValue)_interaction.Value).Set(Brick.Name.Unsafe("attachment1"), _loc);
+        ((Brick.EntityValue)_interaction.Value).Set(Brick.Name.Unsafe("attachment1"), _loc);
       }
 
       {
         Value _loc = new ValueRef { Target = (TypePath)"this.attachment2", Type = GearAttachment.ModelType };
         _loc.Declaration = "this.attachment2";
         _loc.Name = Brick.Name.Unsafe("attachment2");
-        ((Kernel.EntityValue)_interaction.Value).Set(Brick.Name.Unsafe("attachment2"), _loc);
+        ((Brick.EntityValue)_interaction.Value).Set(Brick.Name.Unsafe("attachment2"), _loc);
       }
 
       {
@@ -168,7 +169,7 @@ public class GearConnector : Connector, IGearConnector
         Value _loc = _String.ModelType.CreateValue();
         _loc.Val = "interaction";
         _loc.Name = Brick.Name.Unsafe("name");
-        ((Kernel.EntityValue)_interaction.Value).Set(Brick.Name.Unsafe("name"), _loc);
+        ((Brick.EntityValue)_interaction.Value).Set(Brick.Name.Unsafe("name"), _loc);
       }
       t.AddAttribute(_interaction);
     }
@@ -176,7 +177,7 @@ public class GearConnector : Connector, IGearConnector
     // Compiled: ModelInitializer=default
     // Compiled: ModelConstructor=Brick.Physics.DriveTrain.GearConnector._constructor PreModelConstructor=Brick.Physics.DriveTrain.GearConnector._preConstructor
 
-    t.LoadState = LoadState.Completed;
+    t.LoadState = LoadState.Loaded;
   }
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -208,7 +209,7 @@ public class GearConnector : Connector, IGearConnector
         _attachment1Fn = Object._circularEvaluationSentinel<Brick.Physics.DriveTrain.GearAttachment>;
         // A circular failure is rethrown against this attribute's model value, and the inner
         // exception is kept only when it carries a value.
-        try { _attachment1 = fn(); } catch (CircularEvaluationException ex) { throw new CircularEvaluationException(_attachment1Model, ex.GetValue() != null ? ex : null); } finally { _attachment1Fn = fn; }
+        try { _attachment1 = fn(); } catch (CircularEvaluationException ex) { throw new CircularEvaluationException(_attachment1Model, ex.Value != null ? ex : null); } finally { _attachment1Fn = fn; }
       }
       return _attachment1;
     }
@@ -223,7 +224,7 @@ public class GearConnector : Connector, IGearConnector
   }
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-  public Kernel.Value _attachment1Model => ((Kernel.Value)_ModelValue)?.LocateElement(Brick.Name.Unsafe("attachment1"));
+  public Brick.Value _attachment1Model => _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment1"));
   /// <summary>
   /// True if attribute has no local value
   /// </summary>
@@ -242,7 +243,7 @@ public class GearConnector : Connector, IGearConnector
       {
         var fn = _attachment2Fn;
         _attachment2Fn = Object._circularEvaluationSentinel<Brick.Physics.DriveTrain.GearAttachment>;
-        try { _attachment2 = fn(); } catch (CircularEvaluationException ex) { throw new CircularEvaluationException(_attachment2Model, ex.GetValue() != null ? ex : null); } finally { _attachment2Fn = fn; }
+        try { _attachment2 = fn(); } catch (CircularEvaluationException ex) { throw new CircularEvaluationException(_attachment2Model, ex.Value != null ? ex : null); } finally { _attachment2Fn = fn; }
       }
       return _attachment2;
     }
@@ -255,7 +256,7 @@ public class GearConnector : Connector, IGearConnector
   }
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-  public Kernel.Value _attachment2Model => ((Kernel.Value)_ModelValue)?.LocateElement(Brick.Name.Unsafe("attachment2"));
+  public Brick.Value _attachment2Model => _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment2"));
   /// <summary>
   /// True if attribute has no local value
   /// </summary>
@@ -274,7 +275,7 @@ public class GearConnector : Connector, IGearConnector
       {
         var fn = _interactionFn;
         _interactionFn = Object._circularEvaluationSentinel<Brick.Physics.DriveTrain.GearInteraction>;
-        try { _interaction = fn(); } catch (CircularEvaluationException ex) { throw new CircularEvaluationException(_interactionModel, ex.GetValue() != null ? ex : null); } finally { _interactionFn = fn; }
+        try { _interaction = fn(); } catch (CircularEvaluationException ex) { throw new CircularEvaluationException(_interactionModel, ex.Value != null ? ex : null); } finally { _interactionFn = fn; }
       }
       return _interaction;
     }
@@ -287,7 +288,7 @@ public class GearConnector : Connector, IGearConnector
   }
 
   [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-  public Kernel.Value _interactionModel => ((Kernel.Value)_ModelValue)?.LocateElement(Brick.Name.Unsafe("interaction"));
+  public Brick.Value _interactionModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("interaction"));
   /// <summary>
   /// True if attribute has no local value
   /// </summary>
@@ -304,7 +305,7 @@ public class GearConnector : Connector, IGearConnector
     GearConnector _this = new(Object.OnlyAllocate);
     // The model value points at the type's shared default value, so attribute lookups fall back to
     // the defaults until the instance holds its own.
-    _this._ModelValue = ModelType.DefaultValue as Kernel.EntityValue;
+    _this._ModelValue = ModelType.DefaultValue as Brick.EntityValue;
     _this._preInitialize();
     return _this;
   }

@@ -1,15 +1,10 @@
 using Brick.Math;
-using Brick.Physics.Joints;
-using Brick.Physics.Utils;
 using Brick.Scene;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
-using static Brick.Physics.Joints.ReferenceFrame;
-using static Brick.Physics.ReconfigurableJoint;
-using Brick.Core;
 namespace Brick.Physics.DriveTrain
 {
     public partial class GearInteraction : Interaction, IGearInteraction, IInteraction, IObject
@@ -78,7 +73,7 @@ namespace Brick.Physics.DriveTrain
                 registerModel();
                 // The type is filled in only on first access; _initModel sets LoadState to Loading
                 // at once, so a nested access during setup does not start it again.
-                if (_modelType.LoadState == LoadState.NotLoaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -508,6 +503,7 @@ namespace Brick.Physics.DriveTrain
         public static GearInteraction.ModelAttributes _ModelAttributes = new GearInteraction.ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.GearInteraction", "GearInteraction", typeof(GearInteraction), ModelPath, _initModel); }
 
         public class ModelAttributes : Interaction.ModelAttributes
         {

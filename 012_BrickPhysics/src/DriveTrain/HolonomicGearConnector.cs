@@ -1,14 +1,10 @@
 using Brick.Math;
-using Brick.Physics.Joints;
-using Brick.Physics.Utils;
 using Brick.Scene;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
-using static Brick.Physics.Joints.ReferenceFrame;
-using Brick.Core;
 namespace Brick.Physics.DriveTrain
 {
     public partial class HolonomicGearConnector : GearConnector, IHolonomicGearConnector, IGearConnector, IConnector, IObject
@@ -53,7 +49,7 @@ namespace Brick.Physics.DriveTrain
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.NotLoaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -190,6 +186,7 @@ namespace Brick.Physics.DriveTrain
         public static HolonomicGearConnector.ModelAttributes _ModelAttributes = new HolonomicGearConnector.ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.HolonomicGearConnector", "HolonomicGearConnector", typeof(HolonomicGearConnector), ModelPath, _initModel); }
 
         public class ModelAttributes : GearConnector.ModelAttributes
         {

@@ -1,15 +1,10 @@
 using Brick.Math;
-using Brick.Physics.Joints;
-using Brick.Physics.Utils;
 using Brick.Scene;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
-using static Brick.Physics.Joints.ReferenceFrame;
-using static Brick.Physics.ReconfigurableJoint;
-using Brick.Core;
 namespace Brick.Physics.DriveTrain
 {
     public partial class HolonomicGearInteraction : GearInteraction, IHolonomicGearInteraction, IGearInteraction, IInteraction, IObject
@@ -54,7 +49,7 @@ namespace Brick.Physics.DriveTrain
             get
             {
                 registerModel();
-                if (_modelType.LoadState == LoadState.NotLoaded)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -146,6 +141,7 @@ namespace Brick.Physics.DriveTrain
         public static HolonomicGearInteraction.ModelAttributes _ModelAttributes = new HolonomicGearInteraction.ModelAttributes();
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.HolonomicGearInteraction", "HolonomicGearInteraction", typeof(HolonomicGearInteraction), ModelPath, _initModel); }
 
         public class ModelAttributes : GearInteraction.ModelAttributes
         {

@@ -14,7 +14,7 @@ namespace Brick.Physics.DriveTrain
 
           GearAttachment InputAttachment { get; set; }
 
-            Brick.Core.ObjList<GearAttachment> OutputAttachments { get; set; }
+            Brick.ObjList<GearAttachment> OutputAttachments { get; set; }
 
             DifferentialInteraction Interaction { get; set; }
     }

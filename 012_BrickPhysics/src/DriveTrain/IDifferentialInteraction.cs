@@ -7,6 +7,6 @@ namespace Brick.Physics.DriveTrain
     {
       GearAttachment InputAttachment { get; set; }
 
-            Brick.Core.ObjList<GearAttachment> OutputAttachments { get; set; }
+            Brick.ObjList<GearAttachment> OutputAttachments { get; set; }
     }
 }

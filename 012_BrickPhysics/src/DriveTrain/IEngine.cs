@@ -13,7 +13,7 @@ namespace Brick.Physics.DriveTrain
 
             double Throttle { get; set; }
 
-            Brick.Core.ObjList<Engine.RPMTorquePair> RPMTorqueList { get; set; }
+            Brick.ObjList<Engine.RPMTorquePair> RPMTorqueList { get; set; }
 
           GearAttachment OutputAttachment { get; set; }
     }

@@ -9,7 +9,7 @@ namespace Brick.Physics.DriveTrain
 
       GearAttachment Attachment2 { get; set; }
 
-            Brick.Core.ObjList< double > GearRatios { get; set; }
+            Brick.ObjList< double > GearRatios { get; set; }
 
             /// <summary>
             /// The selected gear, held as a long.

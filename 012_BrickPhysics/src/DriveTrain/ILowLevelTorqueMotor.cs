@@ -1,4 +1,3 @@
-using Brick.Physics.InteractionData.State;
 using Brick.Scene;
 
 namespace Brick.Physics.DriveTrain

@@ -3,7 +3,7 @@
 using Brick;
 using Brick.Scene;
 using Brick.Math;
-using Brick.Physics.MassProperties;
+using static Brick.Physics.MassProperties;
 
 namespace Brick.Physics.DriveTrain
 {
@@ -45,7 +45,6 @@ namespace Brick.Physics.DriveTrain
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] 
     public System.Func<double> _maxTorqueFn;
   
-    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] 
     public new class ModelAttributes : TorqueDrivenEngine.ModelAttributes
     {
       public Attribute K_T;
@@ -59,6 +58,7 @@ namespace Brick.Physics.DriveTrain
     public new static ModelAttributes _ModelAttributes = new ModelAttributes();
     
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.LowLevelTorqueMotor", "LowLevelTorqueMotor", typeof(LowLevelTorqueMotor), ModelPath, _initModel); }
 
     public LowLevelTorqueMotor(Object._OnlyAllocate a) : base(a)
     {
@@ -109,8 +109,8 @@ namespace Brick.Physics.DriveTrain
       get
       {
         registerModel();
-        if (_modelType.LoadState == LoadState.Allocated)
-          _initModel(_modelType);
+        if (_modelType.LoadState == LoadState.Uninitialized)
+          _initModel((EntityType)_modelType);
         return _modelType;
       }
     }
@@ -121,7 +121,7 @@ namespace Brick.Physics.DriveTrain
       t.LoadState = LoadState.Loading;
       
       t.Doc = "A motor with two gains, which takes the input torque and does a inner torque control loop, using the previous torque. The torque applied to the motor T_m is computed from: T_m = T_d + K_T * (T_d - T_o) + K_S * T_dot Where T_d is the desired torque from the controller, T_o is the last (time step) measured torque, and T_dot is the measured torque time derivative computed from the two last measurements. The model is presented in the thesis of Anna Berg - Validation of Nonsmooth Impact Maps in Robot Impact Experiments";
-      t.Origin = TorqueDrivenEngine.ModelType;
+      t.Origin = (EntityType)TorqueDrivenEngine.ModelType;
       t.CompiledConstructor = typeof(LowLevelTorqueMotor).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
       t.CompiledPreConstructor = typeof(LowLevelTorqueMotor).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
       t.CompiledPreInitializer = typeof(LowLevelTorqueMotor).GetMethod("_preInitialize", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -131,40 +131,40 @@ namespace Brick.Physics.DriveTrain
       t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
       {
-        Attribute _attr = new Attribute {Name = Name.Unsafe("K_T"), Type = _Real.ModelType};
+        Attribute _attr = new Attribute {Name = Brick.Name.Unsafe("K_T"), Type = _Real.ModelType};
         _ModelAttributes.K_T = _attr;
         _attr.Value = _Real.ModelType.CreateValue();
         _attr.Value.Val = 3; 
-        _attr.Value.Name = Name.Unsafe("K_T");
+        _attr.Value.Name = Brick.Name.Unsafe("K_T");
         t.AddAttribute(_attr);
       }
       {
-        Attribute _attr = new Attribute {Name = Name.Unsafe("K_S"), Type = _Real.ModelType};
+        Attribute _attr = new Attribute {Name = Brick.Name.Unsafe("K_S"), Type = _Real.ModelType};
         _ModelAttributes.K_S = _attr;
         _attr.Value = _Real.ModelType.CreateValue();
         _attr.Value.Val = 0.003; 
-        _attr.Value.Name = Name.Unsafe("K_S");
+        _attr.Value.Name = Brick.Name.Unsafe("K_S");
         t.AddAttribute(_attr);
       }
       {
-        Attribute _attr = new Attribute {Name = Name.Unsafe("gearReference"), Type = HolonomicGearConnector.ModelType};
+        Attribute _attr = new Attribute {Name = Brick.Name.Unsafe("gearReference"), Type = HolonomicGearConnector.ModelType};
         _ModelAttributes.gearReference = _attr;
         t.AddAttribute(_attr);
       }
       {
-        Attribute _attr = new Attribute {Name = Name.Unsafe("minTorque"), Type = _Real.ModelType};
+        Attribute _attr = new Attribute {Name = Brick.Name.Unsafe("minTorque"), Type = _Real.ModelType};
         _ModelAttributes.minTorque = _attr;
         _attr.Value = _Real.ModelType.CreateValue();
         _attr.Value.Val = double.NegativeInfinity; 
-        _attr.Value.Name = Name.Unsafe("minTorque");
+        _attr.Value.Name = Brick.Name.Unsafe("minTorque");
         t.AddAttribute(_attr);
       }
       {
-        Attribute _attr = new Attribute {Name = Name.Unsafe("maxTorque"), Type = _Real.ModelType};
+        Attribute _attr = new Attribute {Name = Brick.Name.Unsafe("maxTorque"), Type = _Real.ModelType};
         _ModelAttributes.maxTorque = _attr;
         _attr.Value = _Real.ModelType.CreateValue();
         _attr.Value.Val = double.PositiveInfinity; 
-        _attr.Value.Name = Name.Unsafe("maxTorque");
+        _attr.Value.Name = Brick.Name.Unsafe("maxTorque");
         t.AddAttribute(_attr);
       }
       t.LoadState = LoadState.Loaded;
@@ -205,7 +205,7 @@ namespace Brick.Physics.DriveTrain
     { 
       get
       {
-        return this._ModelValue?.LocateElement(Name.Unsafe("K_T"));
+        return this._ModelValue?.LocateElement(Brick.Name.Unsafe("K_T"));
       }
     }
 
@@ -262,7 +262,7 @@ namespace Brick.Physics.DriveTrain
     { 
       get
       {
-        return this._ModelValue?.LocateElement(Name.Unsafe("K_S"));
+        return this._ModelValue?.LocateElement(Brick.Name.Unsafe("K_S"));
       }
     }
 
@@ -319,7 +319,7 @@ namespace Brick.Physics.DriveTrain
     { 
       get
       {
-        return this._ModelValue?.LocateElement(Name.Unsafe("gearReference"));
+        return this._ModelValue?.LocateElement(Brick.Name.Unsafe("gearReference"));
       }
     }
 
@@ -376,7 +376,7 @@ namespace Brick.Physics.DriveTrain
     { 
       get
       {
-        return this._ModelValue?.LocateElement(Name.Unsafe("minTorque"));
+        return this._ModelValue?.LocateElement(Brick.Name.Unsafe("minTorque"));
       }
     }
 
@@ -433,7 +433,7 @@ namespace Brick.Physics.DriveTrain
     { 
       get
       {
-        return this._ModelValue?.LocateElement(Name.Unsafe("maxTorque"));
+        return this._ModelValue?.LocateElement(Brick.Name.Unsafe("maxTorque"));
       }
     }
 

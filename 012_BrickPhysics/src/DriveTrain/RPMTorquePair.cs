@@ -76,7 +76,7 @@ double Torque { get; set; }
             // Zero.
             registerModel();
 					
-            if (_modelType.LoadState == LoadState.Zero)
+            if (_modelType.LoadState == LoadState.Uninitialized)
             {
                 _initModel((EntityType)_modelType);
             }		
@@ -328,6 +328,7 @@ double Torque { get; set; }
     public static new RPMTorquePair.ModelAttributes _ModelAttributes = new RPMTorquePair.ModelAttributes();
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.Engine", "RPMTorquePair", typeof(RPMTorquePair), ModelPath, _initModel, isDefault: false); }
 
     /// <summary>
     /// Holds the attribute records made in _initModel; the fields stay null until ModelType is

@@ -1,6 +1,6 @@
 using Brick;
 using Brick.Scene;
-using Brick.Physics.MassProperties;
+using static Brick.Physics.MassProperties;
 
 namespace Brick.Physics.DriveTrain
 {

@@ -3,7 +3,7 @@
 using Brick;
 using Brick.Scene;
 using Brick.Math;
-using Brick.Physics.MassProperties;
+using static Brick.Physics.MassProperties;
 
 namespace Brick.Physics.DriveTrain
 {
@@ -15,7 +15,6 @@ namespace Brick.Physics.DriveTrain
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] 
     private static Type _modelType;
   
-    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] 
     public new class ModelAttributes : Body1D.ModelAttributes
     {
     }
@@ -24,6 +23,7 @@ namespace Brick.Physics.DriveTrain
     public new static ModelAttributes _ModelAttributes = new ModelAttributes();
     
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.RotatingBody1D", "RotatingBody1D", typeof(RotatingBody1D), ModelPath, _initModel); }
 
     public RotatingBody1D(Object._OnlyAllocate a) : base(a)
     {
@@ -74,8 +74,8 @@ namespace Brick.Physics.DriveTrain
       get
       {
         registerModel();
-        if (_modelType.LoadState == LoadState.Allocated)
-          _initModel(_modelType);
+        if (_modelType.LoadState == LoadState.Uninitialized)
+          _initModel((EntityType)_modelType);
         return _modelType;
       }
     }
@@ -86,7 +86,7 @@ namespace Brick.Physics.DriveTrain
       t.LoadState = LoadState.Loading;
       
       t.Doc = "";
-      t.Origin = Body1D.ModelType;
+      t.Origin = (EntityType)Body1D.ModelType;
       t.CompiledConstructor = typeof(RotatingBody1D).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
       t.CompiledPreConstructor = typeof(RotatingBody1D).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
       t.CompiledPreInitializer = typeof(RotatingBody1D).GetMethod("_preInitialize", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);

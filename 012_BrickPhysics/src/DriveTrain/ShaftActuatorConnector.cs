@@ -1,4 +1,3 @@
-using Brick.Core;
 using Brick.Math;
 using Brick.Physics.DriveTrain;
 using System;
@@ -11,12 +10,13 @@ namespace Brick.Physics.DriveTrain
 		#region Static Constructor
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private static Type _modelType;
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.ShaftActuatorConnector", "ShaftActuatorConnector", typeof(ShaftActuatorConnector), ModelPath, _initModel); }
 		public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.ShaftActuatorConnector"));
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public static new ModelAttributes _ModelAttributes = new ModelAttributes();
 		public new class ModelAttributes : Body1DActuatorConnector.ModelAttributes
 		{
-			public Core.Attribute shaft;
-			public Core.Attribute internalInertia;
+			public Brick.Attribute shaft;
+			public Brick.Attribute internalInertia;
 		}
 		#endregion // Static Constructor
 
@@ -33,7 +33,7 @@ namespace Brick.Physics.DriveTrain
 			registerModel();
 			// Registration alone leaves the type Empty; the model is built on first access, and
 			// later reads skip it because _initModel leaves LoadState at Initialized.
-			if(_modelType.LoadState == LoadState.Empty)_initModel((EntityType)_modelType); 
+			if(_modelType.LoadState == LoadState.Uninitialized)_initModel((EntityType)_modelType); 
 			return _modelType;
 		}}
 		static void _initModel(EntityType t)
@@ -41,7 +41,7 @@ namespace Brick.Physics.DriveTrain
 			t.lDebug("Register compiled model");
 			// Set to Compiled before the body runs and to Initialized only at the end, so a nested
 			// ModelType read during setup does not start a second initialization.
-			t.LoadState = LoadState.Compiled;
+			t.LoadState = LoadState.Loading;
 			t.Doc = "";
 
 			// Set type parent
@@ -60,27 +60,27 @@ namespace Brick.Physics.DriveTrain
 			t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
 
 			// Create attributes
-			var attr_shaft = new Core.Attribute{Name = Core.Name.Unsafe("shaft"), Type=RotatingShaft.ModelType};
+			var attr_shaft = new Brick.Attribute{Name = Brick.Name.Unsafe("shaft"), Type=RotatingShaft.ModelType};
 			_ModelAttributes.shaft = attr_shaft;
 			// With no shaft given, the default is a typed Null, so an unset shaft reads as null
 			// rather than failing.
-			attr_shaft.Value = new Null(RotatingShaft.ModelType) { Name = Core.Name.Unsafe("shaft") };
+			attr_shaft.Value = new Null(RotatingShaft.ModelType) { Name = Brick.Name.Unsafe("shaft") };
 			t.AddAttribute(attr_shaft);
-			var attr_internalInertia = new Core.Attribute{Name = Core.Name.Unsafe("internalInertia"), Type=_Real.ModelType};
+			var attr_internalInertia = new Brick.Attribute{Name = Brick.Name.Unsafe("internalInertia"), Type=_Real.ModelType};
 			_ModelAttributes.internalInertia = attr_internalInertia;
 			attr_internalInertia.Value = _Real.ModelType.CreateValue();
 			// With no value given, internal inertia defaults to 0.
 			attr_internalInertia.Value.Val = 0;
-			attr_internalInertia.Value.Name = Core.Name.Unsafe("internalInertia");
+			attr_internalInertia.Value.Name = Brick.Name.Unsafe("internalInertia");
 			t.AddAttribute(attr_internalInertia);
 
 
 			// The default body1D is a reference to this.shaft rather than a copy, so the generic
 			// one-dimensional body follows whatever shaft is assigned.
 			Value body1D = new ValueRef() {Target=(TypePath)"this.shaft", Type = RotatingShaft.ModelType, Declaration="this.shaft"};
-			body1D.Name = Core.Name.Unsafe("body1D");
-			t.DefaultValue.Set(Core.Name.Unsafe("body1D"), body1D);
-			t.LoadState = LoadState.Initialized;
+			body1D.Name = Brick.Name.Unsafe("body1D");
+			t.DefaultValue.Set(Brick.Name.Unsafe("body1D"), body1D);
+			t.LoadState = LoadState.Loaded;
 		}
 		#endregion
 
@@ -101,7 +101,7 @@ namespace Brick.Physics.DriveTrain
 			finally { _shaftFn = fn; }
 			return _shaft;
 		} set {_shaftFn = null;_shaft = value;_triggerUpdateEvent(_ModelAttributes?.shaft);}}
-		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _shaftModel => _ModelValue?.LocateElement(Name.Unsafe("shaft"));
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _shaftModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("shaft"));
 		/// <summary>
 		/// With no model element at all, the attribute counts as default.
 		/// </summary>
@@ -128,7 +128,7 @@ namespace Brick.Physics.DriveTrain
 			finally { _internalInertiaFn = fn; }
 			return _internalInertia;
 		} set {_internalInertiaFn = null;_internalInertia = value;_triggerUpdateEvent(_ModelAttributes?.internalInertia);}}
-		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _internalInertiaModel => _ModelValue?.LocateElement(Name.Unsafe("internalInertia"));
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public Value _internalInertiaModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("internalInertia"));
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _internalInertiaIsDefault => _internalInertiaModel == null || _internalInertiaModel.IsDefault;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public bool _internalInertiaIsUndefined => _internalInertiaFn == _undefinedFn_internalInertia;
 		#endregion

@@ -8,7 +8,6 @@ using Brick.Geometry;
 using Brick.Physics;
 using Brick.Scene;
 using Brick.Math;
-using static Brick.Geometry.MeshFunctions;
 
 namespace Brick.Physics.DriveTrain
 {
@@ -24,7 +23,7 @@ namespace Brick.Physics.DriveTrain
       double VelRatio { get; set; }
     }
 
-    public partial class EfficiencyVelRatioPair : Brick.Core.Object, IEfficiencyVelRatioPair
+    public partial class EfficiencyVelRatioPair : Brick.Object, IEfficiencyVelRatioPair
     {
       #region Model
       
@@ -41,6 +40,7 @@ namespace Brick.Physics.DriveTrain
       /// <summary>True if RegisterModel function has been called. Allow for the register
       /// function to be called more than once. Specifically by derived classes.</summary>
       static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.TorqueConverterConnector", "EfficiencyVelRatioPair", typeof(EfficiencyVelRatioPair), ModelPath, _initModel, isDefault: false); }
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public override Type _ModelType
       {
@@ -77,7 +77,7 @@ namespace Brick.Physics.DriveTrain
           registerModel();
           // A type that is Loading is not initialised again, so a re-entrant read during
           // _initModel gets back the type as it is so far.
-          if (_modelType.LoadState == LoadState.Unloaded)
+          if (_modelType.LoadState == LoadState.Uninitialized)
             _initModel((EntityType)_modelType);
     
         return _modelType; }
@@ -100,7 +100,7 @@ namespace Brick.Physics.DriveTrain
         t.DefaultValue.Scope = t.Scope;
         t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
         {
-          var p = new Brick.Physics.Attribute() {
+          var p = new Brick.Attribute() {
             Name = "efficiency",
             Type = _Real.ModelType,
           };
@@ -113,7 +113,7 @@ namespace Brick.Physics.DriveTrain
           t.AddAttribute(p);
         }
         {
-          var p = new Brick.Physics.Attribute() {
+          var p = new Brick.Attribute() {
             Name = "velRatio",
             Type = _Real.ModelType,
           };
@@ -151,7 +151,7 @@ namespace Brick.Physics.DriveTrain
         set{_efficiencyFn = null; _efficiency = value; _triggerUpdateEvent(_ModelAttributes?.efficiency);}
       }
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      public Brick.Physics.Value _efficiencyModel
+      public Brick.Value _efficiencyModel
       {
         get => _ModelValue?.LocateElement("efficiency"); 
       }
@@ -172,7 +172,7 @@ namespace Brick.Physics.DriveTrain
         set{_velRatioFn = null; _velRatio = value; _triggerUpdateEvent(_ModelAttributes?.velRatio);}
       }
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      public Brick.Physics.Value _velRatioModel
+      public Brick.Value _velRatioModel
       {
         get => _ModelValue?.LocateElement("velRatio"); 
       }
@@ -191,7 +191,7 @@ namespace Brick.Physics.DriveTrain
       #region Constructors
       
       /// <summary>Allocating constructor, leaves the entity uninitialized</summary>
-      public EfficiencyVelRatioPair(Brick.Core.Object._OnlyAllocate a) : base(a) {
+      public EfficiencyVelRatioPair(Brick.Object._OnlyAllocate a) : base(a) {
       }
       
       public EfficiencyVelRatioPair() {
@@ -201,7 +201,7 @@ namespace Brick.Physics.DriveTrain
       public static TorqueConverterConnector.EfficiencyVelRatioPair _preConstructor() {    
         // The object is allocated uninitialised and bound to the shared default model value before
         // its fields get their defaults.
-        var _this = new TorqueConverterConnector.EfficiencyVelRatioPair(Brick.Core.Object.OnlyAllocate) // Allocate an uninitialized '_this'
+        var _this = new TorqueConverterConnector.EfficiencyVelRatioPair(Brick.Object.OnlyAllocate) // Allocate an uninitialized '_this'
         {
           _ModelValue = ModelType.DefaultValue as EntityValue,
         };

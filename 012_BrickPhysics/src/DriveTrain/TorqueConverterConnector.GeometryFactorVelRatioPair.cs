@@ -8,7 +8,6 @@ using Brick.Geometry;
 using Brick.Physics;
 using Brick.Scene;
 using Brick.Math;
-using static Brick.Geometry.MeshFunctions;
 
 namespace Brick.Physics.DriveTrain
 {
@@ -24,7 +23,7 @@ namespace Brick.Physics.DriveTrain
       double VelRatio { get; set; }
     }
 
-    public partial class GeometryFactorVelRatioPair : Brick.Core.Object, IGeometryFactorVelRatioPair
+    public partial class GeometryFactorVelRatioPair : Brick.Object, IGeometryFactorVelRatioPair
     {
       #region Model
       
@@ -41,6 +40,7 @@ namespace Brick.Physics.DriveTrain
       /// <summary>True if RegisterModel function has been called. Allow for the register
       /// function to be called more than once. Specifically by derived classes.</summary>
       static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.TorqueConverterConnector", "GeometryFactorVelRatioPair", typeof(GeometryFactorVelRatioPair), ModelPath, _initModel, isDefault: false); }
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public override Type _ModelType
       {
@@ -77,7 +77,7 @@ namespace Brick.Physics.DriveTrain
           registerModel();
           // Only an Unloaded type gets initialised here. Loading or Loaded types are returned as
           // they are.
-          if (_modelType.LoadState == LoadState.Unloaded)
+          if (_modelType.LoadState == LoadState.Uninitialized)
             _initModel((EntityType)_modelType);
     
         return _modelType; }
@@ -99,7 +99,7 @@ namespace Brick.Physics.DriveTrain
         t.DefaultValue.Scope = t.Scope;
         t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
         {
-          var p = new Brick.Physics.Attribute() {
+          var p = new Brick.Attribute() {
             Name = "geometryFactor",
             Type = _Real.ModelType,
           };
@@ -111,7 +111,7 @@ namespace Brick.Physics.DriveTrain
           t.AddAttribute(p);
         }
         {
-          var p = new Brick.Physics.Attribute() {
+          var p = new Brick.Attribute() {
             Name = "velRatio",
             Type = _Real.ModelType,
           };
@@ -149,7 +149,7 @@ namespace Brick.Physics.DriveTrain
         set{_geometryFactorFn = null; _geometryFactor = value; _triggerUpdateEvent(_ModelAttributes?.geometryFactor);}
       }
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      public Brick.Physics.Value _geometryFactorModel
+      public Brick.Value _geometryFactorModel
       {
         get => _ModelValue?.LocateElement("geometryFactor"); 
       }
@@ -170,7 +170,7 @@ namespace Brick.Physics.DriveTrain
         set{_velRatioFn = null; _velRatio = value; _triggerUpdateEvent(_ModelAttributes?.velRatio);}
       }
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      public Brick.Physics.Value _velRatioModel
+      public Brick.Value _velRatioModel
       {
         get => _ModelValue?.LocateElement("velRatio"); 
       }
@@ -189,7 +189,7 @@ namespace Brick.Physics.DriveTrain
       #region Constructors
       
       /// <summary>Allocating constructor, leaves the entity uninitialized</summary>
-      public GeometryFactorVelRatioPair(Brick.Core.Object._OnlyAllocate a) : base(a) {
+      public GeometryFactorVelRatioPair(Brick.Object._OnlyAllocate a) : base(a) {
       }
       
       public GeometryFactorVelRatioPair() {
@@ -199,7 +199,7 @@ namespace Brick.Physics.DriveTrain
       public static TorqueConverterConnector.GeometryFactorVelRatioPair _preConstructor() {    
         // The object is allocated uninitialised and attached to the shared default model value
         // first.
-        var _this = new TorqueConverterConnector.GeometryFactorVelRatioPair(Brick.Core.Object.OnlyAllocate) // Allocate an uninitialized '_this'
+        var _this = new TorqueConverterConnector.GeometryFactorVelRatioPair(Brick.Object.OnlyAllocate) // Allocate an uninitialized '_this'
         {
           _ModelValue = ModelType.DefaultValue as EntityValue,
         };

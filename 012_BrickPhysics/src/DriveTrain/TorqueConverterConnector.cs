@@ -8,7 +8,6 @@ using Brick.Geometry;
 using Brick.Physics;
 using Brick.Scene;
 using Brick.Math;
-using static Brick.Geometry.MeshFunctions;
 
 namespace Brick.Physics.DriveTrain
 {
@@ -33,6 +32,7 @@ namespace Brick.Physics.DriveTrain
     /// <summary>True if RegisterModel function has been called. Allow for the register
     /// function to be called more than once. Specifically by derived classes.</summary>
     static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.TorqueConverterConnector", "TorqueConverterConnector", typeof(TorqueConverterConnector), ModelPath, _initModel); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public override Type _ModelType
     {
@@ -81,7 +81,7 @@ namespace Brick.Physics.DriveTrain
       // after it. A type that is already Loading or Loaded is not initialised a second time.
       get {
         registerModel();
-        if (_modelType.LoadState == LoadState.Unloaded)
+        if (_modelType.LoadState == LoadState.Uninitialized)
           _initModel((EntityType)_modelType);
   
       return _modelType; }
@@ -113,7 +113,7 @@ namespace Brick.Physics.DriveTrain
       t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
       {
-        var p = new Brick.Physics.Attribute() {
+        var p = new Brick.Attribute() {
           Name = "efficiencyList",
           Type = _List.ModelType.GetGenericInstance(new[] { TorqueConverterConnector.EfficiencyVelRatioPair.ModelType }),
         };
@@ -125,7 +125,7 @@ namespace Brick.Physics.DriveTrain
         t.AddAttribute(p);
       }
       {
-        var p = new Brick.Physics.Attribute() {
+        var p = new Brick.Attribute() {
           Name = "geometryFactorList",
           Type = _List.ModelType.GetGenericInstance(new[] { TorqueConverterConnector.GeometryFactorVelRatioPair.ModelType }),
         };
@@ -135,7 +135,7 @@ namespace Brick.Physics.DriveTrain
         t.AddAttribute(p);
       }
       {
-        var p = new Brick.Physics.Attribute() {
+        var p = new Brick.Attribute() {
           Name = "pumpDiameter",
           Type = _Real.ModelType,
         };
@@ -149,7 +149,7 @@ namespace Brick.Physics.DriveTrain
         t.AddAttribute(p);
       }
       {
-        var p = new Brick.Physics.Attribute() {
+        var p = new Brick.Attribute() {
           Name = "oilDensity",
           Type = _Real.ModelType,
         };
@@ -160,7 +160,7 @@ namespace Brick.Physics.DriveTrain
         t.AddAttribute(p);
       }
       {
-        var p = new Brick.Physics.Attribute() {
+        var p = new Brick.Attribute() {
           Name = "lockUpEnable",
           Type = _Bool.ModelType,
         };
@@ -171,7 +171,7 @@ namespace Brick.Physics.DriveTrain
         t.AddAttribute(p);
       }
       {
-        var p = new Brick.Physics.Attribute() {
+        var p = new Brick.Attribute() {
           Name = "lockUpTime",
           Type = _Real.ModelType,
         };
@@ -182,7 +182,7 @@ namespace Brick.Physics.DriveTrain
         t.AddAttribute(p);
       }
       {
-        var p = new Brick.Physics.Attribute() {
+        var p = new Brick.Attribute() {
           Name = "inputAttachment",
           Type = GearAttachment.ModelType,
         };
@@ -194,7 +194,7 @@ namespace Brick.Physics.DriveTrain
         t.AddAttribute(p);
       }
       {
-        var p = new Brick.Physics.Attribute() {
+        var p = new Brick.Attribute() {
           Name = "outputAttachment",
           Type = GearAttachment.ModelType,
         };
@@ -204,7 +204,7 @@ namespace Brick.Physics.DriveTrain
         t.AddAttribute(p);
       }
       {
-        var p = new Brick.Physics.Attribute() {
+        var p = new Brick.Attribute() {
           Name = "interaction",
           Type = TorqueConverterInteraction.ModelType,
         };
@@ -228,7 +228,7 @@ namespace Brick.Physics.DriveTrain
           v.Type = GearAttachment.ModelType;
           v.Declaration = "this.inputAttachment";
           v.Name = "inputAttachment";
-          (p.Value as Brick.Physics.EntityValue).Set("inputAttachment", v);
+          (p.Value as Brick.EntityValue).Set("inputAttachment", v);
         }
         {
           var v = new ValueRef()
@@ -238,7 +238,7 @@ namespace Brick.Physics.DriveTrain
           v.Type = GearAttachment.ModelType;
           v.Declaration = "this.outputAttachment";
           v.Name = "outputAttachment";
-          (p.Value as Brick.Physics.EntityValue).Set("outputAttachment", v);
+          (p.Value as Brick.EntityValue).Set("outputAttachment", v);
         }
         {
           // The child is given the fixed name "interaction". _default_interaction sets the same
@@ -247,7 +247,7 @@ namespace Brick.Physics.DriveTrain
           v.Val = "interaction";
 
           v.Name = "name";
-          (p.Value as Brick.Physics.EntityValue).Set("name", v);
+          (p.Value as Brick.EntityValue).Set("name", v);
         }
         t.AddAttribute(p);
       }  
@@ -345,7 +345,7 @@ namespace Brick.Physics.DriveTrain
       set{_efficiencyListFn = null; _efficiencyList = value; _triggerUpdateEvent(_ModelAttributes?.efficiencyList);}
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Physics.Value _efficiencyListModel
+    public Brick.Value _efficiencyListModel
     {
       get => _ModelValue?.LocateElement("efficiencyList"); 
     }
@@ -369,7 +369,7 @@ namespace Brick.Physics.DriveTrain
       set{_geometryFactorListFn = null; _geometryFactorList = value; _triggerUpdateEvent(_ModelAttributes?.geometryFactorList);}
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Physics.Value _geometryFactorListModel
+    public Brick.Value _geometryFactorListModel
     {
       get => _ModelValue?.LocateElement("geometryFactorList"); 
     }
@@ -390,7 +390,7 @@ namespace Brick.Physics.DriveTrain
       set{_pumpDiameterFn = null; _pumpDiameter = value; _triggerUpdateEvent(_ModelAttributes?.pumpDiameter);}
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Physics.Value _pumpDiameterModel
+    public Brick.Value _pumpDiameterModel
     {
       get => _ModelValue?.LocateElement("pumpDiameter"); 
     }
@@ -411,7 +411,7 @@ namespace Brick.Physics.DriveTrain
       set{_oilDensityFn = null; _oilDensity = value; _triggerUpdateEvent(_ModelAttributes?.oilDensity);}
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Physics.Value _oilDensityModel
+    public Brick.Value _oilDensityModel
     {
       get => _ModelValue?.LocateElement("oilDensity"); 
     }
@@ -432,7 +432,7 @@ namespace Brick.Physics.DriveTrain
       set{_lockUpEnableFn = null; _lockUpEnable = value; _triggerUpdateEvent(_ModelAttributes?.lockUpEnable);}
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Physics.Value _lockUpEnableModel
+    public Brick.Value _lockUpEnableModel
     {
       get => _ModelValue?.LocateElement("lockUpEnable"); 
     }
@@ -453,7 +453,7 @@ namespace Brick.Physics.DriveTrain
       set{_lockUpTimeFn = null; _lockUpTime = value; _triggerUpdateEvent(_ModelAttributes?.lockUpTime);}
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Physics.Value _lockUpTimeModel
+    public Brick.Value _lockUpTimeModel
     {
       get => _ModelValue?.LocateElement("lockUpTime"); 
     }
@@ -474,7 +474,7 @@ namespace Brick.Physics.DriveTrain
       set{_inputAttachmentFn = null; _inputAttachment = value; _triggerUpdateEvent(_ModelAttributes?.inputAttachment);}
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Physics.Value _inputAttachmentModel
+    public Brick.Value _inputAttachmentModel
     {
       get => _ModelValue?.LocateElement("inputAttachment"); 
     }
@@ -495,7 +495,7 @@ namespace Brick.Physics.DriveTrain
       set{_outputAttachmentFn = null; _outputAttachment = value; _triggerUpdateEvent(_ModelAttributes?.outputAttachment);}
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Physics.Value _outputAttachmentModel
+    public Brick.Value _outputAttachmentModel
     {
       get => _ModelValue?.LocateElement("outputAttachment"); 
     }
@@ -516,7 +516,7 @@ namespace Brick.Physics.DriveTrain
       set{_interactionFn = null; _interaction = value; _triggerUpdateEvent(_ModelAttributes?.interaction);}
     }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Brick.Physics.Value _interactionModel
+    public Brick.Value _interactionModel
     {
       get => _ModelValue?.LocateElement("interaction"); 
     }

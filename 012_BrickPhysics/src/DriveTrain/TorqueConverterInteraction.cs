@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Brick.Core;
 
 
 namespace Brick.Physics.DriveTrain
@@ -20,6 +19,7 @@ namespace Brick.Physics.DriveTrain
         public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.TorqueConverterInteraction"), null);
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.TorqueConverterInteraction", "TorqueConverterInteraction", typeof(TorqueConverterInteraction), ModelPath, _initModel); }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static new ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -60,7 +60,7 @@ namespace Brick.Physics.DriveTrain
                 registerModel();
 	            // Only an Unloaded type is initialised; a type marked Compiling or Loaded is
 	            // returned as is, so _initModel runs at most once per load.
-	            if (_modelType.LoadState == LoadState.Unloaded)
+	            if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel(_modelType as EntityType);
                 }
@@ -77,7 +77,7 @@ namespace Brick.Physics.DriveTrain
                     t.lDebug("Register compiled model");
                     // Compiling is set first so a reentrant ModelType read during setup does not
                     // start a second _initModel.
-                    t.LoadState = LoadState.Compiling;
+                    t.LoadState = LoadState.Loading;
                     t.Doc = "";
                     // The parent type's model must already be available here, since its
                     // DefaultValue is read a few lines below.

@@ -15,6 +15,7 @@ namespace Brick.Physics.DriveTrain
         public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.TorqueDrivenEngine"), null);
 
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.TorqueDrivenEngine", "TorqueDrivenEngine", typeof(TorqueDrivenEngine), ModelPath, _initModel); }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static new ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -47,7 +48,7 @@ namespace Brick.Physics.DriveTrain
             {
                 registerModel();
 	            // Initialises only from Unloaded; Compiling marks a setup already in progress.
-	            if (_modelType.LoadState == LoadState.Unloaded)
+	            if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel(_modelType as EntityType);
                 }
@@ -58,7 +59,7 @@ namespace Brick.Physics.DriveTrain
         private static void _initModel(EntityType t)
         {
                     t.lDebug("Register compiled model");
-                    t.LoadState = LoadState.Compiling;
+                    t.LoadState = LoadState.Loading;
                     // This Doc text is the model type's description.
                     t.Doc = "An engine which takes a torque input";
                     t.Origin = RotatingBody1D.ModelType as EntityType;

@@ -92,7 +92,7 @@ namespace Brick.Physics.Mechanics
       Value val1 = Brick.Physics.MassProperties.MassProperties3D.ModelType.CreateValue();
       val1.Name = "massProperties";
       val1.Origin = Brick.Physics.MassProperties.MassProperties3D.ModelType.DefaultValue;
-      val1.LinqCompiledInitializer = Brick.Physics.MassProperties.MassProperties3D._constructor;
+      val1.LinqCompiledInitializer = (System.Func<Brick.Physics.MassProperties.MassProperties3D>)Brick.Physics.MassProperties.MassProperties3D._constructor;
       t.DefaultValue.Set("massProperties", val1);
       _ModelAttributes.mass.Value.InitResolve();
     #pragma warning restore 162

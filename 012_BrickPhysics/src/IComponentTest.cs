@@ -1,0 +1,9 @@
+namespace Brick.Physics
+{
+    /// <summary>
+    /// A unit test run on a component.
+    /// </summary>
+    public interface IComponentTest : Brick.IUnittest
+    {
+    }
+}

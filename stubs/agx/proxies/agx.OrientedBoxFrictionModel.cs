@@ -1,0 +1,46 @@
+// Stand-in for the native engine's bindings (the native library is not available here):
+// the proxy class agx.OrientedBoxFrictionModel, in the shape of the generated proxy classes beside it.
+namespace agx {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Box friction oriented by a reference frame.
+/// </summary>
+public class OrientedBoxFrictionModel : BoxFrictionModel {
+  private HandleRef swigCPtr;
+
+  public OrientedBoxFrictionModel(IntPtr cPtr, bool cMemoryOwn) : base(agxSWIGPINVOKE.OrientedBoxFrictionModel_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(OrientedBoxFrictionModel obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected new void ReconfigureSwigPointer(IntPtr cPtr) {
+    swigCPtr = new HandleRef(this, cPtr);
+    base.ReconfigureSwigPointer(agxSWIGPINVOKE.OrientedBoxFrictionModel_SWIGUpcast(cPtr));
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock(this) {
+      if (isReferencedClass()) {
+        if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
+          swigCMemOwn = false;
+          try {
+            unreference();
+          } catch (AccessViolationException) {
+          }
+        }
+      } else if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
+        swigCMemOwn = false;
+        agxSWIGPINVOKE.delete_OrientedBoxFrictionModel(swigCPtr);
+      }
+      base.Dispose(disposing);
+    }
+  }
+}
+
+}

@@ -1,0 +1,46 @@
+// Stand-in for the native engine's bindings (the native library is not available here):
+// the proxy class agx.OrientedIterativeProjectedConeFrictionModel, in the shape of the generated proxy classes beside it.
+namespace agx {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Iterative projected cone friction oriented by a reference frame.
+/// </summary>
+public class OrientedIterativeProjectedConeFrictionModel : IterativeProjectedConeFriction {
+  private HandleRef swigCPtr;
+
+  public OrientedIterativeProjectedConeFrictionModel(IntPtr cPtr, bool cMemoryOwn) : base(agxSWIGPINVOKE.OrientedIterativeProjectedConeFrictionModel_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(OrientedIterativeProjectedConeFrictionModel obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected new void ReconfigureSwigPointer(IntPtr cPtr) {
+    swigCPtr = new HandleRef(this, cPtr);
+    base.ReconfigureSwigPointer(agxSWIGPINVOKE.OrientedIterativeProjectedConeFrictionModel_SWIGUpcast(cPtr));
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock(this) {
+      if (isReferencedClass()) {
+        if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
+          swigCMemOwn = false;
+          try {
+            unreference();
+          } catch (AccessViolationException) {
+          }
+        }
+      } else if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
+        swigCMemOwn = false;
+        agxSWIGPINVOKE.delete_OrientedIterativeProjectedConeFrictionModel(swigCPtr);
+      }
+      base.Dispose(disposing);
+    }
+  }
+}
+
+}

@@ -1,0 +1,44 @@
+// Stand-in for the native engine's bindings (the native library is not available here):
+// the container proxy agx.ParticlePtrVector (handle only), in the shape of the generated proxy classes beside it.
+namespace agx {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class ParticlePtrVector : CSBase, IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  public ParticlePtrVector(IntPtr cPtr, bool cMemoryOwn) : base(false) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(ParticlePtrVector obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected void ReconfigureSwigPointer(IntPtr cPtr) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  ~ParticlePtrVector() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
+        swigCMemOwn = false;
+        agxSWIGPINVOKE.delete_ParticlePtrVector(swigCPtr);
+      }
+    }
+  }
+}
+
+}

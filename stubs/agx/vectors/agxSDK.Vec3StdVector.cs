@@ -1,0 +1,44 @@
+// Stand-in for the native engine's bindings (the native library is not available here):
+// the container proxy agxSDK.Vec3StdVector (handle only), in the shape of the generated proxy classes beside it.
+namespace agxSDK {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class Vec3StdVector : agx.CSBase, IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  public Vec3StdVector(IntPtr cPtr, bool cMemoryOwn) : base(false) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(Vec3StdVector obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected void ReconfigureSwigPointer(IntPtr cPtr) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  ~Vec3StdVector() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
+        swigCMemOwn = false;
+        agxSDKSWIGPINVOKE.delete_Vec3StdVector(swigCPtr);
+      }
+    }
+  }
+}
+
+}
