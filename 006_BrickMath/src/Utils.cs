@@ -5,11 +5,11 @@ namespace Brick.Math
 {
     public static class Utils
     {
-        public static double ToRad(double deg)
+        public static double ToRad(this double deg)
         {
             return deg * PI / 180.0;
         }
-        public static double ToDeg(double rad)
+        public static double ToDeg(this double rad)
         {
             // Same as rad * 180 / π; for example, π gives 180.
             return rad / (PI / 180.0);

@@ -138,7 +138,6 @@ static class Program
     }
     s.Ret = ReturnType(model, inv, out var result);
     s.Result = result;
-    if (s.Ret == "IntPtr" && s.Result == null) s.Result = ResultFromUse(model, inv);
     return s;
   }
 
@@ -370,8 +369,6 @@ static class Program
     if (m != null && model.GetTypeInfo(m.ReturnType).Type is INamedTypeSymbol rt && rt.TypeKind == TypeKind.Class && IsProxy(rt)) return Name(rt);
     return null;
   }
-
-  static string ResultFromUse(SemanticModel model, InvocationExpressionSyntax inv) => null;
 
   // ---------------------------------------------------------------- emission
 

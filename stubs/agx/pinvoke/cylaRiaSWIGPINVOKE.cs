@@ -299,6 +299,7 @@ public static double Connector_calculateViolation(HandleRef a0)=>R.C<double>("cy
 public static bool Connector_connect(HandleRef a0,HandleRef a1,int a2,int a3,HandleRef a4)=>R.C<bool>("cylaRia.Connector|connect||self,inputDimension,inputSide,outputSide,outputDimension",a0,a1,a2,a3,a4);
 public static IntPtr Connector_createConstraint(HandleRef a0)=>R.C<IntPtr>("cylaRia.Connector|createConstraint|cylaRia.PhysicalDimensionMultiBodyConstraintImplementation|self",a0);
 public static bool Connector_disconnect(HandleRef a0)=>R.C<bool>("cylaRia.Connector|disconnect||self",a0);
+public static IntPtr Connector_getConstraint(HandleRef a0)=>R.C<IntPtr>("cylaRia.Connector|getConstraint|cylaRia.PhysicalDimensionMultiBodyConstraintImplementation|self",a0);
 public static void Connector_initConstraint(HandleRef a0)=>R.V("cylaRia.Connector|initConstraint||self",a0);
 public static IntPtr Constraint1DOFGeometry_SWIGUpcast(IntPtr a0)=>R.C<IntPtr>("cylaRia.Constraint1DOFGeometry|SWIGUpcast||cPtr",a0);
 public static bool Constraint1DOFGeometry_isValid(HandleRef a0)=>R.C<bool>("cylaRia.Constraint1DOFGeometry|isValid||self",a0);

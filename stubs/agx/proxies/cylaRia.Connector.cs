@@ -49,6 +49,13 @@ public class Connector : Unit {
     return ret;
   }
 
+  public PhysicalDimensionMultiBodyConstraintImplementation getConstraint() {
+    IntPtr cPtr = cylaRiaSWIGPINVOKE.Connector_getConstraint(swigCPtr);
+    PhysicalDimensionMultiBodyConstraintImplementation ret = (cPtr == IntPtr.Zero) ? null : new PhysicalDimensionMultiBodyConstraintImplementation(cPtr, false);
+    if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
   public virtual agx.RegularizationParameters.VariableType calculateComplianceAndDamping(double timeStep, ref double compliance, ref double damping) {
     int ret = cylaRiaSWIGPINVOKE.Connector_calculateComplianceAndDamping(swigCPtr, timeStep, ref compliance, ref damping);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
