@@ -1,6 +1,10 @@
 using System.IO;
 using System.Runtime.CompilerServices;
 
+// Model types load lazily and without locks, as the program loads them on one thread: test
+// classes that load models in parallel would load the same type twice at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Brick.Tests
 {
     /// <summary>

@@ -192,7 +192,9 @@ namespace Brick
                     }
 
                     // We can just directly set the property since we are creating the object
-                    var memberProp = Expression.PropertyOrField(LinqThis, dataPropName);
+                    // PropertyOrField ignores case, so "_values" would bind to the read-only
+                    // Object._Values: a field of the exact name is taken first.
+                    var memberProp = LinqThis.Type.GetField(dataPropName) != null ? Expression.Field(LinqThis, dataPropName) : Expression.PropertyOrField(LinqThis, dataPropName);
                     var dataAssign = Expression.Assign(memberProp, linqExpr);
                     blockExpressions.Add(dataAssign);
 

@@ -1185,6 +1185,9 @@ namespace Brick
                 t.Loader = () => init(t);
                 ns.AddChildNode(t);
                 if (isDefault) ns.DefaultModel = t;
+                // As a scan does: a file named like its directory is the directory's default file,
+                // so the module's name alone (Simulation, Scene) finds the type.
+                if (isDefault && ns is File f && f.Directory is Directory d && f.Name == d.Name) d.DefaultFile = f;
             }
             ModelRegistry.RegisterModel(new TypeRegistration { Path = path.Path, Class = cls });
             return t;
