@@ -256,16 +256,17 @@ namespace Brick.Scene
 
         /// <summary>
         /// Reads each property once so any evaluation function runs, then clears it so later
-        /// raw-field reads use the stored value.
+        /// raw-field reads use the stored value. The components are read through the conversion
+        /// to the engine type, since _m is stale after plain component writes.
         /// </summary>
         public void _OptimizedPresync()
         {
             var r = Rotation;
             _rotationFn = null;
-            r._OptimizedAssign (r._m);
+            r._OptimizedAssign (r);
             var p = Position;
             _positionFn = null;
-            p._OptimizedAssign (p._m);
+            p._OptimizedAssign (p);
         }
 
         public Vec3 pointToWorld (Vec3 localPosition)

@@ -44,7 +44,7 @@ namespace Brick.Physics.Mechanics
 
         public double RadianAngle
         {
-            get { return ToRad(Angle); }
+            get { return Brick.Math.Utils.ToRad(Angle); }
         }
 
         public override void WriteYml(Component rootComponent, string folderPath, System.IO.TextWriter writer, Indentation indent, bool writePositions)
@@ -791,7 +791,7 @@ namespace Brick.Physics.Mechanics
                 finalAngle -= System.Math.Sign(finalAngle) * System.Math.PI * 2.0;
 
             // The range is checked in degrees, while the angles here are in radians.
-            if (!range.Inside(ToDeg(finalAngle)))
+            if (!range.Inside(Brick.Math.Utils.ToDeg(finalAngle)))
             {
                 return false;
             }
