@@ -191,7 +191,7 @@ namespace Brick.Math
         if ((current /= duration / 2) < 1)
             return ((totalChange / 2) * (current * current)) + initialValue;
         else
-            return -totalChange / 2 * (((current - 2) * (--current)) - 1) + initialValue;
+            return -totalChange / 2 * (((--current) * (current - 2)) - 1) + initialValue;
     }
  
     // Linear
@@ -214,7 +214,7 @@ namespace Brick.Math
         if ((current /= duration / 2) < 1)
             return ((totalChange / 2) * (current * current)) + initialValue;
         else
-            return -totalChange / 2 * (((current - 2) * (--current)) - 1) + initialValue;
+            return -totalChange / 2 * (((--current) * (current - 2)) - 1) + initialValue;
     }
  
     // Quartic

@@ -384,6 +384,32 @@ namespace Brick.Math
       zAttribute.Value.Name = Name.Unsafe("z");
       t.AddAttribute(zAttribute);
 
+      // The static methods below as model methods; Add, Sub, Neg, Mul and Div also serve the
+      // operators + - * / on Vec3 values in model expressions. Reading MulOp first registers the
+      // built-in operators, which handleOperatorMethod looks the names up in.
+      _ = Brick.Expressions.Core.MulOp;
+      void addMethod(string name, Type returnType, params (string, Type)[] parameters)
+      {
+        var m = new Method(Name.Unsafe(name)) { Doc = "", IsStatic = true };
+        foreach (var (p, pt) in parameters)
+          m.AddParameter(new Parameter(Name.Unsafe(p), pt));
+        m.ReturnType = returnType;
+        m.handleOperatorMethod();
+        t.AddMethod(m);
+      }
+      var real = _Real.ModelType;
+      addMethod("Add", t, ("lhs", t), ("rhs", t));
+      addMethod("Sub", t, ("lhs", t), ("rhs", t));
+      addMethod("Neg", t, ("v", t));
+      addMethod("Mul", t, ("lhs", t), ("rhs", real));
+      addMethod("Mul", t, ("lhs", real), ("rhs", t));
+      addMethod("Mul", real, ("lhs", t), ("rhs", t));
+      addMethod("Div", t, ("lhs", t), ("rhs", real));
+      addMethod("Dot", real, ("lhs", t), ("rhs", t));
+      addMethod("Cross", t, ("lhs", t), ("rhs", t));
+      addMethod("Angle", real, ("from", t), ("to", t));
+      addMethod("Random", t, ("min", t), ("max", t));
+
       t.LoadState = LoadState.Loaded;
     }
 
