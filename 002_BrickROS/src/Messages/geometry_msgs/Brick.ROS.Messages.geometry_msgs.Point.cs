@@ -11,6 +11,9 @@ namespace Brick.ROS.Messages.geometry_msgs
 		public double y;
 		public double z;
 
+		// Received messages are read into this one (SignalHandler.SetSignalData); the JSON fills the fields.
+		public Point() { }
+
 		/// <summary>
 		/// Converts Vec3 from sim namespace to a message Point.
 		/// </summary>

@@ -17,6 +17,9 @@ namespace Brick.ROS.Messages.geometry_msgs
         /// </summary>
         public Quaternion orientation;
 
+        // Received messages are read into this one (SignalHandler.SetSignalData); the JSON fills the fields.
+        public Pose() { }
+
         /// <summary>
         /// Converts <see cref="Scene.Transform"/> to message pose.
         /// </summary>

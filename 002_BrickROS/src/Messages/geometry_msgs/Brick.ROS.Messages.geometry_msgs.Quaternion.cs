@@ -13,6 +13,9 @@ namespace Brick.ROS.Messages.geometry_msgs
         public double z;
         public double w;
 
+        // Received messages are read into this one (SignalHandler.SetSignalData); the JSON fills the fields.
+        public Quaternion() { }
+
         /// <summary>
         /// Converts a sim Quaternion to a message quaternion.
         /// </summary>
