@@ -4,7 +4,6 @@ using CommandLine;
 using Brick.Physics;
 using Brick.Scene;
 using Brick.CommandLine;
-using Brick.Core;
 using Python.Runtime;
 
 namespace Brick.AGXBrick

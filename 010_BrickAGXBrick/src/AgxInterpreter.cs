@@ -7,7 +7,6 @@ using agxSDK;
 using agxTerrain;
 using agxUtil;
 using Brick.Format;
-using BC = Brick.Core;
 using BP = Brick.Physics;
 using BPG = Brick.Physics.Geometry;
 using BPM = Brick.Physics.Mechanics;
@@ -24,6 +23,8 @@ using BPDT = Brick.Physics.DriveTrain;
 
 namespace Brick.AGXBrick
 {
+    using Engine = agxDriveTrain.Engine;
+    using Geometry = agxCollide.Geometry;
     public static class AgxInterpreter
     {
         public static AffineMatrix4x4 AffineMatrix(BS.Transform bTransform)
@@ -47,11 +48,11 @@ namespace Brick.AGXBrick
         {
             switch (bMotionControl)
             {
-                case Brick.Physics.MotionControl.DYNAMICS:
+                case Brick.Physics.MotionControl.Dynamics:
                     return agx.RigidBody.MotionControl.DYNAMICS;
-                case Brick.Physics.MotionControl.KINEMATICS:
+                case Brick.Physics.MotionControl.Kinematics:
                     return agx.RigidBody.MotionControl.KINEMATICS;
-                case Brick.Physics.MotionControl.STATIC:
+                case Brick.Physics.MotionControl.Static:
                     return agx.RigidBody.MotionControl.STATIC;
                 default:
                     throw new BrickException("Unknown motion control");
@@ -185,11 +186,11 @@ namespace Brick.AGXBrick
             {
                 if (bMotor is BPMA.TranslationalMotorInteraction1D)
                 {
-                    return agxCylindrical.getMotor1D(CylindricalJoint.DOF.FIRST);
+                    return agxCylindrical.getMotor1D(agx.Constraint2DOF.DOF.FIRST);
                 }
                 else if (bMotor is BPMA.RotationalMotorInteraction1D)
                 {
-                    return agxCylindrical.getMotor1D(CylindricalJoint.DOF.SECOND);
+                    return agxCylindrical.getMotor1D(agx.Constraint2DOF.DOF.SECOND);
                 }
             }
 
@@ -214,11 +215,11 @@ namespace Brick.AGXBrick
             {
                 if (bLock is BPMA.TranslationalLockInteraction1D)
                 {
-                    return agxCylindrical.getLock1D(CylindricalJoint.DOF.FIRST);
+                    return agxCylindrical.getLock1D(agx.Constraint2DOF.DOF.FIRST);
                 }
                 else if (bLock is BPMA.RotationalLockInteraction1D)
                 {
-                    return agxCylindrical.getLock1D(CylindricalJoint.DOF.SECOND);
+                    return agxCylindrical.getLock1D(agx.Constraint2DOF.DOF.SECOND);
                 }
             }
             return null;
@@ -242,11 +243,11 @@ namespace Brick.AGXBrick
             {
                 if (bFriction is BPMA.TranslationalFrictionInteraction1D)
                 {
-                    return agxCylindrical.getFrictionController(CylindricalJoint.DOF.FIRST);
+                    return agxCylindrical.getFrictionController(agx.Constraint2DOF.DOF.FIRST);
                 }
                 else if (bFriction is BPMA.RotationalFrictionInteraction1D)
                 {
-                    return agxCylindrical.getFrictionController(CylindricalJoint.DOF.SECOND);
+                    return agxCylindrical.getFrictionController(agx.Constraint2DOF.DOF.SECOND);
                 }
             }
             return null;
@@ -270,11 +271,11 @@ namespace Brick.AGXBrick
             {
                 if (bStaticFriction is BPMA.StaticTranslationalFrictionInteraction1D)
                 {
-                    return agxCylindrical.getFrictionController(CylindricalJoint.DOF.FIRST);
+                    return agxCylindrical.getFrictionController(agx.Constraint2DOF.DOF.FIRST);
                 }
                 else if (bStaticFriction is BPMA.StaticRotationalFrictionInteraction1D)
                 {
-                    return agxCylindrical.getFrictionController(CylindricalJoint.DOF.SECOND);
+                    return agxCylindrical.getFrictionController(agx.Constraint2DOF.DOF.SECOND);
                 }
             }
             return null;
@@ -298,11 +299,11 @@ namespace Brick.AGXBrick
             {
                 if (bRange is BPMA.TranslationalRangeMinMaxInteraction1D)
                 {
-                    return agxCylindrical.getRange1D(CylindricalJoint.DOF.FIRST);
+                    return agxCylindrical.getRange1D(agx.Constraint2DOF.DOF.FIRST);
                 }
                 else if (bRange is BPMA.RotationalRangeMinMaxInteraction1D)
                 {
-                    return agxCylindrical.getRange1D(CylindricalJoint.DOF.SECOND);
+                    return agxCylindrical.getRange1D(agx.Constraint2DOF.DOF.SECOND);
                 }
             }
             return null;
@@ -1544,9 +1545,9 @@ namespace Brick.AGXBrick
             else if (c2Dof != null)
             {
                 if (motorInteraction is BPMA.RotationalMotorInteraction1D)
-                    return c2Dof.getMotor1D(CylindricalJoint.DOF.SECOND);
+                    return c2Dof.getMotor1D(agx.Constraint2DOF.DOF.SECOND);
                 else
-                    return c2Dof.getMotor1D(CylindricalJoint.DOF.FIRST);
+                    return c2Dof.getMotor1D(agx.Constraint2DOF.DOF.FIRST);
             }
             return null;
         }
@@ -1563,9 +1564,9 @@ namespace Brick.AGXBrick
             else if (c2Dof != null)
             {
                 if (lockInteraction is BPMA.RotationalLockInteraction1D)
-                    return c2Dof.getLock1D(CylindricalJoint.DOF.SECOND);
+                    return c2Dof.getLock1D(agx.Constraint2DOF.DOF.SECOND);
                 else
-                    return c2Dof.getLock1D(CylindricalJoint.DOF.FIRST);
+                    return c2Dof.getLock1D(agx.Constraint2DOF.DOF.FIRST);
             }
             return null;
         }
@@ -1582,9 +1583,9 @@ namespace Brick.AGXBrick
             else if (c2Dof != null)
             {
                 if (rangeInteraction is BPMA.RotationalRangeMinMaxInteraction1D)
-                    return c2Dof.getRange1D(CylindricalJoint.DOF.SECOND);
+                    return c2Dof.getRange1D(agx.Constraint2DOF.DOF.SECOND);
                 else
-                    return c2Dof.getRange1D(CylindricalJoint.DOF.FIRST);
+                    return c2Dof.getRange1D(agx.Constraint2DOF.DOF.FIRST);
             }
             return null;
         }
@@ -1603,11 +1604,11 @@ namespace Brick.AGXBrick
                 if ((frictionInteraction is BPMA.RotationalFrictionInteraction1D) ||
                   (frictionInteraction is BPMA.StaticRotationalFrictionInteraction1D))
                 {
-                    return c2Dof.getFrictionController(CylindricalJoint.DOF.SECOND);
+                    return c2Dof.getFrictionController(agx.Constraint2DOF.DOF.SECOND);
                 }
                 else
                 {
-                    return c2Dof.getFrictionController(CylindricalJoint.DOF.FIRST);
+                    return c2Dof.getFrictionController(agx.Constraint2DOF.DOF.FIRST);
                 }
             }
             return null;

@@ -2,14 +2,13 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
-using Brick.Core;
 using Brick.Math;
 using Brick.Physics;
 using Brick.Physics.DriveTrain;
-using Brick.Physics.KinematicsData;
+using static Brick.Physics.KinematicsData;
 using Brick.Physics.Mechanics;
-using Brick.Physics.Mechanics.AttachmentPairInteraction;
-using Brick.Physics.Mechanics.PrismaticInteraction;
+using static Brick.Physics.Mechanics.AttachmentPairInteraction;
+using static Brick.Physics.Mechanics.PrismaticInteraction;
 using Brick.Robotics;
 using Brick.Scene;
 using Serilog;
@@ -17,6 +16,7 @@ using DriveTrain = Brick.Physics.DriveTrain;
 
 namespace Brick.AGXBrick
 {
+    using File = System.IO.File;
     /// <summary>
     /// This class reads an AGX scene from a file and instantiates a brick System
     /// </summary>
@@ -44,11 +44,11 @@ namespace Brick.AGXBrick
             switch (agxMotionControl)
             {
                 case agx.RigidBody.MotionControl.STATIC:
-                    return Physics.MotionControl.STATIC;
+                    return Physics.MotionControl.Static;
                 case agx.RigidBody.MotionControl.KINEMATICS:
-                    return Physics.MotionControl.KINEMATICS;
+                    return Physics.MotionControl.Kinematics;
                 case agx.RigidBody.MotionControl.DYNAMICS:
-                    return Physics.MotionControl.DYNAMICS;
+                    return Physics.MotionControl.Dynamics;
                 default:
                     // This throws for any motion control other than the three handled here, and
                     // the failure stops the whole import.
@@ -161,7 +161,7 @@ namespace Brick.AGXBrick
         {
 
             // Geometry type
-            Geometry geom = null;
+            Physics.Geometry geom = null;
             // Only the first shape of a geometry is converted; any further shapes are ignored.
             agxCollide.Shape agxShape = agxGeom.getShapes()[0].get();
             if (agxShape.asCylinder() != null)
@@ -236,8 +236,8 @@ namespace Brick.AGXBrick
                 var agxTrimesh = agxShape.asTrimesh();
                 var brickTrimesh = new Physics.Geometry.Trimesh();
                 brickTrimesh.Indices = new List<int>();
-                brickTrimesh.Vertices = new List<agx.Vec3>();
-                brickTrimesh.Normals = new List<agx.Vec3>();
+                brickTrimesh.Vertices = new List<Brick.Math.Vec3>();
+                brickTrimesh.Normals = new List<Brick.Math.Vec3>();
                 foreach (var v in agxTrimesh.getMeshData().getVertices())
                     brickTrimesh.Vertices.Add(v);
                 foreach (var i in agxTrimesh.getMeshData().getIndices())
@@ -353,7 +353,7 @@ namespace Brick.AGXBrick
 
             var newGroup = new CollisionGroup();
             newGroup.Name = name;
-            newGroup.Members = new ObjList<Node>();
+            newGroup.Members = new ObjList<Scene.Node>();
             collisionGroups.Add(newGroup);
             return newGroup;
         }
@@ -558,8 +558,8 @@ namespace Brick.AGXBrick
             // about 90.
             if (bRange is Physics.Mechanics.AttachmentPairInteraction.RotationalRangeMinMaxInteraction1D)
             {
-              bRange.MinValue = Utils.ToDeg(bRange.MinValue);
-              bRange.MaxValue = Utils.ToDeg(bRange.MaxValue);
+              bRange.MinValue = Brick.Math.Utils.ToDeg(bRange.MinValue);
+              bRange.MaxValue = Brick.Math.Utils.ToDeg(bRange.MaxValue);
             }
         }
 
@@ -574,7 +574,7 @@ namespace Brick.AGXBrick
             // degrees.
             if (bLock is Physics.Mechanics.AttachmentPairInteraction.RotationalLockInteraction1D)
             {
-              bLock.Position = Utils.ToDeg(bLock.Position);
+              bLock.Position = Brick.Math.Utils.ToDeg(bLock.Position);
             }
         }
 

@@ -11,6 +11,7 @@ using agxModel;
 
 namespace Brick.AGXBrick
 {
+    using Node = Brick.Scene.Node;
     /// <summary>
     /// Class representing an assisted control system wrapping an agxModel.InverseDynamics object.
     /// This class collects agx.RigidBodies, agx.Constraints and cylaRia power lines from brick components,
@@ -81,7 +82,7 @@ namespace Brick.AGXBrick
         /// </summary>
         public void UpdateGravityCompensation()
         {
-            _ids.sync(agxModel.InverseDynamics.SyncLevel.SYNC_TRANSFORM | agxModel.InverseDynamics.SyncLevel.SYNC_MODEL_DATA);
+            _ids.sync(agxModel.InverseDynamics.SyncLevel.FULL);
             _ids.gravityCompensation();
             UpdateAppliedForces(0u);
         }
@@ -144,7 +145,7 @@ namespace Brick.AGXBrick
                     {
                         // The linear solver works from the current state, so transforms and model
                         // data are synced first; the adaptive path skips this.
-                        _ids.sync(agxModel.InverseDynamics.SyncLevel.SYNC_TRANSFORM | agxModel.InverseDynamics.SyncLevel.SYNC_MODEL_DATA);
+                        _ids.sync(agxModel.InverseDynamics.SyncLevel.FULL);
                         _ids.solveLinearN(operations, (double)dt);
                     }
                     // Restarts playback at the first solved frame.

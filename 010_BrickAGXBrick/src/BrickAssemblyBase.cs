@@ -1,4 +1,7 @@
+using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using agx;
 using agxCollide;
 using agxDriveTrain;
@@ -19,16 +22,19 @@ using Serilog;
 using Constraint = agx.Constraint;
 using Connector = Brick.Physics.Connector;
 using ContactMaterial = Brick.Physics.ContactMaterial;
-using Geometry = Brick.Physics.Geometry;
 using HingeConnector = Brick.Physics.Mechanics.HingeConnector;
 using Interaction = Brick.Physics.Interaction;
 using Material = Brick.Physics.Material;
 using RigidBody = Brick.Physics.Mechanics.RigidBody;
+using RigidBodyAttachment = Brick.Physics.Mechanics.RigidBodyAttachment;
 using Transform = Brick.Scene.Transform;
-using Utils = Brick.Physics.Mechanics.Utils;
+using Utils = Brick.Physics.Utils;
 using Vec3 = Brick.Math.Vec3;
 
 namespace Brick.AGXBrick;
+using Geometry = Brick.Physics.Geometry;
+using Node = Brick.Scene.Node;
+using Path = System.IO.Path;
 
 public abstract class BrickAssemblyBase
 {

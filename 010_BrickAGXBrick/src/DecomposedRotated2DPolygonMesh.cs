@@ -6,10 +6,8 @@ using Brick.Physics;
 using Brick.Scene;
 using Brick.Visual;
 
-using Brick.Physics.Geometry;
-using Brick.Scene.Tasks;
+using static Brick.Physics.Geometry;
 using Brick;
-using Brick.Scene.Tasks.Executors;
 using Brick.Math;
 
 
@@ -112,7 +110,7 @@ namespace Brick.AGXBrick
         public long ElementResolution {
             get {
                 if (_elementResolutionFn != null) {
-                    StackGuard();
+                    System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
                     var fn = _elementResolutionFn;
                     // Swaps in a sentinel during evaluation, so a function that reads this
                     // property again detects the cycle instead of recursing without end.
@@ -263,12 +261,13 @@ namespace Brick.AGXBrick
         /// Use DecomposedRotated2DPolygonMesh.ModelType to access the corresponding AGXBrick._DecomposedRotated2DPolygonMesh instance.
         /// </summary>
         private static bool _isRegistered = false;
+        internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DecomposedRotated2DPolygonMesh", "DecomposedRotated2DPolygonMesh", typeof(DecomposedRotated2DPolygonMesh), ModelPath, _initModel); }
 
         new private static void _initModel(EntityType t) {
             t.lDebug("Register compiled model");
             // Marked SCHEDULED while the model is being filled in, and LOADED only at the end, so
             // ModelType does not re-enter _initModel during setup.
-            t.LoadState = LoadState.SCHEDULED;
+            t.LoadState = LoadState.Loading;
             t.Doc = "A geometry built by convex shapes generated from a Rotated2DPolygonMesh.";
             t.Origin = (EntityType)Brick.Physics.Geometry.Rotated2DPolygonMesh.ModelType;
             t.CompiledConstructor = typeof(DecomposedRotated2DPolygonMesh).GetMethod("_constructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic) ;
@@ -293,7 +292,7 @@ namespace Brick.AGXBrick
                 a.Value.Name = Brick.Name.Unsafe("elementResolution");
                 t.AddAttribute(a);
             }
-            t.LoadState = LoadState.LOADED;
+            t.LoadState = LoadState.Loaded;
         }
     }
 }

@@ -5,11 +5,11 @@ using System.ComponentModel;
 using System.Diagnostics;
 using Brick;
 using Brick.Physics;
-using Brick.Physics.Geometry;
+using static Brick.Physics.Geometry;
 using Brick.AGXBrick;
 
-using _Bool = Brick._BuiltinTypes.Bool<bool>;
-using _Int = Brick._BuiltinTypes.Integer<long>;
+using _Bool = Brick._Bool;
+using _Int = Brick._Int;
 
 
 namespace Brick.AGXBrick
@@ -46,6 +46,7 @@ namespace Brick.AGXBrick
 		}
 
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DecomposedTrimesh", "DecomposedTrimesh", typeof(DecomposedTrimesh), ModelPath, _initModel); }
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private static Type _modelType;
@@ -69,9 +70,9 @@ namespace Brick.AGXBrick
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Null)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
-					_initModel(_modelType);
+					_initModel((EntityType)_modelType);
 				}
 				return _modelType;
 			}
@@ -79,17 +80,17 @@ namespace Brick.AGXBrick
 
 		/// <summary>
 		/// Registers the compiled constructors, defaults and attributes on the model type;
-		/// ModelType calls this only while the type's LoadState is still Null.
+		/// ModelType calls this only while the type's LoadState is still Uninitialized.
 		/// </summary>
 		static void _initModel(EntityType t)
 		{
 			t.lDebug("Register compiled model");
-			// LoadState moves to Registered before the attributes are added and to Registered_
+			// LoadState moves to Loading before the attributes are added and to Loaded
 			// only at the end, so a type that is partly set up can be told apart from a finished
 			// one.
-			t.LoadState = LoadState.Registered;
+			t.LoadState = LoadState.Loading;
 			t.Doc = @"A geometry built by convex shapes generated from a trimesh.";
-			t.Origin = Trimesh.ModelType;
+			t.Origin = (EntityType)Trimesh.ModelType;
 			t.CompiledConstructor = typeof(DecomposedTrimesh).GetMethod("_constructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
 			t.CompiledPreConstructor = typeof(DecomposedTrimesh).GetMethod("_preConstructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
 			t.CompiledPreInitializer = typeof(DecomposedTrimesh).GetMethod("_preInitialize", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -101,7 +102,7 @@ namespace Brick.AGXBrick
 			t.DefaultValue.Origin = t.Origin.DefaultValue;
 			t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor, new System.Linq.Expressions.Expression[]{ });
 			var attrshowWarnings = _ModelAttributes.showWarnings = new Attribute{
-				Name = Name.Unsafe("showWarnings"),
+				Name = Brick.Name.Unsafe("showWarnings"),
 				Type = _Bool.ModelType,
 			};
 
@@ -109,22 +110,22 @@ namespace Brick.AGXBrick
 			// These defaults must match the ones set in _preInitialize: false for showWarnings and
 			// -1 for elementResolution.
 			attrshowWarnings.Value.Val = false;
-			attrshowWarnings.Value.Name = Name.Unsafe("showWarnings");
+			attrshowWarnings.Value.Name = Brick.Name.Unsafe("showWarnings");
 
 			t.AddAttribute(attrshowWarnings);
 ;
 			var attrelementResolution = _ModelAttributes.elementResolution = new Attribute{
-				Name = Name.Unsafe("elementResolution"),
+				Name = Brick.Name.Unsafe("elementResolution"),
 				Type = _Int.ModelType,
 			};
 
 			attrelementResolution.Value = _Int.ModelType.CreateValue();
 			attrelementResolution.Value.Val = -1L;
-			attrelementResolution.Value.Name = Name.Unsafe("elementResolution");
+			attrelementResolution.Value.Name = Brick.Name.Unsafe("elementResolution");
 
 			t.AddAttribute(attrelementResolution);
 ;
-			t.LoadState = LoadState.Registered_;
+			t.LoadState = LoadState.Loaded;
 		}
 
 		public bool ShowWarnings
@@ -175,7 +176,7 @@ namespace Brick.AGXBrick
 		{
 			get
 			{
-				return _ModelValue?.LocateElement(Name.Unsafe("showWarnings"));
+				return _ModelValue?.LocateElement(Brick.Name.Unsafe("showWarnings"));
 			}
 		}
 
@@ -238,7 +239,7 @@ namespace Brick.AGXBrick
 		{
 			get
 			{
-				return _ModelValue?.LocateElement(Name.Unsafe("elementResolution"));
+				return _ModelValue?.LocateElement(Brick.Name.Unsafe("elementResolution"));
 			}
 		}
 

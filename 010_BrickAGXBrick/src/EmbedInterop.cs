@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Brick.Math;
-using Brick.Robotics.Control.Assisted;
-using Brick.Robotics.FileLoader;
 using Brick.Simulation;
 using BrickMath = Brick.Math;
 using NumericsMatrix = System.Numerics.Matrix4x4;

@@ -5,9 +5,9 @@ using System.Diagnostics;
 using Brick;
 using Brick.AGXBrick;
 
-using _String = Brick._BuiltinTypes.String<string>;
-using _Bool = Brick._BuiltinTypes.Bool<bool>;
-using _Real = Brick._BuiltinTypes.Real<double>;
+using _String = Brick._String;
+using _Bool = Brick._Bool;
+using _Real = Brick._Real;
 
 
 namespace Brick.AGXBrick
@@ -45,6 +45,7 @@ namespace Brick.AGXBrick
 		}
 
 		private static bool _isRegistered = false;
+		internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ExampleApplication", "ExampleApplication", typeof(ExampleApplication), ModelPath, _initModel); }
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private static Type _modelType;
@@ -72,9 +73,9 @@ namespace Brick.AGXBrick
 			get
 			{
 				registerModel();
-				if (_modelType.LoadState == LoadState.Null)
+				if (_modelType.LoadState == LoadState.Uninitialized)
 				{
-					_initModel(_modelType);
+					_initModel((EntityType)_modelType);
 				}
 				return _modelType;
 			}
@@ -85,7 +86,7 @@ namespace Brick.AGXBrick
 			// Same registration sequence as DecomposedTrimesh, except there is no Origin, so the
 			// default value is not chained.
 			t.lDebug("Register compiled model");
-			t.LoadState = LoadState.Registered;
+			t.LoadState = LoadState.Loading;
 			t.Doc = @"";
 			t.CompiledConstructor = typeof(ExampleApplication).GetMethod("_constructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
 			t.CompiledPreConstructor = typeof(ExampleApplication).GetMethod("_preConstructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
@@ -125,7 +126,7 @@ namespace Brick.AGXBrick
 
 			t.AddAttribute(attrstopAfter);
 ;
-			t.LoadState = LoadState.Registered_;
+			t.LoadState = LoadState.Loaded;
 		}
 
 		public string Entrypoint

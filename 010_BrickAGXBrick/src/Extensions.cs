@@ -13,6 +13,7 @@ using Brick.Signal;
 
 namespace Brick.AGXBrick
 {
+    using Directory = System.IO.Directory;
     public static class Extensions
     {
         public static agx.Vec3 ToAgx(this Brick.Math.Vec3 v)

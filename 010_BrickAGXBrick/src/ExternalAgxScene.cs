@@ -1,15 +1,8 @@
 using Brick.Math;
-using Brick.Core;
 using System.Reflection.Emit;
 using System.ComponentModel;
 
 using Brick.Scene;
-using mqt=Brick.Core.MetaQualityTag;
-using Float  = Brick.Math.Float;
-using UInt   = Brick.Math.UInt;
-using Int    = Brick.Math.Int;
-using Index  = Brick.Math.Index;
-using String = Brick.Math.String;
 
 namespace Brick.AGXBrick
 {
@@ -18,17 +11,17 @@ namespace Brick.AGXBrick
   , IExternalAgxScene
   {
       #region Model
-      public static new Brick.Core.TypePath ModelPath = new Brick.Core.TypePath(Brick.Core.Path.Unsafe("AGXBrick.ExternalAgxScene"), null);
+      public static new Brick.TypePath ModelPath = new Brick.TypePath(Brick.Path.Unsafe("AGXBrick.ExternalAgxScene"), null);
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-      private static Brick.Core.Type _modelType;
+      private static Brick.Type _modelType;
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       public static new Brick.AGXBrick.ExternalAgxScene.ModelAttributes _ModelAttributes = new Brick.AGXBrick.ExternalAgxScene.ModelAttributes();
       public class ModelAttributes : Brick.Physics.Component.ModelAttributes
       {
-          public Brick.Core.Attribute entrypoint;
+          public Brick.Attribute entrypoint;
       }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public override Brick.Core.Type _ModelType
+      public override Brick.Type _ModelType
       {
           get
           {
@@ -49,26 +42,26 @@ namespace Brick.AGXBrick
 
       public static new ExternalAgxScene Create() { return ModelType.CreateInstance() as ExternalAgxScene; }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public static new Brick.Core.Type ModelType
+      public static new Brick.Type ModelType
       {
           get
           {
               // registerModel runs first so _modelType exists before its load state is checked; a
-              // type already Reading or Loaded is not initialized again.
+              // type already Loading or Loaded is not initialized again.
               registerModel();
-              if (_modelType.LoadState == LoadState.Unloaded) { _initModel((Brick.Core.EntityType)_modelType); }
+              if (_modelType.LoadState == LoadState.Uninitialized) { _initModel((Brick.EntityType)_modelType); }
               return _modelType;
           }
       }
-      private static new void _initModel(Brick.Core.EntityType t)
+      private static new void _initModel(Brick.EntityType t)
       {
           t.lDebug("Register compiled model");
-          // The type is marked Reading before attributes are added and Loaded only at the end, so
-          // a nested ModelType read during setup sees it as no longer Unloaded and does not
+          // The type is marked Loading before attributes are added and Loaded only at the end, so
+          // a nested ModelType read during setup sees it as no longer Uninitialized and does not
           // re-enter _initModel.
-          t.LoadState = Brick.Core.LoadState.Reading;
+          t.LoadState = Brick.LoadState.Loading;
           t.Doc="";
-          t.Origin = (Brick.Core.EntityType)Brick.Physics.Component.ModelType;
+          t.Origin = (Brick.EntityType)Brick.Physics.Component.ModelType;
           // These lookups are by method name and include non-public members, so renaming
           // _constructor, _preConstructor, _preInitialize or _initialize leaves the corresponding
           // slot null.
@@ -80,7 +73,7 @@ namespace Brick.AGXBrick
           t.DefaultValue.Scope=t.Scope;
           t.DefaultValue.Origin = t.Origin.DefaultValue;
           t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
-    var entrypoint = new Brick.Core.Attribute()
+    var entrypoint = new Brick.Attribute()
     {
         Name = Brick.Name.Unsafe("entrypoint"),
 Type = _String.ModelType
@@ -89,10 +82,11 @@ Type = _String.ModelType
     // update event.
     _ModelAttributes.entrypoint = entrypoint;
     t.AddAttribute(entrypoint);
-          t.LoadState = Brick.Core.LoadState.Loaded;
+          t.LoadState = Brick.LoadState.Loaded;
       }
 
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ExternalAgxScene", "ExternalAgxScene", typeof(ExternalAgxScene), ModelPath, _initModel); }
       #endregion
       #region Value properties/elements
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -109,12 +103,12 @@ Type = _String.ModelType
                   _entrypointFn = Object._circularEvaluationSentinel<string>;
                   try {
                       _entrypoint = f();
-                  } catch (Brick.Core.CircularEvaluationException ex) { 
+                  } catch (Brick.CircularEvaluationException ex) { 
                       // Only an inner exception that carries a Value is kept as the cause; the new
                       // exception names this element's model value so the chain shows each element
                       // on the cycle.
                       var cex = ex.Value is not null ? ex : null; 
-                      throw new Brick.Core.CircularEvaluationException(_entrypointModel, cex);
+                      throw new Brick.CircularEvaluationException(_entrypointModel, cex);
                   } finally { 
                       // The original function is restored even after a throw, so each read
                       // evaluates it again and the cached _entrypoint only holds the last
@@ -133,7 +127,7 @@ Type = _String.ModelType
           }
       }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public Brick.Core.Value _entrypointModel
+      public Brick.Value _entrypointModel
       {
           get {
               return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("entrypoint"));
@@ -172,7 +166,7 @@ Type = _String.ModelType
       {
           // The instance is allocated without running the normal constructor and is bound to the
           // type's default value before pre-initialization.
-          var r = new ExternalAgxScene(Object.OnlyAllocate) { _ModelValue = (Brick.Core.EntityValue)ModelType.DefaultValue };
+          var r = new ExternalAgxScene(Object.OnlyAllocate) { _ModelValue = (Brick.EntityValue)ModelType.DefaultValue };
           r._preInitialize();
           return r;
       }

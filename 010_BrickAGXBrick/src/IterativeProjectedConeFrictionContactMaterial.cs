@@ -56,7 +56,7 @@ namespace Brick.AGXBrick
         registerModel();
         // The type is initialized lazily, only while still Unloaded; the Loading state set in
         // _initModel keeps a nested read during setup from running it again.
-        if (_modelType.LoadState == LoadState.Unloaded)
+        if (_modelType.LoadState == LoadState.Uninitialized)
         {
           _initModel((EntityType)_modelType);
         }
@@ -158,6 +158,7 @@ namespace Brick.AGXBrick
     public static IterativeProjectedConeFrictionContactMaterial.ModelAttributes _ModelAttributes = new IterativeProjectedConeFrictionContactMaterial.ModelAttributes();
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("IterativeProjectedConeFrictionContactMaterial", "IterativeProjectedConeFrictionContactMaterial", typeof(IterativeProjectedConeFrictionContactMaterial), ModelPath, _initModel); }
 
     public class ModelAttributes : Brick.Physics.ContactMaterial.ModelAttributes
     {

@@ -4,14 +4,11 @@ using System.Linq.Expressions;
 
 using Brick;
 using Brick.Math;
-using Brick.Math.Matrix;
-using Brick.Core;
 using Brick.Physics;
 using Brick.Physics.Mechanics;
 using Brick.Scene;
 using Brick.Signal;
 using Brick.Visual;
-using UnitScripting;
 
 namespace Brick.AGXBrick
 {
@@ -38,7 +35,7 @@ namespace Brick.AGXBrick
           registerModel();
           // ModelType finishes the type's setup lazily: the first read after registration builds
           // its attributes and defaults, and later reads return the cached type.
-          if (_modelType.LoadState == LoadState.Unloaded)
+          if (_modelType.LoadState == LoadState.Uninitialized)
             _initModel((EntityType)_modelType);
           return _modelType;
         }
@@ -49,14 +46,15 @@ namespace Brick.AGXBrick
         public Attribute attachmentToTire;
       }
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("TwoBodyTire", "RimBody", typeof(TwoBodyTire.RimBody), ModelPath, _initModel, isDefault: false); }
       /// <summary>
-      /// Builds the type description for this rim body. LoadState is Data while attributes are
-      /// being added and becomes Compiled only when the method has finished.
+      /// Builds the type description for this rim body. LoadState is Loading while attributes are
+      /// being added and becomes Loaded only when the method has finished.
       /// </summary>
       private static void _initModel(EntityType t)
       {
         t.lDebug( "Register compiled model" );
-        t.LoadState = LoadState.Data;
+        t.LoadState = LoadState.Loading;
         
         t.Doc = @"Rim body, to be used with TwoBodyTire, with an attachment to connect to the tire and a hinge  attachment to connecto the tire to something.";
 
@@ -87,21 +85,21 @@ namespace Brick.AGXBrick
         t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
         {
           var a = new Attribute();
-          a.Name = Name.Unsafe("attachment");
+          a.Name = Brick.Name.Unsafe("attachment");
           a.Type = (EntityType)Brick.Physics.Mechanics.HingeAttachment.ModelType;
           _ModelAttributes.attachment = a;
           {
             // The attribute's default is a HingeAttachment whose name is set to "attachment".
             // _default_attachment sets the same name for compiled instances.
-            var v = Brick.Physics.Mechanics.HingeAttachment.ModelType.CreateValue();
-            v.Name = Name.Unsafe("attachment");
+            var v = (EntityValue)Brick.Physics.Mechanics.HingeAttachment.ModelType.CreateValue();
+            v.Name = Brick.Name.Unsafe("attachment");
             v.Origin = (EntityValue)Brick.Physics.Mechanics.HingeAttachment.ModelType.DefaultValue;
-            v.LinqCompiledInitializer = Brick.Physics.Mechanics.HingeAttachment._constructor;
+            v.LinqCompiledInitializer = (Func<Brick.Physics.Mechanics.HingeAttachment>)Brick.Physics.Mechanics.HingeAttachment._constructor;
             {
               var ia = _String.ModelType.CreateValue();
               ia.Val = "attachment";
-              ia.Name = Name.Unsafe("name");
-              v.Set(Name.Unsafe("name"), ia);
+              ia.Name = Brick.Name.Unsafe("name");
+              v.Set(Brick.Name.Unsafe("name"), ia);
             }
             a.Value = v;
           }
@@ -109,27 +107,27 @@ namespace Brick.AGXBrick
         }
         {
           var a = new Attribute();
-          a.Name = Name.Unsafe("attachmentToTire");
+          a.Name = Brick.Name.Unsafe("attachmentToTire");
           a.Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType;
           _ModelAttributes.attachmentToTire = a;
           {
             // The default for attachmentToTire is a TireRimAttachment named "attachmentToTire",
             // matching _default_attachmentToTire.
-            var v = TwoBodyTire.TireRimAttachment.ModelType.CreateValue();
-            v.Name = Name.Unsafe("attachmentToTire");
+            var v = (EntityValue)TwoBodyTire.TireRimAttachment.ModelType.CreateValue();
+            v.Name = Brick.Name.Unsafe("attachmentToTire");
             v.Origin = (EntityValue)TwoBodyTire.TireRimAttachment.ModelType.DefaultValue;
-            v.LinqCompiledInitializer = TwoBodyTire.TireRimAttachment._constructor;
+            v.LinqCompiledInitializer = (Func<TwoBodyTire.TireRimAttachment>)TwoBodyTire.TireRimAttachment._constructor;
             {
               var ia = _String.ModelType.CreateValue();
               ia.Val = "attachmentToTire";
-              ia.Name = Name.Unsafe("name");
-              v.Set(Name.Unsafe("name"), ia);
+              ia.Name = Brick.Name.Unsafe("name");
+              v.Set(Brick.Name.Unsafe("name"), ia);
             }
             a.Value = v;
           }
           t.AddAttribute(a);
         }
-        t.LoadState = LoadState.Compiled;
+        t.LoadState = LoadState.Loaded;
       }
       #endregion
 
@@ -242,7 +240,7 @@ namespace Brick.AGXBrick
             return _attachment;
           // While fn runs, the sentinel takes its place, so a reentrant read of this property is
           // reported as a circular evaluation instead of recursing without end.
-          _attachmentFn = _circularEvaluationSentinel;
+          _attachmentFn = _circularEvaluationSentinel<Brick.Physics.Mechanics.HingeAttachment>;
           try
           {
             return _attachment = fn();
@@ -274,7 +272,7 @@ namespace Brick.AGXBrick
       {
         get
         {
-          return _ModelValue?.LocateElement(Name.Unsafe("attachment"));
+          return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment"));
         }
       }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -311,7 +309,7 @@ namespace Brick.AGXBrick
           var fn = _attachmentToTireFn;
           if (fn == null)
             return _attachmentToTire;
-          _attachmentToTireFn = _circularEvaluationSentinel;
+          _attachmentToTireFn = _circularEvaluationSentinel<TwoBodyTire.TireRimAttachment>;
           try
           {
             return _attachmentToTire = fn();
@@ -337,7 +335,7 @@ namespace Brick.AGXBrick
       {
         get
         {
-          return _ModelValue?.LocateElement(Name.Unsafe("attachmentToTire"));
+          return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachmentToTire"));
         }
       }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

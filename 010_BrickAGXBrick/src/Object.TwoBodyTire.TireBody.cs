@@ -4,14 +4,11 @@ using System.Linq.Expressions;
 
 using Brick;
 using Brick.Math;
-using Brick.Math.Matrix;
-using Brick.Core;
 using Brick.Physics;
 using Brick.Physics.Mechanics;
 using Brick.Scene;
 using Brick.Signal;
 using Brick.Visual;
-using UnitScripting;
 
 namespace Brick.AGXBrick
 {
@@ -36,7 +33,7 @@ namespace Brick.AGXBrick
         {
           // ModelType finishes the type's setup lazily, on the first read after registration.
           registerModel();
-          if (_modelType.LoadState == LoadState.Unloaded)
+          if (_modelType.LoadState == LoadState.Uninitialized)
             _initModel((EntityType)_modelType);
           return _modelType;
         }
@@ -46,6 +43,7 @@ namespace Brick.AGXBrick
         public Attribute attachmentToRim;
       }
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("TwoBodyTire", "TireBody", typeof(TwoBodyTire.TireBody), ModelPath, _initModel, isDefault: false); }
       /// <summary>
       /// Builds the type description for TireBody. It adds a single attachmentToRim attribute whose
       /// default is a named TireRimAttachment.
@@ -53,7 +51,7 @@ namespace Brick.AGXBrick
       private static void _initModel(EntityType t)
       {
         t.lDebug( "Register compiled model" );
-        t.LoadState = LoadState.Data;
+        t.LoadState = LoadState.Loading;
         
         t.Doc = @"Tire body, to be used with TwoBodyTire, with an attachment to connect to the rim";
 
@@ -80,27 +78,27 @@ namespace Brick.AGXBrick
         t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
         {
           var a = new Attribute();
-          a.Name = Name.Unsafe("attachmentToRim");
+          a.Name = Brick.Name.Unsafe("attachmentToRim");
           a.Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType;
           _ModelAttributes.attachmentToRim = a;
           {
             // The default attachment is named "attachmentToRim", and _default_attachmentToRim sets
             // the same name.
-            var v = TwoBodyTire.TireRimAttachment.ModelType.CreateValue();
-            v.Name = Name.Unsafe("attachmentToRim");
+            var v = (EntityValue)TwoBodyTire.TireRimAttachment.ModelType.CreateValue();
+            v.Name = Brick.Name.Unsafe("attachmentToRim");
             v.Origin = (EntityValue)TwoBodyTire.TireRimAttachment.ModelType.DefaultValue;
-            v.LinqCompiledInitializer = TwoBodyTire.TireRimAttachment._constructor;
+            v.LinqCompiledInitializer = (Func<TwoBodyTire.TireRimAttachment>)TwoBodyTire.TireRimAttachment._constructor;
             {
               var ia = _String.ModelType.CreateValue();
               ia.Val = "attachmentToRim";
-              ia.Name = Name.Unsafe("name");
-              v.Set(Name.Unsafe("name"), ia);
+              ia.Name = Brick.Name.Unsafe("name");
+              v.Set(Brick.Name.Unsafe("name"), ia);
             }
             a.Value = v;
           }
           t.AddAttribute(a);
         }
-        t.LoadState = LoadState.Compiled;
+        t.LoadState = LoadState.Loaded;
       }
       #endregion
 
@@ -207,7 +205,7 @@ namespace Brick.AGXBrick
           var fn = _attachmentToRimFn;
           if (fn == null)
             return _attachmentToRim;
-          _attachmentToRimFn = _circularEvaluationSentinel;
+          _attachmentToRimFn = _circularEvaluationSentinel<TwoBodyTire.TireRimAttachment>;
           try
           {
             return _attachmentToRim = fn();
@@ -235,7 +233,7 @@ namespace Brick.AGXBrick
       {
         get
         {
-          return _ModelValue?.LocateElement(Name.Unsafe("attachmentToRim"));
+          return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachmentToRim"));
         }
       }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -4,14 +4,11 @@ using System.Linq.Expressions;
 
 using Brick;
 using Brick.Math;
-using Brick.Math.Matrix;
-using Brick.Core;
 using Brick.Physics;
 using Brick.Physics.Mechanics;
 using Brick.Scene;
 using Brick.Signal;
 using Brick.Visual;
-using UnitScripting;
 
 namespace Brick.AGXBrick
 {
@@ -33,7 +30,7 @@ namespace Brick.AGXBrick
         {
           // ModelType finishes the type's setup lazily, on the first read after registration.
           registerModel();
-          if (_modelType.LoadState == LoadState.Unloaded)
+          if (_modelType.LoadState == LoadState.Uninitialized)
             _initModel((EntityType)_modelType);
           return _modelType;
         }
@@ -42,6 +39,7 @@ namespace Brick.AGXBrick
       {
       }
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("TwoBodyTire", "TireRimAttachment", typeof(TwoBodyTire.TireRimAttachment), ModelPath, _initModel, isDefault: false); }
       /// <summary>
       /// This type adds no attributes to RigidBodyAttachment. It registers only its lifecycle
       /// methods and its default value.
@@ -49,7 +47,7 @@ namespace Brick.AGXBrick
       private static void _initModel(EntityType t)
       {
         t.lDebug( "Register compiled model" );
-        t.LoadState = LoadState.Data;
+        t.LoadState = LoadState.Loading;
         
         t.Doc = @"";
 
@@ -75,7 +73,7 @@ namespace Brick.AGXBrick
         t.DefaultValue.Origin = t.Origin.DefaultValue;
         // The default value is built by calling the compiled constructor.
         t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
-        t.LoadState = LoadState.Compiled;
+        t.LoadState = LoadState.Loaded;
       }
       #endregion
 

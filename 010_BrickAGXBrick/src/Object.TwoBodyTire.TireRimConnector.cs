@@ -4,14 +4,11 @@ using System.Linq.Expressions;
 
 using Brick;
 using Brick.Math;
-using Brick.Math.Matrix;
-using Brick.Core;
 using Brick.Physics;
 using Brick.Physics.Mechanics;
 using Brick.Scene;
 using Brick.Signal;
 using Brick.Visual;
-using UnitScripting;
 
 namespace Brick.AGXBrick
 {
@@ -36,7 +33,7 @@ namespace Brick.AGXBrick
         {
           // ModelType finishes the type's setup lazily, on the first read after registration.
           registerModel();
-          if (_modelType.LoadState == LoadState.Unloaded)
+          if (_modelType.LoadState == LoadState.Uninitialized)
             _initModel((EntityType)_modelType);
           return _modelType;
         }
@@ -47,6 +44,7 @@ namespace Brick.AGXBrick
         public Attribute attachmentOnRim;
       }
       private static bool _isRegistered = false;
+      internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("TwoBodyTire", "TireRimConnector", typeof(TwoBodyTire.TireRimConnector), ModelPath, _initModel, isDefault: false); }
       /// <summary>
       /// Builds the type description for TireRimConnector. It declares the two tire and rim
       /// attachments and routes the lock joint's attachment1 and attachment2 to them.
@@ -54,7 +52,7 @@ namespace Brick.AGXBrick
       private static void _initModel(EntityType t)
       {
         t.lDebug( "Register compiled model" );
-        t.LoadState = LoadState.Data;
+        t.LoadState = LoadState.Loading;
         
         t.Doc = @"Connector used to position the tire and rim correctly relative each other";
 
@@ -83,14 +81,14 @@ namespace Brick.AGXBrick
           // attachmentOnTire and attachmentOnRim have no default values. They must be supplied,
           // which TwoBodyTire does through _default_trConnector.
           var a = new Attribute();
-          a.Name = Name.Unsafe("attachmentOnTire");
+          a.Name = Brick.Name.Unsafe("attachmentOnTire");
           a.Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType;
           _ModelAttributes.attachmentOnTire = a;
           t.AddAttribute(a);
         }
         {
           var a = new Attribute();
-          a.Name = Name.Unsafe("attachmentOnRim");
+          a.Name = Brick.Name.Unsafe("attachmentOnRim");
           a.Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType;
           _ModelAttributes.attachmentOnRim = a;
           t.AddAttribute(a);
@@ -98,33 +96,33 @@ namespace Brick.AGXBrick
         {
           // attachment1 on the base lock joint refers to attachmentOnTire, and attachment2 refers
           // to attachmentOnRim. Swapping them swaps the tire and rim sides of the joint.
-          var a = new Brick.Core.ValueRef { Target = (TypePath)"this.attachmentOnTire", Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType};
+          var a = new Brick.ValueRef { Target = (TypePath)"this.attachmentOnTire", Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType};
           a.Declaration = @"this.attachmentOnTire";
-          a.Name = Name.Unsafe("attachment1");
-          t.DefaultValue.Set(Name.Unsafe("attachment1"), a);
+          a.Name = Brick.Name.Unsafe("attachment1");
+          t.DefaultValue.Set(Brick.Name.Unsafe("attachment1"), a);
         }
         {
-          var a = new Brick.Core.ValueRef { Target = (TypePath)"this.attachmentOnRim", Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType};
+          var a = new Brick.ValueRef { Target = (TypePath)"this.attachmentOnRim", Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType};
           a.Declaration = @"this.attachmentOnRim";
-          a.Name = Name.Unsafe("attachment2");
-          t.DefaultValue.Set(Name.Unsafe("attachment2"), a);
+          a.Name = Brick.Name.Unsafe("attachment2");
+          t.DefaultValue.Set(Brick.Name.Unsafe("attachment2"), a);
         }
         {
           var a = _Bool.ModelType.CreateValue();
           // enabledInteractions defaults to false, and _preInitialize repeats the value.
           a.Val = false;
-          a.Name = Name.Unsafe("enabledInteractions");
-          t.DefaultValue.Set(Name.Unsafe("enabledInteractions"), a);
+          a.Name = Brick.Name.Unsafe("enabledInteractions");
+          t.DefaultValue.Set(Brick.Name.Unsafe("enabledInteractions"), a);
         }
         {
           var a = _Bool.ModelType.CreateValue();
           // enabledPositioning defaults to true, so the joint places the tire and rim relative to
           // each other. _preInitialize repeats the value.
           a.Val = true;
-          a.Name = Name.Unsafe("enabledPositioning");
-          t.DefaultValue.Set(Name.Unsafe("enabledPositioning"), a);
+          a.Name = Brick.Name.Unsafe("enabledPositioning");
+          t.DefaultValue.Set(Brick.Name.Unsafe("enabledPositioning"), a);
         }
-        t.LoadState = LoadState.Compiled;
+        t.LoadState = LoadState.Loaded;
       }
       #endregion
 
@@ -232,7 +230,7 @@ namespace Brick.AGXBrick
           var fn = _attachmentOnTireFn;
           if (fn == null)
             return _attachmentOnTire;
-          _attachmentOnTireFn = _circularEvaluationSentinel;
+          _attachmentOnTireFn = _circularEvaluationSentinel<TwoBodyTire.TireRimAttachment>;
           try
           {
             return _attachmentOnTire = fn();
@@ -260,7 +258,7 @@ namespace Brick.AGXBrick
       {
         get
         {
-          return _ModelValue?.LocateElement(Name.Unsafe("attachmentOnTire"));
+          return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachmentOnTire"));
         }
       }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -295,7 +293,7 @@ namespace Brick.AGXBrick
           var fn = _attachmentOnRimFn;
           if (fn == null)
             return _attachmentOnRim;
-          _attachmentOnRimFn = _circularEvaluationSentinel;
+          _attachmentOnRimFn = _circularEvaluationSentinel<TwoBodyTire.TireRimAttachment>;
           try
           {
             return _attachmentOnRim = fn();
@@ -321,7 +319,7 @@ namespace Brick.AGXBrick
       {
         get
         {
-          return _ModelValue?.LocateElement(Name.Unsafe("attachmentOnRim"));
+          return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachmentOnRim"));
         }
       }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -4,14 +4,11 @@ using System.Linq.Expressions;
 
 using Brick;
 using Brick.Math;
-using Brick.Math.Matrix;
-using Brick.Core;
 using Brick.Physics;
 using Brick.Physics.Mechanics;
 using Brick.Scene;
 using Brick.Signal;
 using Brick.Visual;
-using UnitScripting;
 
 namespace Brick.AGXBrick
 {
@@ -36,7 +33,7 @@ namespace Brick.AGXBrick
         // ModelType finishes the type's setup lazily: the first read after registration builds the
         // attributes and defaults shown below.
         registerModel();
-        if (_modelType.LoadState == LoadState.Unloaded)
+        if (_modelType.LoadState == LoadState.Uninitialized)
           _initModel((EntityType)_modelType);
         return _modelType;
       }
@@ -58,14 +55,15 @@ namespace Brick.AGXBrick
       public Attribute trConnector;
     }
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("TwoBodyTire", "TwoBodyTire", typeof(TwoBodyTire), ModelPath, _initModel); }
     /// <summary>
-    /// Builds the type description for TwoBodyTire. LoadState stays Data until every attribute has
-    /// been added, then becomes Compiled.
+    /// Builds the type description for TwoBodyTire. LoadState stays Loading until every attribute has
+    /// been added, then becomes Loaded.
     /// </summary>
     private static void _initModel(EntityType t)
     {
       t.lDebug( "Register compiled model" );
-      t.LoadState = LoadState.Data;
+      t.LoadState = LoadState.Loading;
 
       t.Doc = @"An implementation of a tire model with two separate rigid bodies; the tire and the rim. If there already exists a connector between the bodies, it should be disabled.";
 
@@ -94,7 +92,7 @@ namespace Brick.AGXBrick
         // attachmentOnRim has no default value. It must be supplied, or reading it throws the
         // undefined exception.
         var a = new Attribute();
-        a.Name = Name.Unsafe("attachmentOnRim");
+        a.Name = Brick.Name.Unsafe("attachmentOnRim");
         a.Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType;
         _ModelAttributes.attachmentOnRim = a;
         t.AddAttribute(a);
@@ -103,7 +101,7 @@ namespace Brick.AGXBrick
         // attachmentOnTire has no default either, and it must be supplied before the connector
         // resolves it.
         var a = new Attribute();
-        a.Name = Name.Unsafe("attachmentOnTire");
+        a.Name = Brick.Name.Unsafe("attachmentOnTire");
         a.Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType;
         _ModelAttributes.attachmentOnTire = a;
         t.AddAttribute(a);
@@ -111,163 +109,163 @@ namespace Brick.AGXBrick
       {
         // tireRadius and rimRadius have no defaults. Reading them before they are assigned throws.
         var a = new Attribute();
-        a.Name = Name.Unsafe("tireRadius");
-        a.Type = (EntityType)_Real.ModelType;
+        a.Name = Brick.Name.Unsafe("tireRadius");
+        a.Type = _Real.ModelType;
         _ModelAttributes.tireRadius = a;
         t.AddAttribute(a);
       }
       {
         var a = new Attribute();
-        a.Name = Name.Unsafe("rimRadius");
-        a.Type = (EntityType)_Real.ModelType;
+        a.Name = Brick.Name.Unsafe("rimRadius");
+        a.Type = _Real.ModelType;
         _ModelAttributes.rimRadius = a;
         t.AddAttribute(a);
       }
       {
         var a = new Attribute();
-        a.Name = Name.Unsafe("radialStiffness");
-        a.Type = (EntityType)_Real.ModelType;
+        a.Name = Brick.Name.Unsafe("radialStiffness");
+        a.Type = _Real.ModelType;
         _ModelAttributes.radialStiffness = a;
         {
           var v = _Real.ModelType.CreateValue();
           // The default radial stiffness is 500000. _preInitialize sets the same number in the
           // compiled field, so the two must be kept in step.
           v.Val = 500000;
-          v.Name = Name.Unsafe("radialStiffness");
+          v.Name = Brick.Name.Unsafe("radialStiffness");
           a.Value = v;
         }
         t.AddAttribute(a);
       }
       {
         var a = new Attribute();
-        a.Name = Name.Unsafe("lateralStiffness");
-        a.Type = (EntityType)_Real.ModelType;
+        a.Name = Brick.Name.Unsafe("lateralStiffness");
+        a.Type = _Real.ModelType;
         _ModelAttributes.lateralStiffness = a;
         {
           var v = _Real.ModelType.CreateValue();
           // The default lateral stiffness is 50000000, a hundred times the radial stiffness.
           // _preInitialize repeats this value.
           v.Val = 50000000;
-          v.Name = Name.Unsafe("lateralStiffness");
+          v.Name = Brick.Name.Unsafe("lateralStiffness");
           a.Value = v;
         }
         t.AddAttribute(a);
       }
       {
         var a = new Attribute();
-        a.Name = Name.Unsafe("bendingStiffness");
-        a.Type = (EntityType)_Real.ModelType;
+        a.Name = Brick.Name.Unsafe("bendingStiffness");
+        a.Type = _Real.ModelType;
         _ModelAttributes.bendingStiffness = a;
         {
           var v = _Real.ModelType.CreateValue();
           // The default bending stiffness is 250000. Torsional stiffness uses the same value, and
           // _preInitialize repeats both.
           v.Val = 250000;
-          v.Name = Name.Unsafe("bendingStiffness");
+          v.Name = Brick.Name.Unsafe("bendingStiffness");
           a.Value = v;
         }
         t.AddAttribute(a);
       }
       {
         var a = new Attribute();
-        a.Name = Name.Unsafe("torsionalStiffness");
-        a.Type = (EntityType)_Real.ModelType;
+        a.Name = Brick.Name.Unsafe("torsionalStiffness");
+        a.Type = _Real.ModelType;
         _ModelAttributes.torsionalStiffness = a;
         {
           var v = _Real.ModelType.CreateValue();
           v.Val = 250000;
-          v.Name = Name.Unsafe("torsionalStiffness");
+          v.Name = Brick.Name.Unsafe("torsionalStiffness");
           a.Value = v;
         }
         t.AddAttribute(a);
       }
       {
         var a = new Attribute();
-        a.Name = Name.Unsafe("radialDamping");
-        a.Type = (EntityType)_Real.ModelType;
+        a.Name = Brick.Name.Unsafe("radialDamping");
+        a.Type = _Real.ModelType;
         _ModelAttributes.radialDamping = a;
         {
           var v = _Real.ModelType.CreateValue();
           // The default radial damping is 17000. _preInitialize repeats this value.
           v.Val = 17000;
-          v.Name = Name.Unsafe("radialDamping");
+          v.Name = Brick.Name.Unsafe("radialDamping");
           a.Value = v;
         }
         t.AddAttribute(a);
       }
       {
         var a = new Attribute();
-        a.Name = Name.Unsafe("lateralDamping");
-        a.Type = (EntityType)_Real.ModelType;
+        a.Name = Brick.Name.Unsafe("lateralDamping");
+        a.Type = _Real.ModelType;
         _ModelAttributes.lateralDamping = a;
         {
           var v = _Real.ModelType.CreateValue();
           // The default lateral damping is 1700000, a hundred times the radial damping, which is
           // the same ratio as the stiffness pair.
           v.Val = 1700000;
-          v.Name = Name.Unsafe("lateralDamping");
+          v.Name = Brick.Name.Unsafe("lateralDamping");
           a.Value = v;
         }
         t.AddAttribute(a);
       }
       {
         var a = new Attribute();
-        a.Name = Name.Unsafe("bendingDamping");
-        a.Type = (EntityType)_Real.ModelType;
+        a.Name = Brick.Name.Unsafe("bendingDamping");
+        a.Type = _Real.ModelType;
         _ModelAttributes.bendingDamping = a;
         {
           var v = _Real.ModelType.CreateValue();
           // Bending and torsional damping both default to 8500, half the radial damping.
           v.Val = 8500;
-          v.Name = Name.Unsafe("bendingDamping");
+          v.Name = Brick.Name.Unsafe("bendingDamping");
           a.Value = v;
         }
         t.AddAttribute(a);
       }
       {
         var a = new Attribute();
-        a.Name = Name.Unsafe("torsionalDamping");
-        a.Type = (EntityType)_Real.ModelType;
+        a.Name = Brick.Name.Unsafe("torsionalDamping");
+        a.Type = _Real.ModelType;
         _ModelAttributes.torsionalDamping = a;
         {
           var v = _Real.ModelType.CreateValue();
           v.Val = 8500;
-          v.Name = Name.Unsafe("torsionalDamping");
+          v.Name = Brick.Name.Unsafe("torsionalDamping");
           a.Value = v;
         }
         t.AddAttribute(a);
       }
       {
         var a = new Attribute();
-        a.Name = Name.Unsafe("trConnector");
+        a.Name = Brick.Name.Unsafe("trConnector");
         a.Type = (EntityType)TwoBodyTire.TireRimConnector.ModelType;
         _ModelAttributes.trConnector = a;
         {
           // The default connector binds its two attachments to this tire's attachmentOnTire and
           // attachmentOnRim through references, so it follows whatever those are set to.
-          var v = TwoBodyTire.TireRimConnector.ModelType.CreateValue();
-          v.Name = Name.Unsafe("trConnector");
+          var v = (EntityValue)TwoBodyTire.TireRimConnector.ModelType.CreateValue();
+          v.Name = Brick.Name.Unsafe("trConnector");
           v.Origin = (EntityValue)TwoBodyTire.TireRimConnector.ModelType.DefaultValue;
-          v.LinqCompiledInitializer = TwoBodyTire.TireRimConnector._constructor;
+          v.LinqCompiledInitializer = (Func<TwoBodyTire.TireRimConnector>)TwoBodyTire.TireRimConnector._constructor;
           {
             // The ValueRef target path refers to this tire's own attachmentOnTire attribute, not a
             // copy of it.
-            var ia = new Brick.Core.ValueRef { Target = (TypePath)"this.attachmentOnTire", Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType};
+            var ia = new Brick.ValueRef { Target = (TypePath)"this.attachmentOnTire", Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType};
             ia.Declaration = @"this.attachmentOnTire";
-            ia.Name = Name.Unsafe("attachmentOnTire");
-            v.Set(Name.Unsafe("attachmentOnTire"), ia);
+            ia.Name = Brick.Name.Unsafe("attachmentOnTire");
+            v.Set(Brick.Name.Unsafe("attachmentOnTire"), ia);
           }
           {
-            var ia = new Brick.Core.ValueRef { Target = (TypePath)"this.attachmentOnRim", Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType};
+            var ia = new Brick.ValueRef { Target = (TypePath)"this.attachmentOnRim", Type = (EntityType)TwoBodyTire.TireRimAttachment.ModelType};
             ia.Declaration = @"this.attachmentOnRim";
-            ia.Name = Name.Unsafe("attachmentOnRim");
-            v.Set(Name.Unsafe("attachmentOnRim"), ia);
+            ia.Name = Brick.Name.Unsafe("attachmentOnRim");
+            v.Set(Brick.Name.Unsafe("attachmentOnRim"), ia);
           }
           {
             var ia = _String.ModelType.CreateValue();
             ia.Val = "trConnector";
-            ia.Name = Name.Unsafe("name");
-            v.Set(Name.Unsafe("name"), ia);
+            ia.Name = Brick.Name.Unsafe("name");
+            v.Set(Brick.Name.Unsafe("name"), ia);
           }
           a.Value = v;
         }
@@ -279,10 +277,10 @@ namespace Brick.AGXBrick
         // _preInitialize sets the same value.
         var a = _Bool.ModelType.CreateValue();
         a.Val = true;
-        a.Name = Name.Unsafe("wantInternalPositioning");
-        t.DefaultValue.Set(Name.Unsafe("wantInternalPositioning"), a);
+        a.Name = Brick.Name.Unsafe("wantInternalPositioning");
+        t.DefaultValue.Set(Brick.Name.Unsafe("wantInternalPositioning"), a);
       }
-      t.LoadState = LoadState.Compiled;
+      t.LoadState = LoadState.Loaded;
     }
     #endregion
 
@@ -392,7 +390,7 @@ namespace Brick.AGXBrick
           return _attachmentOnRim;
         // While fn runs, the sentinel takes its place, so a read that reenters this property
         // reports a circular evaluation instead of recursing.
-        _attachmentOnRimFn = _circularEvaluationSentinel;
+        _attachmentOnRimFn = _circularEvaluationSentinel<TwoBodyTire.TireRimAttachment>;
         try
         {
           return _attachmentOnRim = fn();
@@ -420,7 +418,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("attachmentOnRim"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachmentOnRim"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -455,7 +453,7 @@ namespace Brick.AGXBrick
         var fn = _attachmentOnTireFn;
         if (fn == null)
           return _attachmentOnTire;
-        _attachmentOnTireFn = _circularEvaluationSentinel;
+        _attachmentOnTireFn = _circularEvaluationSentinel<TwoBodyTire.TireRimAttachment>;
         try
         {
           return _attachmentOnTire = fn();
@@ -481,7 +479,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("attachmentOnTire"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachmentOnTire"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -515,7 +513,7 @@ namespace Brick.AGXBrick
         var fn = _tireRadiusFn;
         if (fn == null)
           return _tireRadius;
-        _tireRadiusFn = _circularEvaluationSentinel;
+        _tireRadiusFn = _circularEvaluationSentinel<double>;
         try
         {
           return _tireRadius = fn();
@@ -541,7 +539,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("tireRadius"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("tireRadius"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -574,7 +572,7 @@ namespace Brick.AGXBrick
         var fn = _rimRadiusFn;
         if (fn == null)
           return _rimRadius;
-        _rimRadiusFn = _circularEvaluationSentinel;
+        _rimRadiusFn = _circularEvaluationSentinel<double>;
         try
         {
           return _rimRadius = fn();
@@ -600,7 +598,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("rimRadius"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("rimRadius"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -634,7 +632,7 @@ namespace Brick.AGXBrick
         var fn = _radialStiffnessFn;
         if (fn == null)
           return _radialStiffness;
-        _radialStiffnessFn = _circularEvaluationSentinel;
+        _radialStiffnessFn = _circularEvaluationSentinel<double>;
         try
         {
           return _radialStiffness = fn();
@@ -660,7 +658,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("radialStiffness"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("radialStiffness"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -692,7 +690,7 @@ namespace Brick.AGXBrick
         var fn = _lateralStiffnessFn;
         if (fn == null)
           return _lateralStiffness;
-        _lateralStiffnessFn = _circularEvaluationSentinel;
+        _lateralStiffnessFn = _circularEvaluationSentinel<double>;
         try
         {
           return _lateralStiffness = fn();
@@ -718,7 +716,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("lateralStiffness"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("lateralStiffness"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -750,7 +748,7 @@ namespace Brick.AGXBrick
         var fn = _bendingStiffnessFn;
         if (fn == null)
           return _bendingStiffness;
-        _bendingStiffnessFn = _circularEvaluationSentinel;
+        _bendingStiffnessFn = _circularEvaluationSentinel<double>;
         try
         {
           return _bendingStiffness = fn();
@@ -776,7 +774,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("bendingStiffness"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("bendingStiffness"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -808,7 +806,7 @@ namespace Brick.AGXBrick
         var fn = _torsionalStiffnessFn;
         if (fn == null)
           return _torsionalStiffness;
-        _torsionalStiffnessFn = _circularEvaluationSentinel;
+        _torsionalStiffnessFn = _circularEvaluationSentinel<double>;
         try
         {
           return _torsionalStiffness = fn();
@@ -834,7 +832,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("torsionalStiffness"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("torsionalStiffness"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -866,7 +864,7 @@ namespace Brick.AGXBrick
         var fn = _radialDampingFn;
         if (fn == null)
           return _radialDamping;
-        _radialDampingFn = _circularEvaluationSentinel;
+        _radialDampingFn = _circularEvaluationSentinel<double>;
         try
         {
           return _radialDamping = fn();
@@ -892,7 +890,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("radialDamping"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("radialDamping"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -924,7 +922,7 @@ namespace Brick.AGXBrick
         var fn = _lateralDampingFn;
         if (fn == null)
           return _lateralDamping;
-        _lateralDampingFn = _circularEvaluationSentinel;
+        _lateralDampingFn = _circularEvaluationSentinel<double>;
         try
         {
           return _lateralDamping = fn();
@@ -950,7 +948,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("lateralDamping"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("lateralDamping"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -982,7 +980,7 @@ namespace Brick.AGXBrick
         var fn = _bendingDampingFn;
         if (fn == null)
           return _bendingDamping;
-        _bendingDampingFn = _circularEvaluationSentinel;
+        _bendingDampingFn = _circularEvaluationSentinel<double>;
         try
         {
           return _bendingDamping = fn();
@@ -1008,7 +1006,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("bendingDamping"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("bendingDamping"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1040,7 +1038,7 @@ namespace Brick.AGXBrick
         var fn = _torsionalDampingFn;
         if (fn == null)
           return _torsionalDamping;
-        _torsionalDampingFn = _circularEvaluationSentinel;
+        _torsionalDampingFn = _circularEvaluationSentinel<double>;
         try
         {
           return _torsionalDamping = fn();
@@ -1066,7 +1064,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("torsionalDamping"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("torsionalDamping"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1100,7 +1098,7 @@ namespace Brick.AGXBrick
         var fn = _trConnectorFn;
         if (fn == null)
           return _trConnector;
-        _trConnectorFn = _circularEvaluationSentinel;
+        _trConnectorFn = _circularEvaluationSentinel<TwoBodyTire.TireRimConnector>;
         try
         {
           return _trConnector = fn();
@@ -1126,7 +1124,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return _ModelValue?.LocateElement(Name.Unsafe("trConnector"));
+        return _ModelValue?.LocateElement(Brick.Name.Unsafe("trConnector"));
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

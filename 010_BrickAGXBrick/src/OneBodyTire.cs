@@ -68,7 +68,7 @@ namespace Brick.AGXBrick
       {
         registerModel();
         // Same lazy load as the other models: only an Unloaded type runs _initModel.
-        if (_modelType.LoadState == LoadState.Unloaded)
+        if (_modelType.LoadState == LoadState.Uninitialized)
         {
           _initModel((EntityType)_modelType);
         }
@@ -312,6 +312,7 @@ namespace Brick.AGXBrick
     public static OneBodyTire.ModelAttributes _ModelAttributes = new OneBodyTire.ModelAttributes();
 
     private static bool _isRegistered = false;
+    internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("OneBodyTire", "OneBodyTire", typeof(OneBodyTire), ModelPath, _initModel); }
 
     public class ModelAttributes
     {

@@ -3,9 +3,8 @@ using System.Reflection;
 using System.Linq.Expressions;
 
 using Brick;
-using Brick.Core;
 using Brick.Math;
-using Brick.Physics.Geometry;
+using static Brick.Physics.Geometry;
 using Brick.Scene;
 
 
@@ -16,8 +15,8 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 	public static new SurfaceVelocityConveyorBox.ModelAttributes _ModelAttributes = new SurfaceVelocityConveyorBox.ModelAttributes();
 	
 	public new class ModelAttributes : Box.ModelAttributes {
-		public Brick.Core.Attribute    points;
-		public Brick.Core.Attribute      speed;
+		public Brick.Attribute    points;
+		public Brick.Attribute      speed;
 	}
 	
 	public SurfaceVelocityConveyorBox(Object._OnlyAllocate a) : base(a) {
@@ -47,8 +46,8 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 		get {
 			registerModel();
 			// Registration alone leaves the type unloaded; attributes are only filled in on the
-			// first access that finds it Unloaded.
-			if (_modelType.LoadState == LoadState.Unloaded) {
+			// first access that finds it Uninitialized.
+			if (_modelType.LoadState == LoadState.Uninitialized) {
 				_initModel((EntityType)_modelType);
 			}
 			return _modelType;
@@ -57,13 +56,14 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 	}
 	
 	static bool _isRegistered = false;
+	internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("SurfaceVelocityConveyorBox", "SurfaceVelocityConveyorBox", typeof(SurfaceVelocityConveyorBox), ModelPath, _initModel); }
 	
 	private static void _initModel(EntityType t) {
 		
 		t.lDebug("Register compiled model");
-		// Marked Compiled while attributes are added, and only set to Loaded at the end, so a
+		// Marked Loading while attributes are added, and only set to Loaded at the end, so a
 		// partly built type is never reported as Loaded.
-		t.LoadState          = LoadState.Compiled;
+		t.LoadState          = LoadState.Loading;
 		
         t.Doc = "A geometry using the SurfaceVelocityConveyorBelt API in AGX";
 		
@@ -83,9 +83,9 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
         
 		{
 			#pragma warning disable 219, 162
-			Brick.Core.Attribute attribute = new Brick.Core.Attribute {
+			Brick.Attribute attribute = new Brick.Attribute {
 				Name = Brick.Name.Unsafe("points"),
-				Type = Brick.Collections._List.ModelType.GetGenericInstance(Brick.Math.Vec3.ModelType)
+				Type = Brick._List.ModelType.GetGenericInstance(Brick.Math.Vec3.ModelType)
 			};
 			
 			_ModelAttributes.points = attribute;
@@ -95,15 +95,15 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 		
 		{
 			#pragma warning disable 219, 162
-			Brick.Core.Attribute attribute = new Brick.Core.Attribute {
+			Brick.Attribute attribute = new Brick.Attribute {
 				Name = Brick.Name.Unsafe("speed"),
-				Type = Brick.Core._Real.ModelType
+				Type = Brick._Real.ModelType
 			};
 			
 			_ModelAttributes.speed = attribute;
 			// speed gets a default value of 0, while points gets none and stays undefined until
 			// assigned.
-			attribute.Value = Brick.Core._Real.ModelType.CreateValue();
+			attribute.Value = Brick._Real.ModelType.CreateValue();
 			attribute.Value.Val = (System.Object)0;
 			attribute.Value.Name = Brick.Name.Unsafe("speed");
                               

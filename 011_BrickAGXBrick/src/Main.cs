@@ -17,6 +17,7 @@ using CommandLine;
 namespace Brick.AGXBrick
 {
   using Simulation = Brick.Simulation.Simulation;
+  using Path = System.IO.Path;
 
   public class Program
   {
@@ -614,6 +615,11 @@ namespace Brick.AGXBrick
         app.Run();
 
         agx.agxSWIG.shutdown();
+        // As on the script path: a Python engine left running keeps the process from exiting.
+        if (!opts.DisablePython)
+        {
+          Brick.Pythonnet.Shutdown();
+        }
 
         return 0;
       }
