@@ -204,6 +204,10 @@ namespace Brick
                     // them does not throw.
                     if (pi != null && (bool)(pi.GetValue(this)!) == true)
                         continue;
+                    // So are model-file attributes declared with only a type: their value is
+                    // Undefined and nothing sets them on the instance.
+                    if (pi == null && val is Undefined && (_dynamicMembers == null || !_dynamicMembers.ContainsKey((string)val.Name)))
+                        continue;
 
                     yield return _Get((string)val.Name);
                 }

@@ -1586,6 +1586,9 @@ public abstract class BrickAssemblyBase
         // geometries follow their body.
         if (bGeom.Parent is Physics.Component)
         {
+            // Committed first, as bodies are (PropagatePositionAndVelocityDataToAgx): the world
+            // transform is only derived from the local ones on a commit.
+            bGeom.CommitTransform(true);
             agxGeom.setPosition(bGeom.Transform.Position);
             agxGeom.setRotation(bGeom.Transform.Rotation);
         }

@@ -807,7 +807,10 @@ namespace Brick.Physics
 
             foreach (var v in _Values.OfType<Body>())
             {
-                Add(v);    
+                // An attribute that refers to a body of this component (a gripper's holder, say)
+                // gives the same body again: it is listed once, as CollectChildAttributes does.
+                if (!this.Bodies.Contains(v))
+                    Add(v);    
             }
 
             foreach (var bdy in this.Bodies)
