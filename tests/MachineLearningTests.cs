@@ -69,6 +69,7 @@ namespace Brick.Tests
         [Fact]
         public void ObservationClampsBeforeNormalizing()
         {
+            Brick.Simulation._BrickModule.Init();
             var o = Observation.Create();
             o.MinValue = 5;
             o.MaxValue = 10;

@@ -826,7 +826,8 @@ namespace Brick
         public static void MarkDirtyModels(Directory directory, bool force = false)
         {
             directory.lDebug("Mark dirty models");
-            directory.DefaultModel = null!;
+            // A compiled module's namespaces (no path) are not scanned again: they keep their default model.
+            if (directory.Filepath != null) directory.DefaultModel = null!;
             foreach (var d in directory.GetChildNodes<Directory>().Select(p => p.Value).ToArray())
                 MarkDirtyModels(d, force);
             foreach (var file in directory.GetChildNodes<File>().Select(p => p.Value).ToArray())

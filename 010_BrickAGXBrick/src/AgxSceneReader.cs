@@ -1302,6 +1302,11 @@ namespace Brick.AGXBrick
             {
                 Log.Debug("Removing all simulation objects from temporary context");
                 BrickAssemblyBase.ClearAgxSimulation(agxSimulation);
+                // The removed objects can't be linked to: adding the component (convert,
+                // LoadExternalAgxScene) creates its bodies, geometries and connectors anew.
+                foreach (var body in component.Bodies) body.ExternalReference = null;
+                foreach (var geometry in component.Geometries) geometry.ExternalReference = null;
+                foreach (var connector in component.Connectors.OfType<AttachmentPairConnector>()) connector.ExternalReference = null;
             }
 
             return component;

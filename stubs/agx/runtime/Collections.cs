@@ -59,6 +59,8 @@ public static partial class R {
 
   internal static bool Remove(Obj parent, Obj child) {
     bool had = parent.Items.Remove(child.Ref);
+    // a simulation removes what its assemblies hold as well
+    if (!had && Is(parent, T_Sim) && Is(child.Parent, T_Assembly) && Closure(parent).Contains(child.Parent)) return Remove(child.Parent, child);
     if (child.Parent == parent) {
       child.Parent = null;
       if (HasFrame(child)) {
@@ -100,6 +102,8 @@ public static partial class R {
     if (elem == null) return self.Items.ToList();
     var root = SimRoot(self);
     if (root != null && IsProxyType(elem)) return Closure(root).Where(o => Is(o, elem)).Select(o => (object)o.Ref).ToList();
+    // an assembly's bodies, geometries, constraints: its own and those of the assemblies it holds
+    if (Is(self, T_Assembly) && IsProxyType(elem)) return Descendants(self).Where(o => Is(o, elem)).Select(o => (object)o.Ref).ToList();
     return self.Items.Where(v => v is H ? Is(Get(v), elem) : elem.IsInstanceOfType(v)).ToList();
   }
 

@@ -63,6 +63,12 @@ public static partial class R {
     var self = e.Inst ? Get(x[0]) : null;
     if (e.Inst && self == null) return Default(t, e);
 
+    // the native side's virtual call: a call through another proxy of an object whose managed
+    // subclass overrides the member (as the host calls the program's handlers) runs the override;
+    // the subclass's own calls of the base member are not turned back to it
+    if (self?.Dir != null && raw[0] is HandleRef hr && Director(self, m, x.Length - 1) is Delegate d && d.Target != hr.Wrapper)
+      return Invoke(self, m, x.Skip(1).ToArray());
+
     // calls that run listeners must not hold the table lock while managed code runs
     var stepped = Stepping(e, self, x, t, out var handled);
     if (handled) return stepped;
@@ -200,7 +206,7 @@ public static partial class R {
   // getters whose null result tells the caller something: only what was set or added
   static readonly HashSet<string> NullMatters = new HashSet<string> {
     "getRigidBody", "getRenderData", "getVacuumSystem", "getPowerLine", "getParent", "getParentFrame",
-    "getGeometry", "getAssembly", "getSimulation",
+    "getGeometry", "getAssembly", "getSimulation", "getMaterial",
   };
 
   static object Getter(Entry e, Obj self, object[] args, Type t) {
@@ -375,14 +381,22 @@ public static partial class R {
         var sw = n.IndexOf("__SWIG_", StringComparison.Ordinal);
         if (sw > 0) n = n.Substring(0, sw);
         if (!o.Dir.ContainsKey(n)) o.Dir[n] = d;
+        o.Dir[n + "/" + d.Method.GetParameters().Length] = d;   // each overload by its number of arguments
       }
+    }
+  }
+
+  static Delegate Director(Obj o, string method, int argc) {
+    lock (Gate) {
+      if (o?.Dir == null) return null;
+      return o.Dir.TryGetValue(method + "/" + argc, out var d) || o.Dir.TryGetValue(method, out d) ? d : null;
     }
   }
 
   /// <summary>Calls the managed override of a director method, if the subclass has one.</summary>
   internal static object Invoke(Obj o, string method, params object[] args) {
-    Delegate d = null;
-    lock (Gate) { if (o?.Dir == null || !o.Dir.TryGetValue(method, out d)) return null; }
+    var d = Director(o, method, args.Length);
+    if (d == null) return null;
     var ps = d.Method.GetParameters();
     var conv = ps.Select((p, i) => i < args.Length ? ConvTo(args[i] is Obj ao ? ao.Ref : args[i], p.ParameterType) : Default(p.ParameterType, null)).ToArray();
     try { return d.DynamicInvoke(conv); }

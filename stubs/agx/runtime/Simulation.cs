@@ -1,7 +1,8 @@
 // Stand-in for the native engine: simulation time and the listeners it calls, the example
-// application that steps its simulation, constraints, uuids, and the scene files (write, read,
-// restoreFromFile) that hold the stand-in's own objects as plain JSON. No physics, no rendering:
-// a step advances the time stamp by the time step and calls the listeners; nothing moves.
+// application that steps its simulation, constraints, uuids, the script manager (it runs no scripts),
+// and the scene files (write, read, restoreFromFile) that hold the stand-in's own objects as plain
+// JSON. No physics, no rendering: a step advances the time stamp by the time step and calls the
+// listeners; nothing moves.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -101,6 +102,11 @@ public static partial class R {
     r = null;
     var m = e.Member;
     if (Is(self, T_Constraint) && ConstraintOp(m, self, a, t, out r)) return true;
+    if (m == "doFile" && Is(self, TypeOf("briviLor.ScriptManager"))) {
+      // the stand-in runs no scripts: the call fails, and the manager's last error says why
+      self.P["lasterrormessage"] = "the engine stand-in runs no scripts";
+      r = false; return true;
+    }
     if (Is(self, T_Sim)) {
       switch (m) {
         case "write":
