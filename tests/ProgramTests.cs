@@ -67,7 +67,7 @@ namespace Brick.Tests
             foreach (var a in args) psi.ArgumentList.Add(a);
             psi.Environment["BRICK_MODULEPATH"] = modulePath ?? TestEnvironment.NewDirectory();
             psi.Environment.Remove("BRICK_DISABLE_PYTHON");
-            if (args.Any(a => a.EndsWith(".py"))) psi.Environment["PYTHONNET_PYDLL"] = PythonDll();
+            psi.Environment["PYTHONNET_PYDLL"] = PythonDll();
 
             using var p = Process.Start(psi);
             var stdout = p.StandardOutput.ReadToEndAsync();
@@ -142,15 +142,23 @@ namespace Brick.Tests
             Assert.Contains("length: 5.0", output);
         }
 
-        /// <summary>A file no loader takes, a model error, a script error: exit code -1 and the message the code gives.</summary>
+        /// <summary>
+        /// A file no loader takes, a model error, a script error, a .NET error in a script, a model
+        /// error once its Python module beside it has run: exit code -1 and the message the code
+        /// gives, the last two once Python is shut down (else the process never ends).
+        /// </summary>
         [Theory]
-        [InlineData("notes.txt", "some notes", "No file handler registered to accept filepath: {0}")]
-        [InlineData("broken.yml", ".format: 4\nBroken:\n  .extends: Physics.Component\n  ball:\n    .type: Physics.Mechanics.NoSuchBody\n",
+        [InlineData("notes.txt", "some notes", null, "No file handler registered to accept filepath: {0}")]
+        [InlineData("broken.yml", ".format: 4\nBroken:\n  .extends: Physics.Component\n  ball:\n    .type: Physics.Mechanics.NoSuchBody\n", null,
             "Could not load simulation from file {0}", "Could not locate model with path: Physics.Mechanics.NoSuchBody")]
-        [InlineData("fails.py", "raise ValueError('no scene here')\n", "Python stacktrace", "ValueError: no scene here")]
-        public void Run_WhatFailsToLoadOrRun_ExitsMinusOneWithTheMessage(string name, string text, params string[] messages)
+        [InlineData("fails.py", "raise ValueError('no scene here')\n", null, "Python stacktrace", "ValueError: no scene here")]
+        [InlineData("throws.py", "from Brick import File\nprint('x')\nFile.FromFilepath('no/such.yml')\n", null, "Filepath `no/such.yml` does not exist")]
+        [InlineData("broken.yml", ".format: 4\nBroken:\n  .extends: Physics.Component\n  ball:\n    .type: Physics.Mechanics.NoSuchBody\n", "print('beside broken')\n",
+            "beside broken", "Could not load simulation from file {0}")]
+        public void Run_WhatFailsToLoadOrRun_ExitsMinusOneWithTheMessage(string name, string text, string pythonBeside, params string[] messages)
         {
             var path = TestEnvironment.WriteFile(name, text);
+            if (pythonBeside != null) System.IO.File.WriteAllText(System.IO.Path.ChangeExtension(path, ".py"), pythonBeside);
 
             var (exitCode, output) = Run(null, "run", path);
 

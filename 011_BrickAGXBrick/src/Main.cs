@@ -40,7 +40,13 @@ namespace Brick.AGXBrick
       app.AddCommand<AgxConvert.ConvertOptions>(AgxConvert.ConvertCmd);
       app.AddCommand<SimulationApp.SimulationOptions>(SimulationApp.SimulationCmd);
 
-      return app.Run(args);
+      var exitCode = app.Run(args);
+      // A Python engine left running keeps the process from exiting, after an error too.
+      if (Brick.Pythonnet.Initialized)
+      {
+        Brick.Pythonnet.Shutdown();
+      }
+      return exitCode;
     }
   }
 
