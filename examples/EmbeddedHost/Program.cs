@@ -12,12 +12,6 @@ class Program
 
     static int Main(string[] argv)
     {
-        if (argv.Length != 2)
-        {
-            Console.Error.WriteLine("usage: EmbeddedHost FILE.yml MODEL");
-            return -1;
-        }
-
         // The host passes a native args struct (one pointer, which the entry point fills with
         // the interop instance) and its size.
         var args = new agxBrick.BrickInteropInitArgs();
