@@ -67,7 +67,7 @@ namespace Brick.Tests
             foreach (var a in args) psi.ArgumentList.Add(a);
             psi.Environment["BRICK_MODULEPATH"] = modulePath ?? TestEnvironment.NewDirectory();
             psi.Environment.Remove("BRICK_DISABLE_PYTHON");
-            if (args.Any(a => a.EndsWith(".py"))) psi.Environment["PYTHONNET_PYDLL"] = PythonDll();
+            psi.Environment["PYTHONNET_PYDLL"] = PythonDll();
 
             using var p = Process.Start(psi);
             var stdout = p.StandardOutput.ReadToEndAsync();
@@ -202,6 +202,43 @@ namespace Brick.Tests
             // A component model becomes the scene of a default simulation
             var wrapped = loader.LoadFile(path, "Other");
             Assert.EndsWith("sims.Other", wrapped.Scene._ModelValue.Type.TypePath.Str);
+        }
+
+        [Fact]
+        public void RunModelPath_RunsThePythonOnInitHandlersOfTheModuleOncePerInstance()
+        {
+            // The module's Parts.py, imported when Parts.yml is scanned, registers a handler on Hook.
+            var modulePath = TestEnvironment.NewDirectory();
+            var module = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(modulePath, "Crane")).FullName;
+            System.IO.File.WriteAllText(System.IO.Path.Combine(module, "brick.config.yml"), "ModuleConfig:\n  name: Crane\n");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(module, "Parts.yml"), string.Join("\n",
+                ".format: 4",
+                "Hook:",
+                "  .extends: Physics.Mechanics.RigidBody",
+                "  ball:",
+                "    .type: Physics.Geometry.Sphere",
+                "    radius: 0.1",
+                "Yard:",
+                "  .extends: Physics.Component",
+                "  hook1:",
+                "    .type: Hook",
+                "    localTransform: { position: { x: 1, y: 0, z: 1 } }",
+                "  hook2:",
+                "    .type: Hook",
+                "    localTransform: { position: { x: 2, y: 0, z: 1 } }",
+                "YardSim:",
+                "  .extends: Simulation",
+                "  scene:",
+                "    .value: Yard",
+                ""));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(module, "Parts.py"),
+                "from brick_decorator import onInit\n\n@onInit('Crane.Parts.Hook')\ndef hookInit(hook):\n    print('hook initialized:', hook)\n");
+
+            var (exitCode, output) = Run(modulePath, "run", "Crane.Parts.YardSim", "--duration", "0.1");
+
+            Assert.True(exitCode == 0, output);
+            Assert.Single(Regex.Matches(output, @"hook initialized: Crane\.Parts\.Yard\.hook1\b"));
+            Assert.Single(Regex.Matches(output, @"hook initialized: Crane\.Parts\.Yard\.hook2\b"));
         }
     }
 }

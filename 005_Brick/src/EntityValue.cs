@@ -408,6 +408,13 @@ namespace Brick
             {
                 blockExpressions.Add(Expression.Call(LinqThis, Brick.Object.LinqTriggerInitMethod));
             }
+            // Python's onInit handlers run for a value whose type or origin chain holds a model
+            // that Python registered. The module beside a model file is imported when the file is
+            // scanned, before its models compile, so the registrations are known here.
+            if (Type.OriginChainWithSelf.Concat(OriginChainWithSelf).Any(m => m.HasPythonInitializer))
+            {
+                blockExpressions.Add(Expression.Call(LinqThis, Brick.Object.LinqPyInitMethod));
+            }
 
             // Return the new val (this)
             blockExpressions.Add(linqInstanceConstructionExpr);

@@ -23,20 +23,20 @@ namespace Brick
     public static dynamic AgxSimParamDispatch;
     public static dynamic AgxGuiEventDispatch;
     /// <summary>
-    /// Init must have run first. The type's origin chain is reversed, then the value's own chain
-    /// (with itself) is reversed and added after it. Their path strings are passed to Python
-    /// together with the instance.
+    /// Init must have run first. The type's origin chain (with the type) is reversed, then the
+    /// value's own chain (with itself) is reversed and added after it. Their path strings, each
+    /// once, are passed to Python together with the instance.
     /// </summary>
     public static void DispatchOnInit(Object instance)
     {
       using (Py.GIL())
       {
-        var chain = instance._ModelValue.Type.OriginChain.Reverse();
+        var chain = instance._ModelValue.Type.OriginChainWithSelf.Reverse();
         chain = chain.Concat(instance._ModelValue.OriginChainWithSelf.Reverse());
 
         OnInitDispatch(
           (from t in chain
-           select t.Path.Str).ToPython(),
+           select t.Path.Str).Distinct().ToPython(),
           instance.ToPython());
       }
     }
