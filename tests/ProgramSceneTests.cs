@@ -44,7 +44,9 @@ namespace Brick.Tests
             psi.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "agxBrickViewer.dll"));
             foreach (var a in args) psi.ArgumentList.Add(a);
             psi.Environment["BRICK_MODULEPATH"] = TestEnvironment.NewDirectory();
-            psi.Environment["BRICK_DISABLE_PYTHON"] = "1";
+            // Python for scene scripts (README), off for the rest
+            if (args.Any(a => a.EndsWith(".agxPy"))) psi.Environment["PYTHONNET_PYDLL"] = ProgramTests.PythonDll();
+            else psi.Environment["BRICK_DISABLE_PYTHON"] = "1";
             var p = new Process { StartInfo = psi };
             p.OutputDataReceived += (_, e) => { lock (output) output.AppendLine(e.Data); };
             p.ErrorDataReceived += (_, e) => { lock (output) output.AppendLine(e.Data); };
@@ -150,16 +152,29 @@ namespace Brick.Tests
             Assert.Contains("Stopping simulation @", output);
         }
 
+        [Fact]
+        public void RunOfTheExampleSceneScriptBuildsItIntoTheSimulationTheProgramSteps()
+        {
+            // buildScene adds the bodies to the script context's simulation and sets its time step to
+            // 0.01 s: the program steps that simulation, 50 steps to 0.5 s (at 1/60 s it would end at 0.517).
+            var (code, output) = Run(TestEnvironment.NewDirectory(), "run", Examples("scene.agxPy"), "--duration", "0.5");
+            Assert.True(code == 0, output);
+            Assert.Contains("bodies: ['ground', 'box']", output);
+            Assert.Contains("Stopping simulation @ 0.500", output);
+        }
+
         [Theory]
-        [InlineData("scene.agxPy", "def buildScene(): pass", "Unable to execute Python file: scene.agxPy, error: the engine stand-in runs no scripts")]
+        [InlineData("scene.agxPy", "def buildScene(): pass", "Unable to execute Python file: scene.agxPy, error: Python is not initialized", "--disable-python")]
+        [InlineData("scene.agxPy", "x = 1", "Unable to locate function buildScene in file: scene.agxPy")]
+        [InlineData("scene.agxPy", "def buildScene(): raise ValueError('no scene')", "Unable to execute function buildScene in file: scene.agxPy, error: Traceback")]
         [InlineData("scene.aagx", "", "Unknown file type: scene.aagx")]
         [InlineData("scene.agxLua", "", "Unknown file type: scene.agxLua")]
         [InlineData("scene.agx", "no scene", "Unable to restore agx file: scene.agx")]
-        public void RunOfASceneFileItCannotLoadFails(string name, string text, string error)
+        public void RunOfASceneFileItCannotLoadFails(string name, string text, string error, params string[] options)
         {
             var dir = TestEnvironment.NewDirectory();
             File.WriteAllText(Path.Combine(dir, name), text);
-            var (code, output) = Run(dir, "run", name, "--duration", "0.1");
+            var (code, output) = Run(dir, new[] { "run", name, "--duration", "0.1" }.Concat(options).ToArray());
             Assert.Equal(Failed, code);
             Assert.Contains(error, output);
         }

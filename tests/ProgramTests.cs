@@ -38,7 +38,7 @@ namespace Brick.Tests
         /// <summary>
         /// The machine's libpython, found as .ci/run finds it, for runs outside it (README).
         /// </summary>
-        static string PythonDll()
+        internal static string PythonDll()
         {
             var dll = System.Environment.GetEnvironmentVariable("PYTHONNET_PYDLL");
             if (!string.IsNullOrEmpty(dll)) return dll;

@@ -69,7 +69,8 @@ public static partial class R {
     if (self?.Dir != null && raw[0] is HandleRef hr && Director(self, m, x.Length - 1) is Delegate d && d.Target != hr.Wrapper)
       return Invoke(self, m, x.Skip(1).ToArray());
 
-    // calls that run listeners must not hold the table lock while managed code runs
+    // calls that run listeners or scripts must not hold the table lock while managed code runs
+    if (Script(m, self, x) is object ran) return ran;
     var stepped = Stepping(e, self, x, t, out var handled);
     if (handled) return stepped;
 

@@ -1,8 +1,8 @@
 // Stand-in for the native engine: simulation time and the listeners it calls, the example
-// application that steps its simulation, constraints, uuids, the script manager (it runs no scripts),
-// and the scene files (write, read, restoreFromFile) that hold the stand-in's own objects as plain
-// JSON. No physics, no rendering: a step advances the time stamp by the time step and calls the
-// listeners; nothing moves.
+// application that steps its simulation, constraints, uuids, the script context (Scripts.cs runs
+// the scripts), and the scene files (write, read, restoreFromFile) that hold the stand-in's own
+// objects as plain JSON. No physics, no rendering: a step advances the time stamp by the time step
+// and calls the listeners; nothing moves.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -102,10 +102,9 @@ public static partial class R {
     r = null;
     var m = e.Member;
     if (Is(self, T_Constraint) && ConstraintOp(m, self, a, t, out r)) return true;
-    if (m == "doFile" && Is(self, TypeOf("briviLor.ScriptManager"))) {
-      // the stand-in runs no scripts: the call fails, and the manager's last error says why
-      self.P["lasterrormessage"] = "the engine stand-in runs no scripts";
-      r = false; return true;
+    // briviLor.getContext(), ScriptManager.getContext(): the context that initPythonContext set up
+    if (m == "getContext" && (e.Owner == "briviLor.briviLorSWIG" || e.Owner == "briviLor.ScriptManager")) {
+      r = scriptContext; return true;
     }
     if (Is(self, T_Sim)) {
       switch (m) {
@@ -120,6 +119,8 @@ public static partial class R {
         case "initSimulation":
           if (a.Length > 0 && a[0] is H) self.P["simulation"] = a[0];
           r = true; return true;
+        case "initPythonContext":
+          r = a.Length > 0 && Get(a[0]) is Obj manager ? PythonContext(self, manager) : null; return true;
         case "restoreFromFile": {
           var sim = AppSimulation(self, true);
           r = a.Length > 0 && a[0] is string f && Read(sim, f, null) >= 0; return true;
