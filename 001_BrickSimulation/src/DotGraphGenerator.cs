@@ -533,7 +533,7 @@ namespace Brick.Simulation
             //If we are showing the attachments then we need both attachment nodes to be defined
             if (showAttachments)
             {
-                if (!attachmentNodeMap.ContainsKey(c1) || !attachmentNodeMap.ContainsKey(c2))
+                if (c1 == null || c2 == null || !attachmentNodeMap.ContainsKey(c1) || !attachmentNodeMap.ContainsKey(c2))
                 {
                     return null;
                 }
@@ -665,8 +665,8 @@ namespace Brick.Simulation
             //Get the body and attachment
             
             c1 = differentialConnector.InputAttachment;
-            // Reads c1.Body without a null check on the input attachment itself.
-            if (c1.Body != null)
+            // An unset input attachment is treated like one without a body.
+            if (c1 != null && c1.Body != null)
             {
                 b1 = c1.Body;
             }
