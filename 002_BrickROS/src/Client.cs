@@ -58,6 +58,15 @@ namespace Brick.ROS
 		public void Connect()
 		{
 			Log.Information("Connecting to ROSBridge websocket server on " + Uri);
+			// A socket can be connected only once, so a used one is replaced together with the
+			// channel, whose writer may already be completed. This is done before returning, so
+			// that messages queued right after Connect go to the new channel.
+			if (clientWebSocket.State == WebSocketState.Closed || clientWebSocket.State == WebSocketState.Aborted)
+			{
+				clientWebSocket.Dispose();
+				clientWebSocket = new ClientWebSocket();
+				OnInit();
+			}
 			Task.Run(() => ConnectAsync());
 		}
 
@@ -216,7 +225,9 @@ namespace Brick.ROS
 			// is called after Close.
 			NumQueued++;
 			if (!writer.TryWrite(new ArraySegment<byte>(message))) {
-				throw new System.IO.InternalBufferOverflowException("Rosbridge channel is full");
+				// The queue is closed once the connection has ended, also when the peer ended it,
+				// so the message is dropped rather than stopping the caller.
+				Log.Debug("ROS message dropped, the connection is closed");
 			}
 		}
 
@@ -231,9 +242,11 @@ namespace Brick.ROS
 					NumStartedToSend++;
 					if (clientWebSocket.State != WebSocketState.Open)
 					{
-						// An exception here ends the sender task with a fault, so nothing else is
-						// sent and ConnectionClosed is not raised.
-						throw new WebSocketException(WebSocketError.InvalidState, "Error Sending Message. WebSocket State is: " + clientWebSocket.State);
+						// Nothing more can be sent once the socket is not open, so the queue is
+						// closed and the loop ends, which shuts the connection below.
+						Log.Warning("Error Sending Message. WebSocket State is: " + clientWebSocket.State);
+						writer.TryComplete();
+						break;
 					}
 					await clientWebSocket.SendAsync(message, WebSocketMessageType.Binary, true,CancellationToken.None).ConfigureAwait(false);
 					NumSent++;
@@ -241,7 +254,8 @@ namespace Brick.ROS
 			}
 			// The close handshake is blocked on here, inside the sender, so the socket is shut
 			// only after every queued message has gone out.
-			clientWebSocket.CloseAsync(WebSocketCloseStatus.NormalClosure,string.Empty,CancellationToken.None).Wait();
+			if (clientWebSocket.State == WebSocketState.Open || clientWebSocket.State == WebSocketState.CloseReceived)
+				clientWebSocket.CloseAsync(WebSocketCloseStatus.NormalClosure,string.Empty,CancellationToken.None).Wait();
 			IsConnected.Reset();
 			ConnectionClosed?.Invoke(null, System.EventArgs.Empty);
 			Log.Debug($"Queued {NumQueued} ROS messages.");
@@ -250,13 +264,14 @@ namespace Brick.ROS
 		}
 
 		/// <summary>
-		/// This is async void, so Task.Run gets no task to track, and exceptions from ReceiveAsync
-		/// or from the handlers never reach the listener field.
+		/// This is async void, so Task.Run gets no task to track; exceptions from ReceiveAsync and
+		/// from the handlers are therefore caught and logged here.
 		/// </summary>
 		async void StartListen()
 		{
 			var buffer = new byte[ReceiveChunkSize];
 			var token = ReceiveCancellation.Token;
+			var channelWriter = writer;
 
 			while (clientWebSocket.State == WebSocketState.Open)
 			{
@@ -267,12 +282,25 @@ namespace Brick.ROS
 				// stream until EndOfMessage.
 				do
 				{
-					result = await clientWebSocket.ReceiveAsync(new ArraySegment<byte>(buffer), token);
-
-					// When the peer sends a close frame, the listener stops without raising an
-					// event. Any partial message collected so far is thrown away.
-					if (result.MessageType == WebSocketMessageType.Close)
+					try
+					{
+						result = await clientWebSocket.ReceiveAsync(new ArraySegment<byte>(buffer), token);
+					}
+					catch (System.Exception e)
+					{
+						Log.Warning($"ROS receive failed!\n{e}");
+						channelWriter.TryComplete();
 						return;
+					}
+
+					// When the peer sends a close frame, the listener stops and the queue is
+					// closed, so the sender completes the close. Any partial message collected so
+					// far is thrown away.
+					if (result.MessageType == WebSocketMessageType.Close)
+					{
+						channelWriter.TryComplete();
+						return;
+					}
 
 					stringResult.Write(buffer, 0, result.Count);
 				}
@@ -280,7 +308,14 @@ namespace Brick.ROS
 				// Handlers run under a process-wide lock, so received messages are delivered one
 				// after another with the other users of that lock.
 				lock (SyncLockSingleton.Instance.SyncLock) {
-					if (MessageReceived != null) MessageReceived(this, new MessageEventArgs(stringResult.ToArray()));
+					try
+					{
+						if (MessageReceived != null) MessageReceived(this, new MessageEventArgs(stringResult.ToArray()));
+					}
+					catch (System.Exception e)
+					{
+						Log.Error($"Handling ROS message failed!\n{e}");
+					}
 				}
 			}
 		}
@@ -292,7 +327,7 @@ namespace Brick.ROS
 
 			public MessageEventArgs(byte[] rawData)
 			{
-				// Throws if the payload is not a JSON object, and that exception comes out of the
+				// Throws if the payload is not a JSON object, and that exception is logged by the
 				// receive loop.
 				var json = JObject.Parse(Encoding.ASCII.GetString(rawData));
 
