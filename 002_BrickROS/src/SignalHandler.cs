@@ -152,7 +152,7 @@ namespace Brick.ROS
                 Input<double> scalar = (Input<double>)signal;
                 // A bare JSON number is read directly; anything else is expected to be an object
                 // that deserializes as Float64.
-                if (jMessage.Type == JTokenType.Float) {
+                if (jMessage.Type == JTokenType.Float || jMessage.Type == JTokenType.Integer) {
                     scalar.SetData(jMessage.ToObject<double>());
                 }
                 else {
