@@ -445,9 +445,10 @@ namespace Brick
 		
 		public string GetSafeFilepath(string filepath) {
 			string result = ResolveFilepath(filepath);
-			// A plain prefix test, so a sibling folder whose name begins with this path also
-			// passes.
-			if (!result.StartsWith(this.Filepath)) {
+			// The prefix test ends at a separator, so a sibling folder whose name begins with
+			// this path does not pass.
+			string root = this.Filepath.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()) ? this.Filepath : this.Filepath + System.IO.Path.DirectorySeparatorChar;
+			if (result != this.Filepath && !result.StartsWith(root)) {
 				throw new BrickException("Filepath `" + filepath + "` is not inside module directory `" + Filepath + "`");
 			}
 			return result;
@@ -468,7 +469,8 @@ namespace Brick
 			var name = System.IO.Path.GetFileNameWithoutExtension(e.FullPath);
 			var node = GetChildNode< File>(name);
 			if (node == null) {
-				throw new BrickException("File entry for changed file " + e.FullPath + " not found");
+				lWarn("File entry for changed file " + e.FullPath + " not found");
+				return;
 			}
 			node.OnFileChanged(e);
 		}
@@ -484,6 +486,7 @@ namespace Brick
 		}
 		
 		private FileSystemWatcher fsWatcher;
+		private readonly object _fsWatcherLock = new object();
 		
 		/// <summary>
 		/// Runs on a thread pool task; callers may ignore the returned task.
@@ -494,6 +497,7 @@ namespace Brick
 		}
 		private async Task _registerFilesystemWatchers(bool recursive = false)
 		{
+			lock (_fsWatcherLock) {
 			if (fsWatcher != null) { return; }
 			lDebug("Register file system watcher (path: " + Filepath + ")");
 			
@@ -508,6 +512,7 @@ namespace Brick
 		    fsWatcher.Deleted += _onFileDeleted;
 		    
 		    fsWatcher.EnableRaisingEvents = true;
+			}
 		    
 		    if (recursive) {
 		        foreach (var (_, d) in Directories) {
