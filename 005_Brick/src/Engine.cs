@@ -124,6 +124,8 @@ namespace Brick {
         public override TypePath _ModelPath => ModelPath;
 
         public Engine(Object._OnlyAllocate a) : base(a) {
+            KeyboardActions = new Dictionary<string, Keyboard.KeyboardAction>();
+            ActiveActions = new HashSet<Keyboard.KeyboardAction>();
         }
 
         public new static Engine Create()
