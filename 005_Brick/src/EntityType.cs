@@ -358,7 +358,14 @@ namespace Brick
                     // The union is cached until AddAttribute resets it to null; attributes added
                     // to an Origin afterwards are not seen here while the cache is set.
                     if (_attributes == null)
-                        _attributes = Origin.Attributes.Union(LocalAttributes).ToOrderedDictionary();
+                    {
+                        // A local attribute with an inherited name takes the inherited slot.
+                        var inherited = Origin.Attributes;
+                        _attributes = inherited
+                            .Select(kv => LocalAttributes.TryGetValue(kv.Key, out var local) ? new KeyValuePair<string, Attribute>(kv.Key, local) : kv)
+                            .Concat(LocalAttributes.Where(kv => !inherited.TryGetValue(kv.Key, out _)))
+                            .ToOrderedDictionary();
+                    }
                     return _attributes;
                }
                // Without an Origin nothing is inherited, so the local map itself is returned and
