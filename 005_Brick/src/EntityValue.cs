@@ -608,7 +608,7 @@ namespace Brick
             // If the attribute's owner has no native type, the result is typed as object.
             if (targetType == null)
             {
-                var ownerType = val.Attribute.Owner.NativeType;
+                var ownerType = val.Attribute?.Owner.NativeType;
                 targetType = ownerType != null ? val.Attribute.Type.NativeType : typeof(object);
             }
 
@@ -657,7 +657,7 @@ namespace Brick
         {
             foreach (Value v in NonCompiledElements)
             {
-                System.Type valueAttrType = v.Attribute.Owner.NativeType;
+                System.Type valueAttrType = v.Attribute?.Owner.NativeType;
 
                 switch (v)
                 {
@@ -743,9 +743,11 @@ namespace Brick
                             // the object already present on the parent is reused.
                             if (!ev.HasCompiledOrigin)
                             {
-                                obj = (Object)ev.Type.CompiledPreConstructor.Invoke(null, null);
+                                obj = (Object)(ev.Type.CompiledPreConstructor != null
+                                    ? ev.Type.CompiledPreConstructor.Invoke(null, null)
+                                    : ev.Type.AllocationConstructor.Invoke(new object[] { Brick.Object.OnlyAllocate }));
                                 obj._ModelValue = ev;
-                                ev.Type.CompiledInitializer.Invoke(obj, null);
+                                ev.Type.CompiledInitializer?.Invoke(obj, null);
                                 ctx.AddDynamicValue(ev, obj);
                                 _val._Set((string)v.Name, obj);
 
@@ -1137,7 +1139,7 @@ namespace Brick
 
                 if (val != null)
                 {
-                    declaredCopy.Add(new KeyValuePair<string, Value>(a.Name, val));
+                    declaredCopy.Add(new KeyValuePair<string, Value>(a != null ? (string)a.Name : (string)val.Name, val));
                 }
                 else if (a.Value != null)
                 {
@@ -1309,7 +1311,7 @@ namespace Brick
 
         public void Set(string name, Value value)
         {
-            lVerbose($"Set attribute value {name} (type: {value.Type?.TypePath})");
+            lVerbose($"Set attribute value {name} (type: {value?.Type?.TypePath})");
             var a = Type.VerifyGetAttribute(name);
             if (a.IsStatic)
             {
@@ -1318,7 +1320,7 @@ namespace Brick
             
             // Assigning the alias's own value is stored locally, which is the caching path taken
             // by _get. Any other value is redirected to the alias target.
-            if (a.IsAlias && value.UnwrapProxy() != a.Value)
+            if (a.IsAlias && value?.UnwrapProxy() != a.Value)
             {
                 var (entity, aliasName) = ResolveAlias(a);
                 lDebug($"Redirecting alias assignment to {entity.Path + aliasName}");
