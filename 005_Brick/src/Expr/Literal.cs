@@ -11,7 +11,7 @@ namespace Brick.Expr
         /// Initializes a new instance of the <see cref="Literal"/> class.
         /// </summary>
         /// <param name="value">Value, which can be one of int|double|bool|string</param>
-        public Literal(object value) => this.Value = Convert.ToDouble(value);
+        public Literal(object value) => this.Value = value is bool || value is string ? value : Convert.ToDouble(value);
         
         /// <summary>
         /// Uses object.Equals on the boxed values, so 2 and 2.0 compare equal once both are stored
