@@ -425,7 +425,8 @@ namespace Brick
 			{
 				Target = expr2.Target;
 				Binding = expr2.ValueBinding;
-				Val = Binding.Val;
+				if (Binding != null)
+					Val = Binding.Val;
 			}
 
 			// Falls back to the type default so Binding is never left null when this method
