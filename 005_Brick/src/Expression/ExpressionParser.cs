@@ -109,8 +109,8 @@ namespace Brick.Expressions
                             Operator.InfixL(MemberAccess),
                             Operator.InfixL(Mul).And(Operator.InfixL(Div)),
                             Operator.InfixL(Add).And(Operator.InfixL(Sub)),
-                            Operator.InfixL(Lt).And(Operator.InfixL(Le))
-                                .And(Operator.InfixL(Gt)).And(Operator.InfixL(Ge)),
+                            Operator.InfixL(Le).And(Operator.InfixL(Lt))
+                                .And(Operator.InfixL(Ge)).And(Operator.InfixL(Gt)),
                             Operator.InfixL(Eq).And(Operator.InfixL(Neq))
                         })
             )
