@@ -261,7 +261,7 @@ namespace Brick.Expressions
             }
             else if (Type.IsScalar && Arguments.Count() == 1)
             {
-                var l = Arguments.First() as Literal;
+                var l = Arguments.First();
 
                 out_ = l.Compile(ctx);
 
