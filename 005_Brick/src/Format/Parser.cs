@@ -226,7 +226,7 @@ namespace Brick.Format
         public override string LocationInFile => AstNode?.LocationInFile ?? Node?.LocationInFile ?? "";
 
         public override string ToString()
-            => $"[AstError:{Node.Path}] {Message}";
+            => $"[AstError:{Node?.Path}] {Message}";
     }
 
     public class AstException : BrickException
