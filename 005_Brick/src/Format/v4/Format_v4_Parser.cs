@@ -612,6 +612,7 @@ namespace Brick.Format.v4
                         }
 
                         valueParser.RequiredType = null;
+                        valueParser.Origin = null;
                         val = node.Parse(valueParser);
                         Value.SetLocal(node.Name, val);
                     }
