@@ -75,8 +75,8 @@ namespace Brick.Generator
 
             public static string escapeString(string str)
             {
-                // Quotes are doubled rather than backslash-escaped; a null input returns null.
-                return str?.Replace("\n", "\\n").Replace("\"", "\"\"");
+                // Backslashes and quotes are backslash-escaped; a null input returns null.
+                return str?.Replace("\\", "\\\\").Replace("\n", "\\n").Replace("\"", "\\\"");
             }
 
             public static string nsPrefix(Type model, Type source = null)
