@@ -281,7 +281,7 @@ namespace Brick.Generator {
                 // element's module rather than the stream's.
                 if (model.IsStream) {
                     var elementType = model.GenericParameters[0];
-                    grpcType = $"{grpcMsgType(elementType, sourceModule)}";
+                    grpcType = $"{grpcMsgType(elementType)}";
                     owningModule = elementType.Module;
                 } else if (NativeTypes.ContainsKey(model.Path.Str)) {
                     // Native types use a wrapper message named after the type path with "Msg"
