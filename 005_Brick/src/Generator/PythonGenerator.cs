@@ -496,6 +496,12 @@ namespace Brick.Generator
 				return $"List.fromNative([{elements}], _origin=origin, _isDefault=self._isDefault, _modelFn=lambda: {ModelTemplate.listModel(value.Type)})";
 			}
 
+			public static string parse(SetValue value)
+			{
+				// A set value holds no elements of its own.
+				return $"Set.fromNative([], _origin=origin, _isDefault=self._isDefault, _modelFn=lambda: {ModelTemplate.setModel((SetType)value.Type)})";
+			}
+
 			public static string parse(MapValue value)
 			{
 				var pyElements = value.Elements.Select(pair => $"\"{pair.Key}\": {parse(pair.Value)}");
