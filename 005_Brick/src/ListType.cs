@@ -160,14 +160,14 @@ namespace Brick
         {
             ValFn = null; // it should already be null, but just in case
             var oldLinqProp = ctx.LinqProp;
-            // LinqProp is cleared while the children compile and put back afterwards. The early
-            // return below skips that restore, leaving it null.
+            // LinqProp is cleared while the children compile and put back afterwards.
             ctx.LinqProp = null;
             compileChildValues(ctx,Values);
             IsConstEvaluation = Values.All(v => v.IsConstEvaluation);
             var linqType = ctx.TargetType.NativeType;
             if (linqType == null || Type.IsAbstract || Type.IsAny)
             {
+                ctx.LinqProp = oldLinqProp;
                 return;
             }
 
