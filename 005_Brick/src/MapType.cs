@@ -158,14 +158,15 @@ namespace Brick
         {
             ValFn = null; // it should already be null, but just in case
             var oldLinqProp = ctx.LinqProp;
-            // The previous LinqProp is restored only when the initializer is built. The early
-            // return skips the restore.
+            // The previous LinqProp is restored on both the early return and after the
+            // initializer is built.
             ctx.LinqProp = null;
             compileChildValues(ctx, Values);
             IsConstEvaluation = Values.All(v => v.IsConstEvaluation);
             var linqType = ctx.TargetType.NativeType;
             if (linqType == null || Type.IsAbstract || Type.IsAny)
             {
+                ctx.LinqProp = oldLinqProp;
                 return;
             }
             // The initializer calls Add(string, value) on the native dictionary type, with each
