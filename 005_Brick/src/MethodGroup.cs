@@ -41,9 +41,9 @@ namespace Brick
             foreach (var method in Methods)
             {
                 // The first method whose parameters all accept the given types wins, so the order
-                // of Methods decides ties. Zip stops at the shorter list, so argument counts are
-                // not compared.
-                if (parameterTypes.Zip(method.ParameterTypes, (a, b) => (a, b)).All(pair => checkCompatibleParameter(pair.a, pair.b)))
+                // of Methods decides ties. Argument counts must match the parameter counts.
+                if (parameterTypes.Count() == method.ParameterTypes.Count() &&
+                    parameterTypes.Zip(method.ParameterTypes, (a, b) => (a, b)).All(pair => checkCompatibleParameter(pair.a, pair.b)))
                 {
                     return method;
                 }   
