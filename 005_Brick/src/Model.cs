@@ -717,18 +717,35 @@ namespace Brick
             // the new type's default value is returned, so both stay paired.
             if (this is Value li && li == li.Type?.DefaultValue)
             {
-                var ty = li.Type._reload(reloadParentDependencies, reloadChildDependencies);
-                IsReloading = false;
+                Model ty;
+                try
+                {
+                    ty = li.Type._reload(reloadParentDependencies, reloadChildDependencies);
+                }
+                finally
+                {
+                    IsReloading = false;
+                }
                 return (ty as Brick.Type).DefaultValue;
             }
 
             // Parents are reloaded first so this model resolves against their new instances rather
             // than dirty ones.
             if (reloadParentDependencies)
-                foreach (var d in RootDeclarationDependencies)
+            {
+                try
                 {
-                    d._reload(reloadParentDependencies, reloadChildDependencies);
+                    foreach (var d in RootDeclarationDependencies)
+                    {
+                        d._reload(reloadParentDependencies, reloadChildDependencies);
+                    }
                 }
+                catch
+                {
+                    IsReloading = false;
+                    throw;
+                }
+            }
 
             // Rescanning the document may register a fresh model under the same name; if this
             // instance is still loaded afterwards, nothing changed and no reload is done.
@@ -741,6 +758,11 @@ namespace Brick
             }
             lInfo("Reloading model");
             var newModel = Document.GetChildNode<Model>(Name);
+            if (newModel == null)
+            {
+                IsReloading = false;
+                throw new BrickException($"Model `{Path}` is no longer declared in its document");
+            }
             // When the document still holds this instance, a new uninitialized instance of the
             // same runtime type takes its slot, carrying over name and declaration so the parser
             // can rebuild it.
@@ -790,9 +812,19 @@ namespace Brick
                     child.MarkDirty2(markchildrenDirty);
                 // Reload child dependencies
                 if (reloadChildDependencies)
-                    foreach (var child in _childDependencies)
-                        if (!(this is Type t) || child != t.DefaultValue)
-                            child._reload(reloadParentDependencies, reloadChildDependencies);
+                {
+                    try
+                    {
+                        foreach (var child in _childDependencies)
+                            if (!(this is Type t) || child != t.DefaultValue)
+                                child._reload(reloadParentDependencies, reloadChildDependencies);
+                    }
+                    catch
+                    {
+                        IsReloading = false;
+                        throw;
+                    }
+                }
             }
 
             IsReloading = false;
