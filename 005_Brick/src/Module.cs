@@ -1015,6 +1015,10 @@ namespace Brick
                     var filepath = ResolveFilepath(import.Filepath);
                     import.ResolvedModule = LoadFromDirectory(filepath);
                 }
+                if (import.ResolvedModule == null) {
+                    lWarn("Unable to resolve imported module " + import.Name);
+                    return;
+                }
             }
             Imports.Add(import.Name, import);
         }
