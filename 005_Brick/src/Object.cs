@@ -65,8 +65,8 @@ namespace Brick
                 // While the value function runs, it is replaced by one that throws; if the evaluation
                 // reaches this attribute again, a CircularEvaluationException is raised.
                 var assignedValueFn = dynEntry.ValFn;
-                // If the value function throws, ValFn is left as the throwing stub, so later reads
-                // of this attribute report a cycle.
+                // The original value function is restored once evaluation ends, whether or not it
+                // throws.
                 dynEntry.ValFn = () =>
                 {
                     throw new CircularEvaluationException(_ModelValue![name], null);
@@ -87,8 +87,10 @@ namespace Brick
                     // as is; every other attribute on the path wraps it, recording the chain.
                     throw ce.Value == mvalue ? ce : new CircularEvaluationException(mvalue, ce);
                 }
-                
-                dynEntry.ValFn = assignedValueFn;
+                finally
+                {
+                    dynEntry.ValFn = assignedValueFn;
+                }
                 
                 return dynEntry.Val;
             }
