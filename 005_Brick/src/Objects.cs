@@ -129,9 +129,9 @@ namespace Brick
 
         public T? GetMetric<T>(string name) where T: IMetric
         {
-            // For a struct T such as TimeMetric, a missing name makes this unbox null and throw
-            // instead of returning default.
-            return (T)_metrics?.GetValueOrDefault(name, null)!;
+            // A missing name returns default, also for a struct T such as TimeMetric.
+            var metric = _metrics?.GetValueOrDefault(name, null);
+            return metric == null ? default : (T)metric;
         }
 
         public IMetric? GetMetric(string name)
@@ -141,7 +141,7 @@ namespace Brick
 
         public TimeMetric GetTimeMetric(string name)
         {
-            return GetMetric<TimeMetric>(name);
+            return _metrics?.GetValueOrDefault(name, null) is TimeMetric metric ? metric : default;
         }
 
         public string MetricsReport(Indentation? indentation = null)
