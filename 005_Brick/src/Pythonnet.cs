@@ -182,6 +182,7 @@ spec.loader.exec_module(mspec)";
           throw;
         }
 
+        PythonEngine.Initialize();
         _init();
       }
       catch (Exception exception)
