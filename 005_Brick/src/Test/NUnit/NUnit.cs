@@ -182,13 +182,13 @@ namespace Brick.Test.NUnit
         }
 
         /// <summary>
-        /// The base Dispose runs first and sums the child suites, then total is overwritten by the
-        /// count of direct test cases.
+        /// The base Dispose runs first and sums the child suites, then the count of direct test
+        /// cases is added to total and testcasecount.
         /// </summary>
         public override void Dispose() {
             base.Dispose();
-            testcasecount = TestCases.Count;
-            total = testcasecount;
+            testcasecount += TestCases.Count;
+            total += TestCases.Count;
             // Test cases whose result is not one of these four values still count toward total but
             // toward no other counter.
             foreach (var testcase in TestCases) {
