@@ -10,8 +10,8 @@ namespace Brick
   {
     private static Type _modelType;
     /// <summary>
-    /// A read before registerModel caches one instance, and registerModel then replaces it with
-    /// another, so earlier callers keep an instance that is not in the namespace.
+    /// A read before registerModel caches the instance that registerModel then marks loaded
+    /// and adds to the namespace.
     /// </summary>
     public static Type ModelType { get { if (_modelType == null) _modelType = _registerModel(); return _modelType; } }
     public static TypePath ModelPath = new TypePath("TestState");
@@ -31,7 +31,7 @@ namespace Brick
     {
       if (_isRegistered) return;
       _isRegistered = true;
-      _modelType = _registerModel();
+      if (_modelType == null) _modelType = _registerModel();
       
       _modelType.LoadState = LoadState.Loaded;
       var ns = _BrickModule.Instance.GetOrCreateNamespace(Path.Unsafe("TestState"));
