@@ -45,7 +45,7 @@ namespace Brick
                 
             var val = new Undefined() { Type = attribute.Type, Name = attribute.Name };
             AddChildNode(val);
-            return val;
+            return tail == null ? val : val.FindNode(tail);
         }
     }
 }
