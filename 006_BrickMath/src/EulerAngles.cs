@@ -362,8 +362,14 @@ public partial class EulerAngles : IEulerAngles
 	[System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining )]
 	public override int GetHashCode()
 	{
-		// Uses the base hash, not the components.
-		return base.GetHashCode();
+		// Hashes the same components that Equals compares; adding 0.0 maps -0.0 to +0.0.
+		unchecked
+		{
+			int h = ( _val.x + 0.0 ).GetHashCode();
+			h = h * 31 + ( _val.y + 0.0 ).GetHashCode();
+			h = h * 31 + ( _val.z + 0.0 ).GetHashCode();
+			return h;
+		}
 	}
 
 	public static EulerAngles _preConstructor()
