@@ -265,7 +265,7 @@ namespace Brick.Math
                 // First turn about secondary: this sets primary's direction within the plane
                 // normal to secondary so that it lines up with newPrimary's component in that
                 // plane.
-                Vec3 projectionToPrimary = Utils.ProjectVec3ToNormalPlane(newPrimary, primary);
+                Vec3 projectionToPrimary = Utils.ProjectVec3ToNormalPlane(newPrimary, secondary);
                 rotPrepSecondary = new Quat(Utils.GetAngleBetweenVectors(primary, projectionToPrimary, secondary), secondary);
 
                 primary *= rotPrepSecondary;
