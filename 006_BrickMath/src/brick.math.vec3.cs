@@ -136,11 +136,11 @@ namespace Brick.Math
     public static Vec3 Z_AXIS() => agx.Vec3.Z_AXIS();
 
     /// <summary>
-    /// Each instance method works on a fresh snapshot from _val, so mutating calls such as clamp
-    /// and normalize change only the copy, not this vector.
+    /// Each instance method works on a fresh snapshot from _val; mutating calls such as clamp
+    /// and normalize write the changed copy back to this vector.
     /// </summary>
     public double at(int idx) => _val.at(idx);
-    public void clamp(Vec3 min, Vec3 max) { _val.clamp(min, max); }
+    public void clamp(Vec3 min, Vec3 max) { var v = _val; v.clamp(min, max); _val = v; }
     public Vec3 cross(Vec3 rhs) => _val.cross(rhs);
     public double distance(Vec3 other) => _val.distance(other);
     public double distance2(Vec3 other) => _val.distance2(other);
@@ -160,7 +160,7 @@ namespace Brick.Math
     public double minComponent() => _val.minComponent();
     public int minElement() => _val.minElement();
     public Vec3 normal() => _val.normal();
-    public double normalize() => _val.normalize();
+    public double normalize() { var v = _val; var len = v.normalize(); _val = v; return len; }
 
     public void set(double x, double y, double z)
     {
