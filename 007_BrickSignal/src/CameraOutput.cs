@@ -444,11 +444,11 @@ namespace Brick.Signal
     public override void OnInit()
     {
       this.Image = new Image();
-      this.Image.Height = this.Height;
-      this.Image.Width = this.Width;
+      this.Image.Height = this._heightIsUndefined ? 0 : this.Height;
+      this.Image.Width = this._widthIsUndefined ? 0 : this.Width;
       // Depth cameras get 16-bit grey; every other camera, including a null one, gets 24-bit
       // colour.
-      if (this.Camera is Brick.Scene.Camera.DepthCamera)
+      if (!this._cameraIsUndefined && this.Camera is Brick.Scene.Camera.DepthCamera)
       {
         this.Image.Encoding = Image.EncodingType.Mono16;
       }
