@@ -18,11 +18,11 @@ namespace Brick.Signal
     }
 
     /// <summary>
-    /// Returns RPM, not rad/s, so a value read back is not what was set: setting π returns 30.
+    /// Returns the target speed in rad/s, converted back from RPM, so setting π returns π.
     /// </summary>
     public override double GetData()
     {
-      return Engine.TargetRPM;
+      return Engine.TargetRPM * System.Math.PI / 30;
     }
     #endregion
     #region Boilerplate
