@@ -43,6 +43,7 @@ namespace agx {
             // twice.
             swigCMemOwn = false;
             agxSWIGPINVOKE.delete_BallJointFrame(swigCPtr);
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
           }
         }
 
