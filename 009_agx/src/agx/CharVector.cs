@@ -345,9 +345,9 @@ public class CharVector : CSBase, IDisposable, System.Collections.ICollection, S
 
   public CharVector GetRange(int index, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.CharVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped without ownership, so disposing it does not free the native range. A
+    // The result is wrapped with ownership, so disposing it frees the native range. A
     // zero pointer yields null.
-    CharVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new CharVector(cPtr, false);
+    CharVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new CharVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -374,9 +374,9 @@ public class CharVector : CSBase, IDisposable, System.Collections.ICollection, S
 
   public static CharVector Repeat(char value, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.CharVector_Repeat(value, count);
-    // As in GetRange, the returned vector is not owned by its wrapper, and a zero pointer yields
+    // As in GetRange, the returned vector is owned by its wrapper, and a zero pointer yields
     // null.
-    CharVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new CharVector(cPtr, false);
+    CharVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new CharVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
