@@ -48,6 +48,7 @@ public class ConstraintForcesInstance : agxData.EntityInstance {
         // twice.
         agxSWIGPINVOKE.delete_ConstraintForcesInstance(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
   }
   }
