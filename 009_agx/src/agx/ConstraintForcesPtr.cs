@@ -53,6 +53,7 @@ public class ConstraintForcesPtr : agxData.EntityPtr {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ConstraintForcesPtr(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base class is disposed on every path, after this layer has given up ownership.
       base.Dispose(disposing);
     }
