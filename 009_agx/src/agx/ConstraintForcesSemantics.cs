@@ -96,11 +96,13 @@ public class ConstraintForcesSemantics : CSBase, IDisposable {
           unreference();
         } catch (System.AccessViolationException) {
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       } else if (swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
         swigCMemOwn = false;
         // Other types are freed directly, once, because ownership was cleared just above.
         agxSWIGPINVOKE.delete_ConstraintForcesSemantics(swigCPtr);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
   }
