@@ -72,6 +72,7 @@ public class ConstraintFrame : CSBase, IDisposable {
         // first, so this runs once.
         agxSWIGPINVOKE.delete_ConstraintFrame(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
