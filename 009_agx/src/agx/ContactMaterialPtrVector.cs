@@ -93,6 +93,7 @@ public class ContactMaterialPtrVector : CSBase , global::System.IDisposable, Sys
         } catch (global::System.AccessViolationException) {
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
@@ -371,7 +372,7 @@ public class ContactMaterialPtrVector : CSBase , global::System.IDisposable, Sys
 
   public ContactMaterialPtrVector GetRange(int index, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialPtrVector_GetRange(swigCPtr, index, count);
-    ContactMaterialPtrVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ContactMaterialPtrVector(cPtr, false);
+    ContactMaterialPtrVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ContactMaterialPtrVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -398,7 +399,7 @@ public class ContactMaterialPtrVector : CSBase , global::System.IDisposable, Sys
 
   public static ContactMaterialPtrVector Repeat(ContactMaterial value, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialPtrVector_Repeat(ContactMaterial.getCPtr(value), count);
-    ContactMaterialPtrVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ContactMaterialPtrVector(cPtr, false);
+    ContactMaterialPtrVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ContactMaterialPtrVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
