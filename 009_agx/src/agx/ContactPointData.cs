@@ -67,6 +67,7 @@ public class ContactPointData : agxData.EntityData {
             }
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         // The base class clears its own upcast handle as well.
         base.Dispose(disposing);
     }
