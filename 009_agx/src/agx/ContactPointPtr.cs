@@ -53,6 +53,7 @@ public class ContactPointPtr : agxData.EntityPtr {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ContactPointPtr(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base class runs after this class has given up its own claim, so the base never sees
       // this wrapper as an owner.
       base.Dispose(disposing);
