@@ -100,10 +100,12 @@ public class ContactPointSemantics : CSBase, IDisposable {
           }
           catch (AccessViolationException) {
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       } else if (swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ContactPointSemantics(swigCPtr);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
   }
