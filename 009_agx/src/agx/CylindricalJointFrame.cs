@@ -44,6 +44,7 @@ public class CylindricalJointFrame : ConstraintFrame {
           agxSWIGPINVOKE.delete_CylindricalJointFrame(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
