@@ -87,6 +87,7 @@ public class DeleteHandler : CSBase, System.IDisposable {
         if (swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
           swigCMemOwn = false;
           agxSWIGPINVOKE.delete_DeleteHandler(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
 
       }
