@@ -119,6 +119,7 @@ public class DistanceJointRef : CSBase, IDisposable {
               // same address twice.
               swigCMemOwn = false;
         agxSWIGPINVOKE.delete_DistanceJointRef(swigCPtr);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
   }
