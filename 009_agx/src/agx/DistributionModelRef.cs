@@ -78,6 +78,7 @@ public class DistributionModelRef : CSBase, IDisposable {
           // release.
           swigCMemOwn = false;
           agxSWIGPINVOKE.delete_DistributionModelRef(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       } else {
         // For referenced classes, ownership is released by dropping one reference rather than
