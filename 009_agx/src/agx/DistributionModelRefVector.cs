@@ -261,8 +261,8 @@ public class DistributionModelRefVector : CSBase, IDisposable, System.Collection
 
   public DistributionModelRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.DistributionModelRefVector_GetRange(swigCPtr, index, count);
-    // The returned vector wrapper does not own its native pointer.
-    DistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new DistributionModelRefVector(cPtr, false);
+    // The returned vector wrapper owns its native pointer.
+    DistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new DistributionModelRefVector(cPtr, true);
   if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -289,7 +289,7 @@ public class DistributionModelRefVector : CSBase, IDisposable, System.Collection
 
   public static DistributionModelRefVector Repeat(DistributionModelRef value, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.DistributionModelRefVector_Repeat(DistributionModelRef.getCPtr(value), count);
-    DistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new DistributionModelRefVector(cPtr, false);
+    DistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new DistributionModelRefVector(cPtr, true);
   if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
