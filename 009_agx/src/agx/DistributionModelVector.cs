@@ -361,9 +361,9 @@ void System.Collections.ICollection.CopyTo(Array array, int index) {
 
   public DistributionModelVector GetRange(int index, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.DistributionModelVector_GetRange(swigCPtr, index, count);
-    // The result wrapper is made without ownership, so disposing it never releases the native
+    // The result wrapper owns the new native vector, so disposing it releases the native
     // vector it points to.
-    DistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new DistributionModelVector(cPtr, false);
+    DistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new DistributionModelVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -390,8 +390,8 @@ void System.Collections.ICollection.CopyTo(Array array, int index) {
 
   public static DistributionModelVector Repeat(Emitter.DistributionModel value, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.DistributionModelVector_Repeat(Emitter.DistributionModel.getCPtr(value), count);
-    // As with GetRange, the returned wrapper does not own the native vector.
-    DistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new DistributionModelVector(cPtr, false);
+    // As with GetRange, the returned wrapper owns the native vector.
+    DistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new DistributionModelVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
