@@ -104,6 +104,7 @@ public class FrictionControllerRef : CSBase, System.IDisposable {
           agxSWIGPINVOKE.delete_FrictionControllerRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
