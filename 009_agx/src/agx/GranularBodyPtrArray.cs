@@ -49,6 +49,7 @@ public class GranularBodyPtrArray : agxData.AbstractArray {
           agxSWIGPINVOKE.delete_GranularBodyPtrArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
