@@ -69,6 +69,7 @@ namespace agx
               }
             }
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
           // Always called, even when nothing was owned, so the base can finish its own cleanup.
           base.Dispose(disposing);
         }
