@@ -110,6 +110,7 @@ public class GranularImpactDataWriterRef : CSBase, IDisposable {
         if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
           swigCMemOwn = false;
           agxSWIGPINVOKE.delete_GranularImpactDataWriterRef(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
     }
