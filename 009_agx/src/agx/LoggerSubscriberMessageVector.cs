@@ -57,8 +57,8 @@ public class LoggerSubscriberMessageVector : CSBase, IDisposable, ICollection , 
   }
 
   /// <summary>
-  /// Frees the native vector only when this wrapper owns it; views from GetRange and Repeat do not
-  /// own theirs.
+  /// Frees the native vector only when this wrapper owns it; results of GetRange and Repeat own
+  /// theirs.
   /// </summary>
   protected virtual void Dispose(bool disposing) {
     lock(this) {
@@ -268,8 +268,8 @@ public class LoggerSubscriberMessageVector : CSBase, IDisposable, ICollection , 
 
   public LoggerSubscriberMessageVector GetRange(int index, int count) {
     System.IntPtr cPtr = agxSWIGPINVOKE.LoggerSubscriberMessageVector_GetRange(swigCPtr, index, count);
-    // The result does not own its native memory.
-    LoggerSubscriberMessageVector ret = (cPtr == System.IntPtr.Zero) ? null : new LoggerSubscriberMessageVector(cPtr, false);
+    // The result owns its native memory.
+    LoggerSubscriberMessageVector ret = (cPtr == System.IntPtr.Zero) ? null : new LoggerSubscriberMessageVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -296,8 +296,8 @@ public class LoggerSubscriberMessageVector : CSBase, IDisposable, ICollection , 
 
   public static LoggerSubscriberMessageVector Repeat(LoggerMessage value, int count) {
     System.IntPtr cPtr = agxSWIGPINVOKE.LoggerSubscriberMessageVector_Repeat(LoggerMessage.getCPtr(value), count);
-    // The result is not owned, so disposing it frees nothing.
-    LoggerSubscriberMessageVector ret = (cPtr == System.IntPtr.Zero) ? null : new LoggerSubscriberMessageVector(cPtr, false);
+    // The result is owned, so disposing it frees the native vector.
+    LoggerSubscriberMessageVector ret = (cPtr == System.IntPtr.Zero) ? null : new LoggerSubscriberMessageVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
