@@ -104,6 +104,7 @@ public class Matrix4x4 : CSBase, IDisposable {
         if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
           swigCMemOwn = false;
           agxSWIGPINVOKE.delete_Matrix4x4(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
     }
