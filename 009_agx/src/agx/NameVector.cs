@@ -327,9 +327,9 @@ public class NameVector : CSBase, IDisposable, ICollection, IList<string> {
 
   public NameVector GetRange(int index, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.NameVector_GetRange(swigCPtr, index, count);
-    // A zero pointer gives null, and a non-zero one is wrapped without ownership, so disposing the
-    // result never deletes the native range.
-    NameVector ret = (cPtr == IntPtr.Zero) ? null : new NameVector(cPtr, false);
+    // A zero pointer gives null, and a non-zero one is wrapped with ownership, so disposing the
+    // result deletes the native range.
+    NameVector ret = (cPtr == IntPtr.Zero) ? null : new NameVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -356,8 +356,8 @@ public class NameVector : CSBase, IDisposable, ICollection, IList<string> {
 
   public static NameVector Repeat(string value, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.NameVector_Repeat(agxSWIG.StringToUtf8Bytes(value), count);
-    // As with GetRange, the returned vector does not own its native memory.
-    NameVector ret = (cPtr == IntPtr.Zero) ? null : new NameVector(cPtr, false);
+    // As with GetRange, the returned vector owns its native memory.
+    NameVector ret = (cPtr == IntPtr.Zero) ? null : new NameVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
