@@ -334,9 +334,9 @@ public class ObjectRefVector : CSBase, IDisposable, IEnumerable<ObjectRef>, ICol
 
   public ObjectRefVector GetRange(int index, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.ObjectRefVector_GetRange(swigCPtr, index, count);
-    // The range is wrapped with ownership false, so disposing the result never frees the native
-    // vector it points at.
-    ObjectRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ObjectRefVector(cPtr, false);
+    // The range is a new native vector owned by the returned wrapper, so disposing the result
+    // frees it.
+    ObjectRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ObjectRefVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -363,8 +363,8 @@ public class ObjectRefVector : CSBase, IDisposable, IEnumerable<ObjectRef>, ICol
 
   public static ObjectRefVector Repeat(ObjectRef value, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.ObjectRefVector_Repeat(ObjectRef.getCPtr(value), count);
-    // As with GetRange, the returned vector is non-owning and is never freed by its wrapper.
-    ObjectRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ObjectRefVector(cPtr, false);
+    // As with GetRange, the returned vector is owned and freed by its wrapper.
+    ObjectRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ObjectRefVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
