@@ -46,6 +46,7 @@ public class ObserverFrame : Referenced {
             unreference();
           } catch(System.AccessViolationException) {
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       } else {
         if (swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
