@@ -107,6 +107,7 @@ public class ParticleContactSensorRef : CSBase, IDisposable {
         agxSWIGPINVOKE.delete_ParticleContactSensorRef(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
 
   }
 }
