@@ -24,8 +24,8 @@ public class ParticleContactSensorVector : global::agx.CSBase, global::System.ID
   private object _syncRoot;
 
   /// <summary>
-  /// cMemoryOwn decides whether Dispose releases the native vector. Wrappers made with false, as
-  /// GetRange and Repeat do, never delete it.
+  /// cMemoryOwn decides whether Dispose releases the native vector. Wrappers made with false
+  /// never delete it.
   /// </summary>
   public ParticleContactSensorVector(global::System.IntPtr cPtr, bool cMemoryOwn) : base(false) {
     swigCMemOwn = cMemoryOwn;
@@ -371,9 +371,9 @@ ParticleContactSensorVector(global::System.Collections.ICollection c) : this() {
 
   public ParticleContactSensorVector GetRange(int index, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.ParticleContactSensorVector_GetRange(swigCPtr, index, count);
-    // The returned vector is a separate native vector wrapped with ownership off, so disposing
-    // this wrapper does not free it.
-    ParticleContactSensorVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ParticleContactSensorVector(cPtr, false);
+    // The returned vector is a separate native vector wrapped with ownership on, so disposing
+    // this wrapper frees it.
+    ParticleContactSensorVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ParticleContactSensorVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -400,7 +400,7 @@ ParticleContactSensorVector(global::System.Collections.ICollection c) : this() {
 
   public static ParticleContactSensorVector Repeat(global::agx.ParticleContactSensorRef value, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.ParticleContactSensorVector_Repeat(global::agx.ParticleContactSensorRef.getCPtr(value), count);
-    ParticleContactSensorVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ParticleContactSensorVector(cPtr, false);
+    ParticleContactSensorVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ParticleContactSensorVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
