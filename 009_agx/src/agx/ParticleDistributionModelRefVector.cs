@@ -361,9 +361,9 @@ public class ParticleDistributionModelRefVector : agx.CSBase, IDisposable, Syste
 
   public ParticleDistributionModelRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.ParticleDistributionModelRefVector_GetRange(swigCPtr, index, count);
-    // The wrapper does not own the returned native list (cMemOwn is false), so disposing it
-    // releases nothing. A zero pointer yields null rather than an empty vector.
-    ParticleDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelRefVector(cPtr, false);
+    // The wrapper owns the returned native list (cMemOwn is true), so disposing it
+    // releases the list. A zero pointer yields null rather than an empty vector.
+    ParticleDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelRefVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -390,8 +390,8 @@ public class ParticleDistributionModelRefVector : agx.CSBase, IDisposable, Syste
 
   public static ParticleDistributionModelRefVector Repeat(agx.ParticleDistributionModelRef value, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.ParticleDistributionModelRefVector_Repeat(agx.ParticleDistributionModelRef.getCPtr(value), count);
-    // Like GetRange, the result is created as non-owning, and a zero pointer gives null.
-    ParticleDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelRefVector(cPtr, false);
+    // Like GetRange, the result is created as owning, and a zero pointer gives null.
+    ParticleDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelRefVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
