@@ -15,7 +15,7 @@ public class ParticleDistributionModelVector : CSBase, IDisposable, System.Colle
 
   /// <summary>
   /// cMemoryOwn decides whether Dispose releases the native vector. Pass false for pointers the
-  /// caller must not free, such as those returned by GetRange and Repeat.
+  /// caller must not free.
   /// </summary>
   public ParticleDistributionModelVector(IntPtr cPtr, bool cMemoryOwn) : base(false) {
     swigCMemOwn = cMemoryOwn;
@@ -371,8 +371,8 @@ public class ParticleDistributionModelVector : CSBase, IDisposable, System.Colle
 
   public ParticleDistributionModelVector GetRange(int index, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.ParticleDistributionModelVector_GetRange(swigCPtr, index, count);
-    // The wrapper returned here does not own its memory, so disposing it frees nothing.
-    ParticleDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelVector(cPtr, false);
+    // The wrapper returned here owns its memory, so disposing it frees the new vector.
+    ParticleDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -399,7 +399,7 @@ public class ParticleDistributionModelVector : CSBase, IDisposable, System.Colle
 
   public static ParticleDistributionModelVector Repeat(ParticleEmitter.DistributionModel value, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.ParticleDistributionModelVector_Repeat(ParticleEmitter.DistributionModel.getCPtr(value), count);
-    ParticleDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelVector(cPtr, false);
+    ParticleDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
