@@ -76,6 +76,7 @@ public class ParticleGeometryContactInformation : CSBase, IDisposable {
         // object instead of throwing.
         agxSWIGPINVOKE.delete_ParticleGeometryContactInformation(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
