@@ -400,9 +400,9 @@ public class ParticleSystemRefVector : CSBase, System.IDisposable, System.Collec
 
   public  ParticleSystemRefVector GetRange ( int index ,  int count ) {
     IntPtr cPtr = agxSWIGPINVOKE. ParticleSystemRefVector_GetRange ( swigCPtr ,  index ,  count );
-    // The result is wrapped without ownership, so disposing it never releases the native range; a
-    // zero pointer gives null.
-    ParticleSystemRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleSystemRefVector (cPtr, false);
+    // The result is owned by its wrapper, so disposing it releases the native range; a zero
+    // pointer gives null.
+    ParticleSystemRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleSystemRefVector (cPtr, true);
     if (agxSWIGPINVOKE .  SWIGPendingException . 
   Pending ) throw agxSWIGPINVOKE .  SWIGPendingException . 
   Retrieve ();
@@ -440,8 +440,8 @@ public class ParticleSystemRefVector : CSBase, System.IDisposable, System.Collec
 
   public static  ParticleSystemRefVector Repeat ( ParticleSystemRef value ,  int count ) {
     IntPtr cPtr = agxSWIGPINVOKE. ParticleSystemRefVector_Repeat ( ParticleSystemRef.  getCPtr ( value ) ,  count );
-    // As with GetRange, the returned list is not owned by its wrapper; a zero pointer yields null.
-    ParticleSystemRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleSystemRefVector (cPtr, false);
+    // As with GetRange, the returned list is owned by its wrapper; a zero pointer yields null.
+    ParticleSystemRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleSystemRefVector (cPtr, true);
     if (agxSWIGPINVOKE .  SWIGPendingException . 
   Pending ) throw agxSWIGPINVOKE .  SWIGPendingException . 
   Retrieve ();
