@@ -42,6 +42,7 @@ public class PlaneJoint : Constraint, IPoolable {
         catch (AccessViolationException)
         {
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
         
       } else {
