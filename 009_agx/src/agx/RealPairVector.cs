@@ -350,8 +350,8 @@ public class RealPairVector : CSBase, IDisposable, System.Collections.ICollectio
 
     public RealPairVector GetRange(int index, int count) {
       IntPtr cPtr = agxSWIGPINVOKE.RealPairVector_GetRange(swigCPtr, index, count);
-      // The result does not own its native vector, so disposing it never frees that memory.
-      RealPairVector ret = (cPtr == IntPtr.Zero) ? null : new RealPairVector(cPtr, false);
+      // The result owns its native vector, so disposing it frees that memory.
+      RealPairVector ret = (cPtr == IntPtr.Zero) ? null : new RealPairVector(cPtr, true);
       if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -378,8 +378,8 @@ public class RealPairVector : CSBase, IDisposable, System.Collections.ICollectio
 
     public static RealPairVector Repeat(RealPair value, int count) {
       IntPtr cPtr = agxSWIGPINVOKE.RealPairVector_Repeat(RealPair.getCPtr(value), count);
-      // Like GetRange, the result is created without ownership of the native vector.
-      RealPairVector ret = (cPtr == IntPtr.Zero) ? null : new RealPairVector(cPtr, false);
+      // Like GetRange, the result is created with ownership of the native vector.
+      RealPairVector ret = (cPtr == IntPtr.Zero) ? null : new RealPairVector(cPtr, true);
       if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
