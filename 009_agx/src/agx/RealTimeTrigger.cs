@@ -86,6 +86,7 @@ public class RealTimeTrigger : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_RealTimeTrigger(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
