@@ -367,8 +367,8 @@ if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendin
 
   public RigidBodyDistributionModelRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.RigidBodyDistributionModelRefVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped with cMemoryOwn false, so disposing it never deletes the native range.
-    RigidBodyDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelRefVector(cPtr, false);
+    // The result is wrapped with cMemoryOwn true, so disposing it deletes the native range.
+    RigidBodyDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelRefVector(cPtr, true);
 if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -395,8 +395,8 @@ if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendin
 
   public static RigidBodyDistributionModelRefVector Repeat(RigidBodyDistributionModelRef value, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.RigidBodyDistributionModelRefVector_Repeat(RigidBodyDistributionModelRef.getCPtr(value), count);
-    // As with GetRange, the returned vector is not owned by its wrapper.
-    RigidBodyDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelRefVector(cPtr, false);
+    // As with GetRange, the returned vector is owned by its wrapper.
+    RigidBodyDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelRefVector(cPtr, true);
 if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
