@@ -14,8 +14,8 @@ public class RigidBodyDistributionModelVector : CSBase, System.IDisposable, Syst
   private object _syncRoot;
   
   /// <summary>
-  /// With cMemoryOwn false the native vector is never freed from here, which is how views returned
-  /// by GetRange and Repeat are wrapped.
+  /// With cMemoryOwn false the native vector is never freed from here, which is how vectors owned
+  /// elsewhere are wrapped.
   /// </summary>
   public RigidBodyDistributionModelVector(IntPtr cPtr, bool cMemoryOwn) : base(false) {
     swigCMemOwn = cMemoryOwn;
@@ -353,8 +353,8 @@ public class RigidBodyDistributionModelVector : CSBase, System.IDisposable, Syst
 
   public RigidBodyDistributionModelVector GetRange(int index, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.RigidBodyDistributionModelVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped without ownership, so disposing it never frees the native range.
-    RigidBodyDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelVector(cPtr, false);
+    // The result is wrapped with ownership, so disposing it frees the native range.
+    RigidBodyDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -381,7 +381,7 @@ public class RigidBodyDistributionModelVector : CSBase, System.IDisposable, Syst
 
   public static RigidBodyDistributionModelVector Repeat(RigidBodyEmitter.DistributionModel value, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.RigidBodyDistributionModelVector_Repeat(RigidBodyEmitter.DistributionModel.getCPtr(value), count);
-    RigidBodyDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelVector(cPtr, false);
+    RigidBodyDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
