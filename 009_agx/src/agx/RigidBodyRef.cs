@@ -105,12 +105,14 @@ public class RigidBodyRef : CSBase, IPoolable {
             unreference();
           } catch (global::System.AccessViolationException) {
           }
+          swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         }
       } else {
         if (swigCMemOwn && (swigCPtr.Handle != global::System.IntPtr.Zero)) { swigCMemOwn = false;
           // In the non-reference-counted case the owning wrapper destroys the native object
           // outright, and only once, because the flag above was already cleared.
           agxSWIGPINVOKE.delete_RigidBodyRef(swigCPtr);
+          swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         }
       }
     }
