@@ -363,9 +363,9 @@ public class RigidBodyRefVector : CSBase, System.IDisposable, System.Collections
 
   public RigidBodyRefVector GetRange(int index, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.RigidBodyRefVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped with cMemoryOwn false, so this wrapper never frees the returned native
+    // The result is wrapped with cMemoryOwn true, so this wrapper frees the returned native
     // vector.
-    RigidBodyRefVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyRefVector(cPtr, false);
+    RigidBodyRefVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyRefVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -392,9 +392,9 @@ public class RigidBodyRefVector : CSBase, System.IDisposable, System.Collections
 
   public static RigidBodyRefVector Repeat(RigidBodyRef value, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.RigidBodyRefVector_Repeat(RigidBodyRef.getCPtr(value), count);
-    // The result is wrapped as non-owning, like GetRange; this wrapper never frees the returned
+    // The result is wrapped as owning, like GetRange; this wrapper frees the returned
     // native vector.
-    RigidBodyRefVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyRefVector(cPtr, false);
+    RigidBodyRefVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyRefVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
