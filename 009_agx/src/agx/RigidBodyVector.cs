@@ -392,12 +392,12 @@ public class RigidBodyVector : CSBase, global::System.IDisposable, global::Syste
   }
 
   /// <summary>
-  /// The returned wrapper is created with cMemoryOwn false, so disposing it does not release the
+  /// The returned wrapper is created with cMemoryOwn true, so disposing it releases the
   /// native range.
   /// </summary>
   public RigidBodyVector GetRange(int index, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.RigidBodyVector_GetRange(swigCPtr, index, count);
-    RigidBodyVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyVector(cPtr, false);
+    RigidBodyVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
 
@@ -424,12 +424,12 @@ public class RigidBodyVector : CSBase, global::System.IDisposable, global::Syste
   }
 
   /// <summary>
-  /// Like GetRange, the result does not own its native vector. A null value is passed to native
+  /// Like GetRange, the result owns its native vector. A null value is passed to native
   /// code as a zero pointer.
   /// </summary>
   public static RigidBodyVector Repeat(RigidBody value, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.RigidBodyVector_Repeat(RigidBody.getCPtr(value), count);
-    RigidBodyVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyVector(cPtr, false);
+    RigidBodyVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
