@@ -53,6 +53,7 @@ namespace agx
               catch (System.AccessViolationException)
               {
               }
+              swigCPtr = new HandleRef(null, IntPtr.Zero);
             }
           }
         } else {
