@@ -372,9 +372,9 @@ public class StringVector : CSBase, System.IDisposable, System.Collections.IColl
 
   public StringVector GetRange(int index, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.StringVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped without ownership, so disposing it never deletes the native range. A
+    // The result is wrapped with ownership, so disposing it deletes the native range. A
     // null native pointer yields null rather than an empty vector.
-    StringVector ret = (cPtr == IntPtr.Zero) ? null : new StringVector(cPtr, false);
+    StringVector ret = (cPtr == IntPtr.Zero) ? null : new StringVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -401,9 +401,9 @@ public class StringVector : CSBase, System.IDisposable, System.Collections.IColl
 
   public static StringVector Repeat(string value, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.StringVector_Repeat(agxSWIG.StringToUtf8Bytes(value), count);
-    // As with GetRange, the returned wrapper does not own the native vector, and a null native
+    // As with GetRange, the returned wrapper owns the native vector, and a null native
     // pointer gives null.
-    StringVector ret = (cPtr == IntPtr.Zero) ? null : new StringVector(cPtr, false);
+    StringVector ret = (cPtr == IntPtr.Zero) ? null : new StringVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
