@@ -44,6 +44,7 @@ public class TargetSpeedController : agx.BasicControllerConstraint, agx.IPoolabl
         // it and reports this instead.
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
