@@ -365,9 +365,9 @@ public class UniqueIdVector : CSBase, System.Collections.ICollection, System.Col
 
   public UniqueIdVector GetRange(int index, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.UniqueIdVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped with ownership false, so disposing it never frees the native range it
+    // The result is wrapped with ownership true, so disposing it frees the new native range it
     // points to.
-    UniqueIdVector ret = (cPtr == IntPtr.Zero) ? null : new UniqueIdVector(cPtr, false);
+    UniqueIdVector ret = (cPtr == IntPtr.Zero) ? null : new UniqueIdVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -394,8 +394,8 @@ public class UniqueIdVector : CSBase, System.Collections.ICollection, System.Col
 
   public static UniqueIdVector Repeat(UniqueIdStruct value, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.UniqueIdVector_Repeat(UniqueIdStruct.getCPtr(value), count);
-    // Same ownership as GetRange: the returned wrapper does not free the native vector.
-    UniqueIdVector ret = (cPtr == IntPtr.Zero) ? null : new UniqueIdVector(cPtr, false);
+    // Same ownership as GetRange: the returned wrapper frees the native vector.
+    UniqueIdVector ret = (cPtr == IntPtr.Zero) ? null : new UniqueIdVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
