@@ -50,6 +50,7 @@ public class UniversalJoint : AngularJointBase {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base Dispose runs only when nothing above threw.
       base.Dispose(disposing);
     }
