@@ -40,6 +40,7 @@ public class Vec2iVector : Vec2i64Vector {
       } else if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_Vec2iVector(swigCPtr);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       // Runs after this class has cleared its own ownership flag, so base.Dispose sees the flag
       // already false and does not delete the vector a second time.
