@@ -96,6 +96,7 @@ public class CableSegmentRefVector : agx.CSBase, IDisposable, System.Collections
         swigCMemOwn = false;
           agxCableSWIGPINVOKE.delete_CableSegmentRefVector(swigCPtr);
        }
+       swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -357,9 +358,9 @@ public class CableSegmentRefVector : agx.CSBase, IDisposable, System.Collections
 
   public CableSegmentRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxCableSWIGPINVOKE.CableSegmentRefVector_GetRange(swigCPtr, index, count);
-    // The returned vector is created with no ownership, so disposing it never releases the native
+    // The returned vector is created with ownership, so disposing it releases the native
     // result.
-    CableSegmentRefVector ret = (cPtr == IntPtr.Zero) ? null : new CableSegmentRefVector(cPtr, false);
+    CableSegmentRefVector ret = (cPtr == IntPtr.Zero) ? null : new CableSegmentRefVector(cPtr, true);
     if (agxCableSWIGPINVOKE.SWIGPendingException.Pending) throw agxCableSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -386,7 +387,7 @@ public class CableSegmentRefVector : agx.CSBase, IDisposable, System.Collections
 
   public static CableSegmentRefVector Repeat(CableSegmentRef value, int count) {
     IntPtr cPtr = agxCableSWIGPINVOKE.CableSegmentRefVector_Repeat(CableSegmentRef.getCPtr(value), count);
-    CableSegmentRefVector ret = (cPtr == IntPtr.Zero) ? null : new CableSegmentRefVector(cPtr, false);
+    CableSegmentRefVector ret = (cPtr == IntPtr.Zero) ? null : new CableSegmentRefVector(cPtr, true);
     if (agxCableSWIGPINVOKE.SWIGPendingException.Pending) throw agxCableSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
