@@ -93,6 +93,7 @@ public class RoutingNodeRefVector : agx.CSBase, IDisposable, ICollection, System
           agxCableSWIGPINVOKE.delete_RoutingNodeRefVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -283,9 +284,8 @@ public class RoutingNodeRefVector : agx.CSBase, IDisposable, ICollection, System
 
   public RoutingNodeRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxCableSWIGPINVOKE.RoutingNodeRefVector_GetRange(swigCPtr, index, count);
-    // The result wraps native memory without owning it, so the returned vector's storage is never
-    // freed by its wrapper.
-    RoutingNodeRefVector ret = (cPtr == IntPtr.Zero) ? null : new RoutingNodeRefVector(cPtr, false);
+    // The result owns the newly allocated native vector, so its wrapper frees that storage.
+    RoutingNodeRefVector ret = (cPtr == IntPtr.Zero) ? null : new RoutingNodeRefVector(cPtr, true);
     if (agxCableSWIGPINVOKE.SWIGPendingException.Pending) throw agxCableSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -312,8 +312,8 @@ public class RoutingNodeRefVector : agx.CSBase, IDisposable, ICollection, System
 
   public static RoutingNodeRefVector Repeat(RoutingNodeRef value, int count) {
     IntPtr cPtr = agxCableSWIGPINVOKE.RoutingNodeRefVector_Repeat(RoutingNodeRef.getCPtr(value), count);
-    // Like GetRange, the returned wrapper does not own its native storage.
-    RoutingNodeRefVector ret = (cPtr == IntPtr.Zero) ? null : new RoutingNodeRefVector(cPtr, false);
+    // Like GetRange, the returned wrapper owns its native storage.
+    RoutingNodeRefVector ret = (cPtr == IntPtr.Zero) ? null : new RoutingNodeRefVector(cPtr, true);
     if (agxCableSWIGPINVOKE.SWIGPendingException.Pending) throw agxCableSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
