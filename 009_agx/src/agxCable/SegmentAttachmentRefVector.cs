@@ -67,6 +67,7 @@ public class SegmentAttachmentRefVector : agx.CSBase, global::System.IDisposable
           agxCableSWIGPINVOKE.delete_SegmentAttachmentRefVector(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
@@ -328,9 +329,9 @@ public class SegmentAttachmentRefVector : agx.CSBase, global::System.IDisposable
 
   public SegmentAttachmentRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxCableSWIGPINVOKE.SegmentAttachmentRefVector_GetRange(swigCPtr, index, count);
-    // The returned vector is wrapped as non-owning, so disposing it does not free the native
+    // The returned vector is owned by its wrapper, so disposing it frees the native
     // range.
-    SegmentAttachmentRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SegmentAttachmentRefVector(cPtr, false);
+    SegmentAttachmentRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SegmentAttachmentRefVector(cPtr, true);
     if (agxCableSWIGPINVOKE.SWIGPendingException.Pending) throw agxCableSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -357,9 +358,9 @@ public class SegmentAttachmentRefVector : agx.CSBase, global::System.IDisposable
 
   public static SegmentAttachmentRefVector Repeat(SegmentAttachmentRef value, int count) {
     IntPtr cPtr = agxCableSWIGPINVOKE.SegmentAttachmentRefVector_Repeat(SegmentAttachmentRef.getCPtr(value), count);
-    // As with GetRange, the new vector is not owned by its wrapper and disposing it does not free
+    // As with GetRange, the new vector is owned by its wrapper and disposing it frees
     // it.
-    SegmentAttachmentRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SegmentAttachmentRefVector(cPtr, false);
+    SegmentAttachmentRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SegmentAttachmentRefVector(cPtr, true);
     if (agxCableSWIGPINVOKE.SWIGPendingException.Pending) throw agxCableSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
