@@ -46,6 +46,7 @@ public class ContactPoint : agx.ContactPointPtr, agx.IPoolable {
         if (swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
           swigCMemOwn = false;
           agxCollideSWIGPINVOKE.delete_ContactPoint(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
 
