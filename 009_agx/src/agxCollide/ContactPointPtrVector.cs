@@ -15,8 +15,8 @@ public class ContactPointPtrVector : agx.CSBase, IDisposable, ICollection, Syste
   private object _syncRoot;
 
   /// <summary>
-  /// cMemoryOwn decides whether Dispose releases the native vector. Wrappers built with false, as
-  /// GetRange and Repeat return, never free it.
+  /// cMemoryOwn decides whether Dispose releases the native vector. Wrappers built with false
+  /// never free it.
   /// </summary>
   public ContactPointPtrVector (IntPtr cPtr, bool cMemoryOwn) : base(false) {
     swigCMemOwn = cMemoryOwn;
@@ -89,6 +89,7 @@ public class ContactPointPtrVector : agx.CSBase, IDisposable, ICollection, Syste
           agxCollideSWIGPINVOKE.delete_ContactPointPtrVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -364,9 +365,9 @@ public class ContactPointPtrVector : agx.CSBase, IDisposable, ICollection, Syste
 
     public ContactPointPtrVector GetRange(int index, int count) {
       IntPtr cPtr = agxCollideSWIGPINVOKE.ContactPointPtrVector_GetRange(swigCPtr, index, count);
-      // The wrapper is built before the pending exception is checked and is created as non-owning,
-      // so Dispose on it never releases the native range.
-      ContactPointPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ContactPointPtrVector(cPtr, false);
+      // The wrapper is built before the pending exception is checked and is created as owning,
+      // so Dispose on it releases the native range.
+      ContactPointPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ContactPointPtrVector(cPtr, true);
       if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -393,7 +394,7 @@ public class ContactPointPtrVector : agx.CSBase, IDisposable, ICollection, Syste
 
     public static ContactPointPtrVector Repeat(ContactPoint value, int count) {
       IntPtr cPtr = agxCollideSWIGPINVOKE.ContactPointPtrVector_Repeat(ContactPoint.getCPtr(value), count);
-      ContactPointPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ContactPointPtrVector(cPtr, false);
+      ContactPointPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ContactPointPtrVector(cPtr, true);
       if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
