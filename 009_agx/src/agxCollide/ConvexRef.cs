@@ -110,14 +110,16 @@ public class ConvexRef : agx.CSBase, System.IDisposable {
             unreference();
           }
           catch (System.AccessViolationException) {}
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       } else {
         if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
           swigCMemOwn = false;
           // This is reached only for owning wrappers whose class is not reference-counted.
-          // Afterwards the handle is still stored, but swigCMemOwn is false, so no further release
+          // Afterwards the handle is cleared and swigCMemOwn is false, so no further release
           // happens.
           agxCollideSWIGPINVOKE.delete_ConvexRef(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
     }
