@@ -86,6 +86,7 @@ public class ConvexVector : agx.CSBase, IDisposable, ICollection, System.Collect
           agxCollideSWIGPINVOKE.delete_ConvexVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -355,8 +356,8 @@ public class ConvexVector : agx.CSBase, IDisposable, ICollection, System.Collect
 
   public ConvexVector GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.ConvexVector_GetRange(swigCPtr, index, count);
-    // The returned vector is not owned, so disposing it never releases the native memory.
-    ConvexVector ret = (cPtr == IntPtr.Zero) ? null : new ConvexVector(cPtr, false);
+    // The returned vector is owned, so disposing it releases the native memory.
+    ConvexVector ret = (cPtr == IntPtr.Zero) ? null : new ConvexVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -383,9 +384,9 @@ public class ConvexVector : agx.CSBase, IDisposable, ICollection, System.Collect
 
   public static ConvexVector Repeat(ConvexRef value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.ConvexVector_Repeat(ConvexRef.getCPtr(value), count);
-    // As with GetRange, the result does not own its native memory; a null pointer comes back as
+    // As with GetRange, the result owns its native memory; a null pointer comes back as
     // null.
-    ConvexVector ret = (cPtr == IntPtr.Zero) ? null : new ConvexVector(cPtr, false);
+    ConvexVector ret = (cPtr == IntPtr.Zero) ? null : new ConvexVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
