@@ -50,6 +50,7 @@ public class Cylinder : Shape, agx.IPoolable {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs after the branch above, so the base wrapper also lets go of its handle unless that
       // branch threw.
       base.Dispose(disposing);
