@@ -75,6 +75,7 @@ public class DisabledCollisionsState : agx.CSBase, IDisposable {
         if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
           swigCMemOwn = false;
           agxCollideSWIGPINVOKE.delete_DisabledCollisionsState(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
     }
