@@ -97,6 +97,7 @@ public class GeometryPairVector : agx.CSBase, IDisposable, System.Collections.IC
         agxCollideSWIGPINVOKE.delete_GeometryPairVector(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
   }
   }
 
@@ -367,9 +368,9 @@ public class GeometryPairVector : agx.CSBase, IDisposable, System.Collections.IC
 
     public GeometryPairVector GetRange(int index, int count) {
       global::System.IntPtr cPtr = agxCollideSWIGPINVOKE.GeometryPairVector_GetRange(swigCPtr, index, count);
-      // The wrapper is created with ownership false, so disposing it does not free the returned
+      // The wrapper is created with ownership true, so disposing it frees the returned
       // native vector.
-      GeometryPairVector ret = (cPtr == System.IntPtr.Zero) ? null : new GeometryPairVector(cPtr, false);
+      GeometryPairVector ret = (cPtr == System.IntPtr.Zero) ? null : new GeometryPairVector(cPtr, true);
       if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -396,9 +397,9 @@ public class GeometryPairVector : agx.CSBase, IDisposable, System.Collections.IC
 
     public static GeometryPairVector Repeat(GeometryPair value, int count) {
       global::System.IntPtr cPtr = agxCollideSWIGPINVOKE.GeometryPairVector_Repeat(GeometryPair.getCPtr(value), count);
-      // Like GetRange, the result is wrapped without ownership, and a null native result yields
+      // Like GetRange, the result is wrapped with ownership, and a null native result yields
       // null.
-      GeometryPairVector ret = (cPtr == System.IntPtr.Zero) ? null : new GeometryPairVector(cPtr, false);
+      GeometryPairVector ret = (cPtr == System.IntPtr.Zero) ? null : new GeometryPairVector(cPtr, true);
       if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
