@@ -90,6 +90,7 @@ public class GeometryPtrPairVector : agx.CSBase, IDisposable, System.Collections
           swigCMemOwn = false;
           try {
             unreference();
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
           }
           catch(System.AccessViolationException) {
             return;
@@ -99,6 +100,7 @@ public class GeometryPtrPairVector : agx.CSBase, IDisposable, System.Collections
         if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
           swigCMemOwn = false;
           agxCollideSWIGPINVOKE.delete_GeometryPtrPairVector(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
     }
@@ -375,9 +377,8 @@ public class GeometryPtrPairVector : agx.CSBase, IDisposable, System.Collections
 
   public GeometryPtrPairVector GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.GeometryPtrPairVector_GetRange(swigCPtr, index, count);
-    // The returned vector is created as non-owning, so disposing it does not free the native
-    // range.
-    GeometryPtrPairVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryPtrPairVector(cPtr, false);
+    // The returned vector owns the native range, so disposing it frees that memory.
+    GeometryPtrPairVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryPtrPairVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -404,8 +405,8 @@ public class GeometryPtrPairVector : agx.CSBase, IDisposable, System.Collections
 
   public static GeometryPtrPairVector Repeat(GeometryPtrPair value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.GeometryPtrPairVector_Repeat(GeometryPtrPair.getCPtr(value), count);
-    // Like GetRange, the result is wrapped without ownership. A zero pointer yields null.
-    GeometryPtrPairVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryPtrPairVector(cPtr, false);
+    // Like GetRange, the result is wrapped with ownership. A zero pointer yields null.
+    GeometryPtrPairVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryPtrPairVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
