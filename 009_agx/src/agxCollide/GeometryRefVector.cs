@@ -18,7 +18,7 @@ public class GeometryRefVector : agx.CSBase, IDisposable, System.Collections.ICo
 
   /// <summary>
   /// cMemoryOwn decides whether Dispose frees the native vector. Wrappers from GetRange and Repeat
-  /// are created with false.
+  /// are created with true.
   /// </summary>
   public GeometryRefVector(IntPtr cPtr, bool cMemoryOwn) : base( false ) {
     swigCMemOwn = cMemoryOwn;
@@ -94,6 +94,7 @@ public class GeometryRefVector : agx.CSBase, IDisposable, System.Collections.ICo
           agxCollideSWIGPINVOKE.delete_GeometryRefVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -392,8 +393,8 @@ public class GeometryRefVector : agx.CSBase, IDisposable, System.Collections.ICo
 
   public GeometryRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.GeometryRefVector_GetRange(swigCPtr, index, count);
-    // The wrapper is marked non-owning, so Dispose does not free the native result.
-    GeometryRefVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryRefVector(cPtr, false);
+    // The wrapper is marked owning, so Dispose frees the native result.
+    GeometryRefVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryRefVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -420,8 +421,8 @@ public class GeometryRefVector : agx.CSBase, IDisposable, System.Collections.ICo
 
   public static GeometryRefVector Repeat(GeometryRef value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.GeometryRefVector_Repeat(GeometryRef.getCPtr(value), count);
-    // As with GetRange, the returned wrapper does not free its native vector on dispose.
-    GeometryRefVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryRefVector(cPtr, false);
+    // As with GetRange, the returned wrapper frees its native vector on dispose.
+    GeometryRefVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryRefVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
