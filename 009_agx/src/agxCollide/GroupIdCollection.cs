@@ -89,6 +89,7 @@ public class GroupIdCollection : agx.CSBase, System.IDisposable {
         {
           swigCMemOwn = false;
           agxCollideSWIGPINVOKE.delete_GroupIdCollection(swigCPtr);
+          swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         }
       }
     }
