@@ -89,6 +89,7 @@ public class GroupIdPairVector : agx.CSBase, IDisposable , System.Collections.IC
           agxCollideSWIGPINVOKE.delete_GroupIdPairVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -358,9 +359,9 @@ public class GroupIdPairVector : agx.CSBase, IDisposable , System.Collections.IC
 
   public GroupIdPairVector GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.GroupIdPairVector_GetRange(swigCPtr, index, count);
-    // The returned wrapper does not own its native vector, so disposing it never frees that
+    // The returned wrapper owns its native vector, so disposing it frees that
     // memory.
-    GroupIdPairVector ret = (cPtr == IntPtr.Zero) ? null : new GroupIdPairVector(cPtr, false);
+    GroupIdPairVector ret = (cPtr == IntPtr.Zero) ? null : new GroupIdPairVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -387,8 +388,8 @@ public class GroupIdPairVector : agx.CSBase, IDisposable , System.Collections.IC
 
   public static GroupIdPairVector Repeat(GroupIdPair value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.GroupIdPairVector_Repeat(GroupIdPair.getCPtr(value), count);
-    // Like GetRange, the result is wrapped as non-owning.
-    GroupIdPairVector ret = (cPtr == IntPtr.Zero) ? null : new GroupIdPairVector(cPtr, false);
+    // Like GetRange, the result is wrapped as owning.
+    GroupIdPairVector ret = (cPtr == IntPtr.Zero) ? null : new GroupIdPairVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
