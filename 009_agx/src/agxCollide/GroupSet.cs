@@ -84,6 +84,7 @@ public class GroupSet : agx.CSBase, IDisposable , System.Collections.ICollection
           agxCollideSWIGPINVOKE.delete_GroupSet(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -349,9 +350,9 @@ public class GroupSet : agx.CSBase, IDisposable , System.Collections.ICollection
 
   public GroupSet GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.GroupSet_GetRange(swigCPtr, index, count);
-    // GetRange returns a wrapper that does not own its native list, so its memory is never freed
-    // through it.
-    GroupSet ret = (cPtr == IntPtr.Zero) ? null : new GroupSet(cPtr, false);
+    // GetRange returns a wrapper that owns its native list, so its memory is freed on dispose or
+    // finalize.
+    GroupSet ret = (cPtr == IntPtr.Zero) ? null : new GroupSet(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -378,8 +379,8 @@ public class GroupSet : agx.CSBase, IDisposable , System.Collections.ICollection
 
   public static GroupSet Repeat(uint value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.GroupSet_Repeat(value, count);
-    // Repeat's result is likewise wrapped as non-owning.
-    GroupSet ret = (cPtr == IntPtr.Zero) ? null : new GroupSet(cPtr, false);
+    // Repeat's result is likewise wrapped as owning.
+    GroupSet ret = (cPtr == IntPtr.Zero) ? null : new GroupSet(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
