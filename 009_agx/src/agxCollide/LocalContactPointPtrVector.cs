@@ -91,6 +91,7 @@ protected void ReconfigureSwigPointer(IntPtr cPtr) {
         swigCMemOwn = false;
         agxCollideSWIGPINVOKE.delete_LocalContactPointPtrVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
   }
 
@@ -326,8 +327,8 @@ public void CopyTo(LocalContactPoint[] array)
 
   public LocalContactPointPtrVector GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.LocalContactPointPtrVector_GetRange(swigCPtr, index, count);
-    // The returned list wrapper has ownership false, so its Dispose never frees the native list.
-    LocalContactPointPtrVector ret = (cPtr == IntPtr.Zero) ? null : new LocalContactPointPtrVector(cPtr, false);
+    // The returned list wrapper owns the new native list, so its Dispose frees it.
+    LocalContactPointPtrVector ret = (cPtr == IntPtr.Zero) ? null : new LocalContactPointPtrVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -354,8 +355,8 @@ public void CopyTo(LocalContactPoint[] array)
 
   public static LocalContactPointPtrVector Repeat(LocalContactPoint value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.LocalContactPointPtrVector_Repeat(LocalContactPoint.getCPtr(value), count);
-    // The wrapper is created with ownership false, so its Dispose never frees the native list.
-    LocalContactPointPtrVector ret = (cPtr == IntPtr.Zero) ? null : new LocalContactPointPtrVector(cPtr, false);
+    // The wrapper is created with ownership true, so its Dispose frees the native list.
+    LocalContactPointPtrVector ret = (cPtr == IntPtr.Zero) ? null : new LocalContactPointPtrVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
