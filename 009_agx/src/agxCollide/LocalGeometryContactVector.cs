@@ -92,6 +92,7 @@ public class LocalGeometryContactVector : agx.CSBase, IDisposable, System.Collec
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -290,8 +291,8 @@ public class LocalGeometryContactVector : agx.CSBase, IDisposable, System.Collec
 
   public LocalGeometryContactVector GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.LocalGeometryContactVector_GetRange(swigCPtr, index, count);
-    // The returned vector is marked non-owning, so disposing it never frees the native range.
-    LocalGeometryContactVector ret = (cPtr == System.IntPtr.Zero) ? null : new LocalGeometryContactVector(cPtr, false);
+    // The returned vector owns the native range and frees it when disposed.
+    LocalGeometryContactVector ret = (cPtr == System.IntPtr.Zero) ? null : new LocalGeometryContactVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -318,8 +319,8 @@ public class LocalGeometryContactVector : agx.CSBase, IDisposable, System.Collec
 
   public static LocalGeometryContactVector Repeat(LocalGeometryContact value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.LocalGeometryContactVector_Repeat(LocalGeometryContact.getCPtr(value), count);
-    // As in GetRange, the result is wrapped without ownership.
-    LocalGeometryContactVector ret = (cPtr == System.IntPtr.Zero) ? null : new LocalGeometryContactVector(cPtr, false);
+    // As in GetRange, the result is wrapped with ownership.
+    LocalGeometryContactVector ret = (cPtr == System.IntPtr.Zero) ? null : new LocalGeometryContactVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
