@@ -107,6 +107,7 @@ public class LocalParticleGeometryContactVector : agx.CSBase, IDisposable, Syste
           agxCollideSWIGPINVOKE.delete_LocalParticleGeometryContactVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -381,9 +382,9 @@ public class LocalParticleGeometryContactVector : agx.CSBase, IDisposable, Syste
 
   public LocalParticleGeometryContactVector GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.LocalParticleGeometryContactVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped with ownership set to false, so disposing it does not release its
+    // The result is wrapped with ownership set to true, so disposing it releases its
     // native memory. A null native result yields null.
-    LocalParticleGeometryContactVector ret = (cPtr == IntPtr.Zero) ? null : new LocalParticleGeometryContactVector(cPtr, false);
+    LocalParticleGeometryContactVector ret = (cPtr == IntPtr.Zero) ? null : new LocalParticleGeometryContactVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -410,9 +411,9 @@ public class LocalParticleGeometryContactVector : agx.CSBase, IDisposable, Syste
 
   public static LocalParticleGeometryContactVector Repeat(LocalParticleGeometryContact value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.LocalParticleGeometryContactVector_Repeat(LocalParticleGeometryContact.getCPtr(value), count);
-    // As with GetRange, the returned wrapper does not own its native vector, and a null result
+    // As with GetRange, the returned wrapper owns its native vector, and a null result
     // gives null.
-    LocalParticleGeometryContactVector ret = (cPtr == IntPtr.Zero) ? null : new LocalParticleGeometryContactVector(cPtr, false);
+    LocalParticleGeometryContactVector ret = (cPtr == IntPtr.Zero) ? null : new LocalParticleGeometryContactVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
