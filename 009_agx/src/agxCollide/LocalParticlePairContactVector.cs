@@ -104,6 +104,7 @@ public class LocalParticlePairContactVector : agx.CSBase, IDisposable, global::S
           agxCollideSWIGPINVOKE.delete_LocalParticlePairContactVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -379,9 +380,9 @@ public class LocalParticlePairContactVector : agx.CSBase, IDisposable, global::S
 
   public LocalParticlePairContactVector GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.LocalParticlePairContactVector_GetRange(swigCPtr, index, count);
-    // The wrapper does not own the returned pointer, so its native memory is never freed when the
+    // The wrapper owns the returned pointer, so its native memory is freed when the
     // wrapper is disposed. A null pointer gives null.
-    LocalParticlePairContactVector ret = (cPtr == IntPtr.Zero) ? null : new LocalParticlePairContactVector(cPtr, false);
+    LocalParticlePairContactVector ret = (cPtr == IntPtr.Zero) ? null : new LocalParticlePairContactVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -408,9 +409,9 @@ public class LocalParticlePairContactVector : agx.CSBase, IDisposable, global::S
 
   public static LocalParticlePairContactVector Repeat(LocalParticlePairContact value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.LocalParticlePairContactVector_Repeat(LocalParticlePairContact.getCPtr(value), count);
-    // As with GetRange, the result is wrapped without ownership and is null when the native call
+    // As with GetRange, the result is wrapped with ownership and is null when the native call
     // returns no pointer.
-    LocalParticlePairContactVector ret = (cPtr == IntPtr.Zero) ? null : new LocalParticlePairContactVector(cPtr, false);
+    LocalParticlePairContactVector ret = (cPtr == IntPtr.Zero) ? null : new LocalParticlePairContactVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
