@@ -70,6 +70,7 @@ public class NamePairVector : agx.CSBase, IDisposable, System.Collections.IColle
         swigCMemOwn = false;
         agxCollideSWIGPINVOKE.delete_NamePairVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -333,8 +334,8 @@ public class NamePairVector : agx.CSBase, IDisposable, System.Collections.IColle
 
   public NamePairVector GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.NamePairVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped without ownership, so this wrapper never frees the returned vector.
-    NamePairVector ret = (cPtr == IntPtr.Zero) ? null : new NamePairVector(cPtr, false);
+    // The result is wrapped with ownership, so this wrapper frees the returned vector.
+    NamePairVector ret = (cPtr == IntPtr.Zero) ? null : new NamePairVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -361,9 +362,9 @@ public class NamePairVector : agx.CSBase, IDisposable, System.Collections.IColle
 
   public static NamePairVector Repeat(NamePair value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.NamePairVector_Repeat(NamePair.getCPtr(value), count);
-    // As with GetRange, the returned vector is not owned by its wrapper; a zero pointer yields
+    // As with GetRange, the returned vector is owned by its wrapper; a zero pointer yields
     // null.
-    NamePairVector ret = (cPtr == IntPtr.Zero) ? null : new NamePairVector(cPtr, false);
+    NamePairVector ret = (cPtr == IntPtr.Zero) ? null : new NamePairVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
