@@ -87,6 +87,7 @@ public class ParticlePairContactVector : agx.CSBase, IDisposable, System.Collect
           agxCollideSWIGPINVOKE.delete_ParticlePairContactVector(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
@@ -354,9 +355,9 @@ public class ParticlePairContactVector : agx.CSBase, IDisposable, System.Collect
 
   public ParticlePairContactVector GetRange(int index, int count) {
     System.IntPtr cPtr = agxCollideSWIGPINVOKE.ParticlePairContactVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped as non-owning, so disposing it never frees the native range. Repeat
+    // The result is wrapped as owning, so disposing it frees the native range. Repeat
     // below does the same.
-    ParticlePairContactVector ret = (cPtr == System.IntPtr.Zero) ? null : new ParticlePairContactVector(cPtr, false);
+    ParticlePairContactVector ret = (cPtr == System.IntPtr.Zero) ? null : new ParticlePairContactVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -383,7 +384,7 @@ public class ParticlePairContactVector : agx.CSBase, IDisposable, System.Collect
 
   public static ParticlePairContactVector Repeat(agx.ParticlePairContactPtr value, int count) {
     System.IntPtr cPtr = agxCollideSWIGPINVOKE.ParticlePairContactVector_Repeat(agx.ParticlePairContactPtr.getCPtr(value), count);
-    ParticlePairContactVector ret = (cPtr == System.IntPtr.Zero) ? null : new ParticlePairContactVector(cPtr, false);
+    ParticlePairContactVector ret = (cPtr == System.IntPtr.Zero) ? null : new ParticlePairContactVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
