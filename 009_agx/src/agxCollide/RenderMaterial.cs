@@ -61,6 +61,7 @@ public class RenderMaterial : agx.Referenced {
         }
       }
       // Base cleanup runs on every path that does not throw.
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
