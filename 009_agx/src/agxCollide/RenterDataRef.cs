@@ -84,6 +84,7 @@ public class RenterDataRef : global::agx.CSBase, System.IDisposable {
           // Only an owning wrapper deletes; wrappers built with cMemoryOwn false never free native
           // memory.
           agxCollideSWIGPINVOKE.delete_RenterDataRef(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
 
       }
