@@ -98,6 +98,7 @@ public class ShapeRefVector : agx.CSBase, IDisposable, ICollection, IEnumerable,
         agxCollideSWIGPINVOKE.delete_ShapeRefVector(swigCPtr);
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -387,9 +388,9 @@ public class ShapeRefVector : agx.CSBase, IDisposable, ICollection, IEnumerable,
 
   public ShapeRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.ShapeRefVector_GetRange(swigCPtr, index, count);
-    // The returned wrapper does not own the native result, so disposing it does not free that
+    // The returned wrapper owns the native result, so disposing it frees that
     // memory. A zero pointer gives null.
-    ShapeRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShapeRefVector(cPtr, false);
+    ShapeRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShapeRefVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -416,9 +417,9 @@ public class ShapeRefVector : agx.CSBase, IDisposable, ICollection, IEnumerable,
 
   public static ShapeRefVector Repeat(ShapeRef value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.ShapeRefVector_Repeat(ShapeRef.getCPtr(value), count);
-    // As in GetRange, the result is wrapped without ownership, and the pending-error check runs
+    // As in GetRange, the result is wrapped with ownership, and the pending-error check runs
     // only after wrapping.
-    ShapeRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShapeRefVector(cPtr, false);
+    ShapeRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShapeRefVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
