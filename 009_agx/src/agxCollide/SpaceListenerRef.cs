@@ -91,6 +91,7 @@ public class SpaceListenerRef : agx.CSBase, global::System.IDisposable {
           }
         }
       }
+      swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
