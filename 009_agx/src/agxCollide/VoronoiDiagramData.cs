@@ -70,6 +70,7 @@ public class VoronoiDiagramData : agx.CSBase, IDisposable, System.Collections.IC
           agxCollideSWIGPINVOKE.delete_VoronoiDiagramData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -341,9 +342,9 @@ public class VoronoiDiagramData : agx.CSBase, IDisposable, System.Collections.IC
 
   public VoronoiDiagramData GetRange(int index, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.VoronoiDiagramData_GetRange(swigCPtr, index, count);
-    // The result is wrapped as non-owning, so disposing it never frees the native vector GetRange
+    // The result is wrapped as owning, so disposing it frees the native vector GetRange
     // returned.
-    VoronoiDiagramData ret = (cPtr == IntPtr.Zero) ? null : new VoronoiDiagramData(cPtr, false);
+    VoronoiDiagramData ret = (cPtr == IntPtr.Zero) ? null : new VoronoiDiagramData(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -370,8 +371,8 @@ public class VoronoiDiagramData : agx.CSBase, IDisposable, System.Collections.IC
 
   public static VoronoiDiagramData Repeat(VoronoiGenerator.VoronoiCell value, int count) {
     IntPtr cPtr = agxCollideSWIGPINVOKE.VoronoiDiagramData_Repeat(VoronoiGenerator.VoronoiCell.getCPtr(value), count);
-    // Wrapped as non-owning, like GetRange, so Dispose never frees the returned vector.
-    VoronoiDiagramData ret = (cPtr == IntPtr.Zero) ? null : new VoronoiDiagramData(cPtr, false);
+    // Wrapped as owning, like GetRange, so Dispose frees the returned vector.
+    VoronoiDiagramData ret = (cPtr == IntPtr.Zero) ? null : new VoronoiDiagramData(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
