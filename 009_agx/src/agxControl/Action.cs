@@ -59,6 +59,7 @@ public class Action : agx.Referenced {
             unreference();
           } catch (System.AccessViolationException) { // ignore access violations during exit
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       } else {
         // This branch applies when the object is not reference counted and the wrapper owns it.
