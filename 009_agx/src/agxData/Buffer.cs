@@ -70,6 +70,7 @@ namespace agxData {
             throw new System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
