@@ -83,6 +83,7 @@ public class GenericBeamModelRef : agx.CSBase, IDisposable {
           try { unreference(); }
           catch(AccessViolationException) // unfortunately the referenced object may already been deleted.
           { } // just ignore the exception since it would not add any value
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
       else
@@ -91,6 +92,7 @@ public class GenericBeamModelRef : agx.CSBase, IDisposable {
           swigCMemOwn = false;
           // A plain native delete is allowed here, unlike in the derived model wrappers.
           agxModelSWIGPINVOKE.delete_GenericBeamModelRef(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
     }
