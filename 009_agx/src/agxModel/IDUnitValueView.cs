@@ -63,11 +63,13 @@ public class IDUnitValueView : agx.CSBase, IDisposable {
             unreference();
           } catch (global::System.AccessViolationException) {
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       } else {
         if (swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
           swigCMemOwn = false;
           agxModelSWIGPINVOKE.delete_IDUnitValueView(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
     }
