@@ -88,6 +88,7 @@ public class InverseDynamicsMoveOperationVector : agx.CSBase, IDisposable, IColl
           agxModelSWIGPINVOKE.delete_InverseDynamicsMoveOperationVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
   /// <summary>
@@ -278,7 +279,7 @@ public class InverseDynamicsMoveOperationVector : agx.CSBase, IDisposable, IColl
 
   public InverseDynamicsMoveOperationVector GetRange(int index, int count) {
     IntPtr cPtr = agxModelSWIGPINVOKE.InverseDynamicsMoveOperationVector_GetRange(swigCPtr, index, count);
-    InverseDynamicsMoveOperationVector ret = (cPtr == IntPtr.Zero) ? null : new InverseDynamicsMoveOperationVector(cPtr, false);
+    InverseDynamicsMoveOperationVector ret = (cPtr == IntPtr.Zero) ? null : new InverseDynamicsMoveOperationVector(cPtr, true);
     if (agxModelSWIGPINVOKE.SWIGPendingException.Pending) throw agxModelSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -305,7 +306,7 @@ public class InverseDynamicsMoveOperationVector : agx.CSBase, IDisposable, IColl
 
   public static InverseDynamicsMoveOperationVector Repeat(InverseDynamics.MoveOperation value, int count) {
     IntPtr cPtr = agxModelSWIGPINVOKE.InverseDynamicsMoveOperationVector_Repeat(InverseDynamics.MoveOperation.getCPtr(value), count);
-    InverseDynamicsMoveOperationVector ret = (cPtr == IntPtr.Zero) ? null : new InverseDynamicsMoveOperationVector(cPtr, false);
+    InverseDynamicsMoveOperationVector ret = (cPtr == IntPtr.Zero) ? null : new InverseDynamicsMoveOperationVector(cPtr, true);
     if (agxModelSWIGPINVOKE.SWIGPendingException.Pending) throw agxModelSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
