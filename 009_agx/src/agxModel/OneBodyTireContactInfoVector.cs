@@ -84,6 +84,7 @@ namespace agxModel {
                         }
                     }
                 }
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
             }
         }
 
@@ -354,10 +355,10 @@ namespace agxModel {
 
     public OneBodyTireContactInfoVector GetRange(int index, int count) {
       IntPtr cPtr = agxModelSWIGPINVOKE.OneBodyTireContactInfoVector_GetRange(swigCPtr, index, count);
-      // The returned vector does not own its native memory (cMemoryOwn is false), so disposing it
-      // never frees the range; a zero pointer from native code yields null rather than an empty
+      // The returned vector owns its native memory (cMemoryOwn is true), so disposing it
+      // frees the range; a zero pointer from native code yields null rather than an empty
       // vector.
-      OneBodyTireContactInfoVector ret = (cPtr == IntPtr.Zero) ? null : new OneBodyTireContactInfoVector(cPtr, false);
+      OneBodyTireContactInfoVector ret = (cPtr == IntPtr.Zero) ? null : new OneBodyTireContactInfoVector(cPtr, true);
       if (agxModelSWIGPINVOKE.SWIGPendingException.Pending) throw agxModelSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -384,9 +385,9 @@ namespace agxModel {
 
     public static OneBodyTireContactInfoVector Repeat(OneBodyTire.ContactInfo value, int count) {
       IntPtr cPtr = agxModelSWIGPINVOKE.OneBodyTireContactInfoVector_Repeat(OneBodyTire.ContactInfo.getCPtr(value), count);
-      // Like GetRange, the result is wrapped without ownership and is null when native code
+      // Like GetRange, the result is wrapped with ownership and is null when native code
       // returns a zero pointer.
-      OneBodyTireContactInfoVector ret = (cPtr == IntPtr.Zero) ? null : new OneBodyTireContactInfoVector(cPtr, false);
+      OneBodyTireContactInfoVector ret = (cPtr == IntPtr.Zero) ? null : new OneBodyTireContactInfoVector(cPtr, true);
       if (agxModelSWIGPINVOKE.SWIGPendingException.Pending) throw agxModelSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
