@@ -33,6 +33,7 @@ public class PointNodeAttachment : NodeAttachmentTBallJoint {
 	    // "Unable to unreference unmanaged objects" -> let native program manage memory
 	  }
 	}
+	swigCPtr = new HandleRef(null, IntPtr.Zero);
       } else {
 	if (swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
 	  swigCMemOwn = false;
