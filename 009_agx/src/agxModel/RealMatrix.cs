@@ -91,6 +91,7 @@ namespace agxModel {
             agxModelSWIGPINVOKE.delete_RealMatrix(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -339,9 +340,8 @@ namespace agxModel {
 
     public RealMatrix GetRange(int index, int count) {
       IntPtr cPtr = agxModelSWIGPINVOKE.RealMatrix_GetRange(swigCPtr, index, count);
-      // The returned range wrapper does not own its native memory, so disposing it never frees
-      // that storage.
-      RealMatrix ret = (cPtr == IntPtr.Zero) ? null : new RealMatrix(cPtr, false);
+      // The returned range wrapper owns its native memory, so disposing it frees that storage.
+      RealMatrix ret = (cPtr == IntPtr.Zero) ? null : new RealMatrix(cPtr, true);
       if (agxModelSWIGPINVOKE.SWIGPendingException.Pending) throw agxModelSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -368,8 +368,8 @@ namespace agxModel {
 
     public static RealMatrix Repeat(agx.RealVector value, int count) {
       IntPtr cPtr = agxModelSWIGPINVOKE.RealMatrix_Repeat(agx.RealVector.getCPtr(value), count);
-      // As with GetRange, the result wrapper is created without ownership of the native matrix.
-      RealMatrix ret = (cPtr == IntPtr.Zero) ? null : new RealMatrix(cPtr, false);
+      // As with GetRange, the result wrapper is created with ownership of the native matrix.
+      RealMatrix ret = (cPtr == IntPtr.Zero) ? null : new RealMatrix(cPtr, true);
       if (agxModelSWIGPINVOKE.SWIGPendingException.Pending) throw agxModelSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
