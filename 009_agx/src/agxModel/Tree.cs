@@ -65,6 +65,7 @@ public class Tree : agxSDK.Assembly {
 						throw new MethodAccessException("C++ destructor does not have public access");
 					}
 				}
+				swigCPtr = new HandleRef(null, IntPtr.Zero);
 				// The base class is disposed only when no exception was thrown above. A wrapper
 				// that owns a non-reference-counted pointer therefore never reaches base.Dispose.
 				base.Dispose(disposing);
@@ -392,6 +393,7 @@ public class Tree : agxSDK.Assembly {
 						  throw new MethodAccessException("C++ destructor does not have public access");
 					  }
 				  }
+				  swigCPtr = new HandleRef(null, IntPtr.Zero);
 				  base.Dispose(disposing);
 			  }
 		  }
@@ -677,6 +679,7 @@ public class Tree : agxSDK.Assembly {
 						  throw new MethodAccessException("C++ destructor does not have public access");
 					  }
 				  }
+				  swigCPtr = new HandleRef(null, IntPtr.Zero);
 				  base.Dispose(disposing);
 			  }
 		  }
@@ -762,6 +765,7 @@ public class Tree : agxSDK.Assembly {
 						    throw new MethodAccessException("C++ destructor does not have public access");
 					    }
 				    }
+				    swigCPtr = new HandleRef(null, IntPtr.Zero);
 				    base.Dispose(disposing);
 			    }
 		    }
@@ -783,9 +787,11 @@ public class Tree : agxSDK.Assembly {
     }
 
     public override bool match(agxCollide.Geometry geometry1, agxCollide.Geometry geometry2) {
-      // Unlike the other overloads, this one has no pending-exception check after the native call.
-      // A native exception raised here is not rethrown by this method.
-      return agxModelSWIGPINVOKE.Tree_TreeExecuteFilter_match__SWIG_2_0(swigCPtr, agxCollide.Geometry.getCPtr(geometry1), agxCollide.Geometry.getCPtr(geometry2));
+      // Like the other overloads, this one checks for a pending exception after the native call.
+      // A native exception raised here is rethrown by this method.
+      bool ret = agxModelSWIGPINVOKE.Tree_TreeExecuteFilter_match__SWIG_2_0(swigCPtr, agxCollide.Geometry.getCPtr(geometry1), agxCollide.Geometry.getCPtr(geometry2));
+      if (agxModelSWIGPINVOKE.SWIGPendingException.Pending) throw agxModelSWIGPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
     }
 
     /// <summary>
