@@ -43,6 +43,7 @@ public class LightSource : agx.CSBase, IDisposable {
               unreference();
             } catch (System.AccessViolationException ) {
             }
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
             // A reference-counted light is only dereferenced here and never deleted.
             return;
           }
@@ -52,6 +53,7 @@ public class LightSource : agx.CSBase, IDisposable {
           swigCMemOwn = false;
           // An owned light without reference counting is deleted directly, once.
           agxOSGSWIGPINVOKE.delete_LightSource(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
     }
