@@ -57,6 +57,7 @@ public class SceneDescription : agx.CSBase, IDisposable {
       } else if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
         swigCMemOwn = false;
         agxOSGSWIGPINVOKE.delete_SceneDescription(swigCPtr);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
   }
