@@ -100,6 +100,7 @@ public class EventListenerPtrVector : agx.CSBase, System.IDisposable, System.Col
           agxSDKSWIGPINVOKE.delete_EventListenerPtrVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }public EventListenerPtrVector(System.Collections.ICollection c) : this() {
     if (c == null)
@@ -375,9 +376,8 @@ public class EventListenerPtrVector : agx.CSBase, System.IDisposable, System.Col
 
   public EventListenerPtrVector GetRange(int index, int count) {
     IntPtr cPtr = agxSDKSWIGPINVOKE.EventListenerPtrVector_GetRange(swigCPtr, index, count);
-    // The returned vector wrapper does not own its native object, so disposing it never releases
-    // that object.
-    EventListenerPtrVector ret = (cPtr == IntPtr.Zero) ? null : new EventListenerPtrVector(cPtr, false);
+    // The returned vector wrapper owns its native object, so disposing it releases that object.
+    EventListenerPtrVector ret = (cPtr == IntPtr.Zero) ? null : new EventListenerPtrVector(cPtr, true);
     if (agxSDKSWIGPINVOKE.SWIGPendingException.Pending) throw agxSDKSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -404,8 +404,8 @@ public class EventListenerPtrVector : agx.CSBase, System.IDisposable, System.Col
 
   public static EventListenerPtrVector Repeat(EventListener value, int count) {
     IntPtr cPtr = agxSDKSWIGPINVOKE.EventListenerPtrVector_Repeat(EventListener.getCPtr(value), count);
-    // Like GetRange, this returns a wrapper that does not own the native vector.
-    EventListenerPtrVector ret = (cPtr == IntPtr.Zero) ? null : new EventListenerPtrVector(cPtr, false);
+    // Like GetRange, this returns a wrapper that owns the native vector.
+    EventListenerPtrVector ret = (cPtr == IntPtr.Zero) ? null : new EventListenerPtrVector(cPtr, true);
     if (agxSDKSWIGPINVOKE.SWIGPendingException.Pending) throw agxSDKSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
