@@ -45,6 +45,7 @@ public class EventManager : agx.Referenced {
 					throw new System.MethodAccessException("C++ destructor does not have public access");
 				}
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
       // The base Dispose runs inside the same lock, after this level has given up ownership.
       base.Dispose(disposing);
     }
