@@ -78,6 +78,7 @@ public class LinkedSegmentRefContainer : agx.CSBase, IDisposable, ICollection, I
           agxSDKSWIGPINVOKE.delete_LinkedSegmentRefContainer(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 /// <summary>
@@ -345,9 +346,9 @@ public LinkedSegmentRefContainer(ICollection c) : this() {
 
   public LinkedSegmentRefContainer GetRange(int index, int count) {
     IntPtr cPtr = agxSDKSWIGPINVOKE.LinkedSegmentRefContainer_GetRange(swigCPtr, index, count);
-    // The wrapper gets no ownership (false) of the returned vector, so disposing or finalizing it
-    // never deletes the native memory; a null pointer yields null rather than an empty container.
-    LinkedSegmentRefContainer ret = (cPtr == IntPtr.Zero) ? null : new LinkedSegmentRefContainer(cPtr, false);
+    // The wrapper owns (true) the returned vector, so disposing or finalizing it deletes the
+    // native memory; a null pointer yields null rather than an empty container.
+    LinkedSegmentRefContainer ret = (cPtr == IntPtr.Zero) ? null : new LinkedSegmentRefContainer(cPtr, true);
     if (agxSDKSWIGPINVOKE.SWIGPendingException.Pending) throw agxSDKSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -374,9 +375,9 @@ public LinkedSegmentRefContainer(ICollection c) : this() {
 
   public static LinkedSegmentRefContainer Repeat(LinkedSegmentRef value, int count) {
     IntPtr cPtr = agxSDKSWIGPINVOKE.LinkedSegmentRefContainer_Repeat(LinkedSegmentRef.getCPtr(value), count);
-    // Same ownership rule as GetRange: the result does not own its native vector, and a null
+    // Same ownership rule as GetRange: the result owns its native vector, and a null
     // native result becomes null.
-    LinkedSegmentRefContainer ret = (cPtr == IntPtr.Zero) ? null : new LinkedSegmentRefContainer(cPtr, false);
+    LinkedSegmentRefContainer ret = (cPtr == IntPtr.Zero) ? null : new LinkedSegmentRefContainer(cPtr, true);
     if (agxSDKSWIGPINVOKE.SWIGPendingException.Pending) throw agxSDKSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
