@@ -80,6 +80,7 @@ public class RealStatisticsListenerData : agx.CSBase, IDisposable {
         if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
           swigCMemOwn = false;
           agxSDKSWIGPINVOKE.delete_RealStatisticsListenerData(swigCPtr);
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
     }
