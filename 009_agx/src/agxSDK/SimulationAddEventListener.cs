@@ -51,6 +51,7 @@ namespace agxSDK {
             throw new MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         // The base class releases its own pointer after this class has given up ownership, and the
         // lock keeps both steps from running at the same time as another Dispose.
         base.Dispose(disposing);
