@@ -68,6 +68,7 @@ public class SimulationProxy : agx.Referenced {
           agxSDKSWIGPINVOKE.delete_SimulationProxy(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       // The base class is disposed last, after the native object has been released.
       base.Dispose(disposing);
     }
