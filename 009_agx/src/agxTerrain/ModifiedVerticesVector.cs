@@ -60,7 +60,7 @@ public class ModifiedVerticesVector : agx.CSBase, IDisposable, global::System.Co
 
   /// <summary>
   /// Ownership is cleared before release, so finalizer and Dispose never free the vector twice. A
-  /// non-owning view, such as the result of GetRange or Repeat, frees nothing.
+  /// non-owning view frees nothing.
   /// </summary>
   protected virtual void Dispose(bool disposing) {
     lock(this) {
@@ -74,6 +74,7 @@ public class ModifiedVerticesVector : agx.CSBase, IDisposable, global::System.Co
           agxTerrainSWIGPINVOKE.delete_ModifiedVerticesVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -331,8 +332,8 @@ public class ModifiedVerticesVector : agx.CSBase, IDisposable, global::System.Co
 
   public ModifiedVerticesVector GetRange(int index, int count) {
     IntPtr cPtr = agxTerrainSWIGPINVOKE.ModifiedVerticesVector_GetRange(swigCPtr, index, count);
-    // The range wraps a non-owning pointer, so this wrapper never frees it.
-    ModifiedVerticesVector ret = (cPtr == IntPtr.Zero) ? null : new ModifiedVerticesVector(cPtr, false);
+    // The range is a new native copy, which this wrapper owns and frees.
+    ModifiedVerticesVector ret = (cPtr == IntPtr.Zero) ? null : new ModifiedVerticesVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -359,7 +360,7 @@ public class ModifiedVerticesVector : agx.CSBase, IDisposable, global::System.Co
 
   public static ModifiedVerticesVector Repeat(agx.Vec2i value, int count) {
     IntPtr cPtr = agxTerrainSWIGPINVOKE.ModifiedVerticesVector_Repeat(value, count);
-    ModifiedVerticesVector ret = (cPtr == IntPtr.Zero) ? null : new ModifiedVerticesVector(cPtr, false);
+    ModifiedVerticesVector ret = (cPtr == IntPtr.Zero) ? null : new ModifiedVerticesVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
