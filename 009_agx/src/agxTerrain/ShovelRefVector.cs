@@ -98,6 +98,7 @@ public class ShovelRefVector : agx.CSBase, IDisposable, System.Collections.IColl
           agxTerrainSWIGPINVOKE.delete_ShovelRefVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -363,9 +364,9 @@ public ShovelRefVector(System.Collections.ICollection c) : this() {
 
   public ShovelRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxTerrainSWIGPINVOKE.ShovelRefVector_GetRange(swigCPtr, index, count);
-    // The returned vector is wrapped with ownership false, so disposing it does not release its
+    // The returned vector is wrapped with ownership true, so disposing it releases its
     // native memory. A zero pointer yields null.
-    ShovelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShovelRefVector(cPtr, false);
+    ShovelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShovelRefVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -392,8 +393,8 @@ public ShovelRefVector(System.Collections.ICollection c) : this() {
 
   public static ShovelRefVector Repeat(ShovelRef value, int count) {
     IntPtr cPtr = agxTerrainSWIGPINVOKE.ShovelRefVector_Repeat(ShovelRef.getCPtr(value), count);
-    // Also wrapped without ownership. A zero pointer yields null.
-    ShovelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShovelRefVector(cPtr, false);
+    // Also wrapped with ownership. A zero pointer yields null.
+    ShovelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShovelRefVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
