@@ -91,6 +91,7 @@ public class ShovelVector : agx.CSBase, IDisposable, System.Collections.ICollect
           agxTerrainSWIGPINVOKE.delete_ShovelVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -349,9 +350,9 @@ public ShovelVector(System.Collections.ICollection c) : this() {
 
   public ShovelVector GetRange(int index, int count) {
     IntPtr cPtr = agxTerrainSWIGPINVOKE.ShovelVector_GetRange(swigCPtr, index, count);
-    // The returned range is wrapped with ownership false, so disposing it does not free it. A zero
+    // The returned range is wrapped with ownership true, so disposing it frees it. A zero
     // pointer yields null.
-    ShovelVector ret = (cPtr == IntPtr.Zero) ? null : new ShovelVector(cPtr, false);
+    ShovelVector ret = (cPtr == IntPtr.Zero) ? null : new ShovelVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -378,8 +379,8 @@ public ShovelVector(System.Collections.ICollection c) : this() {
 
   public static ShovelVector Repeat(Shovel value, int count) {
     IntPtr cPtr = agxTerrainSWIGPINVOKE.ShovelVector_Repeat(Shovel.getCPtr(value), count);
-    // Wrapped without ownership. A zero pointer yields null.
-    ShovelVector ret = (cPtr == IntPtr.Zero) ? null : new ShovelVector(cPtr, false);
+    // Wrapped with ownership. A zero pointer yields null.
+    ShovelVector ret = (cPtr == IntPtr.Zero) ? null : new ShovelVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
