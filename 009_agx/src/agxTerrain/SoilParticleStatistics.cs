@@ -74,11 +74,13 @@ public class SoilParticleStatistics : agx.CSBase, System.IDisposable {
             swigCMemOwn = false;
             // An access fault during release is swallowed so that finalization is not aborted.
             try { unreference(); } catch (AccessViolationException) { }
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
           }
         } else {
           if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
             swigCMemOwn = false;
             agxTerrainSWIGPINVOKE.delete_SoilParticleStatistics(swigCPtr);
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
           }
         }
     }
