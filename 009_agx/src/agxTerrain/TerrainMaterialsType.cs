@@ -171,6 +171,7 @@ public static bool operator!=(TerrainMaterialsType o1, TerrainMaterialsType o2) 
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_TerrainMaterialsType(swigCPtr);
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
@@ -387,9 +388,9 @@ public static bool operator!=(TerrainMaterialsType o1, TerrainMaterialsType o2) 
 
   public TerrainMaterialsType GetRange(int index, int count) {
     System.IntPtr cPtr = agxTerrainSWIGPINVOKE.TerrainMaterialsType_GetRange(swigCPtr, index, count);
-    // The result is wrapped without ownership, so disposing it does not release the native range.
+    // The result is wrapped with ownership, so disposing it releases the native range.
     // A zero pointer yields null.
-    TerrainMaterialsType ret = (cPtr == System.IntPtr.Zero) ? null : new TerrainMaterialsType(cPtr, false);
+    TerrainMaterialsType ret = (cPtr == System.IntPtr.Zero) ? null : new TerrainMaterialsType(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -416,9 +417,9 @@ public static bool operator!=(TerrainMaterialsType o1, TerrainMaterialsType o2) 
 
   public static TerrainMaterialsType Repeat(SWIGTYPE_p_std__pairT_agxCollide__Geometry_p_long_t value, int count) {
     System.IntPtr cPtr = agxTerrainSWIGPINVOKE.TerrainMaterialsType_Repeat(SWIGTYPE_p_std__pairT_agxCollide__Geometry_p_long_t.getCPtr(value), count);
-    // As with GetRange, the returned list does not own its native memory. A zero pointer gives
+    // As with GetRange, the returned list owns its native memory. A zero pointer gives
     // null.
-    TerrainMaterialsType ret = (cPtr == System.IntPtr.Zero) ? null : new TerrainMaterialsType(cPtr, false);
+    TerrainMaterialsType ret = (cPtr == System.IntPtr.Zero) ? null : new TerrainMaterialsType(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
