@@ -89,6 +89,7 @@ namespace agxTerrain {
             agxTerrainSWIGPINVOKE.delete_TerrainPagerRefVector(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -361,9 +362,9 @@ namespace agxTerrain {
 
     public TerrainPagerRefVector GetRange(int index, int count) {
       IntPtr cPtr = agxTerrainSWIGPINVOKE.TerrainPagerRefVector_GetRange(swigCPtr, index, count);
-      // The returned wrapper does not own its native memory (false), so disposing it frees
-      // nothing; a zero pointer becomes null.
-      TerrainPagerRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainPagerRefVector(cPtr, false);
+      // The returned wrapper owns its native memory (true), so disposing it frees the range;
+      // a zero pointer becomes null.
+      TerrainPagerRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainPagerRefVector(cPtr, true);
       if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -390,9 +391,9 @@ namespace agxTerrain {
 
     public static TerrainPagerRefVector Repeat(TerrainPagerRef value, int count) {
       IntPtr cPtr = agxTerrainSWIGPINVOKE.TerrainPagerRefVector_Repeat(TerrainPagerRef.getCPtr(value), count);
-      // As with GetRange, the result does not own its native memory, and a zero pointer yields
+      // As with GetRange, the result owns its native memory, and a zero pointer yields
       // null.
-      TerrainPagerRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainPagerRefVector(cPtr, false);
+      TerrainPagerRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainPagerRefVector(cPtr, true);
       if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
