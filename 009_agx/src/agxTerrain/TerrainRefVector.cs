@@ -87,6 +87,7 @@ public class TerrainRefVector : agx.CSBase, IDisposable, System.Collections.ICol
           agxTerrainSWIGPINVOKE.delete_TerrainRefVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -358,8 +359,8 @@ public class TerrainRefVector : agx.CSBase, IDisposable, System.Collections.ICol
 
   public TerrainRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxTerrainSWIGPINVOKE.TerrainRefVector_GetRange(swigCPtr, index, count);
-    // The wrapper is created with ownership false, so disposing it does not free the native range.
-    TerrainRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainRefVector(cPtr, false);
+    // The wrapper is created with ownership true, so disposing it frees the native range.
+    TerrainRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainRefVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -386,7 +387,7 @@ public class TerrainRefVector : agx.CSBase, IDisposable, System.Collections.ICol
 
   public static TerrainRefVector Repeat(TerrainRef value, int count) {
     IntPtr cPtr = agxTerrainSWIGPINVOKE.TerrainRefVector_Repeat(TerrainRef.getCPtr(value), count);
-    TerrainRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainRefVector(cPtr, false);
+    TerrainRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainRefVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
