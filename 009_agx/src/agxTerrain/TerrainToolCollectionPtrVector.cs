@@ -86,6 +86,7 @@ public class TerrainToolCollectionPtrVector : agx.CSBase, System.IDisposable, Sy
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_TerrainToolCollectionPtrVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
