@@ -74,6 +74,7 @@ public class TerrainToolCollectionRefVector : agx.CSBase, System.IDisposable, Sy
           agxTerrainSWIGPINVOKE.delete_TerrainToolCollectionRefVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -340,9 +341,9 @@ public class TerrainToolCollectionRefVector : agx.CSBase, System.IDisposable, Sy
 
   public TerrainToolCollectionRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxTerrainSWIGPINVOKE.TerrainToolCollectionRefVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped without ownership, so disposing or finalizing it never frees the
+    // The result is wrapped with ownership, so disposing or finalizing it frees the
     // native vector that GetRange returned.
-    TerrainToolCollectionRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainToolCollectionRefVector(cPtr, false);
+    TerrainToolCollectionRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainToolCollectionRefVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -379,9 +380,9 @@ public class TerrainToolCollectionRefVector : agx.CSBase, System.IDisposable, Sy
 
   public static TerrainToolCollectionRefVector Repeat(TerrainToolCollectionRef value, int count) {
     IntPtr cPtr = agxTerrainSWIGPINVOKE.TerrainToolCollectionRefVector_Repeat(TerrainToolCollectionRef.getCPtr(value), count);
-    // As with GetRange, the returned vector is not owned by the wrapper; a zero pointer yields
+    // As with GetRange, the returned vector is owned by the wrapper; a zero pointer yields
     // null rather than an empty vector.
-    TerrainToolCollectionRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainToolCollectionRefVector(cPtr, false);
+    TerrainToolCollectionRefVector ret = (cPtr == IntPtr.Zero) ? null : new TerrainToolCollectionRefVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
