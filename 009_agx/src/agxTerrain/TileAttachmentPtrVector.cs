@@ -103,6 +103,7 @@ public class TileAttachmentPtrVector : agx.CSBase, IDisposable, System.Collectio
         if (swigCMemOwn && swigCPtr.Handle != System.IntPtr.Zero) {
           swigCMemOwn = false;
           agxTerrainSWIGPINVOKE.delete_TileAttachmentPtrVector(swigCPtr);
+          swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         }
       }
     }
@@ -368,12 +369,12 @@ public class TileAttachmentPtrVector : agx.CSBase, IDisposable, System.Collectio
   }
 
   /// <summary>
-  /// The returned vector is wrapped with cMemoryOwn false, so disposing it never frees its native
+  /// The returned vector is wrapped with cMemoryOwn true, so disposing it frees its native
   /// storage.
   /// </summary>
   public TileAttachmentPtrVector GetRange(int index, int count) {
     System.IntPtr cPtr = agxTerrainSWIGPINVOKE.TileAttachmentPtrVector_GetRange(swigCPtr, index, count);
-    TileAttachmentPtrVector ret = (cPtr == System.IntPtr.Zero) ? null : new TileAttachmentPtrVector(cPtr, false);
+    TileAttachmentPtrVector ret = (cPtr == System.IntPtr.Zero) ? null : new TileAttachmentPtrVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -399,11 +400,11 @@ public class TileAttachmentPtrVector : agx.CSBase, IDisposable, System.Collectio
   }
 
   /// <summary>
-  /// As with GetRange, the result does not own its native vector.
+  /// As with GetRange, the result owns its native vector.
   /// </summary>
   public static TileAttachmentPtrVector Repeat(TerrainPager.TileAttachments value, int count) {
     System.IntPtr cPtr = agxTerrainSWIGPINVOKE.TileAttachmentPtrVector_Repeat(TerrainPager.TileAttachments.getCPtr(value), count);
-    TileAttachmentPtrVector ret = (cPtr == System.IntPtr.Zero) ? null : new TileAttachmentPtrVector(cPtr, false);
+    TileAttachmentPtrVector ret = (cPtr == System.IntPtr.Zero) ? null : new TileAttachmentPtrVector(cPtr, true);
     if (agxTerrainSWIGPINVOKE.SWIGPendingException.Pending) throw agxTerrainSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
