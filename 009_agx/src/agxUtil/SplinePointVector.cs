@@ -64,6 +64,7 @@ public class SplinePointVector : agx.CSBase, IDisposable, ICollection, IEnumerab
           swigCMemOwn = false;
           agxUtilSWIGPINVOKE.delete_SplinePointVector(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -314,9 +315,9 @@ public class SplinePointVector : agx.CSBase, IDisposable, ICollection, IEnumerab
 
   public SplinePointVector GetRange(int index, int count) {
     global::System.IntPtr cPtr = agxUtilSWIGPINVOKE.SplinePointVector_GetRange(swigCPtr, index, count);
-    // A zero pointer yields null; a non-null result is created without ownership, so disposing it
-    // does not free the native range.
-    SplinePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SplinePointVector(cPtr, false);
+    // A zero pointer yields null; a non-null result owns the native range, so disposing it
+    // frees the native range.
+    SplinePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SplinePointVector(cPtr, true);
     if (agxUtilSWIGPINVOKE.SWIGPendingException.Pending) throw agxUtilSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -343,9 +344,9 @@ public class SplinePointVector : agx.CSBase, IDisposable, ICollection, IEnumerab
 
   public static SplinePointVector Repeat(Spline.Point value, int count) {
     global::System.IntPtr cPtr = agxUtilSWIGPINVOKE.SplinePointVector_Repeat(Spline.Point.getCPtr(value), count);
-    // As with GetRange, the result is created without ownership, so disposing it never frees the
+    // As with GetRange, the result owns the native vector, so disposing it frees the
     // native vector.
-    SplinePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SplinePointVector(cPtr, false);
+    SplinePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SplinePointVector(cPtr, true);
     if (agxUtilSWIGPINVOKE.SWIGPendingException.Pending) throw agxUtilSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
