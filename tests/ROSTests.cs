@@ -78,6 +78,49 @@ namespace Brick.Tests
             Assert.True(server.Wait(TimeSpan.FromSeconds(10)), "the bridge did not stop");
         }
 
+        /// <summary>A client on the bridge at the port, with an event that is set when it reports its connection closed.</summary>
+        static (Client client, ManualResetEventSlim closed) ClientOn(int port)
+        {
+            var client = (Client)Load("  client:\n    .type: ROS.Client\n    uri: ws://127.0.0.1:" + port + "\n")["client"];
+            var closed = new ManualResetEventSlim();
+            client.ConnectionClosed += (_, _) => closed.Set();
+            return (client, closed);
+        }
+
+        [Fact]
+        public void ClientConnectsAgainAfterItClosed()
+        {
+            using var stop = new CancellationTokenSource();
+            var (server, port) = StartBridge(stop.Token);
+            try
+            {
+                var (client, closed) = ClientOn(port);
+                client.Connect();
+                WaitFor(client.IsAlive, "the client did not connect");
+                client.Close();
+                Assert.True(closed.Wait(TimeSpan.FromSeconds(10)), "the client did not close");
+
+                // What is queued right after the second Connect goes out on the new connection.
+                client.Connect();
+                client.Subscribe("/echo", "std_msgs/Float64");
+                double? received = null;
+                client.MessageReceived += (_, e) => received = (double)e.Data["msg"]["data"];
+                WaitFor(client.IsAlive, "the client did not connect again");
+                for (var i = 0; i < 100 && received == null; i++)
+                {
+                    client.Publish("/echo", new Brick.ROS.Messages.std_msgs.Float64(2));
+                    Thread.Sleep(50);
+                }
+                Assert.Equal(2.0, received);
+                client.Close();
+            }
+            finally
+            {
+                stop.Cancel();
+            }
+            Assert.True(server.Wait(TimeSpan.FromSeconds(10)), "the bridge did not stop");
+        }
+
         [Fact]
         public void SubscriberTakesAPoseOnItsTopicIntoATransformInput()
         {
