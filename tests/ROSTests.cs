@@ -122,6 +122,22 @@ namespace Brick.Tests
         }
 
         [Fact]
+        public void ClientReportsItsConnectionClosedWhenTheBridgeStops()
+        {
+            using var stop = new CancellationTokenSource();
+            var (server, port) = StartBridge(stop.Token);
+            var (client, closed) = ClientOn(port);
+            client.Connect();
+            WaitFor(client.IsAlive, "the client did not connect");
+
+            stop.Cancel();
+            Assert.True(closed.Wait(TimeSpan.FromSeconds(10)), "the client did not report the connection closed");
+            // The simulation steps go on publishing; those messages are dropped.
+            client.Publish("/clock", new Brick.ROS.Messages.std_msgs.Float64(1));
+            Assert.True(server.Wait(TimeSpan.FromSeconds(10)), "the bridge did not stop");
+        }
+
+        [Fact]
         public void SubscriberTakesAPoseOnItsTopicIntoATransformInput()
         {
             var bridge = Load(
