@@ -56,6 +56,8 @@ namespace Brick.Tests
         [InlineData(1, 0, 0, 0, 1, 0, 0, 0, 1)]
         // Z along y and x along z turn x -> z, y -> x, z -> y (newZ off the secondary axis).
         [InlineData(0, 1, 0, 0, 0, 1, 1, 0, 0)]
+        // Z tilted towards y and x kept: a turn about x alone (newZ neither along nor across z).
+        [InlineData(0, 0.6, 0.8, 1, 0, 0, 0, 0.8, -0.6)]
         public void TryFromToZXPairTurnsZAndXOntoThePair(double zx, double zy, double zz, double xx, double xy, double xz, double yx, double yy, double yz)
         {
             var q = Quat.TryFromToZXPair(new Vec3(zx, zy, zz), new Vec3(xx, xy, xz));
