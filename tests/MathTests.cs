@@ -66,6 +66,16 @@ namespace Brick.Tests
             AssertVec(yx, yy, yz, Vec3.Y_Axis * q);
         }
 
+        [Fact]
+        public void NormalizeAndClampChangeTheVectorItself()
+        {
+            var v = new Vec3(3, 0, 4);
+            Assert.Equal(5.0, v.normalize(), 9);
+            AssertVec(0.6, 0, 0.8, v);
+            v.clamp(new Vec3(0, 0.1, 0), new Vec3(0.5, 1, 1));
+            AssertVec(0.5, 0.1, 0.8, v);
+        }
+
         [Theory]
         // From 2 by a change of 8 over 4 time units: a quarter in, three quarters in, and at the end.
         // Quad: 2 + 8·2·(1/4)² = 3, symmetric 10 − 1 = 9. Cubic: 2 + 8·4·(1/4)³ = 2.5, then 9.5.
