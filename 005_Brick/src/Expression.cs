@@ -402,9 +402,8 @@ namespace Brick
 								}
 							}
 						}
-						else if (val is Literal lit && !expr1.Arguments.IsEmpty())
+						else if (val is Literal lit && expr1.Arguments.FirstOrDefault() is Brick.Expressions.Literal literal)
 						{
-							var literal = expr1.Arguments.First() as Brick.Expressions.Literal;
 							lit.Set(((ScalarType) literal.Type).Literal(Convert.ChangeType(literal.Val, literal.Type.NativeType)));
 							lit.InitResolve();
 						}
