@@ -25,6 +25,13 @@ namespace Brick.Tests
         }
 
         [Fact]
+        public void LessOrEqualComparesInAModelExpression()
+        {
+            var r = Load(".format: 4\nMyRange:\n  .extends: Range\n  min: 1\n  max: 2\n  ok:\n    .type: Bool\n    .value: min <= max\n", "MyRange");
+            Assert.Equal(true, r._Get("ok"));
+        }
+
+        [Fact]
         public void UnknownBaseTypeIsReportedByName()
         {
             var e = Assert.ThrowsAny<Exception>(() => Load(".format: 4\nBad:\n  .extends: NoSuchType\n  max: 1\n", "Bad"));
