@@ -32,6 +32,13 @@ namespace Brick.Tests
         }
 
         [Fact]
+        public void ScalarConversionTakesAnAttribute()
+        {
+            var r = (Range)Load(".format: 4\nMyRange:\n  .extends: Range\n  min: 2\n  max: Real(min)\n", "MyRange");
+            Assert.Equal(2.0, r.Max);
+        }
+
+        [Fact]
         public void UnknownBaseTypeIsReportedByName()
         {
             var e = Assert.ThrowsAny<Exception>(() => Load(".format: 4\nBad:\n  .extends: NoSuchType\n  max: 1\n", "Bad"));
