@@ -73,10 +73,9 @@ namespace Brick
                  // recursing. That turns a self-reference into a CircularEvaluationException.
                  dyn.ValFn = () => throw new CircularEvaluationException(_ModelValue);
                  // Here we invoke the old eval function, but we need to wrap in a try catch so that we know the dynamic value of the list itself can not depend on the circular eval
+                 // The old function is restored whether or not the evaluation throws.
                  try { dyn.Val = (object)oldEvalFn(); } catch(CircularEvaluationException e) { var entVal = _ModelValue; throw e.Value == entVal ? e : new CircularEvaluationException(entVal,e); }
-                 // The old function is restored only on success. After a throw the entry keeps the
-                 // throwing function.
-                 dyn.ValFn = oldEvalFn;
+                 finally { dyn.ValFn = oldEvalFn; }
                  // The result is stored in Val, but ValFn is put back, so every unwrap runs the
                  // function again.
                  return (T)dyn.Val;
