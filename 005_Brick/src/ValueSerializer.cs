@@ -48,6 +48,12 @@ namespace Brick
             return result;
         }
 
+        public static object export(SetValue value)
+        {
+            // A set value holds no elements of its own.
+            return Enumerable.Empty<object>();
+        }
+
         public static object export(MapValue value)
         {
             var result = header(value);
@@ -78,8 +84,6 @@ namespace Brick
             {
                 case Literal val   : return export(val);
                 case ListValue val : return export(val);
-                // SetValue has no dedicated overload here, so this call resolves to the overload
-                // matching its static type.
                 case SetValue val  : return export(val);
                 case MapValue val  : return export(val);
                 case EntityValue val: return export(val);
