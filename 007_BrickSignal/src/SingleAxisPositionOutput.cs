@@ -461,7 +461,7 @@ namespace Brick.Signal
             {
                 if (_isRegistered) return;
                 _isRegistered = true;
-                _modelType = _registerModel();
+                if (_modelType == null) _modelType = _registerModel();
                 _modelType.LoadState = LoadState.Loaded;
                 _BrickModule.Instance.GetOrCreateNamespace(Path.Unsafe("SingleAxisPositionOutput")).AddChildNode(_modelType);
                 ModelRegistry.RegisterModel(new TypeRegistration { Path = ModelPath.Path, Class = typeof(Axis) });
