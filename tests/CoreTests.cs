@@ -39,6 +39,14 @@ namespace Brick.Tests
         }
 
         [Fact]
+        public void AttributeWhoseExpressionThrowsGivesTheSameErrorOnTheNextRead()
+        {
+            var r = Load(".format: 4\nMyRange:\n  .extends: Range\n  zero:\n    .type: Int\n    .value: 0\n  ratio:\n    .type: Int\n    .value: 1 / zero\n", "MyRange");
+            Assert.Throws<DivideByZeroException>(() => r["ratio"]);
+            Assert.Throws<DivideByZeroException>(() => r["ratio"]);
+        }
+
+        [Fact]
         public void UnknownBaseTypeIsReportedByName()
         {
             var e = Assert.ThrowsAny<Exception>(() => Load(".format: 4\nBad:\n  .extends: NoSuchType\n  max: 1\n", "Bad"));
