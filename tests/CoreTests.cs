@@ -53,6 +53,20 @@ namespace Brick.Tests
             Assert.Contains("NoSuchType", Format.AstError.FormatException(e));
         }
 
+        [Fact]
+        public void ModuleWithAnUnresolvedImportStillLoadsItsModels()
+        {
+            _BrickModule.Init();
+            var dir = TestEnvironment.NewDirectory();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "brick.config.yml"),
+                "ModuleConfig:\n  name: UnresolvedImport\n  import:\n    NoSuchModule:\n      autoImport: true\n");
+            var path = System.IO.Path.Combine(dir, "m.yml");
+            System.IO.File.WriteAllText(path, ".format: 4\nMyRange:\n  .extends: Range\n  min: 1\n");
+            var file = File.FromFilepath(path);
+            var r = (Range)((Type)Model.Get(new TypePath("MyRange"), file)).CreateInstance<Brick.Object>();
+            Assert.Equal(1.0, r.Min);
+        }
+
         [Verb("run")]
         public class RunOptions : CommandLine.Options
         {
