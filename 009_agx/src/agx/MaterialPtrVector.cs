@@ -357,11 +357,11 @@ public class MaterialPtrVector : CSBase, IDisposable, IList<Material>, ICollecti
   }
 
   /// <summary>
-  /// The returned vector is wrapped without ownership and is never freed by its wrapper.
+  /// The returned vector is a new native vector owned and freed by its wrapper.
   /// </summary>
   public MaterialPtrVector GetRange(int index, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.MaterialPtrVector_GetRange(swigCPtr, index, count);
-    MaterialPtrVector ret = (cPtr == IntPtr.Zero) ? null : new MaterialPtrVector(cPtr, false);
+    MaterialPtrVector ret = (cPtr == IntPtr.Zero) ? null : new MaterialPtrVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -387,11 +387,11 @@ public class MaterialPtrVector : CSBase, IDisposable, IList<Material>, ICollecti
   }
 
   /// <summary>
-  /// Same non-owning wrap as GetRange. Every slot refers to the same material pointer.
+  /// Same owning wrap as GetRange. Every slot refers to the same material pointer.
   /// </summary>
   public static MaterialPtrVector Repeat(Material value, int count) {
     IntPtr cPtr = agxSWIGPINVOKE.MaterialPtrVector_Repeat(Material.getCPtr(value), count);
-    MaterialPtrVector ret = (cPtr == IntPtr.Zero) ? null : new MaterialPtrVector(cPtr, false);
+    MaterialPtrVector ret = (cPtr == IntPtr.Zero) ? null : new MaterialPtrVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
