@@ -365,9 +365,9 @@ public class ConstraintRefVector : CSBase, System.IDisposable, System.Collection
 
   public ConstraintRefVector GetRange(int index, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.ConstraintRefVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped with cMemoryOwn false, so this wrapper never frees the returned native
+    // The result is wrapped with cMemoryOwn true, so this wrapper frees the returned native
     // vector.
-    ConstraintRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConstraintRefVector(cPtr, false);
+    ConstraintRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConstraintRefVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -394,9 +394,9 @@ public class ConstraintRefVector : CSBase, System.IDisposable, System.Collection
 
   public static ConstraintRefVector Repeat(ConstraintRef value, int count) {
     global::System.IntPtr cPtr = agxSWIGPINVOKE.ConstraintRefVector_Repeat(ConstraintRef.getCPtr(value), count);
-    // The result is wrapped as non-owning, like GetRange; this wrapper never frees the returned
+    // The result is wrapped as owning, like GetRange; this wrapper frees the returned
     // native vector.
-    ConstraintRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConstraintRefVector(cPtr, false);
+    ConstraintRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConstraintRefVector(cPtr, true);
     if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
