@@ -51,6 +51,7 @@ public class AddedMassInteraction : StrongInteraction {
         // instance.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -195,6 +196,7 @@ public class AddedMassInteraction : StrongInteraction {
           // cleared just above.
           agxSWIGPINVOKE.delete_AddedMassInteraction_Matrix6x6(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -327,6 +329,7 @@ public class AddedMassInteraction : StrongInteraction {
           swigCMemOwn = false;
           agxSWIGPINVOKE.delete_AddedMassInteraction_RigidBodyStorage(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
