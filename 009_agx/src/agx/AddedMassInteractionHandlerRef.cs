@@ -99,6 +99,7 @@ public class AddedMassInteractionHandlerRef : CSBase, System.IDisposable {
           agxSWIGPINVOKE.delete_AddedMassInteractionHandlerRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
