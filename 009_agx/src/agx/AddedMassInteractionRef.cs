@@ -111,6 +111,7 @@ public class AddedMassInteractionRef : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_AddedMassInteractionRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
