@@ -85,6 +85,7 @@ public class AffineMatrix4x4Vector : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_AffineMatrix4x4Vector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
