@@ -150,6 +150,7 @@ public class AngularLockJointRef : CSBase, global::System.IDisposable {
           agxSWIGPINVOKE.delete_AngularLockJointRef(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
