@@ -82,6 +82,7 @@ public class AttachmentPair : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_AttachmentPair(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -131,6 +132,7 @@ public class AttachmentPair : CSBase, IDisposable {
             throw new System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
