@@ -72,6 +72,7 @@ public class AutoInit : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_AutoInit(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
