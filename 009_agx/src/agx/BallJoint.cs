@@ -59,6 +59,7 @@ namespace agx {
           }
         }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
