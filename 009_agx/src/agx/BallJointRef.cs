@@ -125,6 +125,7 @@ protected virtual void Dispose(bool disposing) {
           agxSWIGPINVOKE.delete_BallJointRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
