@@ -49,6 +49,7 @@ public class BasicControllerConstraint : BasicControllerConstraint1ConstraintAng
           agxSWIGPINVOKE.delete_BasicControllerConstraint(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     } //end lock
   }
