@@ -45,6 +45,7 @@ public class BasicControllerConstraint1ConstraintAngleBasedData : ElementaryCons
           agxSWIGPINVOKE.delete_BasicControllerConstraint1ConstraintAngleBasedData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     } //end lock
   }
