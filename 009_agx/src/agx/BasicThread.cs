@@ -81,6 +81,7 @@ public class BasicThread : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_BasicThread(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     } //end lock
   }
 
