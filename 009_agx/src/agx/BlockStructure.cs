@@ -78,6 +78,7 @@ public class BlockStructure : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_BlockStructure(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     } //end lock
   }
 
