@@ -79,6 +79,7 @@ public class Bound1 : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_Bound1(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     } //end lock
   }
 
