@@ -83,6 +83,7 @@ public class Bound2 : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_Bound2(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     } //end lock
   }
 
