@@ -87,6 +87,7 @@ public class Bound3 : agx.CSBase, IDisposable {
 				agxSWIGPINVOKE.delete_Bound3(swigCPtr);
 			}
 		}
+		swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
 		}
 	}
 
