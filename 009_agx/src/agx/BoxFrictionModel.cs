@@ -45,6 +45,7 @@ public class BoxFrictionModel : agx.FrictionModel {
 				throw new MethodAccessException("C++ destructor does not have public access");
 			}
 		}
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     base.Dispose(disposing);
 		}
 	}
