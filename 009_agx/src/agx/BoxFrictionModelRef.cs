@@ -90,6 +90,7 @@ public class BoxFrictionModelRef : agx.CSBase, IDisposable {
 				agxSWIGPINVOKE.delete_BoxFrictionModelRef(swigCPtr);
 			}
 		}
+		swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
 		}
 	}
 
