@@ -54,6 +54,7 @@ public class BulkMaterial : Referenced {
         swigCMemOwn = false;
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
