@@ -94,6 +94,7 @@ public class ByteAllocator : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_ByteAllocator(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
