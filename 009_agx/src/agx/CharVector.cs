@@ -90,6 +90,7 @@ public class CharVector : CSBase, IDisposable, System.Collections.ICollection, S
           agxSWIGPINVOKE.delete_CharVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
