@@ -39,6 +39,7 @@ public class ConeLimit1ConeLimitData : ElementaryConstraint1 {
           // Runs only for an owned object that is not reference counted.
           agxSWIGPINVOKE.delete_ConeLimit1ConeLimitData(swigCPtr);
         }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
