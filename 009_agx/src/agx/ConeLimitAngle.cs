@@ -39,6 +39,7 @@ public class ConeLimitAngle : Angle {
           // Reached only when this wrapper owns a native object that is not reference counted.
           agxSWIGPINVOKE.delete_ConeLimitAngle(swigCPtr);
         }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
