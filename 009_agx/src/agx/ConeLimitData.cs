@@ -39,6 +39,7 @@ public class ConeLimitData : ConstraintAngleBasedData {
           // Reached only for an owned native object that is not reference counted.
           agxSWIGPINVOKE.delete_ConeLimitData(swigCPtr);
         }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
