@@ -52,6 +52,7 @@ public class Constraint2DOF : Constraint {
         // Ownership was cleared above, so a repeated Dispose goes straight to the base.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
