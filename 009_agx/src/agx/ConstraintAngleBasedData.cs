@@ -43,6 +43,7 @@ public class ConstraintAngleBasedData : ElementaryConstraintData {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ConstraintAngleBasedData(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
