@@ -63,6 +63,7 @@ public class ConstraintForcesData : agxData.EntityData {
         swigCMemOwn = false;
 throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
   }
   }
