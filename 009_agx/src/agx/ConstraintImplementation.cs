@@ -90,6 +90,7 @@ public class ConstraintImplementation : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_ConstraintImplementation(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -152,6 +153,7 @@ public class ConstraintImplementation : CSBase, IDisposable {
             agxSWIGPINVOKE.delete_ConstraintImplementation_ConstrainedBodiesState(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -214,6 +216,7 @@ public class ConstraintImplementation : CSBase, IDisposable {
               agxSWIGPINVOKE.delete_ConstraintImplementation_ConstrainedBodiesState_BodiesInfo(swigCPtr);
             }
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
 
@@ -362,6 +365,7 @@ public class ConstraintImplementation : CSBase, IDisposable {
             agxSWIGPINVOKE.delete_ConstraintImplementation_BodyView(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -471,6 +475,7 @@ public class ConstraintImplementation : CSBase, IDisposable {
             agxSWIGPINVOKE.delete_ConstraintImplementation_SolverBodyView(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         // By this point this class has already cleared swigCMemOwn, so the base deletes nothing a
         // second time.
         base.Dispose(disposing);
