@@ -109,6 +109,7 @@ public class ConstraintRef : CSBase, IPoolable {
           agxSWIGPINVOKE.delete_ConstraintRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
