@@ -89,6 +89,7 @@ namespace agx
                         agxSWIGPINVOKE.delete_ContactForceReader(swigCPtr);
                     }
                 }
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
                 base.Dispose(disposing);
             }
         }
