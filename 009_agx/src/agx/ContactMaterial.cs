@@ -62,6 +62,7 @@ public class ContactMaterial : Referenced {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
