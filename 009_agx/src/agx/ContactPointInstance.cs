@@ -52,6 +52,7 @@ public class ContactPointInstance : agxData.EntityInstance {
             }
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
     }
   }
