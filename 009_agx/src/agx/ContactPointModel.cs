@@ -107,6 +107,7 @@ public class ContactPointModel : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
