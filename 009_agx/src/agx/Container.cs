@@ -75,6 +75,7 @@ public class Container : CSBase, IDisposable {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
