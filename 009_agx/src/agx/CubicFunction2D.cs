@@ -49,6 +49,7 @@ public class CubicFunction2D : Referenced {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_CubicFunction2D(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
