@@ -117,6 +117,7 @@ public class CylindricalJointRef : CSBase, IDisposable
           swigCMemOwn = false;
           agxSWIGPINVOKE.delete_CylindricalJointRef(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
