@@ -57,6 +57,7 @@ public class DirectMultiTangentsFrictionModel : ScaleBoxFrictionModel {
 
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
