@@ -49,6 +49,7 @@ public class DistanceJoint : Constraint1DOF, IPoolable {
 
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
