@@ -71,6 +71,7 @@ public class DistributionModelRefVector : CSBase, IDisposable, System.Collection
           }
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
