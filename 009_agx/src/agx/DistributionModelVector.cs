@@ -91,6 +91,7 @@ public class DistributionModelVector : CSBase, IDisposable, ICollection , IList<
             agxSWIGPINVOKE.delete_DistributionModelVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
