@@ -81,6 +81,7 @@ public class DistributionTable : CSBase, IDisposable {
             agxSWIGPINVOKE.delete_DistributionTable(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
