@@ -41,6 +41,7 @@ public class Dot1 : Dot11Dot1Data {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
