@@ -44,6 +44,7 @@ public class Dot11Dot1Data : ElementaryConstraint1 {
           agxSWIGPINVOKE.delete_Dot11Dot1Data(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
