@@ -42,6 +42,7 @@ public class Dot1Data : ElementaryConstraintData {
           agxSWIGPINVOKE.delete_Dot1Data(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
