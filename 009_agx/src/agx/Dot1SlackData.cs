@@ -40,6 +40,7 @@ public class Dot1SlackData : Dot1Data {
           agxSWIGPINVOKE.delete_Dot1SlackData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
