@@ -41,6 +41,7 @@ public class Dot2 : Dot21Dot2Data {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
