@@ -39,6 +39,7 @@ public class Dot21Dot2Data : ElementaryConstraint1 {
           agxSWIGPINVOKE.delete_Dot21Dot2Data(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
