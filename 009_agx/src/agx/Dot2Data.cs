@@ -42,6 +42,7 @@ public class Dot2Data : ElementaryConstraintData {
           agxSWIGPINVOKE.delete_Dot2Data(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
