@@ -40,6 +40,7 @@ public class Dot2SlackData : Dot2Data {
           agxSWIGPINVOKE.delete_Dot2SlackData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
