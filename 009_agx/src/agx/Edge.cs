@@ -81,6 +81,7 @@ public class Edge : CSBase, IDisposable {
         // repeated call cannot delete twice.
         agxSWIGPINVOKE.delete_Edge(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
