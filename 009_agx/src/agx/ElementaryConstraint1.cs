@@ -38,6 +38,7 @@ public class ElementaryConstraint1 : ElementaryConstraint {
           agxSWIGPINVOKE.delete_ElementaryConstraint1(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
