@@ -38,6 +38,7 @@ public class ElementaryConstraint3 : ElementaryConstraint {
           agxSWIGPINVOKE.delete_ElementaryConstraint3(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
