@@ -40,6 +40,7 @@ public class ElementaryConstraint3ElementaryConstraintData : ElementaryConstrain
           agxSWIGPINVOKE.delete_ElementaryConstraint3ElementaryConstraintData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
