@@ -83,6 +83,7 @@ public class ElementaryConstraintData : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_ElementaryConstraintData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
