@@ -55,6 +55,7 @@ namespace agx {
         throw new MethodAccessException("C++ destructor does not have public access");
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -341,6 +342,7 @@ namespace agx {
         throw new MethodAccessException("C++ destructor does not have public access");
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -473,6 +475,7 @@ namespace agx {
         throw new MethodAccessException("C++ destructor does not have public access");
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
