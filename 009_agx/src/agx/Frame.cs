@@ -51,6 +51,7 @@ public class Frame : Referenced {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       // This is reached on the referenced path even when unreference faulted. On the
       // non-referenced path it is reached only when there was nothing owned to release.
       base.Dispose(disposing);
