@@ -112,6 +112,7 @@ namespace agx {
                     swigCMemOwn = false;
                     agxSWIGPINVOKE.delete_FrameRef(swigCPtr);
                 }
+                swigCPtr = new System.Runtime.InteropServices.HandleRef((object)null, System.IntPtr.Zero);
             }
         }
 
