@@ -109,6 +109,7 @@ namespace agx {
             agxSWIGPINVOKE.delete_FrictionModelRef(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
