@@ -86,6 +86,7 @@ namespace agx {
             agxSWIGPINVOKE.delete_GenericConstraintRef(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
