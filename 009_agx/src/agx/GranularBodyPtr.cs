@@ -68,6 +68,7 @@ public class GranularBodyPtr : ParticlePtr, IPoolable {
           agxSWIGPINVOKE.delete_GranularBodyPtr(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
