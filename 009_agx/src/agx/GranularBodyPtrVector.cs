@@ -103,6 +103,7 @@ namespace agx
               }
             }
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
 
