@@ -47,6 +47,7 @@ public class GranularContactForceReader : Referenced {
 	  agxSWIGPINVOKE.delete_GranularContactForceReader(swigCPtr);
 	}
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
