@@ -44,6 +44,7 @@ public class GranularImpactDataWriter : agxSDK.StepEventListener {
 	  throw new MethodAccessException("C++ destructor does not have public access");
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -121,6 +122,7 @@ public class GranularImpactDataWriter : agxSDK.StepEventListener {
 	    throw new MethodAccessException("C++ destructor does not have public access");
 	}
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
