@@ -65,6 +65,7 @@ public class HighAccuracyTimer : CSBase, IDisposable {
       } else {
         if(swigCMemOwn&&swigCPtr.Handle != IntPtr.Zero) { swigCMemOwn = false; agxSWIGPINVOKE.delete_HighAccuracyTimer(swigCPtr); }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
