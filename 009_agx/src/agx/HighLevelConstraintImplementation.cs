@@ -40,6 +40,7 @@ public class HighLevelConstraintImplementation : ConstraintImplementation {
       } else {
         if(swigCMemOwn&&swigCPtr.Handle != IntPtr.Zero) { swigCMemOwn = false; agxSWIGPINVOKE.delete_HighLevelConstraintImplementation(swigCPtr); }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
