@@ -28,6 +28,7 @@ public class Hinge : Constraint1DOF, IPoolable {
         // because the native destructor is not public, so disposal throws instead.
         if(swigCMemOwn&&swigCPtr.Handle != IntPtr.Zero) { swigCMemOwn = false; throw new MethodAccessException("C++ destructor does not have public access"); }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
