@@ -31,6 +31,7 @@ public class HingeFrame : ConstraintFrame {
         // Unlike Hinge, an owned HingeFrame that is not reference-counted is deleted directly.
         if(swigCMemOwn&&swigCPtr.Handle != IntPtr.Zero) { swigCMemOwn = false; agxSWIGPINVOKE.delete_HingeFrame(swigCPtr); }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
