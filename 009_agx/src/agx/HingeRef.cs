@@ -127,6 +127,7 @@ public class HingeRef : CSBase, System.IDisposable {
           agxSWIGPINVOKE.delete_HingeRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
