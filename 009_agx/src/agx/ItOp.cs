@@ -87,6 +87,7 @@ namespace agx {
             agxSWIGPINVOKE.delete_ItOp(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -171,6 +172,7 @@ namespace agx {
                 agxSWIGPINVOKE.delete_ItOp_PPOp(swigCPtr);
               }
             }
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
           }
         }
 
@@ -253,6 +255,7 @@ namespace agx {
                 agxSWIGPINVOKE.delete_ItOp_MMOp(swigCPtr);
               }
             }
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
           }
         }
 
