@@ -105,6 +105,7 @@ namespace agx {
             agxSWIGPINVOKE.delete_IterativeProjectedConeFrictionRef(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
