@@ -52,6 +52,7 @@ public class Journal : Referenced {
         // this call.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base class holds its own upcast copy of the pointer and must release its state after
       // this class has given up ownership.
       base.Dispose(disposing);
@@ -538,6 +539,7 @@ public class Journal : Referenced {
           // them.
           agxSWIGPINVOKE.delete_Journal_Converter(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -739,6 +741,7 @@ public class Journal : Referenced {
             swigCMemOwn = false;
             agxSWIGPINVOKE.delete_Journal_Converter_SessionHeader(swigCPtr);
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
 
