@@ -98,6 +98,7 @@ public class LockJointRef : CSBase, IDisposable {
         // reference counted and this wrapper owns the pointer.
         agxSWIGPINVOKE.delete_LockJointRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
 
   }
