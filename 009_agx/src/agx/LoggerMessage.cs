@@ -77,6 +77,7 @@ public class LoggerMessage : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_LoggerMessage(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
