@@ -46,6 +46,7 @@ public class LoggerSubscriber : Referenced {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
