@@ -76,6 +76,7 @@ public class LoggerSubscriberMessageVector : CSBase, IDisposable, ICollection , 
           agxSWIGPINVOKE.delete_LoggerSubscriberMessageVector(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
