@@ -90,6 +90,7 @@ public class LookupTableRef : CSBase, System.IDisposable  {
           agxSWIGPINVOKE.delete_LookupTableRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
