@@ -51,6 +51,7 @@ public class MassProperties : Serializable {
           agxSWIGPINVOKE.delete_MassProperties(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Called inside the lock once this level is handled; the owner flag is already cleared, so
       // the base does not free the object again.
       base.Dispose(disposing);
