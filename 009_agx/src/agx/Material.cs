@@ -57,6 +57,7 @@ public class Material : Referenced {
         swigCMemOwn = false;
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
