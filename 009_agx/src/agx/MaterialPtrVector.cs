@@ -82,6 +82,7 @@ public class MaterialPtrVector : CSBase, IDisposable, IList<Material>, ICollecti
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_MaterialPtrVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
