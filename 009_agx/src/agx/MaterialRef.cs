@@ -70,6 +70,7 @@ public class MaterialRef : CSBase, System.IDisposable {
           agxSWIGPINVOKE.delete_MaterialRef(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
