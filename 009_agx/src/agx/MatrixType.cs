@@ -97,6 +97,7 @@ public class MatrixType : CSBase , IDisposable {
 			agxSWIGPINVOKE.delete_MatrixType(swigCPtr);
 		}
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
