@@ -64,6 +64,7 @@ public class MergedBody : Referenced {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -482,6 +483,7 @@ public class MergedBody : Referenced {
           }
         }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -563,6 +565,7 @@ public class MergedBody : Referenced {
           }
         }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -647,6 +650,7 @@ public class MergedBody : Referenced {
           }
         }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -747,6 +751,7 @@ public class MergedBody : Referenced {
           }
         }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -804,6 +809,7 @@ public class MergedBody : Referenced {
           }
         }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -858,6 +864,7 @@ public class MergedBody : Referenced {
           }
         }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -979,6 +986,7 @@ public class MergedBody : Referenced {
             }
           }
 
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
 
@@ -1107,6 +1115,7 @@ public class MergedBody : Referenced {
           }
         }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -1178,6 +1187,7 @@ public class MergedBody : Referenced {
           }
         }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
