@@ -95,6 +95,7 @@ public class MergedBodyRef : CSBase, IDisposable {
             agxSWIGPINVOKE.delete_MergedBodyRef(swigCPtr);
           }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
