@@ -81,6 +81,7 @@ public class Name : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_Name(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
