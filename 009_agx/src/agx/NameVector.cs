@@ -74,6 +74,7 @@ public class NameVector : CSBase, IDisposable, ICollection, IList<string> {
           agxSWIGPINVOKE.delete_NameVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
