@@ -53,6 +53,7 @@ public class Notify : Singleton {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_Notify(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
