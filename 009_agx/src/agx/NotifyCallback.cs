@@ -39,6 +39,7 @@ public class NotifyCallback : Referenced {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_NotifyCallback(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
