@@ -91,6 +91,7 @@ public class ObjectRef : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_ObjectRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
