@@ -147,6 +147,7 @@ public class ObjectRefVector : CSBase, IDisposable, IEnumerable<ObjectRef>, ICol
           agxSWIGPINVOKE.delete_ObjectRefVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
