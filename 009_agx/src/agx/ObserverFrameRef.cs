@@ -115,6 +115,7 @@ public class ObserverFrameRef : CSBase, System.IDisposable {
           agxSWIGPINVOKE.delete_ObserverFrameRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
