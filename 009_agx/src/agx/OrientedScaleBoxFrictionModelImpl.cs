@@ -55,6 +55,7 @@ public class OrientedScaleBoxFrictionModelImpl : ScaleBoxFrictionModel {
         // disposal fails loudly instead of leaking silently.
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
