@@ -52,6 +52,7 @@ public class OrthoMatrix3x3 : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_OrthoMatrix3x3(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
