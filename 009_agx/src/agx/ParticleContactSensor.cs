@@ -63,6 +63,7 @@ public class ParticleContactSensor : agxObject {
       }
     }
 
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     // Runs in every path that does not throw, so the base class releases its own handle state too.
     base.Dispose(disposing);
   }
