@@ -100,6 +100,7 @@ public class ParticleContactSensorVector : global::agx.CSBase, global::System.ID
             agxSWIGPINVOKE.delete_ParticleContactSensorVector(swigCPtr);
           }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
   public
