@@ -91,6 +91,7 @@ public class ParticleDistributionModelRef : global::agx.CSBase, global::System.I
             agxSWIGPINVOKE.delete_ParticleDistributionModelRef(swigCPtr);
           }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
