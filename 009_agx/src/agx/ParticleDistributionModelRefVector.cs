@@ -91,6 +91,7 @@ public class ParticleDistributionModelRefVector : agx.CSBase, IDisposable, Syste
           agxSWIGPINVOKE.delete_ParticleDistributionModelRefVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
     /// <summary>
