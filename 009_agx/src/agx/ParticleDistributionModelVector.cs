@@ -91,6 +91,7 @@ public class ParticleDistributionModelVector : CSBase, IDisposable, System.Colle
           agxSWIGPINVOKE.delete_ParticleDistributionModelVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
