@@ -52,6 +52,7 @@ public class ParticleEmitter : Emitter {
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Base disposal runs after the derived handling while still under the lock. The cleared
       // ownership flag keeps the base from releasing the object a second time.
       base.Dispose(disposing);
@@ -229,6 +230,7 @@ public class ParticleEmitter : Emitter {
             throw new global::System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
