@@ -110,6 +110,7 @@ namespace agx {
                         agxSWIGPINVOKE.delete_ParticleEmitterRef(swigCPtr);
                     }
                 }
+                swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
             }
         }
 
