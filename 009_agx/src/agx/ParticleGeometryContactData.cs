@@ -84,6 +84,7 @@ public class ParticleGeometryContactData : CSBase, IDisposable {
         // release it; ownership is cleared first so only the first dispose throws.
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
