@@ -104,6 +104,7 @@ public class ParticleGeometryContactModel : CSBase, System.IDisposable {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
