@@ -106,6 +106,7 @@ public class ParticleGeometryContactPtr : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_ParticleGeometryContactPtr(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
