@@ -95,6 +95,7 @@ public class ParticleGeometryContactSemantics : CSBase, System.IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ParticleGeometryContactSemantics(swigCPtr);
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
