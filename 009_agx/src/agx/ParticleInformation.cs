@@ -75,6 +75,7 @@ public class ParticleInformation : CSBase, System.IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ParticleInformation(swigCPtr);
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
