@@ -61,6 +61,7 @@ public class ParticleInstance : agxData.EntityInstance {
           agxSWIGPINVOKE.delete_ParticleInstance(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
