@@ -95,6 +95,7 @@ public class ParticlePairContactInstance : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_ParticlePairContactInstance(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
