@@ -89,6 +89,7 @@ public class ParticlePairContactModel : CSBase, IDisposable {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
