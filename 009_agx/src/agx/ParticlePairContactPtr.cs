@@ -82,6 +82,7 @@ namespace agx {
       agxSWIGPINVOKE.delete_ParticlePairContactPtr(swigCPtr);
      }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
    }
   }
 
