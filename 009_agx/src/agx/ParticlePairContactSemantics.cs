@@ -104,6 +104,7 @@ public class ParticlePairContactSemantics : CSBase, IDisposable {
 		  agxSWIGPINVOKE.delete_ParticlePairContactSemantics(swigCPtr);
 		}
 	  }
+	  swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
