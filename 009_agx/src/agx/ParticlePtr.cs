@@ -61,6 +61,7 @@ public class ParticlePtr : agxData.EntityPtr {
           agxSWIGPINVOKE.delete_ParticlePtr(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base class releases its own upcast handle after this class has given up the derived
       // one. The lock is still held across the call.
       base.Dispose(disposing);
