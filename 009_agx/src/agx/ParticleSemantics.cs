@@ -116,6 +116,7 @@ public class ParticleSemantics : CSBase, System.IDisposable {
           agxSWIGPINVOKE.delete_ParticleSemantics(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
