@@ -92,6 +92,7 @@ public class ParticleSinkRef : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ParticleSinkRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
