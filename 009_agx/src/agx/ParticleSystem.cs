@@ -70,6 +70,7 @@ public class ParticleSystem : Component {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Reached for referenced objects and for wrappers that own no native memory; the throw above
       // skips it.
       base.Dispose(disposing);
