@@ -126,6 +126,7 @@ public class ParticleSystemRef : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_ParticleSystemRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
