@@ -118,6 +118,7 @@ public class ParticleSystemRefSetVector : CSBase, System.IDisposable, System.Col
 					agxSWIGPINVOKE. delete_ParticleSystemRefSetVector ( swigCPtr );
 				}
 			}
+			swigCPtr = new HandleRef(null, IntPtr.Zero);
 		}
 	}
 
