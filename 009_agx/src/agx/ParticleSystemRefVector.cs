@@ -112,6 +112,7 @@ public class ParticleSystemRefVector : CSBase, System.IDisposable, System.Collec
 					agxSWIGPINVOKE. delete_ParticleSystemRefVector ( swigCPtr );
 				}
 			}
+			swigCPtr = new HandleRef(null, IntPtr.Zero);
 		}
 	}
 
