@@ -83,6 +83,7 @@ public class Point2D : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_Point2D(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
