@@ -44,6 +44,7 @@ public class PointGravityField : GravityField {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base Dispose always runs after this class has released its own handle.
       base.Dispose(disposing);
     }
