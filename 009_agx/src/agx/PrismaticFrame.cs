@@ -40,6 +40,7 @@ public class PrismaticFrame : ConstraintFrame {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_PrismaticFrame(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
