@@ -103,6 +103,7 @@ public class PrismaticRef : global::agx.CSBase, IDisposable {
           agxSWIGPINVOKE.delete_PrismaticRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
