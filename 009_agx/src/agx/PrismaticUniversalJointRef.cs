@@ -127,6 +127,7 @@ public class PrismaticUniversalJointRef : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_PrismaticUniversalJointRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
