@@ -46,6 +46,7 @@ public class PropertyContainer : Referenced {
           agxSWIGPINVOKE.delete_PropertyContainer(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
