@@ -46,6 +46,7 @@ public class QuatLock : QuatLock3QuatLockData {
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
