@@ -46,6 +46,7 @@ public class QuatLock3QuatLockData : ElementaryConstraint3 {
           agxSWIGPINVOKE.delete_QuatLock3QuatLockData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
