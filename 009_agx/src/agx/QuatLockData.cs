@@ -46,6 +46,7 @@ public class QuatLockData : ElementaryConstraintData {
           agxSWIGPINVOKE.delete_QuatLockData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -84,6 +85,7 @@ public class QuatLockData : ElementaryConstraintData {
             throw new global::System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
