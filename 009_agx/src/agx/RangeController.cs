@@ -49,6 +49,7 @@ public class RangeController : BasicControllerConstraint, IPoolable {
         // Dispose throws after giving up ownership.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
