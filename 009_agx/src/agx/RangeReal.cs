@@ -92,6 +92,7 @@ public class RangeReal : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_RangeReal(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
