@@ -84,6 +84,7 @@ public class RealPair : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_RealPair(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
