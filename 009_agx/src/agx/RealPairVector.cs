@@ -84,6 +84,7 @@ public class RealPairVector : CSBase, IDisposable, System.Collections.ICollectio
                     agxSWIGPINVOKE.delete_RealPairVector(swigCPtr);
                 }
             }
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
     }
     
