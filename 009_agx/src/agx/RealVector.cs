@@ -238,6 +238,7 @@ object ICollection.SyncRoot
           agxSWIGPINVOKE.delete_RealVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
