@@ -84,6 +84,7 @@ public class Referenced : CSBase, IDisposable {
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
