@@ -49,6 +49,7 @@ public class RegularizationParameters : Serializable {
           agxSWIGPINVOKE.delete_RegularizationParameters(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
