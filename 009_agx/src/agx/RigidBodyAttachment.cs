@@ -53,6 +53,7 @@ public class RigidBodyAttachment : Attachment {
           // dropped first, so a repeated Dispose does not throw a second time.
           throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // This line is reached only when the exception above was not thrown, and it releases the
       // base class's hold on the object.
       base.Dispose(disposing);
