@@ -87,6 +87,7 @@ public class RigidBodyDistributionModelRef : CSBase, IDisposable {
         // Without reference counting, the native wrapper is deleted outright.
         agxSWIGPINVOKE.delete_RigidBodyDistributionModelRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
