@@ -98,6 +98,7 @@ public class RigidBodyDistributionModelRefVector : CSBase, System.IDisposable, S
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_RigidBodyDistributionModelRefVector(swigCPtr);
       }
+      swigCPtr = new HandleRef((object)null, IntPtr.Zero);
     }
   }
 
