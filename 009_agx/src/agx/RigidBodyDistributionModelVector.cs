@@ -91,6 +91,7 @@ public class RigidBodyDistributionModelVector : CSBase, System.IDisposable, Syst
           agxSWIGPINVOKE.delete_RigidBodyDistributionModelVector(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     }
   }
   /// <summary>
