@@ -52,6 +52,7 @@ public class RigidBodyEmitter : Emitter {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -231,6 +232,7 @@ public class RigidBodyEmitter : Emitter {
             throw new System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
