@@ -89,6 +89,7 @@ public class RigidBodyEmitterEmitCache : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_RigidBodyEmitterEmitCache(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
