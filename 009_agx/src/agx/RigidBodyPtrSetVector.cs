@@ -78,6 +78,7 @@ public class RigidBodyPtrSetVector  :  CSBase, IDisposable, System.Collections.I
           agxSWIGPINVOKE.delete_RigidBodyPtrSetVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 		/// <summary>
