@@ -111,6 +111,7 @@ public class RigidBodyRefSetVector : CSBase, System.IDisposable, System.Collecti
           agxSWIGPINVOKE.delete_RigidBodyRefSetVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
