@@ -96,6 +96,7 @@ public class RigidBodyRefVector : CSBase, System.IDisposable, System.Collections
           agxSWIGPINVOKE.delete_RigidBodyRefVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
