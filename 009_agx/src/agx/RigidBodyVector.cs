@@ -96,6 +96,7 @@ public class RigidBodyVector : CSBase, global::System.IDisposable, global::Syste
           agxSWIGPINVOKE.delete_RigidBodyVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
