@@ -41,6 +41,7 @@ public class RigidParticleSystem : ParticleSystem {
           agxSWIGPINVOKE.delete_RigidParticleSystem(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
