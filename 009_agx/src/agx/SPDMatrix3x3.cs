@@ -99,6 +99,7 @@ public class SPDMatrix3x3 : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_SPDMatrix3x3(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
