@@ -94,6 +94,7 @@ public class ScaleBoxFrictionModelRef : CSBase, IDisposable {
         // native code.
         agxSWIGPINVOKE.delete_ScaleBoxFrictionModelRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
