@@ -38,6 +38,7 @@ public class ScrewController : BasicControllerConstraint, IPoolable {
         swigCMemOwn = false;
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
