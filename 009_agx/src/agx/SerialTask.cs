@@ -53,6 +53,7 @@ public class SerialTask : Task {
           
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
