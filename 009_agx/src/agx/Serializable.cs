@@ -100,6 +100,7 @@ public class Serializable : CSBase, IDisposable {
           
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
