@@ -53,6 +53,7 @@ public class Singleton : CSBase, IDisposable {
           
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
