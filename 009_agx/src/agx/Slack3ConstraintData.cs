@@ -50,6 +50,7 @@ public class Slack3ConstraintData : ElementaryConstraintData {
           agxSWIGPINVOKE.delete_Slack3ConstraintData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base Dispose runs afterwards and sees ownership already cleared.
       base.Dispose(disposing);
     }
