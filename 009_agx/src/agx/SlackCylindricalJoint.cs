@@ -50,6 +50,7 @@ public class SlackCylindricalJoint : Constraint2DOF {
           
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
