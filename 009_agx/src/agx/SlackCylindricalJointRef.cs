@@ -79,6 +79,7 @@ public class SlackCylindricalJointRef : CSBase, System.IDisposable {  private Sy
           agxSWIGPINVOKE.delete_SlackCylindricalJointRef(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }    public SlackCylindricalJointRef() : this(agxSWIGPINVOKE.new_SlackCylindricalJointRef__SWIG_0(), true) {
       // Every native call is followed by this check. An error raised on the native side is parked
