@@ -102,6 +102,7 @@ public class SlackHingeJointRef : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_SlackHingeJointRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
