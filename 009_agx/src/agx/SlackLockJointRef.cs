@@ -97,6 +97,7 @@ public class SlackLockJointRef : CSBase, global::System.IDisposable {
         agxSWIGPINVOKE.delete_SlackLockJointRef(swigCPtr);
       }
     }
+    swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
