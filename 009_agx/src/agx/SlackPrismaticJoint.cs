@@ -57,6 +57,7 @@ public class SlackPrismaticJoint : Constraint1DOF {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
