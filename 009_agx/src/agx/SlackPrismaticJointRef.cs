@@ -118,6 +118,7 @@ public class SlackPrismaticJointRef : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_SlackPrismaticJointRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
