@@ -85,6 +85,7 @@ public class SolveContext : agx.CSBase, IDisposable {
           agxSWIGPINVOKE.delete_SolveContext(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
