@@ -72,6 +72,7 @@ public class SolveJob : agx.CSBase, IDisposable {
           agxSWIGPINVOKE.delete_SolveJob(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
