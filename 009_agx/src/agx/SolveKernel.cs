@@ -72,6 +72,7 @@ public class SolveKernel : agx.CSBase, IDisposable {
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
