@@ -74,6 +74,7 @@ public class Solver : Serializable {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -306,6 +307,7 @@ public class Solver : Serializable {
             agxSWIGPINVOKE.delete_Solver_NlMcpConfig(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
