@@ -55,6 +55,7 @@ public class Spherical : ElementaryConstraint3ElementaryConstraintData {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs after this level gives up ownership, so the base class sees the flag already cleared.
       base.Dispose(disposing);
     }
