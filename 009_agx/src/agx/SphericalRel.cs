@@ -48,6 +48,7 @@ public class SphericalRel : ElementaryConstraint3ElementaryConstraintData {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs after this level gives up ownership, so the base class sees the flag already cleared.
       base.Dispose(disposing);
     }
