@@ -106,6 +106,7 @@ public class SplineJointRef : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_SplineJointRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
