@@ -54,6 +54,7 @@ public class Statistics : Singleton {
         // from managed code, so disposal fails loudly instead of leaking silently.
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -245,6 +246,7 @@ public class Statistics : Singleton {
           swigCMemOwn = false;
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -392,6 +394,7 @@ public class Statistics : Singleton {
           swigCMemOwn = false;
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
