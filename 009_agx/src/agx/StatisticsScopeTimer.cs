@@ -78,6 +78,7 @@ public class StatisticsScopeTimer : CSBase, IDisposable {
         // reported.
         agxSWIGPINVOKE.delete_StatisticsScopeTimer(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
