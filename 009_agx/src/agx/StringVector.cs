@@ -94,6 +94,7 @@ public class StringVector : CSBase, System.IDisposable, System.Collections.IColl
           agxSWIGPINVOKE.delete_StringVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
