@@ -51,6 +51,7 @@ public class SurfaceMaterial : agx.Referenced {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Base disposal runs on both paths except when the exception above is thrown.
       base.Dispose(disposing);
     }
