@@ -86,6 +86,7 @@ public class Swing : CSBase, System.IDisposable {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
