@@ -48,6 +48,7 @@ public class SwingData : ElementaryConstraintData {
           agxSWIGPINVOKE.delete_SwingData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Called inside the lock and after the derived release, so the base sees ownership already
       // settled.
       base.Dispose(disposing);
