@@ -48,6 +48,7 @@ public class SwingTwistLock : Constraint {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base release still runs after the derived handling, while the lock is held.
       base.Dispose(disposing);
     }
