@@ -58,6 +58,7 @@ public class Task : agx.Component {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Reached only on the reference-counted path or when nothing was owned; the throwing branch
       // above skips the base cleanup.
       base.Dispose(disposing);
