@@ -41,6 +41,7 @@ public class TimeGovernor : Referenced {
           agxSWIGPINVOKE.delete_TimeGovernor(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
