@@ -78,6 +78,7 @@ public class UInt64Vector : CSBase, System.IDisposable, System.Collections.IColl
           agxSWIGPINVOKE.delete_UInt64Vector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
