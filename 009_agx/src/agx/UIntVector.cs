@@ -44,6 +44,7 @@ public class UIntVector : UInt64Vector {
           agxSWIGPINVOKE.delete_UIntVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
