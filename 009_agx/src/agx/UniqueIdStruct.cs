@@ -64,6 +64,7 @@ public class UniqueIdStruct : CSBase, System.IDisposable {
           agxSWIGPINVOKE.delete_UniqueIdStruct(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
