@@ -89,6 +89,7 @@ public class UniqueIdVector : CSBase, System.Collections.ICollection, System.Col
           agxSWIGPINVOKE.delete_UniqueIdVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
