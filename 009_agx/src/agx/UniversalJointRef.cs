@@ -103,6 +103,7 @@ public class UniversalJointRef : CSBase, IDisposable {
           agxSWIGPINVOKE.delete_UniversalJointRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
