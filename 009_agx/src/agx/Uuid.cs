@@ -78,6 +78,7 @@ public class Uuid : CSBase, IPoolable {
         agxSWIGPINVOKE.delete_Uuid(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
    }
   }
 
