@@ -74,6 +74,7 @@ public class UuidGenerator : CSBase, IDisposable {
         agxSWIGPINVOKE.delete_UuidGenerator(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
    }
   }
 
