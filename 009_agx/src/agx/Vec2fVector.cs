@@ -79,6 +79,7 @@ public class Vec2fVector : CSBase, IDisposable, System.Collections.ICollection, 
         agxSWIGPINVOKE.delete_Vec2fVector(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
    }
   }
 
