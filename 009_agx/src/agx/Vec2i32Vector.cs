@@ -89,6 +89,7 @@ public class Vec2i32Vector : CSBase, IDisposable, System.Collections.ICollection
           agxSWIGPINVOKE.delete_Vec2i32Vector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
