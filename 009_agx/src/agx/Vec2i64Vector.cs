@@ -83,6 +83,7 @@ public class Vec2i64Vector : CSBase, IDisposable, ICollection, IEnumerable, ILis
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_Vec2i64Vector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
