@@ -94,6 +94,7 @@ public class Vec3Vector : CSBase, IDisposable, ICollection, IEnumerable, IList<V
           agxSWIGPINVOKE.delete_Vec3Vector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
