@@ -83,6 +83,7 @@ public class Vec3i32Vector : CSBase, System.IDisposable, System.Collections.ICol
           agxSWIGPINVOKE.delete_Vec3i32Vector(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
