@@ -97,6 +97,7 @@ public class Vec3i64Vector : CSBase, IDisposable, IList<Vec3i>, System.Collectio
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_Vec3i64Vector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
