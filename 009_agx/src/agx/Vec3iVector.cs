@@ -43,6 +43,7 @@ public class Vec3iVector : Vec3i64Vector {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_Vec3iVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base call runs after this level has cleared the shared ownership flag, so the base
       // finds nothing left to free and does not release the same memory a second time.
       base.Dispose(disposing);
