@@ -80,6 +80,7 @@ namespace agx {
 					agxSWIGPINVOKE.delete_Vec4Vector(swigCPtr);
 				}
 				
+				swigCPtr = new HandleRef(null, IntPtr.Zero);
 			}
 		}
 
