@@ -94,6 +94,7 @@ public class Vec4fVector : CSBase, IDisposable, ICollection, IEnumerable, IList<
           agxSWIGPINVOKE.delete_Vec4fVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
