@@ -47,6 +47,7 @@ namespace agx {
 					throw new MethodAccessException("C++ destructor does not have public access");
 				}
 				
+				swigCPtr = new HandleRef(null, IntPtr.Zero);
 				// The base dispose still runs after the derived handle is released so the
 				// Referenced part is cleaned up too.
 				base.Dispose(disposing);
