@@ -55,6 +55,7 @@ public class agxLookupTable : Referenced {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base disposal still runs after an access violation is swallowed. It is skipped when
       // the exception above is thrown.
       base.Dispose(disposing);
