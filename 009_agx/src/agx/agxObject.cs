@@ -38,6 +38,7 @@ public class agxObject : Referenced {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -216,6 +217,7 @@ public class agxObject : Referenced {
             throw new MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
