@@ -64,6 +64,7 @@ protected void ReconfigureSwigPointer(IntPtr cPtr) {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // This runs in the referenced branch even when the wrapper did not own the native object, so
       // base cleanup always happens there.
       base.Dispose(disposing);
