@@ -101,6 +101,7 @@ public class GeometryVector : agx.CSBase, System.IDisposable, System.Collections
           agxCollideSWIGPINVOKE.delete_GeometryVector(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
@@ -395,8 +396,8 @@ public class GeometryVector : agx.CSBase, System.IDisposable, System.Collections
 
   public GeometryVector GetRange(int index, int count) {
     System.IntPtr cPtr = agxCollideSWIGPINVOKE.GeometryVector_GetRange(swigCPtr, index, count);
-    // The result is created non-owning, so disposing it does not free the native range.
-    GeometryVector ret = (cPtr == System.IntPtr.Zero) ? null : new GeometryVector(cPtr, false);
+    // The result is created owning, so disposing it frees the native range.
+    GeometryVector ret = (cPtr == System.IntPtr.Zero) ? null : new GeometryVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -423,8 +424,8 @@ public class GeometryVector : agx.CSBase, System.IDisposable, System.Collections
 
   public static GeometryVector Repeat(Geometry value, int count) {
     System.IntPtr cPtr = agxCollideSWIGPINVOKE.GeometryVector_Repeat(Geometry.getCPtr(value), count);
-    // Like GetRange, the returned vector does not own its native memory.
-    GeometryVector ret = (cPtr == System.IntPtr.Zero) ? null : new GeometryVector(cPtr, false);
+    // Like GetRange, the returned vector owns its native memory.
+    GeometryVector ret = (cPtr == System.IntPtr.Zero) ? null : new GeometryVector(cPtr, true);
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
