@@ -81,6 +81,7 @@ public class SplineTangentVector : agx.CSBase, IDisposable, ICollection, System.
           agxUtilSWIGPINVOKE.delete_SplineTangentVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -357,9 +358,9 @@ public class SplineTangentVector : agx.CSBase, IDisposable, ICollection, System.
 
   public SplineTangentVector GetRange(int index, int count) {
     IntPtr cPtr = agxUtilSWIGPINVOKE.SplineTangentVector_GetRange(swigCPtr, index, count);
-    // The returned vector is wrapped with cMemoryOwn false, so its Dispose does not free the
-    // native range.
-    SplineTangentVector ret = (cPtr == IntPtr.Zero) ? null : new SplineTangentVector(cPtr, false);
+    // The returned vector is wrapped with cMemoryOwn true, so its Dispose frees the native
+    // range.
+    SplineTangentVector ret = (cPtr == IntPtr.Zero) ? null : new SplineTangentVector(cPtr, true);
     if (agxUtilSWIGPINVOKE.SWIGPendingException.Pending) throw agxUtilSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -386,8 +387,8 @@ public class SplineTangentVector : agx.CSBase, IDisposable, ICollection, System.
 
   public static SplineTangentVector Repeat(Spline.Tangent value, int count) {
     IntPtr cPtr = agxUtilSWIGPINVOKE.SplineTangentVector_Repeat(Spline.Tangent.getCPtr(value), count);
-    // Like GetRange, the result is wrapped with cMemoryOwn false and its Dispose frees nothing.
-    SplineTangentVector ret = (cPtr == IntPtr.Zero) ? null : new SplineTangentVector(cPtr, false);
+    // Like GetRange, the result is wrapped with cMemoryOwn true and its Dispose frees it.
+    SplineTangentVector ret = (cPtr == IntPtr.Zero) ? null : new SplineTangentVector(cPtr, true);
     if (agxUtilSWIGPINVOKE.SWIGPendingException.Pending) throw agxUtilSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -480,6 +481,7 @@ public class Statistic : agx.CSBase, IDisposable {
           agxUtilSWIGPINVOKE.delete_Statistic(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -543,6 +545,7 @@ public class StatisticHandle : agx.Referenced {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base releases its share only after this wrapper has given up its own, still inside the
       // same lock.
       base.Dispose(disposing);
@@ -621,6 +624,7 @@ public class StatisticHandleRef : agx.CSBase, IDisposable {
           agxUtilSWIGPINVOKE.delete_StatisticHandleRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
