@@ -61,6 +61,7 @@ public class CableDamage : agxSDK.LinkedStructureComponent {
         // owning one throws after ownership has been cleared.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
