@@ -80,6 +80,7 @@ public class CableDamageStateFilter : agx.CSBase, IDisposable {
         // so this happens at most once.
         agxCableSWIGPINVOKE.delete_CableDamageStateFilter(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
