@@ -73,6 +73,7 @@ public class CableIterator : agx.CSBase, agx.IPoolable {
         swigCMemOwn = false;
         agxCableSWIGPINVOKE.delete_CableIterator(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
