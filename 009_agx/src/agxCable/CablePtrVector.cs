@@ -95,6 +95,7 @@ public class CablePtrVector : agx.CSBase, System.IDisposable, System.Collections
           agxCableSWIGPINVOKE.delete_CablePtrVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
