@@ -57,6 +57,7 @@ public class CableSegment : agxSDK.LinkedSegment {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs inside the lock, after this class has given up ownership, so the base sees a
       // consistent state.
       base.Dispose(disposing);
