@@ -90,6 +90,7 @@ public class CableSegmentRef : agx.CSBase, IDisposable {
           agxCableSWIGPINVOKE.delete_CableSegmentRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
