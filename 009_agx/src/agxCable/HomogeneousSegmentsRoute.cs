@@ -40,6 +40,7 @@ public class HomogeneousSegmentsRoute : agx.Referenced {
         // throws instead of leaking in silence.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base class releases its own upcast handle after this level has dropped its reference.
       base.Dispose(disposing);
     }
