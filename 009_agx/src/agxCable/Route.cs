@@ -54,6 +54,7 @@ public class Route : agxModel.Deformable1DPointRoute {
             }
         }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
