@@ -88,6 +88,7 @@ public class RouteInitializationReport : agx.CSBase, IDisposable {
                 agxCableSWIGPINVOKE.delete_RouteInitializationReport(swigCPtr);
             }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
