@@ -47,6 +47,7 @@ public class RoutingNode : CableSegment {
             }
         }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
