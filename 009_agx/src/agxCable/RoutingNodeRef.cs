@@ -83,6 +83,7 @@ public class RoutingNodeRef : agx.CSBase, IDisposable {
                 agxCableSWIGPINVOKE.delete_RoutingNodeRef(swigCPtr);
             }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
