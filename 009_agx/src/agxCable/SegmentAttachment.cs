@@ -46,6 +46,7 @@ public class SegmentAttachment : agx.Referenced {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs on every path, so the base layer always gets its own chance to release.
       base.Dispose(disposing);
     }
