@@ -41,6 +41,7 @@ public class SegmentAttachmentLockJoint : SegmentAttachment {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
