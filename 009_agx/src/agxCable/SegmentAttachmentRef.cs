@@ -94,6 +94,7 @@ public class SegmentAttachmentRef : agx.CSBase, global::System.IDisposable {
           agxCableSWIGPINVOKE.delete_SegmentAttachmentRef(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
