@@ -98,6 +98,7 @@ public class SegmentDamage : agx.CSBase, IDisposable {
         agxCableSWIGPINVOKE.delete_SegmentDamage(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
