@@ -76,6 +76,7 @@ public class SegmentDamagePtrVector : agx.CSBase, IDisposable, System.Collection
         agxCableSWIGPINVOKE.delete_SegmentDamagePtrVector(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
