@@ -88,6 +88,7 @@ public class SegmentDamageState : agx.CSBase, IDisposable {
         agxCableSWIGPINVOKE.delete_SegmentDamageState(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
