@@ -79,6 +79,7 @@ public class SegmentRange : agx.CSBase , IDisposable, IEnumerable, IEnumerable<C
         swigCMemOwn = false;
         agxCableSWIGPINVOKE.delete_SegmentRange(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
