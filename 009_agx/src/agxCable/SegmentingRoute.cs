@@ -48,6 +48,7 @@ public class SegmentingRoute : HomogeneousSegmentsRoute {
         // it throws instead.
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
