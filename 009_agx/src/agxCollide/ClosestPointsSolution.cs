@@ -85,6 +85,7 @@ public class ClosestPointsSolution : agx.CSBase, IDisposable {
           agxCollideSWIGPINVOKE.delete_ClosestPointsSolution(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
