@@ -49,6 +49,7 @@ public class Cone : Shape, agx.IPoolable {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
