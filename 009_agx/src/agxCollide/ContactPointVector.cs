@@ -52,6 +52,7 @@ public class ContactPointVector : agxData.AbstractArray , agx.IPoolable {
           agxCollideSWIGPINVOKE.delete_ContactPointVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
