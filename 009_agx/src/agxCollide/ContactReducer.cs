@@ -102,6 +102,7 @@ public class ContactReducer : agx.CSBase, IDisposable {
           agxCollideSWIGPINVOKE.delete_ContactReducer(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
