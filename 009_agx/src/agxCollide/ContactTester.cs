@@ -44,6 +44,7 @@ public class ContactTester : agx.Referenced {
           agxCollideSWIGPINVOKE.delete_ContactTester(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base Dispose runs inside the same lock after ownership is cleared here, so the base
       // release does not repeat this class's release.
       base.Dispose(disposing);
