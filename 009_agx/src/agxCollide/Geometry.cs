@@ -76,6 +76,7 @@ public class Geometry : agx.Referenced , agx.IPoolable {
         throw new MethodAccessException("C++ destructor does not have public access");
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     base.Dispose(disposing);
   }
   }
@@ -936,6 +937,7 @@ public class MergeSplitProperties : agx.CSBase, IDisposable {
         agxCollideSWIGPINVOKE.delete_Geometry_MergeSplitProperties(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
