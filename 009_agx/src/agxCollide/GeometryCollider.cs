@@ -98,6 +98,7 @@ public class GeometryCollider : agx.CSBase, IDisposable {
           swigCMemOwn = false;
           agxCollideSWIGPINVOKE.delete_GeometryCollider(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
