@@ -84,6 +84,7 @@ public class GeometryContact : agx.CSBase, agx.IPoolable {
           swigCMemOwn = false;
           agxCollideSWIGPINVOKE.delete_GeometryContact(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
