@@ -86,6 +86,7 @@ public class GeometryPtrPair : agx.CSBase, IDisposable {
         agxCollideSWIGPINVOKE.delete_GeometryPtrPair(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
   }
   }
 
