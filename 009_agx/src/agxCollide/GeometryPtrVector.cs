@@ -87,6 +87,7 @@ public class GeometryPtrVector : agx.CSBase, IDisposable, System.Collections.ICo
           agxCollideSWIGPINVOKE.delete_GeometryPtrVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
