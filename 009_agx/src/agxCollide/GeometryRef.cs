@@ -116,6 +116,7 @@ public class GeometryRef : global::agx.CSBase, global::agx.IPoolable {
           agxCollideSWIGPINVOKE.delete_GeometryRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
