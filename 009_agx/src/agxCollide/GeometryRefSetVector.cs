@@ -100,6 +100,7 @@ public class GeometryRefSetVector : agx.CSBase, IDisposable, System.Collections.
           agxCollideSWIGPINVOKE.delete_GeometryRefSetVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
