@@ -88,6 +88,7 @@ public class GeometryStdPair : agx.CSBase, IDisposable {
           agxCollideSWIGPINVOKE.delete_GeometryStdPair(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
