@@ -92,6 +92,7 @@ public class GroupIdPair : agx.CSBase, System.IDisposable {
           agxCollideSWIGPINVOKE.delete_GroupIdPair(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
