@@ -60,6 +60,7 @@ public class HollowCone : Shape, agx.IPoolable {
          throw new MethodAccessException("C++ destructor does not have public access");
        }
      }
+     swigCPtr = new HandleRef(null, IntPtr.Zero);
      base.Dispose(disposing);
    }
  }
