@@ -108,6 +108,7 @@ namespace agxCollide
                         agxCollideSWIGPINVOKE.delete_LocalContactPoint(swigCPtr);
                     }
                 }
+                swigCPtr = new HandleRef(null, System.IntPtr.Zero);
             }
         }
         /// <summary>
