@@ -83,6 +83,7 @@ protected void ReconfigureSwigPointer(IntPtr cPtr) {
         swigCMemOwn = false;
         agxCollideSWIGPINVOKE.delete_LocalContactPointVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
   }
 
