@@ -108,6 +108,7 @@ public class LocalGeometryContact : agx.CSBase, IDisposable {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
