@@ -58,6 +58,7 @@ public class LocalParticleGeometryContact : LocalContactPoint {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
