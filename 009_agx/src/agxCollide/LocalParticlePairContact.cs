@@ -53,6 +53,7 @@ public class LocalParticlePairContact : LocalContactPoint {
           agxCollideSWIGPINVOKE.delete_LocalParticlePairContact(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
