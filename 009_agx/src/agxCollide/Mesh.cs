@@ -53,6 +53,7 @@ public class Mesh : Shape, agx.IPoolable {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs while the lock is still held, so the Shape part is torn down in the same critical
       // section as the Mesh part.
       base.Dispose(disposing);
@@ -145,6 +146,7 @@ public class TriangleLineSegmentResult : agx.CSBase, IDisposable {
           agxCollideSWIGPINVOKE.delete_Mesh_TriangleLineSegmentResult(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
