@@ -41,6 +41,7 @@ public class MeshTriangleTester : ContactTester {
           agxCollideSWIGPINVOKE.delete_MeshTriangleTester(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
