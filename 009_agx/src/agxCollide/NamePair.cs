@@ -84,6 +84,7 @@ public class NamePair : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxCollideSWIGPINVOKE.delete_NamePair(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
