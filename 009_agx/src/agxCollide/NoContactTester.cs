@@ -40,6 +40,7 @@ public class NoContactTester : ContactTester {
           agxCollideSWIGPINVOKE.delete_NoContactTester(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base disposes after this class, still inside the lock, so both levels release
       // together.
       base.Dispose(disposing);
