@@ -43,6 +43,7 @@ public class NormalAndDepthContainedTester : ContactTester {
           agxCollideSWIGPINVOKE.delete_NormalAndDepthContainedTester(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Base disposal runs afterwards inside the same lock.
       base.Dispose(disposing);
     }
