@@ -44,6 +44,7 @@ public class NormalDotProductTester : ContactTester {
           agxCollideSWIGPINVOKE.delete_NormalDotProductTester(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Base disposal follows inside the same lock.
       base.Dispose(disposing);
     }
