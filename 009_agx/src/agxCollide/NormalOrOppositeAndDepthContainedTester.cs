@@ -42,6 +42,7 @@ public class NormalOrOppositeAndDepthContainedTester : ContactTester {
           agxCollideSWIGPINVOKE.delete_NormalOrOppositeAndDepthContainedTester(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Base disposal runs after this class's release, under the same lock.
       base.Dispose(disposing);
     }
