@@ -42,6 +42,7 @@ public class NormalTester : ContactTester {
           agxCollideSWIGPINVOKE.delete_NormalTester(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Base disposal follows inside the same lock.
       base.Dispose(disposing);
     }
