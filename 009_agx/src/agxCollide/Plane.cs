@@ -50,6 +50,7 @@ public class Plane : Shape, agx.IPoolable {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
