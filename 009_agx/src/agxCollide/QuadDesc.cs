@@ -92,6 +92,7 @@ public class QuadDesc : agx.CSBase, IDisposable {
         agxCollideSWIGPINVOKE.delete_QuadDesc(swigCPtr);
       }
     }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
