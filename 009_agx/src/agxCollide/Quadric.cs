@@ -82,6 +82,7 @@ public class Quadric : agx.CSBase, IDisposable {
         agxCollideSWIGPINVOKE.delete_Quadric(swigCPtr);
       }
     }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
