@@ -47,6 +47,7 @@ public class Quadric2D : Quadric {
         agxCollideSWIGPINVOKE.delete_Quadric2D(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     base.Dispose(disposing);
     }
   }
