@@ -43,6 +43,7 @@ public class Quadric3D : Quadric {
         agxCollideSWIGPINVOKE.delete_Quadric3D(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     base.Dispose(disposing);
     }
   }
