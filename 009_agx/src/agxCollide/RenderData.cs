@@ -63,6 +63,7 @@ public class RenderData : agx.Referenced {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Reached on every path that does not throw, so the base class always finishes its own
       // cleanup.
       base.Dispose(disposing);
