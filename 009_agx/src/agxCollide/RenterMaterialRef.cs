@@ -104,6 +104,7 @@ namespace agxCollide {
             agxCollideSWIGPINVOKE.delete_RenterMaterialRef(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
     
