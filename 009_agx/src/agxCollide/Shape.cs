@@ -44,6 +44,7 @@ public class Shape : agx.Referenced, agx.IPoolable {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base wrapper is always disposed, whether or not this wrapper owned the native object.
       base.Dispose(disposing);
     }
