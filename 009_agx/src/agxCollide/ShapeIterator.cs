@@ -76,6 +76,7 @@ public class ShapeIterator : agx.CSBase, IDisposable {
           agxCollideSWIGPINVOKE.delete_ShapeIterator(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
