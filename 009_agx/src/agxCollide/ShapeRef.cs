@@ -98,6 +98,7 @@ public class ShapeRef : agx.CSBase, agx.IPoolable {
           agxCollideSWIGPINVOKE.delete_ShapeRef(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
