@@ -60,6 +60,7 @@ public class SpaceListener : agx.Referenced {
           }
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
