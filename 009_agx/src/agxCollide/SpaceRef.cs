@@ -113,6 +113,7 @@ public class SpaceRef : agx.CSBase, IDisposable {
 	   agxCollideSWIGPINVOKE.delete_SpaceRef(swigCPtr);
 	 }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
