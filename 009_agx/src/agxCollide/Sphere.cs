@@ -58,6 +58,7 @@ public class Sphere : Shape, agx.IPoolable {
         throw new MethodAccessException("C++ destructor does not have public access");
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
