@@ -86,6 +86,7 @@ public class Trimesh : Mesh, IPoolable {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
