@@ -130,6 +130,7 @@ public class TrimeshRef : agx.CSBase, IDisposable {
           agxCollideSWIGPINVOKE.delete_TrimeshRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
