@@ -51,6 +51,7 @@ public class VoronoiGenerator : agx.Referenced {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs only when nothing above throws, after this class has dropped its ownership.
       base.Dispose(disposing);
     }
@@ -179,6 +180,7 @@ public class VoronoiGenerator : agx.Referenced {
             agxCollideSWIGPINVOKE.delete_VoronoiGenerator_VoronoiCell(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
