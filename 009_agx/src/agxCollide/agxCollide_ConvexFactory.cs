@@ -55,6 +55,7 @@ public class ConvexFactory : agx.Referenced {
         // base.Dispose runs, so the base class never releases its handle for this object.
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -197,6 +198,7 @@ public class Parameters : agx.Referenced {
         // instance is deleted here.
         agxCollideSWIGPINVOKE.delete_ConvexFactory_Parameters(swigCPtr);
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -249,6 +251,7 @@ public class VHACDParameters : ConvexFactory.Parameters {
         // the instance.
         agxCollideSWIGPINVOKE.delete_ConvexFactory_VHACDParameters(swigCPtr);
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
