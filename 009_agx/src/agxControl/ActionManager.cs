@@ -43,6 +43,7 @@ public class ActionManager : agxSDK.EventListener {
           agxControlSWIGPINVOKE.delete_ActionManager(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
