@@ -79,6 +79,7 @@ public static bool operator != (DynamicOperation o1 , DynamicOperation o2 ){
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
