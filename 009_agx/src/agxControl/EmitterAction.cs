@@ -45,6 +45,7 @@ public class EmitterAction : Action {
           agxControlSWIGPINVOKE.delete_EmitterAction(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
