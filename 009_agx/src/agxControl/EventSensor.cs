@@ -40,6 +40,7 @@ public class EventSensor : agxSDK.StepEventListener {
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
