@@ -39,6 +39,7 @@ public class EventSensorAction : Action {
           agxControlSWIGPINVOKE.delete_EventSensorAction(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
