@@ -44,6 +44,7 @@ public class ParticleEmitterAction : Action {
           agxControlSWIGPINVOKE.delete_ParticleEmitterAction(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
