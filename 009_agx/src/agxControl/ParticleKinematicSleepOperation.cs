@@ -40,6 +40,7 @@ public class ParticleKinematicSleepOperation : SensorOperation {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
