@@ -49,6 +49,7 @@ public class RecordParticleJournalOperation : BaseRecordParticleJournalOperation
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
