@@ -122,6 +122,7 @@ public class RecordParticleShapshotJournalOperation : BaseRecordParticleJournalO
         // first so later Dispose calls do not throw again.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+	  swigCPtr = new HandleRef(null, IntPtr.Zero);
 	  base.Dispose(disposing);
     }
   }
