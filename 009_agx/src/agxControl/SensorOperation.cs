@@ -59,6 +59,7 @@ public class SensorOperation : SensorEvent {
         // base.Dispose is never reached.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
