@@ -48,6 +48,7 @@ namespace agxControl {
           // throws instead of leaking silently.
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
