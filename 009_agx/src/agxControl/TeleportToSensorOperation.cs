@@ -48,6 +48,7 @@ namespace agxControl {
           // owned, non-reference-counted instance is deleted here.
           agxControlSWIGPINVOKE.delete_TeleportToSensorOperation(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
