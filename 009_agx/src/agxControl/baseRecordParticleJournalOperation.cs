@@ -58,6 +58,7 @@ namespace agxControl {
 						throw new global::System.MethodAccessException("C++ destructor does not have public access");
 					}
 				}
+				swigCPtr = new HandleRef(null, IntPtr.Zero);
 				// The base dispose always runs afterwards so base-level state is released as well.
 				base.Dispose(disposing);
 			}
