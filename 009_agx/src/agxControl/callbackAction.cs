@@ -41,6 +41,7 @@ namespace agxControl {
 						agxControlSWIGPINVOKE.delete_CallbackAction(swigCPtr);
 					}
 				}
+				swigCPtr = new HandleRef(null, IntPtr.Zero);
 				base.Dispose(disposing);
 			}
 		}
