@@ -83,6 +83,7 @@ namespace agxControl {
 						throw new global::System.MethodAccessException("C++ destructor does not have public access");
 					}
 				}
+				swigCPtr = new HandleRef(null, IntPtr.Zero);
 			}
 		}
 
