@@ -84,6 +84,7 @@ public class AbstractArray : agx.CSBase, IDisposable {
           agxDataSWIGPINVOKE.delete_AbstractArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
