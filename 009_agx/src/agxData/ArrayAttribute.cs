@@ -42,6 +42,7 @@ namespace agxData {
           swigCMemOwn = false;
           agxDataSWIGPINVOKE.delete_ArrayAttribute(swigCPtr);
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
