@@ -43,6 +43,7 @@ namespace agxData {
           // reaches the base.
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
