@@ -36,6 +36,7 @@ namespace agxData {
           swigCMemOwn = false;
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
