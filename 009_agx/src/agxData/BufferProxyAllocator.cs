@@ -87,6 +87,7 @@ namespace agxData {
             agxDataSWIGPINVOKE.delete_BufferProxyAllocator(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
