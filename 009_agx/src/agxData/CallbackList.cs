@@ -93,6 +93,7 @@ namespace agxData {
             agxDataSWIGPINVOKE.delete_CallbackList(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
