@@ -48,6 +48,7 @@ namespace agxData {
             agxDataSWIGPINVOKE.delete_ContainerAttribute(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
