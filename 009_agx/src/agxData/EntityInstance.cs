@@ -69,6 +69,7 @@ namespace agxData {
             agxDataSWIGPINVOKE.delete_EntityInstance(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
