@@ -95,6 +95,7 @@ namespace agxData
               agxDataSWIGPINVOKE.delete_EntityPtr(swigCPtr);
             }
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
 
