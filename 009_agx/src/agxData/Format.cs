@@ -87,6 +87,7 @@ namespace agxData
               throw new MethodAccessException("C++ destructor does not have public access");
             }
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
 
