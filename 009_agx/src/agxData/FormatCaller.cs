@@ -85,6 +85,7 @@ namespace agxData
               agxDataSWIGPINVOKE.delete_FormatCaller(swigCPtr);
             }
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
 
