@@ -85,6 +85,7 @@ namespace agxData
               agxDataSWIGPINVOKE.delete_FormatInitializer(swigCPtr);
             }
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
 
