@@ -55,6 +55,7 @@ public class Value : agx.agxObject {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs for referenced objects and for non-owning wrappers. The throw path above skips it.
       base.Dispose(disposing);
     }
