@@ -88,6 +88,7 @@ public class ValueRef : agx.CSBase, IDisposable {
           agxDataSWIGPINVOKE.delete_ValueRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
