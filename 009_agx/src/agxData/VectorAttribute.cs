@@ -45,6 +45,7 @@ public class VectorAttribute : ContainerAttribute {
           agxDataSWIGPINVOKE.delete_VectorAttribute(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
