@@ -84,6 +84,7 @@ public class AddedMassAlgorithm : agx.CSBase, IDisposable {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
