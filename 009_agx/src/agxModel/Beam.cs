@@ -64,6 +64,7 @@ public class Beam : agxSDK.LinkedStructure, agx.IPoolable {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base class is disposed on every path except the throwing one.
       base.Dispose(disposing);
     }
