@@ -60,6 +60,7 @@ public class BeamModel : agx.Referenced, agx.IPoolable {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base dispose always runs for referenced classes, and in the other branch only when no
       // owned native object was found.
       base.Dispose(disposing);
