@@ -104,6 +104,7 @@ public class BeamModelRef : agx.CSBase, agx.IPoolable {
           agxModelSWIGPINVOKE.delete_BeamModelRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
