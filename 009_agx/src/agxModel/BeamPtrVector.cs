@@ -83,6 +83,7 @@ namespace agxModel {
                     swigCMemOwn = false;
                     agxModelSWIGPINVOKE.delete_BeamPtrVector(this.swigCPtr);
                 }
+                swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
             }
         }
 
