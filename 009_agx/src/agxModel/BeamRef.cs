@@ -151,6 +151,7 @@ namespace agxModel {
             agxModelSWIGPINVOKE.delete_BeamRef(swigCPtr);
           }
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       }
     }
 
