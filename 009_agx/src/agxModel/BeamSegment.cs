@@ -63,6 +63,7 @@ namespace agxModel {
                   throw new System.MethodAccessException("C++ destructor does not have public access");
                 }
               } //if (isReferencedClass()
+              swigCPtr = new HandleRef(null, IntPtr.Zero);
               base.Dispose(disposing);
             } // lock(this)
         }
