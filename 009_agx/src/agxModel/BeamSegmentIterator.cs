@@ -95,6 +95,7 @@ namespace agxModel {
                   agxModelSWIGPINVOKE.delete_BeamSegmentIterator(swigCPtr);
                 }
               } //if (isReferencedClass()
+              swigCPtr = new HandleRef(null, IntPtr.Zero);
             } //lock(this)
         }
 
