@@ -71,6 +71,7 @@ public class BeamSegmentRange : agx.CSBase, global::System.Collections.Generic.I
           agxModelSWIGPINVOKE.delete_BeamSegmentRange(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
