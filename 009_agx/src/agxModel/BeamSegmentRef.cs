@@ -69,6 +69,7 @@ public class BeamSegmentRef : agx.CSBase, IDisposable {
           agxModelSWIGPINVOKE.delete_BeamSegmentRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
