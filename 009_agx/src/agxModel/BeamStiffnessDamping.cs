@@ -63,6 +63,7 @@ public class BeamStiffnessDamping : agx.CSBase, IDisposable {
           agxModelSWIGPINVOKE.delete_BeamStiffnessDamping(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
