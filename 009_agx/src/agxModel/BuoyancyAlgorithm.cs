@@ -82,6 +82,7 @@ public class BuoyancyAlgorithm : agx.CSBase, IDisposable {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
   
