@@ -45,6 +45,7 @@ public class CircularBeam : BeamModel {
 					throw new MethodAccessException("C++ destructor does not have public access");
 				}
 			}
+			swigCPtr = new HandleRef(null, IntPtr.Zero);
 			// The base dispose runs inside the same lock after this class has given up ownership,
 			// so the base sees the flag it shares already cleared.
 			base.Dispose(disposing);
