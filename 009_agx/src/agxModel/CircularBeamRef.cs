@@ -74,6 +74,7 @@ public class CircularBeamRef : agx.CSBase, IDisposable {
           agxModelSWIGPINVOKE.delete_CircularBeamRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
   
