@@ -44,6 +44,7 @@ public class ConstantWaterFlowGenerator : WindAndWaterController.WaterFlowGenera
 					throw new MethodAccessException("C++ destructor does not have public access");
 				}
 			}
+			swigCPtr = new HandleRef(null, IntPtr.Zero);
 			// Called inside the lock after ownership was cleared here, so the base does not
 			// release the same object again.
 			base.Dispose(disposing);
