@@ -55,6 +55,7 @@ public class Deformable1DBulkProperties : agx.Referenced {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
