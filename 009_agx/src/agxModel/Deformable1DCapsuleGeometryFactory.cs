@@ -39,6 +39,7 @@ public class Deformable1DCapsuleGeometryFactory : Deformable1DRadiusGeometryFact
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
