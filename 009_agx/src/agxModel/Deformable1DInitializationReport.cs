@@ -85,6 +85,7 @@ public class Deformable1DInitializationReport : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxModelSWIGPINVOKE.delete_Deformable1DInitializationReport(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
