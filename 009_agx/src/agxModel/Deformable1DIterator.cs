@@ -80,6 +80,7 @@ public class Deformable1DIterator : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxModelSWIGPINVOKE.delete_Deformable1DIterator(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
