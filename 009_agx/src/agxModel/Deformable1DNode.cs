@@ -47,6 +47,7 @@ public class Deformable1DNode : Tree.Branch {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base is disposed whether or not this wrapper owned the native object.
       base.Dispose(disposing);
     }
@@ -336,6 +337,7 @@ public class Deformable1DNode : Tree.Branch {
             agxModelSWIGPINVOKE.delete_Deformable1DNode_DeformationData(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
