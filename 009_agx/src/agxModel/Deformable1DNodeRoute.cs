@@ -53,6 +53,7 @@ namespace agxModel {
           }
         }
 
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -154,6 +155,7 @@ namespace agxModel {
             agxModelSWIGPINVOKE.delete_Deformable1DNodeRoute_RouteData(this.swigCPtr);
           }
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       }
     }
 
