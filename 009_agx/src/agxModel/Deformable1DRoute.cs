@@ -44,6 +44,7 @@ namespace agxModel {
           }
         }
 
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
