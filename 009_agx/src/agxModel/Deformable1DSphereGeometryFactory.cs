@@ -45,6 +45,7 @@ namespace agxModel {
           }
         }
 
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
