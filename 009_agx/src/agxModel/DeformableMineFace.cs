@@ -96,6 +96,7 @@ public class DeformableMineFace : agx.CSBase, global::System.IDisposable {
         // of leaking silently.
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
