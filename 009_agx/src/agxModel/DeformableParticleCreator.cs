@@ -51,6 +51,7 @@ public class DeformableParticleCreator : agxSDK.StepEventListener {
         swigCMemOwn = false;
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
+  swigCPtr = new HandleRef(null, IntPtr.Zero);
   // Always runs, even after a referenced release, so the base also drops its handle.
   base.Dispose(disposing);
     }
