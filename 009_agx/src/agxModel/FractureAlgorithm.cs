@@ -48,6 +48,7 @@ public class FractureAlgorithm : agx.Referenced {
         swigCMemOwn = false;
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
+  swigCPtr = new HandleRef(null, IntPtr.Zero);
   base.Dispose(disposing);
     }
   }
