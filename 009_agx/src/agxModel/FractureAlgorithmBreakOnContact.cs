@@ -41,6 +41,7 @@ public class FractureAlgorithmBreakOnContact : FractureAlgorithm {
         // instance is deleted here.
         agxModelSWIGPINVOKE.delete_FractureAlgorithmBreakOnContact(swigCPtr);
       }
+  swigCPtr = new HandleRef(null, IntPtr.Zero);
   // Runs on every path so the base releases its handle as well.
   base.Dispose(disposing);
     }
