@@ -41,6 +41,7 @@ public class FractureAlgorithmBreakOnContactForce : FractureAlgorithm {
         // instead of throwing.
         agxModelSWIGPINVOKE.delete_FractureAlgorithmBreakOnContactForce(swigCPtr);
       }
+  swigCPtr = new HandleRef(null, IntPtr.Zero);
   // Runs on every path so the base releases its handle as well.
   base.Dispose(disposing);
     }
