@@ -41,6 +41,7 @@ public class FractureAlgorithmBreakOnStress : FractureAlgorithm {
         // instead of throwing.
         agxModelSWIGPINVOKE.delete_FractureAlgorithmBreakOnStress(swigCPtr);
       }
+  swigCPtr = new HandleRef(null, IntPtr.Zero);
   // Runs on every path so the base releases its handle as well.
   base.Dispose(disposing);
     }
