@@ -60,6 +60,7 @@ public class FractureGenerator : agxSDK.StepEventListener {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -282,6 +283,7 @@ public class FractureGenerator : agxSDK.StepEventListener {
               throw new MethodAccessException("C++ destructor does not have public access");
             }
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
           base.Dispose(disposing);
         }
       }
@@ -382,6 +384,7 @@ public class FractureGenerator : agxSDK.StepEventListener {
               throw new MethodAccessException("C++ destructor does not have public access");
             }
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
           base.Dispose(disposing);
         }
       }
