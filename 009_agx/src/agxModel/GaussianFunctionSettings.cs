@@ -98,6 +98,7 @@ public class GaussianFunctionSettings : agx.CSBase, IDisposable {
           agxModelSWIGPINVOKE.delete_GaussianFunctionSettings(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
