@@ -58,6 +58,7 @@ namespace agxModel
                     throw new MethodAccessException("C++ destructor does not have public access");
                   }
                 }
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
                 // The base is disposed on every path except the throwing one.
                 base.Dispose(disposing);
             }
