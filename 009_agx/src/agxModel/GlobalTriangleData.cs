@@ -52,6 +52,7 @@ namespace agxModel {
                     }
                 }
 
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
                 // The base wrapper is disposed last, after this wrapper has given up ownership.
                 base.Dispose(disposing);
             }
