@@ -48,6 +48,7 @@ namespace agxModel {
                     }
                 }
 
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
                 base.Dispose(disposing);
             }
         }
