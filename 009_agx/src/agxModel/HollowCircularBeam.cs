@@ -46,6 +46,7 @@ namespace agxModel {
                     }
                 }
 
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
                 base.Dispose(disposing);
             }
         }
