@@ -97,6 +97,7 @@ public class HollowCircularBeamRef : agx.CSBase , IDisposable {
         swigCMemOwn = false;
         agxModelSWIGPINVOKE.delete_HollowCircularBeamRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
