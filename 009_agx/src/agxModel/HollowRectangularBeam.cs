@@ -48,6 +48,7 @@ public class HollowRectangularBeam : BeamModel {
         swigCMemOwn = false;
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base then runs its own release on the upcast pointer.
       base.Dispose(disposing);
     }
