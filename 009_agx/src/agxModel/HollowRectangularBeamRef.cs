@@ -78,6 +78,7 @@ public class HollowRectangularBeamRef : global::agx.CSBase, global::System.IDisp
           agxModelSWIGPINVOKE.delete_HollowRectangularBeamRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
