@@ -107,6 +107,7 @@ public class IBeamRef : agx.CSBase, System.IDisposable {
           agxModelSWIGPINVOKE.delete_IBeamRef(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     }
   }
 
