@@ -81,6 +81,7 @@ public class IDJointValue : agx.CSBase, System.IDisposable {
           agxModelSWIGPINVOKE.delete_IDJointValue(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     }
   }
 
