@@ -78,6 +78,7 @@ public class IDJointValueView : agx.CSBase, System.IDisposable {
           agxModelSWIGPINVOKE.delete_IDJointValueView(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     }
   }
 
