@@ -80,6 +80,7 @@ public class IDUnitValue : agx.CSBase, IDisposable {
           agxModelSWIGPINVOKE.delete_IDUnitValue(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
