@@ -53,6 +53,7 @@ public class InverseDynamics : agx.Referenced {
           agxModelSWIGPINVOKE.delete_InverseDynamics(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base cleanup runs inside the same lock whether or not this wrapper owned the native
       // object.
       base.Dispose(disposing);
@@ -443,6 +444,7 @@ public class InverseDynamics : agx.Referenced {
             agxModelSWIGPINVOKE.delete_InverseDynamics_MoveOperation(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
