@@ -81,6 +81,7 @@ public class LiftForceAlgorithm : agx.CSBase, System.IDisposable {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
