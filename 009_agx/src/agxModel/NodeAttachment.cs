@@ -50,6 +50,7 @@ public class NodeAttachment : agx.Referenced {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
