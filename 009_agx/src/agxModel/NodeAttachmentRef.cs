@@ -93,6 +93,7 @@ public class NodeAttachmentRef : agx.CSBase, IDisposable {
         
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
     
   }
