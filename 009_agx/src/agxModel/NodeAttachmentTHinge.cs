@@ -40,6 +40,7 @@ public class NodeAttachmentTHinge : NodeAttachment {
         
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
