@@ -39,6 +39,7 @@ public class NodeAttachmentTLockJoint : NodeAttachment {
         
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
