@@ -39,6 +39,7 @@ public class NodeAttachmentTPrismatic : NodeAttachment {
         
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
