@@ -41,6 +41,7 @@ public class OneBodyTire : Tire {
         
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -146,6 +147,7 @@ public
           
         }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       
     }
