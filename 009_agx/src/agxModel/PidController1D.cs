@@ -98,6 +98,7 @@ public class PidController1D : agx.CSBase, IDisposable
                 swigCMemOwn = false;
                 agxModelSWIGPINVOKE.delete_PidController1D(swigCPtr);
             }
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
     }
 
@@ -387,6 +388,7 @@ public class Derivative : agx.Referenced {
 	  agxModelSWIGPINVOKE.delete_PidController1D_Derivative(swigCPtr);
 	}
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Base cleanup runs after this level's release, inside the same lock.
       base.Dispose(disposing);
     }
@@ -445,6 +447,7 @@ public class DerivativeFivePointStencil : PidController1D.Derivative {
 	  agxModelSWIGPINVOKE.delete_PidController1D_DerivativeFivePointStencil(swigCPtr);
 	}
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -498,6 +501,7 @@ public class DerivativeThreePointSkewedStencil : PidController1D.Derivative {
 	  agxModelSWIGPINVOKE.delete_PidController1D_DerivativeThreePointSkewedStencil(swigCPtr);
 	}
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
