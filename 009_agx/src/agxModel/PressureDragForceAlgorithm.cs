@@ -80,6 +80,7 @@ public class PressureDragForceAlgorithm : agx.CSBase, IDisposable
                 // Dispose or the finalizer does not throw again.
                 throw new global::System.MethodAccessException("C++ destructor does not have public access");
             }
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
     }
 
