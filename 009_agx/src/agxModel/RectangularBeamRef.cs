@@ -78,6 +78,7 @@ public class RectangularBeamRef : agx.CSBase, System.IDisposable {
           agxModelSWIGPINVOKE.delete_RectangularBeamRef( swigCPtr );
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef((object) null, System.IntPtr.Zero);
     }
   }
 
