@@ -39,6 +39,7 @@ public class RigidNodeAttachment : NodeAttachmentTLockJoint {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       // Always reached after the branch so the base class clears its own handle as well.
       base.Dispose(disposing);
     }
