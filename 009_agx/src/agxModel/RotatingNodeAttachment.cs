@@ -38,6 +38,7 @@ public class RotatingNodeAttachment : NodeAttachmentTHinge {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       // Base disposal still runs after releasing this level's reference.
       base.Dispose(disposing);
     }
