@@ -69,6 +69,7 @@ public class Segment : agx.CSBase, System.IDisposable {
           agxModelSWIGPINVOKE.delete_Segment( swigCPtr );
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef((object) null, System.IntPtr.Zero);
     }
   }
 
