@@ -58,6 +58,7 @@ namespace agxModel
       }
     }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
