@@ -42,6 +42,7 @@ namespace agxModel
       }
     }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
