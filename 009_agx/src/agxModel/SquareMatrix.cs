@@ -88,6 +88,7 @@ namespace agxModel
         agxModelSWIGPINVOKE.delete_SquareMatrix(swigCPtr);
       }
     }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
