@@ -50,6 +50,7 @@ namespace agxModel
       }
     }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
