@@ -52,6 +52,7 @@ public class SuctionCupInteraction : agx.Referenced {
       }
     }
 
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
