@@ -48,6 +48,7 @@ public class ThreeBodyTire : TwoBodyTire {
         // The flag is cleared first, so this throws only once per instance.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
