@@ -112,11 +112,11 @@ namespace agxModel
               if(swigCMemOwn && swigCPtr.Handle != System.IntPtr.Zero)
               {
                 swigCMemOwn = false;
-                // Only an owned, non-zero handle is deleted. The handle keeps its address
-                // afterwards, so members must not be called after Dispose.
+                // Only an owned, non-zero handle is deleted. The handle is cleared afterwards.
                 agxModelSWIGPINVOKE.delete_TriangleData(swigCPtr);
               }
             }
+            swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
           }
         }
 
