@@ -81,6 +81,7 @@ namespace agxModel
                 throw new System.MethodAccessException("C++ destructor does not have public access");
               }
             }
+            swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
             // Runs inside the same lock, after this class's handling.
             base.Dispose(disposing);
           }
