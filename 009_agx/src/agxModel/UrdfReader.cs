@@ -92,6 +92,7 @@ namespace agxModel
                 agxModelSWIGPINVOKE.delete_UrdfReader(swigCPtr);
               }
             }
+            swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
           }
         }
 
@@ -233,6 +234,7 @@ namespace agxModel
                   agxModelSWIGPINVOKE.delete_UrdfReader_Settings(swigCPtr);
                 }
               }
+              swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
             }
           }
 
