@@ -72,6 +72,7 @@ public class Vector : agx.CSBase, global::System.IDisposable {
           agxModelSWIGPINVOKE.delete_Vector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
