@@ -75,6 +75,7 @@ public class VertexData : agx.CSBase, global::System.IDisposable {
           agxModelSWIGPINVOKE.delete_VertexData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
