@@ -70,6 +70,7 @@ public class ViscousDragForceAlgorithm : agx.CSBase, global::System.IDisposable 
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
