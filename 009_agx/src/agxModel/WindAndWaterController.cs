@@ -51,6 +51,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
         swigCMemOwn = false;
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       // Runs inside the lock so the base class sees the ownership flag that was already cleared
       // here. The base then never releases the same native object a second time.
       base.Dispose(disposing);
@@ -464,6 +465,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -514,6 +516,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -610,6 +613,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -770,6 +774,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           agxModelSWIGPINVOKE.delete_WindAndWaterController_WindWrapper(swigCPtr);
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       }
     }
 
@@ -833,6 +838,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -894,6 +900,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -1147,6 +1154,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           agxModelSWIGPINVOKE.delete_WindAndWaterController_WirePair(swigCPtr);
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       }
     }
 
@@ -1277,6 +1285,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           agxModelSWIGPINVOKE.delete_WindAndWaterController_Segment(swigCPtr);
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       }
     }
 
@@ -1413,6 +1422,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -1524,6 +1534,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           agxModelSWIGPINVOKE.delete_WindAndWaterController_DynamicsData(swigCPtr);
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       }
     }
 
@@ -1654,6 +1665,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           agxModelSWIGPINVOKE.delete_WindAndWaterController_DynamicsWireData(swigCPtr);
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       }
     }
 
@@ -1768,6 +1780,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           agxModelSWIGPINVOKE.delete_WindAndWaterController_DynamicsLinkedStructureData(swigCPtr);
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         // The base Dispose then finds the shared ownership flag already false, so the native
         // object is not deleted a second time.
         base.Dispose(disposing);
@@ -1817,6 +1830,7 @@ public class WindAndWaterController : agxSDK.StepEventListener {
           swigCMemOwn = false;
           agxModelSWIGPINVOKE.delete_WindAndWaterController_Algorithm(swigCPtr);
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         // The base Dispose sees the cleared flag and does not release the native object again.
         base.Dispose(disposing);
       }
