@@ -58,6 +58,7 @@ public class WindAndWaterParameters : agx.Referenced {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
