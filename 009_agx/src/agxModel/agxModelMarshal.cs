@@ -44,6 +44,7 @@ public class ConstantWindGenerator : WindAndWaterController.WindGenerator {
         // Dispose does not throw again.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base class still runs after the release above, since it keeps its own upcast pointer
       // to the same native object.
       base.Dispose(disposing);
@@ -109,6 +110,7 @@ public class Controller1D : agx.Referenced {
         // instance that is not reference counted is deleted directly.
         agxModelSWIGPINVOKE.delete_Controller1D(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -173,6 +175,7 @@ public class ControllerHandler : agxSDK.StepEventListener {
         swigCMemOwn = false;
         agxModelSWIGPINVOKE.delete_ControllerHandler(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -232,6 +235,7 @@ public class ControllerHandler : agxSDK.StepEventListener {
           swigCMemOwn = false;
           agxModelSWIGPINVOKE.delete_ControllerHandler_Plant(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -291,6 +295,7 @@ public class Deformable1D : Tree {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -493,6 +498,7 @@ public class Deformable1DBoxGeometryFactory : Deformable1DGeometryFactory {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
