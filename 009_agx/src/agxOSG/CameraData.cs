@@ -53,6 +53,7 @@ public class CameraData : agx.CSBase, IDisposable {
           agxOSGSWIGPINVOKE.delete_CameraData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
   public double nearClippingPlane {
