@@ -46,6 +46,7 @@ public class ExampleApplicationController : agx.Component {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -235,6 +236,7 @@ public class ExampleApplicationController : agx.Component {
             agxOSGSWIGPINVOKE.delete_ExampleApplicationController_RenderFrame(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
