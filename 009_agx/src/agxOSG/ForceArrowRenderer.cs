@@ -54,6 +54,7 @@ public class ForceArrowRenderer : GuiEventListener {
           }
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Only reached if no exception was thrown above.
       base.Dispose(disposing);
     }
