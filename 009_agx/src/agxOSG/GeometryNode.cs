@@ -46,6 +46,7 @@ public class GeometryNode : agx.CSBase, IDisposable {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
