@@ -35,6 +35,7 @@ public class ImageCapture : ImageCaptureBase {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
