@@ -49,6 +49,7 @@ public class ImageCaptureBase : agx.Referenced {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -208,6 +209,7 @@ public class ImageCaptureBase : agx.Referenced {
             agxOSGSWIGPINVOKE.delete_ImageCaptureBase_DrawCallback(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
