@@ -60,6 +60,7 @@ public class SceneDecorator : agx.CSBase, IDisposable {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
