@@ -29,6 +29,7 @@ public class Texture2D : agx.Referenced {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The shared ownership flag is already cleared here, so the base does not release the same
       // object a second time.
       base.Dispose(disposing);
