@@ -45,6 +45,7 @@ public class Transform : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
