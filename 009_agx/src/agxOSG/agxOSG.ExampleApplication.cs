@@ -60,6 +60,7 @@ public class ExampleApplication : agx.Referenced {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base releases its own copy of the upcast pointer. It runs only after this class has
       // given up ownership in one of the branches above.
       base.Dispose(disposing);
