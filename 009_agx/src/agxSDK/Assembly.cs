@@ -56,6 +56,7 @@ public class Assembly : agx.Referenced {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // This runs on every path except the throwing one, so the base wrapper always gets to
       // release its own state when no exception is raised.
       base.Dispose(disposing);
