@@ -110,6 +110,7 @@ public class AssemblyRef : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxSDKSWIGPINVOKE.delete_AssemblyRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
