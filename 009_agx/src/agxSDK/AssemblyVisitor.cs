@@ -69,6 +69,7 @@ namespace agxSDK {
             swigCMemOwn = false;
             agxSDKSWIGPINVOKE.delete_AssemblyVisitor(swigCPtr);
           }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 /// <summary>
