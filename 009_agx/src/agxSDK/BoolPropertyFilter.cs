@@ -39,6 +39,7 @@ namespace agxSDK {
             swigCMemOwn = false;
             throw new MethodAccessException("C++ destructor does not have public access");
           }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         // The base is disposed inside the same lock so the upcast pointer is released
         // consistently.
         base.Dispose(disposing);
