@@ -40,6 +40,7 @@ public class CallbackWrapper_String : CallbackWrapperBase {
             // Ownership is dropped before the throw, so a retried Dispose does not throw again.
             throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
