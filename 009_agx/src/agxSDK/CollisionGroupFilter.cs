@@ -43,6 +43,7 @@ public class CollisionGroupFilter : ExecuteFilter {
             // Ownership is cleared before throwing, so this error is raised once only.
             throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
