@@ -44,6 +44,7 @@ public class ConstraintMergeSplitThresholds : MergeSplitThresholds {
             // Ownership is dropped before throwing, so repeated disposal throws only once.
             throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
