@@ -84,6 +84,7 @@ public class EventListenerRef : agx.CSBase, System.IDisposable {
           agxSDKSWIGPINVOKE.delete_EventListenerRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
