@@ -96,6 +96,7 @@ public class EventListenerRefSetVector : agx.CSBase, IDisposable, System.Collect
           agxSDKSWIGPINVOKE.delete_EventListenerRefSetVector(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     }
   }
 
