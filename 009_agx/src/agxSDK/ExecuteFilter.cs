@@ -48,6 +48,7 @@ public class ExecuteFilter : agx.Referenced {
 					throw new System.MethodAccessException("C++ destructor does not have public access");
 				}
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
