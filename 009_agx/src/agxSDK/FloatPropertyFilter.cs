@@ -39,6 +39,7 @@ public class FloatPropertyFilter : PropertyFilter {
 					throw new System.MethodAccessException("C++ destructor does not have public access");
 				}
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
