@@ -86,6 +86,7 @@ public class LinkedSegmentRef : agx.CSBase, IDisposable {
           agxSDKSWIGPINVOKE.delete_LinkedSegmentRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
