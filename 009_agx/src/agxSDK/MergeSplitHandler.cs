@@ -53,6 +53,7 @@ public class MergeSplitHandler : agx.Referenced {
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       // The base class releases its own upcast handle. This runs on every path except the throwing
       // one above.
       base.Dispose(disposing);
