@@ -44,6 +44,7 @@ public class MergeSplitThresholds : agx.ICloneable {
         throw new MethodAccessException("C++ destructor does not have public access");
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
