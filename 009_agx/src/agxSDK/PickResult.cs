@@ -85,6 +85,7 @@ public class PickResult : agx.CSBase, IDisposable {
           agxSDKSWIGPINVOKE.delete_PickResult(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
