@@ -91,6 +91,7 @@ public class SimulationControllerRef : agx.CSBase, IDisposable {
 #pragma warning restore 420
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
