@@ -56,6 +56,7 @@ namespace agxSDK {
           // flag is cleared first and the failure is reported by throwing.
           throw new MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
