@@ -47,6 +47,7 @@ public class SimulationStatisticsListener : StepEventListener {
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       // Not reached when the exception above is thrown. In that case the base wrapper is not
       // disposed.
       base.Dispose(disposing);
