@@ -47,6 +47,7 @@ public class StringPropertyFilter : PropertyFilter {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
