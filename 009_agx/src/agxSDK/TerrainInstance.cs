@@ -39,6 +39,7 @@ public class TerrainInstance : agx.Component {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
