@@ -82,6 +82,7 @@ public class UInt32StatisticsListenerData : agx.CSBase, global::System.IDisposab
           agxSDKSWIGPINVOKE.delete_UInt32StatisticsListenerData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
