@@ -49,6 +49,7 @@ namespace agxSDK {
           swigCMemOwn = false;
           throw new MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         // The base wrapper is always disposed, whichever branch ran above, while the lock on this
         // instance is still held.
         base.Dispose(disposing);
@@ -352,6 +353,7 @@ namespace agxSDK {
           swigCMemOwn = false;
           throw new MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
