@@ -93,6 +93,7 @@ public class RealStdVector : agx.CSBase, IDisposable, System.Collections.IEnumer
         swigCMemOwn = false;
         agxSDKSWIGPINVOKE.delete_RealStdVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -476,6 +477,7 @@ public class RigidBodyFilter : ExecuteFilter {
         // its memory throws instead.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base is disposed last, after this level's ownership has been settled.
       base.Dispose(disposing);
     }
@@ -581,6 +583,7 @@ public class ScopedStepLock : agx.CSBase, IDisposable {
         // ownership was cleared just before.
         agxSDKSWIGPINVOKE.delete_ScopedStepLock(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
