@@ -73,6 +73,7 @@ public class Simulation : agx.Component {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Every path that arrives here has swigCMemOwn false, either because it was cleared above or
       // because the wrapper never owned the object. Ownership is therefore already given up before
       // the base class runs.
