@@ -100,6 +100,7 @@ public class LinkedStructureSegmentIterator : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxSDKSWIGPINVOKE.delete_LinkedStructureSegmentIterator(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -560,6 +561,7 @@ public class LinkedStructureSegmentRange : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxSDKSWIGPINVOKE.delete_LinkedStructureSegmentRange(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
