@@ -89,6 +89,7 @@ namespace agxSDK {
             swigCMemOwn = false;
             agxSDKSWIGPINVOKE.delete_AssemblyRefSetVector(swigCPtr);
           }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 /// <summary>
