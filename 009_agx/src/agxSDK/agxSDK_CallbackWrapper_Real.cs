@@ -35,6 +35,7 @@ namespace agxSDK {
             swigCMemOwn = false;
             throw new MethodAccessException("C++ destructor does not have public access");
           }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
