@@ -41,6 +41,7 @@ public class ActiveZone : agx.Referenced {
         swigCMemOwn = false;
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
