@@ -82,6 +82,7 @@ public class ActiveZonePtrVector : agx.CSBase, System.IDisposable, System.Collec
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_ActiveZonePtrVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
