@@ -51,6 +51,7 @@ public class PrimaryActiveZone : ActiveZone {
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
