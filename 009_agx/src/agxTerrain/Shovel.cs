@@ -54,6 +54,7 @@ public class Shovel : agx.Referenced {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs inside the lock and after the owner flag is settled, so the base class sees this
       // wrapper as no longer owning the pointer.
       base.Dispose(disposing);
@@ -599,6 +600,7 @@ public class Shovel : agx.Referenced {
           swigCMemOwn = false;
           agxTerrainSWIGPINVOKE.delete_Shovel_ExcavationSettings(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
