@@ -111,6 +111,7 @@ namespace agxTerrain {
             agxTerrainSWIGPINVOKE.delete_ShovelRef(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
