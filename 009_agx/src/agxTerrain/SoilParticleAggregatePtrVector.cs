@@ -96,6 +96,7 @@ public class SoilParticleAggregatePtrVector : agx.CSBase, System.IDisposable, Sy
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_SoilParticleAggregatePtrVector(swigCPtr);
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
