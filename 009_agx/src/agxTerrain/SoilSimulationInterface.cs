@@ -41,6 +41,7 @@ public class SoilSimulationInterface : agx.Referenced {
             throw new MethodAccessException("C++ destructor does not have public access");
           }
         }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
