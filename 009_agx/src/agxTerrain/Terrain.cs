@@ -70,6 +70,7 @@ public class Terrain : agxSDK.TerrainInstance {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
