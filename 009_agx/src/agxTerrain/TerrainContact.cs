@@ -47,6 +47,7 @@ namespace agxTerrain
             throw new MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         // Reached only when the branches above do not throw.
         base.Dispose(disposing);
       }
@@ -195,6 +196,7 @@ namespace agxTerrain
               agxTerrainSWIGPINVOKE.delete_TerrainContact_SurfaceForce(swigCPtr);
             }
           }
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
       }
 
