@@ -80,6 +80,7 @@ public class TerrainContactPtrVector : agx.CSBase, IDisposable, ICollection, IEn
           agxTerrainSWIGPINVOKE.delete_TerrainContactPtrVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
