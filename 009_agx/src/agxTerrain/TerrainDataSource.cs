@@ -56,6 +56,7 @@ public class TerrainDataSource : agx.Referenced {
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_TerrainDataSource(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
