@@ -45,6 +45,7 @@ namespace agxTerrain
             throw new System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         // Reached on every path except the throw above, so the base wrapper always releases its
         // own state after this wrapper's release step.
         base.Dispose(disposing);
@@ -123,6 +124,7 @@ namespace agxTerrain
             throw new System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -342,6 +344,7 @@ namespace agxTerrain
             throw new System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -533,6 +536,7 @@ namespace agxTerrain
             throw new System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -753,6 +757,7 @@ namespace agxTerrain
             throw new System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
