@@ -79,6 +79,7 @@ public class TerrainMaterialLibrary : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_TerrainMaterialLibrary(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
