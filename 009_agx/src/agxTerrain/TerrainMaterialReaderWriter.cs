@@ -79,6 +79,7 @@ public class TerrainMaterialReaderWriter : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_TerrainMaterialReaderWriter(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
