@@ -74,6 +74,7 @@ public class TerrainMaterialRef : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_TerrainMaterialRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
