@@ -59,6 +59,7 @@ public class TerrainPager : agxSDK.StepEventListener {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -427,6 +428,7 @@ public class TerrainPager : agxSDK.StepEventListener {
             agxTerrainSWIGPINVOKE.delete_TerrainPager_TileAttachments(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
