@@ -96,6 +96,7 @@ public class TerrainPagerPtrVector : agx.CSBase, IDisposable, ICollection, IEnum
           agxTerrainSWIGPINVOKE.delete_TerrainPagerPtrVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
