@@ -110,6 +110,7 @@ public class TerrainPagerRef : agx.CSBase, IDisposable {
           agxTerrainSWIGPINVOKE.delete_TerrainPagerRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
