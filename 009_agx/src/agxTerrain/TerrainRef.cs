@@ -96,6 +96,7 @@ public class TerrainRef : agx.CSBase, IDisposable {
         // the handle is non-zero.
         agxTerrainSWIGPINVOKE.delete_TerrainRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
