@@ -101,6 +101,7 @@ public class TerrainToolCollectionRef : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_TerrainToolCollectionRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
