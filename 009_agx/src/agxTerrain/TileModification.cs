@@ -70,6 +70,7 @@ namespace agxTerrain {
           agxTerrainSWIGPINVOKE.delete_TileModification(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
