@@ -66,6 +66,7 @@ namespace agxTerrain {
           agxTerrainSWIGPINVOKE.delete_TileSpecification(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
