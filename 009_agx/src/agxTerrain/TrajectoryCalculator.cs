@@ -95,6 +95,7 @@ namespace agxTerrain {
           agxTerrainSWIGPINVOKE.delete_TrajectoryCalculator(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
