@@ -78,6 +78,7 @@ namespace agxTerrain {
           agxTerrainSWIGPINVOKE.delete_TrajectorySettings(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
