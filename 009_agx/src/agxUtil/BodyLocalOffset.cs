@@ -53,6 +53,7 @@ public class BodyLocalOffset : agx.Referenced {
         // of that kind throws; ownership is cleared first so a retry does not throw again.
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
