@@ -37,6 +37,7 @@ public class ConstraintHolder : agx.Constraint {
         // cannot be called from here.
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
