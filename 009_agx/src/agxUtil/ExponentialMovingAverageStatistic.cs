@@ -38,6 +38,7 @@ public class ExponentialMovingAverageStatistic : Statistic {
         // Ownership was cleared on the line above, so the native object is deleted at most once.
         agxUtilSWIGPINVOKE.delete_ExponentialMovingAverageStatistic(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
