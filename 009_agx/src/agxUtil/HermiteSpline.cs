@@ -38,6 +38,7 @@ public class HermiteSpline : Spline {
         // cannot be called from here.
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
