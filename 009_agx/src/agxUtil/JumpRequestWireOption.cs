@@ -84,6 +84,7 @@ public class JumpRequestWireOption : global::agx.CSBase, global::System.IDisposa
                 agxUtilSWIGPINVOKE.delete_JumpRequestWireOption(swigCPtr);
             }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       }
   }
 
