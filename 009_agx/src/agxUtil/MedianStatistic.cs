@@ -50,6 +50,7 @@ public class MedianStatistic : Statistic {
                 agxUtilSWIGPINVOKE.delete_MedianStatistic(swigCPtr);
             }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
   }
