@@ -46,6 +46,7 @@ public class NonUniformCardinalSpline : Spline {
                 throw new global::System.MethodAccessException("C++ destructor does not have public access");
             }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
   }
