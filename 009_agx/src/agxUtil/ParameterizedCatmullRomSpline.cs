@@ -45,6 +45,7 @@ public class ParameterizedCatmullRomSpline : Spline {
                 throw new global::System.MethodAccessException("C++ destructor does not have public access");
             }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
   }
