@@ -94,6 +94,7 @@ public class PrimitiveMeshGenerator : agx.CSBase, IDisposable {
         agxUtilSWIGPINVOKE.delete_PrimitiveMeshGenerator(swigCPtr);
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
