@@ -69,6 +69,7 @@ public class ShapeOrientation : agx.CSBase, IDisposable {
         agxUtilSWIGPINVOKE.delete_ShapeOrientation(swigCPtr);
       }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
