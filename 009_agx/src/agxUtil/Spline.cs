@@ -46,6 +46,7 @@ public class Spline : agx.Referenced {
         // so disposal fails loudly instead of leaking silently.
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base dispose runs on every path that does not throw, including when this object never
       // owned the native memory.
       base.Dispose(disposing);
@@ -120,6 +121,7 @@ public class Spline : agx.Referenced {
           // cMemoryOwn false never free the native object.
           agxUtilSWIGPINVOKE.delete_Spline_Tangent(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -193,6 +195,7 @@ public class Spline : agx.Referenced {
           swigCMemOwn = false;
           agxUtilSWIGPINVOKE.delete_Spline_Point(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
