@@ -74,6 +74,7 @@ public class TextureAtlasGenerator : agx.CSBase, IDisposable {
           agxUtilSWIGPINVOKE.delete_TextureAtlasGenerator(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
