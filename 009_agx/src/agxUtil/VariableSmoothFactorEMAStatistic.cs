@@ -50,6 +50,7 @@ public class VariableSmoothFactorEMAStatistic : agxUtil.ExponentialMovingAverage
         swigCMemOwn = false;
         agxUtilSWIGPINVOKE.delete_VariableSmoothFactorEMAStatistic(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base wrapper is disposed on every path, including when this wrapper never owned the
       // native object.
       base.Dispose(disposing);
