@@ -73,6 +73,7 @@ public class BrickInteropHost : agx.CSBase, global::System.IDisposable {
           agxBrickSWIGPINVOKE.delete_BrickInteropHost(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
