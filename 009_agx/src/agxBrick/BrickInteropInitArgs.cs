@@ -73,6 +73,7 @@ public class BrickInteropInitArgs : agx.CSBase, global::System.IDisposable {
           agxBrickSWIGPINVOKE.delete_BrickInteropInitArgs(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
