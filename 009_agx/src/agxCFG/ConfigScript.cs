@@ -70,6 +70,7 @@ public class ConfigScript : agx.Referenced {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base wrapper keeps its own pointer to the agx.Referenced part, and it must get the
       // chance to release that as well.
       base.Dispose(disposing);
@@ -997,11 +998,11 @@ public class ConfigScript : agx.Referenced {
         {
           if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
             swigCMemOwn = false;
-            // A non-reference-counted entry is deleted outright. After this, swigCPtr still holds
-            // the old address, but ownership is false, so no further release happens.
+            // A non-reference-counted entry is deleted outright; the handle is cleared below.
             agxCFGSWIGPINVOKE.delete_ConfigScript_ScopeStackContent(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -1104,10 +1105,11 @@ public class ConfigScript : agx.Referenced {
         {
           if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
             swigCMemOwn = false;
-            // Deletes the native scope. The handle value stays set but is no longer owned.
+            // Deletes the native scope; the handle is cleared below.
             agxCFGSWIGPINVOKE.delete_ConfigScript_Scope(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
