@@ -59,6 +59,7 @@ public class Clutch : cylaRia.RotationalConnector {
           }
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
