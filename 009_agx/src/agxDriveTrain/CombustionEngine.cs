@@ -61,6 +61,7 @@ public class CombustionEngine : Shaft {
           }
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
