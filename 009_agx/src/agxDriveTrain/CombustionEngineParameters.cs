@@ -111,6 +111,7 @@ public class CombustionEngineParameters : agx.CSBase, IDisposable {
           agxDriveTrainSWIGPINVOKE.delete_CombustionEngineParameters(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
