@@ -42,6 +42,7 @@ public class DifferentialLockConnector : cylaRia.RotationalConnector {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
