@@ -38,6 +38,7 @@ public class ElectricMotor : cylaRia.RotationalUnit {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
