@@ -56,6 +56,7 @@ public class ElementaryVelocityConstraint : agx.ElementaryConstraint1 {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
