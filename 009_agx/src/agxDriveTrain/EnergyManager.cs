@@ -56,8 +56,10 @@ public class EnergyManager : agx.CSBase, IDisposable {
             // Reference-counted instances return early here. An access violation during
             // unreference is swallowed, so Dispose never throws on this path.
             unreference();
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
             return;
           } catch(AccessViolationException) {
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
             return;
           }
         }
@@ -69,6 +71,7 @@ public class EnergyManager : agx.CSBase, IDisposable {
           agxDriveTrainSWIGPINVOKE.delete_EnergyManager(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
