@@ -51,6 +51,7 @@ public class FixedVelocityEngine : Shaft {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       // The base still runs under the same lock so its own handle is cleared only after this level
       // has released ownership.
       base.Dispose(disposing);
