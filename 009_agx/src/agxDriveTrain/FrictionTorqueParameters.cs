@@ -83,6 +83,7 @@ public class FrictionTorqueParameters : agx.CSBase, System.IDisposable {
           agxDriveTrainSWIGPINVOKE.delete_FrictionTorqueParameters(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
