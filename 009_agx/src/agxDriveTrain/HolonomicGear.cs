@@ -34,6 +34,7 @@ public class HolonomicGear : SlipGear {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
