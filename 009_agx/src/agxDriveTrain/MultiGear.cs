@@ -62,6 +62,7 @@ public class MultiGear : cylaRia.Connector {
           agxDriveTrainSWIGPINVOKE.delete_MultiGear(swigCPtr);
         }
       }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     // This runs under the same lock so that base cleanup never overlaps with the release above.
     base.Dispose(disposing);
     }
