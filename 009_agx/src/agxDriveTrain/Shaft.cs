@@ -47,6 +47,7 @@ public class Shaft : cylaRia.RotationalUnit {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     base.Dispose(disposing);
     }
   }
