@@ -60,6 +60,7 @@ public class TorqueConverter : Gear {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base still runs so it can release its own view of the object.
       base.Dispose(disposing);
     }
