@@ -51,6 +51,7 @@ public class VelocityConstraintImplementation : agx.ConstraintImplementation {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
