@@ -60,6 +60,7 @@ public class deprecatedCombustionEngine : cylaRia.RotationalUnit {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The lock is re-entrant, so the base Dispose can take the same lock on this object without
       // blocking.
       base.Dispose(disposing);
