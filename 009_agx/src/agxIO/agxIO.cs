@@ -47,6 +47,7 @@ namespace agxIO {
           // Because this throws before base.Dispose, the base class is not disposed on this path.
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -208,6 +209,7 @@ namespace agxIO {
               agxIOSWIGPINVOKE.delete_ArgumentParser_Argument(swigCPtr);
             }
           }
+          swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         }
       }
 
@@ -274,6 +276,7 @@ namespace agxIO {
           swigCMemOwn = false;
           agxIOSWIGPINVOKE.delete_Environment(swigCPtr);
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
@@ -395,6 +398,7 @@ namespace agxIO {
             agxIOSWIGPINVOKE.delete_FileExtension(swigCPtr);
           }
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       }
     }
 
@@ -515,6 +519,7 @@ namespace agxIO {
             agxIOSWIGPINVOKE.delete_FilePathContainer(swigCPtr);
           }
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       }
     }
 
@@ -650,6 +655,7 @@ namespace agxIO {
           swigCMemOwn = false;
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
