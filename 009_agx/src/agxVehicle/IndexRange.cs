@@ -104,6 +104,7 @@ namespace agxVehicle
           swigCMemOwn = false;
           agxVehicleSWIGPINVOKE.delete_IndexRange(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
