@@ -91,6 +91,7 @@ namespace agxVehicle
           swigCMemOwn = false;
           agxVehicleSWIGPINVOKE.delete_IndexRangeContainer(swigCPtr);
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
