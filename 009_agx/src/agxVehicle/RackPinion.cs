@@ -59,6 +59,7 @@ namespace agxVehicle
           // throws from inside the lock, and base.Dispose is then skipped.
           throw new MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         // The base must release its own handle after this level, so the order goes from the
         // derived class up.
         base.Dispose(disposing);
