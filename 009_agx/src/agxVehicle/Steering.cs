@@ -53,6 +53,7 @@ namespace agxVehicle
           // here. Throwing inside the lock skips base.Dispose.
           throw new MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
