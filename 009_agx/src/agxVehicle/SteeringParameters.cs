@@ -107,6 +107,7 @@ public class SteeringParameters : agx.CSBase, IDisposable {
           agxVehicleSWIGPINVOKE.delete_SteeringParameters(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
