@@ -96,6 +96,7 @@ public class TrackDesc : agx.CSBase, System.IDisposable {
           agxVehicleSWIGPINVOKE.delete_TrackDesc(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     }
   }
 
