@@ -85,6 +85,7 @@ public class TrackInternalMergeProperties : agx.CSBase, System.IDisposable {
           agxVehicleSWIGPINVOKE.delete_TrackInternalMergeProperties(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     }
   }
 
