@@ -54,6 +54,7 @@ public class TrackNode : agxSDK.LinkedSegment {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
