@@ -85,6 +85,7 @@ public class TrackNodeDesc : agx.CSBase, System.IDisposable {
           agxVehicleSWIGPINVOKE.delete_TrackNodeDesc(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     }
   }
 
