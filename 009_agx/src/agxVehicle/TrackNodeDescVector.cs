@@ -78,6 +78,7 @@ namespace agxVehicle {
             agxVehicleSWIGPINVOKE.delete_TrackNodeDescVector(swigCPtr);
           }
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       }
     }
 
