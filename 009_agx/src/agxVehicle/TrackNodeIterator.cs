@@ -89,6 +89,7 @@ public class TrackNodeIterator : agx.CSBase, IDisposable {
             agxVehicleSWIGPINVOKE.delete_TrackNodeIterator(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
