@@ -43,6 +43,7 @@ public class TrackNodeOnInitializeCallback : agx.Referenced {
             agxVehicleSWIGPINVOKE.delete_TrackNodeOnInitializeCallback(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Base disposal runs after this class has released its own native handle, and stays inside
       // the same lock.
       base.Dispose(disposing);
