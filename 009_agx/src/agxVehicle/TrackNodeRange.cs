@@ -65,6 +65,7 @@ public class TrackNodeRange : agx.CSBase, IDisposable, IEnumerable, IEnumerable<
           agxVehicleSWIGPINVOKE.delete_TrackNodeRange(swigCPtr);          
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
