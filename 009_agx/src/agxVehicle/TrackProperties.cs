@@ -44,6 +44,7 @@ public class TrackProperties : agx.Referenced {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs on every path that does not throw, letting the base class release its own handle
       // state.
       base.Dispose(disposing);
