@@ -101,6 +101,7 @@ public class TrackPtrVector : agx.CSBase, IDisposable, ICollection, IEnumerable,
         agxVehicleSWIGPINVOKE.delete_TrackPtrVector(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
