@@ -123,6 +123,7 @@ public class TrackRef : agx.CSBase, IDisposable {
           }
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
