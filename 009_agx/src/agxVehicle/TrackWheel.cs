@@ -56,6 +56,7 @@ namespace agxVehicle {
               throw new global::System.MethodAccessException("C++ destructor does not have public access");
             }
           }
+          swigCPtr = new System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
           base.Dispose(disposing);
         }
       }
