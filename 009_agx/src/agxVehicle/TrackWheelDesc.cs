@@ -84,6 +84,7 @@ namespace agxVehicle {
               agxVehicleSWIGPINVOKE.delete_TrackWheelDesc(swigCPtr);
             }
           }
+          swigCPtr = new System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         }
       }
 
