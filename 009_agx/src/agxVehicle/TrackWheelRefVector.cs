@@ -101,6 +101,7 @@ public class TrackWheelRefVector : agx.CSBase, IDisposable , ICollection , IEnum
           try {
             unreference();
           } catch(AccessViolationException) {
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
             // An access violation during release ends disposal quietly rather than escaping from
             // the finalizer thread.
             return;
@@ -111,6 +112,7 @@ public class TrackWheelRefVector : agx.CSBase, IDisposable , ICollection , IEnum
         swigCMemOwn = false;
         agxVehicleSWIGPINVOKE.delete_TrackWheelRefVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
