@@ -50,6 +50,7 @@ public class Wheel : agx.Referenced {
         // here, and base.Dispose is not reached.
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs after the Wheel-level release so the base handle is cleaned up last.
       base.Dispose(disposing);
     }
