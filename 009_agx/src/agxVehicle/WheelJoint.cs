@@ -78,6 +78,7 @@ namespace agxVehicle
             throw new global::System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
