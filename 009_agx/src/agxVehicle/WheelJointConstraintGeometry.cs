@@ -56,6 +56,7 @@ namespace agxVehicle
             agxVehicleSWIGPINVOKE.delete_WheelJointConstraintGeometry(swigCPtr);
           }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
