@@ -54,6 +54,7 @@ namespace agxVehicle
             agxVehicleSWIGPINVOKE.delete_WheelJointFrame(swigCPtr);
           }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
