@@ -115,6 +115,7 @@ public class WheelJointRef : agx.CSBase, IDisposable {
           agxVehicleSWIGPINVOKE.delete_WheelJointRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
