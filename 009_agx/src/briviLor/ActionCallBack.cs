@@ -54,6 +54,7 @@ public class StartPlaybackSignalCallback : agxSDK.CallbackWrapper_Real {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -101,6 +102,7 @@ public class StartRecordingSignalCallback : agxSDK.CallbackWrapper_Real {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -144,6 +146,7 @@ public class StopPlaybackSignalCallback : agxSDK.CallbackWrapper_Real {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -187,6 +190,7 @@ public class StopRecordingSignalCallback : agxSDK.CallbackWrapper_Real {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
