@@ -55,6 +55,7 @@ public class ReactiveScript : agxSDK.StepEventListener {
         swigCMemOwn = false;
         briviLorSWIGPINVOKE.delete_ReactiveScript(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
