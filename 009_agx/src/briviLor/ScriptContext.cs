@@ -38,6 +38,7 @@ public class ScriptContext : agx.Referenced {
         // native destructor is not public.
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
