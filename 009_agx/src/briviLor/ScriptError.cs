@@ -67,6 +67,7 @@ public class ScriptError : agx.CSBase, IDisposable {
           briviLorSWIGPINVOKE.delete_ScriptError(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
