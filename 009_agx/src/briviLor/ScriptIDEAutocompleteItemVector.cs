@@ -82,6 +82,7 @@ public class ScriptIDEAutocompleteItemVector : agx.CSBase, IDisposable, ICollect
         swigCMemOwn = false;
         briviLorSWIGPINVOKE.delete_ScriptIDEAutocompleteItemVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
