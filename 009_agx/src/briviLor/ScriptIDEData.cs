@@ -39,6 +39,7 @@ public class ScriptIDEData : agx.Referenced {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -148,6 +149,7 @@ public class ScriptIDEData : agx.Referenced {
         swigCMemOwn = false;
         briviLorSWIGPINVOKE.delete_ScriptIDEData_compare(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
