@@ -34,6 +34,7 @@ public class ScriptIDEDataCollection : agx.Referenced {
         swigCMemOwn = false;
         throw new MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
