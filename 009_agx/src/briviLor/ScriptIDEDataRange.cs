@@ -96,6 +96,7 @@ namespace briviLor {
             briviLorSWIGPINVOKE.delete_ScriptIDEDataRange(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
