@@ -250,6 +250,7 @@ public class ScriptIDEDataRef : agx.CSBase, System.IDisposable {
           briviLorSWIGPINVOKE.delete_ScriptIDEDataRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
   #endregion
