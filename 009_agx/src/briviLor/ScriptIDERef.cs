@@ -90,6 +90,7 @@ public class ScriptIDERef : agx.CSBase, IDisposable {
           briviLorSWIGPINVOKE.delete_ScriptIDERef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
