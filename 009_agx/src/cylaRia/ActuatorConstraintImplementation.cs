@@ -39,6 +39,7 @@ public class ActuatorConstraintImplementation : PhysicalDimensionMultiBodyConstr
           cylaRiaSWIGPINVOKE.delete_ActuatorConstraintImplementation(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
