@@ -88,6 +88,7 @@ public class UnitConstPtrSetVector : agx.CSBase, IDisposable, System.Collections
           // finalizer) does not throw.
           try {unreference(); } catch (global::System.AccessViolationException) {}
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         return;
       }
       if(swigCMemOwn && swigCPtr.Handle != global::System.IntPtr.Zero) {
@@ -96,6 +97,7 @@ public class UnitConstPtrSetVector : agx.CSBase, IDisposable, System.Collections
         // borrowed handle is left untouched.
         cylaRiaSWIGPINVOKE.delete_UnitConstPtrSetVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -466,12 +468,14 @@ public class UnitPtrSetVector : agx.CSBase, IDisposable, System.Collections.ICol
           // An access violation during release is swallowed so disposal does not throw.
           try {unreference(); } catch (global::System.AccessViolationException) {}
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         return;
       }
       if(swigCMemOwn && swigCPtr.Handle != global::System.IntPtr.Zero) {
         swigCMemOwn = false;
         cylaRiaSWIGPINVOKE.delete_UnitPtrSetVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
