@@ -91,6 +91,7 @@ public class ConnectionRefVector : agx.CSBase, IDisposable, System.Collections.I
           cylaRiaSWIGPINVOKE.delete_ConnectionRefVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
