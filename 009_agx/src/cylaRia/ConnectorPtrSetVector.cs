@@ -101,6 +101,7 @@ public class ConnectorPtrSetVector : agx.CSBase, IDisposable, System.Collections
           cylaRiaSWIGPINVOKE.delete_ConnectorPtrSetVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
