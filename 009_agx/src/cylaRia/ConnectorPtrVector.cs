@@ -94,6 +94,7 @@ public class ConnectorPtrVector : agx.CSBase, IDisposable, System.Collections.IC
           cylaRiaSWIGPINVOKE.delete_ConnectorPtrVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
