@@ -123,6 +123,7 @@ namespace cylaRia {
                     cylaRiaSWIGPINVOKE.delete_ConnectorRef(swigCPtr);
                 }
             }
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
     }
 
