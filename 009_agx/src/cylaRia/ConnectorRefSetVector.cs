@@ -85,6 +85,7 @@ public class ConnectorRefSetVector : agx.CSBase, IDisposable, ICollection, IEnum
           cylaRiaSWIGPINVOKE.delete_ConnectorRefSetVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
