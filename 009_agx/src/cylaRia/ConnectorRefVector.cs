@@ -80,6 +80,7 @@ public class ConnectorRefVector : agx.CSBase, IDisposable, ICollection, IEnumera
           cylaRiaSWIGPINVOKE.delete_ConnectorRefVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
