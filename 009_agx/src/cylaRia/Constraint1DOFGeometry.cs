@@ -47,6 +47,7 @@ public class Constraint1DOFGeometry : ControllerConstraintGeometry {
           cylaRiaSWIGPINVOKE.delete_Constraint1DOFGeometry(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base dispose still runs after this release, but it finds swigCMemOwn already cleared,
       // so the native object is not released a second time.
       base.Dispose(disposing);
