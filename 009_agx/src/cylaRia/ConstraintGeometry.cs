@@ -50,6 +50,7 @@ public class ConstraintGeometry : agx.Referenced {
           cylaRiaSWIGPINVOKE.delete_ConstraintGeometry(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // This runs on every path, owned or not, and inside the same lock.
       base.Dispose(disposing);
     }
