@@ -90,6 +90,7 @@ public class ConstraintGeometryRef : agx.CSBase, IDisposable {
           cylaRiaSWIGPINVOKE.delete_ConstraintGeometryRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
