@@ -58,6 +58,7 @@ unreference();
           cylaRiaSWIGPINVOKE.delete_ControllerConstraintGeometry(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base is disposed last and always, even when this wrapper never owned the memory.
       base.Dispose(disposing);
     }
