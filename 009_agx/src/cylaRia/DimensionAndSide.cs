@@ -84,6 +84,7 @@ unreference();
           cylaRiaSWIGPINVOKE.delete_DimensionAndSide(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
