@@ -53,6 +53,7 @@ unreference();
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Base disposal is reached only when the branch above did not throw.
       base.Dispose(disposing);
     }
