@@ -39,6 +39,7 @@ public class AbstractDimensionState1Dof : DimensionState {
         // throwing. The flag is cleared first, so a repeated Dispose never deletes twice.
         cylaRiaSWIGPINVOKE.delete_AbstractDimensionState1Dof(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -87,6 +88,7 @@ public class AbstractDimensionState3Dof : DimensionState {
         swigCMemOwn = false;
         cylaRiaSWIGPINVOKE.delete_AbstractDimensionState3Dof(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
