@@ -67,6 +67,7 @@ public class DimensionTypeVector : agx.CSBase, IDisposable, System.Collections.I
           cylaRiaSWIGPINVOKE.delete_DimensionTypeVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
