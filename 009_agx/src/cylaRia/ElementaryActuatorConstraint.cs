@@ -42,6 +42,7 @@ public class ElementaryActuatorConstraint : ElementaryPhysicalDimensionMultiBody
           cylaRiaSWIGPINVOKE.delete_ElementaryActuatorConstraint(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
