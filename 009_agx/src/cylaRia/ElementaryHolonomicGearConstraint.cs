@@ -40,6 +40,7 @@ public class ElementaryHolonomicGearConstraint : ElementaryGearConstraint {
           cylaRiaSWIGPINVOKE.delete_ElementaryHolonomicGearConstraint(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
