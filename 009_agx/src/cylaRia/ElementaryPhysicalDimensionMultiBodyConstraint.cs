@@ -46,6 +46,7 @@ public class ElementaryPhysicalDimensionMultiBodyConstraint : ElementaryPhysical
           // here; because ownership was cleared first, a retry does not throw.
           throw new MethodAccessException("C++ destructor does not have public access");
         }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
