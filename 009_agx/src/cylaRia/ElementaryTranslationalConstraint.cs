@@ -48,6 +48,7 @@ public class ElementaryTranslationalConstraint : ElementaryPhysicalDimensionMult
           // in this exception, not in a deletion.
           throw new MethodAccessException("C++ destructor does not have public access");
         }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
