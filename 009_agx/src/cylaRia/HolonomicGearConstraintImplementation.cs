@@ -44,6 +44,7 @@ public class HolonomicGearConstraintImplementation : GearConstraintImplementatio
           // Dispose cannot delete it twice.
           cylaRiaSWIGPINVOKE.delete_HolonomicGearConstraintImplementation(swigCPtr);
         }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base Dispose also runs here, but ownership at each level is tracked by its own flag.
       base.Dispose(disposing);
     }
