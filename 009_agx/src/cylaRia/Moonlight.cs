@@ -91,6 +91,7 @@ namespace cylaRia
           swigCMemOwn = false;
           cylaRiaSWIGPINVOKE.delete_PhysicalDimensionRefVector( swigCPtr );
         }
+        swigCPtr = new HandleRef( null, IntPtr.Zero );
       }
     }
 
@@ -483,6 +484,7 @@ namespace cylaRia
           // disposing an owned one throws. The flag is cleared first so this happens only once.
           throw new MethodAccessException( "C++ destructor does not have public access" );
         }
+        swigCPtr = new HandleRef( null, IntPtr.Zero );
         // The base class disposes its own state inside the same lock.
         base.Dispose( disposing );
       }
