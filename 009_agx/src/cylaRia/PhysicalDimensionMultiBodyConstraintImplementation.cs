@@ -54,6 +54,7 @@ public class PhysicalDimensionMultiBodyConstraintImplementation : agx.Constraint
           cylaRiaSWIGPINVOKE.delete_PhysicalDimensionMultiBodyConstraintImplementation(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base is disposed on every path, including when this wrapper never owned the native
       // object.
       base.Dispose(disposing);
