@@ -158,6 +158,7 @@ public class PhysicalDimensionPtrVector : agx.CSBase, System.IDisposable, System
           }
           catch (System.AccessViolationException) 
           {
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
             // Unlike the constraint wrapper, this one returns silently after an access violation.
             return;
           }
@@ -168,6 +169,7 @@ public class PhysicalDimensionPtrVector : agx.CSBase, System.IDisposable, System
           cylaRiaSWIGPINVOKE.delete_PhysicalDimensionPtrVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
