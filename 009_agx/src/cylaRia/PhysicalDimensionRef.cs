@@ -106,6 +106,7 @@ public class PhysicalDimensionRef : agx.CSBase, System.IDisposable {
           }
           catch (System.AccessViolationException)
           {
+            swigCPtr = new ren.HandleRef(null, System.IntPtr.Zero);
             // If the VM is terminating then the memory of the VM is released before
             // this would happen. Though if a class is marked as finished and garbage
             // collected while terminating, then this is redundant. So simply ignore
@@ -123,6 +124,7 @@ public class PhysicalDimensionRef : agx.CSBase, System.IDisposable {
           cylaRiaSWIGPINVOKE.delete_PhysicalDimensionRef(swigCPtr);
         }
       }
+      swigCPtr = new ren.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
