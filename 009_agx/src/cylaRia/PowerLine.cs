@@ -57,6 +57,7 @@ namespace cylaRia {
           swigCMemOwn = false;
           throw new MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         // The base dispose always runs, even when no native release happened, so the base handle
         // is released too.
         base.Dispose(disposing);
