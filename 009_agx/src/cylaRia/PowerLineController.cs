@@ -46,6 +46,7 @@ namespace cylaRia {
           swigCMemOwn = false;
           throw new MethodAccessException("C++ destructor does not have public access");
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         base.Dispose(disposing);
         
       }
