@@ -94,6 +94,7 @@ public class PowerLinePtrVector :  agx.CSBase, IDisposable, ICollection , IEnume
           cylaRiaSWIGPINVOKE.delete_PowerLinePtrVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
