@@ -117,6 +117,7 @@ public class PowerLineRef : agx.CSBase, IDisposable {
           cylaRiaSWIGPINVOKE.delete_PowerLineRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
