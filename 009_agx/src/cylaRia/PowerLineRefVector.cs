@@ -99,6 +99,7 @@ public void Dispose() {
         cylaRiaSWIGPINVOKE.delete_PowerLineRefVector(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
   }
  }
 
