@@ -55,6 +55,7 @@ public class PowerTimeIntegralLookupTable : LinearLookupTable {
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
       // Runs only when nothing above threw, so the base class releases its own handle after this
       // class.
       base.Dispose(disposing);
