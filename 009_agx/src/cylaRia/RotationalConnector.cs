@@ -54,6 +54,7 @@ public class RotationalConnector : Connector {
           throw new global::System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
       // Not reached when the throw above fires, which leaves the base handle to the base
       // finalizer.
       base.Dispose(disposing);
