@@ -63,6 +63,7 @@ public class RotationalDimension : PhysicalDimension {
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
