@@ -49,6 +49,7 @@ public class RotationalTranslationalConnector : Connector {
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
