@@ -51,6 +51,7 @@ public class RotationalTranslationalHolonomicConnector : RotationalTranslational
         cylaRiaSWIGPINVOKE.delete_RotationalTranslationalHolonomicConnector(swigCPtr);
       }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
