@@ -48,6 +48,7 @@ public class RotationalUnit : Unit {
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
