@@ -58,6 +58,7 @@ public class SlotMapper : agx.Referenced {
           cylaRiaSWIGPINVOKE.delete_SlotMapper(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
