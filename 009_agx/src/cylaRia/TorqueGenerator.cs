@@ -51,6 +51,7 @@ public class TorqueGenerator : PowerGenerator {
         // from managed code, so disposal throws here.
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
