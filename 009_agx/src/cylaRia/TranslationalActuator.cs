@@ -51,6 +51,7 @@ public class TranslationalActuator : Actuator1DOF {
         // instead.
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
