@@ -44,6 +44,7 @@ public class TranslationalUnit : Unit {
         swigCMemOwn = false;
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
