@@ -52,6 +52,7 @@ public class Unit : SubGraph {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs on every path but the throwing one, so the base wrapper always clears its own pointer
       // after this class has settled ownership.
       base.Dispose(disposing);
