@@ -93,6 +93,7 @@ public class UnitPtrVector : agx.CSBase, IDisposable, System.Collections.ICollec
               cylaRiaSWIGPINVOKE.delete_UnitPtrVector(swigCPtr);
            }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
