@@ -103,6 +103,7 @@ public class UnitRef : agx.CSBase, System.IDisposable {
           cylaRiaSWIGPINVOKE.delete_UnitRef(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     }
   }
 
