@@ -90,6 +90,7 @@ public class UnitRefSetVector : agx.CSBase, IDisposable, System.Collections.ICol
           cylaRiaSWIGPINVOKE.delete_UnitRefSetVector(swigCPtr); 
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
