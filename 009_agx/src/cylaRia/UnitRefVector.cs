@@ -84,6 +84,7 @@ public class UnitRefVector : agx.CSBase, IDisposable, System.Collections.ICollec
           cylaRiaSWIGPINVOKE.delete_UnitRefVector(swigCPtr); 
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
