@@ -47,6 +47,7 @@ namespace evmeTor {
                     swigCMemOwn = false;
                     throw new global::System.MethodAccessException("C++ destructor does not have public access");
                 }
+                swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
                 base.Dispose(disposing);
             }
         }
