@@ -84,6 +84,7 @@ namespace evmeTor {
                     // Reference-counted ones go through unreference above.
                     evmeTorSWIGPINVOKE.delete_HighResolutionRange(swigCPtr);
                 }
+                swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
             }
         }
         
