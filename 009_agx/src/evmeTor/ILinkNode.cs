@@ -44,6 +44,7 @@ namespace evmeTor {
                     swigCMemOwn = false;
                     evmeTorSWIGPINVOKE.delete_ILinkNode(swigCPtr);
                 }
+                swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
                 base.Dispose(disposing);
             }
         }
@@ -125,6 +126,7 @@ namespace evmeTor {
                         swigCMemOwn = false;
                         evmeTorSWIGPINVOKE.delete_ILinkNode_ConnectionProperties(swigCPtr);
                     }
+                    swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
                 }
             }
             
