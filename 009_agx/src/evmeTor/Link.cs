@@ -53,6 +53,7 @@ namespace evmeTor {
             throw new System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         // The base class runs in every branch so that its own handle is released as well, even
         // when this wrapper held no ownership.
         base.Dispose(disposing);
@@ -428,6 +429,7 @@ namespace evmeTor {
               evmeTorSWIGPINVOKE.delete_Link_Algorithm(swigCPtr);
             }
           }
+          swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
           base.Dispose(disposing);
         }
       }
