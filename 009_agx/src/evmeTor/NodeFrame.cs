@@ -93,6 +93,7 @@ namespace evmeTor {
             evmeTorSWIGPINVOKE.delete_NodeFrame(swigCPtr);
           }
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       }
     }
 
