@@ -102,6 +102,7 @@ public class NodeRef : agx.CSBase, IDisposable {
           evmeTorSWIGPINVOKE.delete_NodeRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
