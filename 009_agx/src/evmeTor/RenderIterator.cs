@@ -85,6 +85,7 @@ public class RenderIterator : agx.CSBase, agx.IPoolable {
           evmeTorSWIGPINVOKE.delete_RenderIterator(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
