@@ -52,6 +52,7 @@ public class ShapeContactColliderUtils : agx.Referenced {
           evmeTorSWIGPINVOKE.delete_ShapeContactColliderUtils(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base cleanup runs after this class's own release and inside the same lock.
       base.Dispose(disposing);
     }
