@@ -91,6 +91,7 @@ public class ShapeContactEdge : agx.CSBase, IDisposable {
         // those returned by Assign or getClampShapes, never free native memory.
         evmeTorSWIGPINVOKE.delete_ShapeContactEdge(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
