@@ -59,6 +59,7 @@ public class ShapeContactNode : WireEyeNode {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base dispose runs only when no exception was thrown above, under the same lock.
       base.Dispose(disposing);
     }
