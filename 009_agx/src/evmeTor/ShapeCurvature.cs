@@ -85,6 +85,7 @@ public class ShapeCurvature : agx.CSBase, IDisposable {
           evmeTorSWIGPINVOKE.delete_ShapeCurvature(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
