@@ -63,6 +63,7 @@ public class Wire : WireSimulationProxy, agx.IPoolable {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // This runs for referenced objects whether or not this wrapper owned one, and for
       // non-referenced objects that were not owned.
       base.Dispose(disposing);
