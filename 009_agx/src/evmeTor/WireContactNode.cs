@@ -63,6 +63,7 @@ namespace evmeTor {
             throw new System.MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
         // The base is disposed last, after this class has settled ownership of the derived
         // pointer, so WireNode can release its own upcast handle.
         base.Dispose(disposing);
@@ -578,6 +579,7 @@ namespace evmeTor {
             evmeTorSWIGPINVOKE.delete_WireContactNode_MeshIndex(swigCPtr);
           }
         }
+        swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
       }
     }
 
