@@ -63,6 +63,7 @@ public class WireNode : agx.Referenced {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base disposal runs on every path that reaches here, whether or not this wrapper owned
       // the memory.
       base.Dispose(disposing);
@@ -539,6 +540,7 @@ public class WireNode : agx.Referenced {
             evmeTorSWIGPINVOKE.delete_WireNode_StoreRestoreData(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -687,6 +689,7 @@ public class WireNode : agx.Referenced {
             evmeTorSWIGPINVOKE.delete_WireNode_Tension(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
@@ -806,6 +809,7 @@ public class WireNode : agx.Referenced {
             evmeTorSWIGPINVOKE.delete_WireNode_ContactForce(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
