@@ -93,6 +93,7 @@ public class WireNodeTensionData : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         evmeTorSWIGPINVOKE.delete_WireNodeTensionData(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
