@@ -127,6 +127,7 @@ namespace evmeTor
                 evmeTorSWIGPINVOKE.delete_WirePtrVector(swigCPtr);
               }
             }
+            swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
           }
         }
 
