@@ -97,6 +97,7 @@ public class WireSegmentTensionData : agx.CSBase, IDisposable {
           evmeTorSWIGPINVOKE.delete_WireSegmentTensionData(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
