@@ -94,6 +94,7 @@ public class WireSimpleDrumControlPoint : agx.CSBase, IDisposable {
           {
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
         // Referenced objects return here and are never passed to the native delete below.
         return;
       }
@@ -103,6 +104,7 @@ public class WireSimpleDrumControlPoint : agx.CSBase, IDisposable {
         // Assign returns, leave the native point untouched.
         evmeTorSWIGPINVOKE.delete_WireSimpleDrumControlPoint(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
