@@ -68,6 +68,7 @@ public class WireSimpleDrumController : WireWinchController {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs on every path, so the base wrapper also drops its state.
       base.Dispose(disposing);
     }
