@@ -50,6 +50,7 @@ public class WireSimulationProxy : agxSDK.StepEventListener {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
