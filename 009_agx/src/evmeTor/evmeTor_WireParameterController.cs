@@ -90,6 +90,7 @@ public class WireParameterController : agx.CSBase, IDisposable {
         // released handles skip this.
         evmeTorSWIGPINVOKE.delete_WireParameterController(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
@@ -355,6 +356,7 @@ public class WinchPrismaticCompliance : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         evmeTorSWIGPINVOKE.delete_WireParameterController_WinchPrismaticCompliance(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
