@@ -43,6 +43,7 @@ public class WireConnectingNode : WireEyeNode {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
@@ -182,6 +183,7 @@ public class WireConnectingNode : WireEyeNode {
             evmeTorSWIGPINVOKE.delete_WireConnectingNode_StabilityParameters(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
