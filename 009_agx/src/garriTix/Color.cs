@@ -152,6 +152,7 @@ namespace garriTix {
           garriTixSWIGPINVOKE.delete_Color(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
