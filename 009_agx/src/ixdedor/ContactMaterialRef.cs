@@ -102,6 +102,7 @@ public class ContactMaterialRef : CSBase, IDisposable {
         ixdedorSWIGPINVOKE.delete_ContactMaterialRef(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
