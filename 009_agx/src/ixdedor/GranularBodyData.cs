@@ -95,6 +95,7 @@ public class GranularBodyData : CSBase, IDisposable {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
