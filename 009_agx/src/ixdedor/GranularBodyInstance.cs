@@ -46,6 +46,7 @@ public class GranularBodyInstance : ParticleInstance {
           ixdedorSWIGPINVOKE.delete_GranularBodyInstance(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs after this class has released or dereferenced the object, and inside the same lock.
       base.Dispose(disposing);
     }
