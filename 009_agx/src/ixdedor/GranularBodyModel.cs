@@ -72,6 +72,7 @@ public class GranularBodyModel : CSBase, IDisposable {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
