@@ -105,6 +105,7 @@ public class Matrix3x3 : CSBase, IDisposable {
           ixdedorSWIGPINVOKE.delete_Matrix3x3(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
