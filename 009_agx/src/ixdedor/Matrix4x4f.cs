@@ -115,6 +115,7 @@ public class Matrix4x4f : CSBase, IDisposable {
           ixdedorSWIGPINVOKE.delete_Matrix4x4f(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
