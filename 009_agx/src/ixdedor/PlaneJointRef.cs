@@ -114,6 +114,7 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
           ixdedorSWIGPINVOKE.delete_PlaneJointRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
