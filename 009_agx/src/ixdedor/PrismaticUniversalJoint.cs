@@ -57,6 +57,7 @@ public class PrismaticUniversalJoint : AngularJointBase {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
