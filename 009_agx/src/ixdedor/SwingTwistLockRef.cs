@@ -109,6 +109,7 @@ public class SwingTwistLockRef : CSBase, IDisposable {
           ixdedorSWIGPINVOKE.delete_SwingTwistLockRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
