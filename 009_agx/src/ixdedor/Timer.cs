@@ -85,6 +85,7 @@ public class Timer : CSBase, IDisposable {
           ixdedorSWIGPINVOKE.delete_Timer(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
