@@ -50,6 +50,7 @@ public class Twist : TwistTwistData {
           throw new System.MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Runs after this level's own release so base levels see ownership already cleared.
       base.Dispose(disposing);
     }
