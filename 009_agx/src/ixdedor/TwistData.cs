@@ -46,6 +46,7 @@ public class TwistData : QuatLockData {
           ixdedorSWIGPINVOKE.delete_TwistData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // Base disposal follows this level's release so the whole chain is visited once under the
       // same lock.
       base.Dispose(disposing);
