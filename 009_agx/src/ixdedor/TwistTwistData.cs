@@ -45,6 +45,7 @@ public class TwistTwistData : ElementaryConstraint1 {
           ixdedorSWIGPINVOKE.delete_TwistTwistData(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
