@@ -80,6 +80,7 @@ public class UInt32Vector : CSBase, IDisposable, ICollection, IEnumerable, IList
           ixdedorSWIGPINVOKE.delete_UInt32Vector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
   /// <summary>
