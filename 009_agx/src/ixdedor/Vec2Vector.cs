@@ -110,6 +110,7 @@ public class Vec2Vector : CSBase, IDisposable, IList<Vec2>, ICollection {
         ixdedorSWIGPINVOKE.delete_Vec2Vector(swigCPtr);
       }
     };
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
 
     }
   }
