@@ -110,6 +110,7 @@ public class Vec3fVector : CSBase, IDisposable, IList<Vec3f>, ICollection {
         ixdedorSWIGPINVOKE.delete_Vec3fVector(swigCPtr);
       }
     };
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
 
     }
   }
