@@ -54,6 +54,7 @@ public class CheckValve : FlowUnit {
         swigCMemOwn = false;
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
