@@ -42,6 +42,7 @@ public class FlowDimension : cylaRia.PhysicalDimension {
         swigCMemOwn = false;
         throw new System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
