@@ -77,6 +77,7 @@ public class FlowDirection : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valsaLorSWIGPINVOKE.delete_FlowDirection(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
