@@ -59,6 +59,7 @@ public class FlowUnit : cylaRia.Unit {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       // The base is always disposed last, after this level has given up ownership.
       base.Dispose(disposing);
     }
