@@ -44,6 +44,7 @@ public class HydraulicMotorActuator : ImpellerActuator {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
