@@ -44,6 +44,7 @@ public class HydraulicPumpActuator : ImpellerActuator {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
