@@ -42,6 +42,7 @@ public class ImpellerActuator : cylaRia.RotationalActuator {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
