@@ -43,6 +43,7 @@ public class Motor : RotationalFlowConnector {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
