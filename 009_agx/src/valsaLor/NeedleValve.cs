@@ -43,6 +43,7 @@ public class NeedleValve : FlowUnit {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
