@@ -44,6 +44,7 @@ public class Pipe : FlowUnit {
         }
       }
 
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
