@@ -61,6 +61,7 @@ public class PistonActuator : cylaRia.TranslationalActuator {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
