@@ -47,6 +47,7 @@ public class PistonActuatorConnector : cylaRia.ActuatorConnector {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
