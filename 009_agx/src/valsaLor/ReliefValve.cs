@@ -43,6 +43,7 @@ public class ReliefValve : cylaRia.Unit {
           valsaLorSWIGPINVOKE.delete_ReliefValve(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
