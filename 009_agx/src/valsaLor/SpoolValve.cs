@@ -56,6 +56,7 @@ public class SpoolValve : cylaRia.Connector {
           throw new MethodAccessException("C++ destructor does not have public access");
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
