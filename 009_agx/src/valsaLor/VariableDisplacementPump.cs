@@ -48,6 +48,7 @@ public class VariableDisplacementPump : PressureConnector {
           valsaLorSWIGPINVOKE.delete_VariableDisplacementPump(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
