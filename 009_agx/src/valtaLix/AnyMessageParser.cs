@@ -92,6 +92,7 @@ namespace valtaLix {
             valtaLixSWIGPINVOKE.delete_AnyMessageParser(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
