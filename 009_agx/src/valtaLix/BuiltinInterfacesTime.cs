@@ -79,6 +79,7 @@ namespace valtaLix {
             valtaLixSWIGPINVOKE.delete_BuiltinInterfacesTime(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
     }
 
