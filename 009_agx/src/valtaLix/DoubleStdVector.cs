@@ -91,6 +91,7 @@ namespace valtaLix {
                         valtaLixSWIGPINVOKE.delete_DoubleStdVector(swigCPtr);
                     }
                 }
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
             }
         }
 
