@@ -90,6 +90,7 @@ namespace valtaLix {
                         valtaLixSWIGPINVOKE.delete_FloatStdVector(swigCPtr);
                     }
                 }
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
             }
         }
 
