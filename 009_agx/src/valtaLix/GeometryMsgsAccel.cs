@@ -87,6 +87,7 @@ public class GeometryMsgsAccel : agx.CSBase, global::System.IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsAccel(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
