@@ -85,6 +85,7 @@ public class GeometryMsgsAccelStamped : agx.CSBase, global::System.IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsAccelStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
