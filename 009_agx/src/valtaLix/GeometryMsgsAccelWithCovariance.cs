@@ -85,6 +85,7 @@ public class GeometryMsgsAccelWithCovariance : agx.CSBase, global::System.IDispo
           valtaLixSWIGPINVOKE.delete_GeometryMsgsAccelWithCovariance(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
