@@ -83,6 +83,7 @@ public class GeometryMsgsAccelWithCovarianceStamped : agx.CSBase, global::System
           valtaLixSWIGPINVOKE.delete_GeometryMsgsAccelWithCovarianceStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
