@@ -84,6 +84,7 @@ public class GeometryMsgsInertia : agx.CSBase, global::System.IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsInertia(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
