@@ -83,6 +83,7 @@ public class GeometryMsgsInertiaStamped : agx.CSBase, global::System.IDisposable
           valtaLixSWIGPINVOKE.delete_GeometryMsgsInertiaStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
