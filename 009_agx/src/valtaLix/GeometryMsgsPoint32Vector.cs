@@ -147,6 +147,7 @@ public class GeometryMsgsPoint32Vector : agx.CSBase, IDisposable, IEnumerable , 
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_GeometryMsgsPoint32Vector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
