@@ -71,6 +71,7 @@ public class GeometryMsgsPointStamped : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_GeometryMsgsPointStamped(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
