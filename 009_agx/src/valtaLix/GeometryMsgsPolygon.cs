@@ -78,6 +78,7 @@ public class GeometryMsgsPolygon : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsPolygon(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
