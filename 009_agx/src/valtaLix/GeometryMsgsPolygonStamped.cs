@@ -75,6 +75,7 @@ public class GeometryMsgsPolygonStamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsPolygonStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
