@@ -74,6 +74,7 @@ public class GeometryMsgsPose : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsPose(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
