@@ -77,6 +77,7 @@ public class GeometryMsgsPose2D : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsPose2D(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
