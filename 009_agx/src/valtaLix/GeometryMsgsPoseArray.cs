@@ -75,6 +75,7 @@ public class GeometryMsgsPoseArray : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsPoseArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
