@@ -82,6 +82,7 @@ public class GeometryMsgsTwistWithCovarianceStamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsTwistWithCovarianceStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
