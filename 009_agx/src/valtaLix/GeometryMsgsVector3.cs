@@ -80,6 +80,7 @@ public class GeometryMsgsVector3 : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsVector3(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
