@@ -77,6 +77,7 @@ public class GeometryMsgsVector3Stamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsVector3Stamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
