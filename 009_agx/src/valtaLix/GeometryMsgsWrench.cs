@@ -75,6 +75,7 @@ public class GeometryMsgsWrench : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsWrench(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
