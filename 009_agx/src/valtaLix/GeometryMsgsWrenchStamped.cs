@@ -75,6 +75,7 @@ public class GeometryMsgsWrenchStamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_GeometryMsgsWrenchStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
