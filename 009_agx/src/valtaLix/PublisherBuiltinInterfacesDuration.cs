@@ -82,6 +82,7 @@ public class PublisherBuiltinInterfacesDuration : agx.CSBase, System.IDisposable
           valtaLixSWIGPINVOKE.delete_PublisherBuiltinInterfacesDuration(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
