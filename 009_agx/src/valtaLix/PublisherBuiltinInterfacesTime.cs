@@ -81,6 +81,7 @@ public class PublisherBuiltinInterfacesTime : agx.CSBase, System.IDisposable
           valtaLixSWIGPINVOKE.delete_PublisherBuiltinInterfacesTime(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
