@@ -81,6 +81,7 @@ public class PublisherGeometryMsgsAccel : agx.CSBase, System.IDisposable
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsAccel(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
