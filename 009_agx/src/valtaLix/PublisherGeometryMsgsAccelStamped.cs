@@ -79,6 +79,7 @@ public class PublisherGeometryMsgsAccelStamped : agx.CSBase, System.IDisposable
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsAccelStamped(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
