@@ -85,6 +85,7 @@ public class PublisherGeometryMsgsAccelWithCovariance : agx.CSBase, System.IDisp
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsAccelWithCovariance(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
