@@ -89,6 +89,7 @@ public class PublisherGeometryMsgsAccelWithCovarianceStamped : agx.CSBase, Syste
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsAccelWithCovarianceStamped(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
