@@ -84,6 +84,7 @@ public class PublisherGeometryMsgsInertia : agx.CSBase, System.IDisposable
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsInertia(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
