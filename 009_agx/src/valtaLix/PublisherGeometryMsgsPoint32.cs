@@ -76,6 +76,7 @@ public class PublisherGeometryMsgsPoint32 : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsPoint32(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
