@@ -76,6 +76,7 @@ public class PublisherGeometryMsgsPolygonStamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsPolygonStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
