@@ -75,6 +75,7 @@ public class PublisherGeometryMsgsPose : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsPose(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
