@@ -71,6 +71,7 @@ public class PublisherGeometryMsgsPose2D : agx.CSBase, IDisposable {
           // not by deleting them.
           unreference();
         } catch (AccessViolationException) {
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
           // An access violation here is swallowed and disposal simply ends.
           return;
           }
@@ -81,6 +82,7 @@ public class PublisherGeometryMsgsPose2D : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsPose2D(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
