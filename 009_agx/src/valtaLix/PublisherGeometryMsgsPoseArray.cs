@@ -69,6 +69,7 @@ public class PublisherGeometryMsgsPoseArray : agx.CSBase, IDisposable {
           // deleted outright.
           unreference();
         } catch (AccessViolationException) {
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
           // An access violation during release is swallowed and disposal stops.
           return;
           }
@@ -79,6 +80,7 @@ public class PublisherGeometryMsgsPoseArray : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsPoseArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
