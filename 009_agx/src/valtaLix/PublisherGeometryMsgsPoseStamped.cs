@@ -70,6 +70,7 @@ public class PublisherGeometryMsgsPoseStamped : agx.CSBase, IDisposable {
           // deleted.
           unreference();
         } catch (AccessViolationException) {
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
           // An access violation during release is swallowed and disposal ends here.
           return;
           }
@@ -80,6 +81,7 @@ public class PublisherGeometryMsgsPoseStamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsPoseStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
