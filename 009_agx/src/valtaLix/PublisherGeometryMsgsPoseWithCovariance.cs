@@ -70,6 +70,7 @@ public class PublisherGeometryMsgsPoseWithCovariance : agx.CSBase, IDisposable {
           // holding it keep it alive.
           unreference();
         } catch (AccessViolationException) {
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
           // An access violation during release is swallowed and disposal ends.
           return;
           }
@@ -80,6 +81,7 @@ public class PublisherGeometryMsgsPoseWithCovariance : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsPoseWithCovariance(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
