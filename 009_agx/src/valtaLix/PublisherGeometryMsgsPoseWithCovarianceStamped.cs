@@ -71,6 +71,7 @@ public class PublisherGeometryMsgsPoseWithCovarianceStamped : agx.CSBase, IDispo
           // not by direct deletion.
           unreference();
         } catch (AccessViolationException) {
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
           // An access violation raised during release is swallowed and disposal ends.
           return;
           }
@@ -81,6 +82,7 @@ public class PublisherGeometryMsgsPoseWithCovarianceStamped : agx.CSBase, IDispo
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsPoseWithCovarianceStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
