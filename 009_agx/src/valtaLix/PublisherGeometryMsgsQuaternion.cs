@@ -70,6 +70,7 @@ public class PublisherGeometryMsgsQuaternion : agx.CSBase, IDisposable {
           // deleted.
           unreference();
         } catch (AccessViolationException) {
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
           // An access violation during release is swallowed and disposal stops.
           return;
           }
@@ -80,6 +81,7 @@ public class PublisherGeometryMsgsQuaternion : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsQuaternion(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
