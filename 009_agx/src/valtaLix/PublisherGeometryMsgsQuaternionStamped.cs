@@ -70,6 +70,7 @@ public class PublisherGeometryMsgsQuaternionStamped : agx.CSBase, IDisposable {
           // holders keep the object alive.
           unreference();
         } catch (AccessViolationException) {
+          swigCPtr = new HandleRef(null, IntPtr.Zero);
           // An access violation during release is swallowed and disposal ends.
           return;
           }
@@ -80,6 +81,7 @@ public class PublisherGeometryMsgsQuaternionStamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsQuaternionStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
