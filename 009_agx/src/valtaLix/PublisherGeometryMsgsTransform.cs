@@ -88,6 +88,7 @@ public class PublisherGeometryMsgsTransform : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsTransform(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
