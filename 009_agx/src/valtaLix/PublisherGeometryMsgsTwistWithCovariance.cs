@@ -86,6 +86,7 @@ public class PublisherGeometryMsgsTwistWithCovariance : agx.CSBase, IDisposable 
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsTwistWithCovariance(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
