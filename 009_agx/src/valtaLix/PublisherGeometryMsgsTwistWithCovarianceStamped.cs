@@ -86,6 +86,7 @@ public class PublisherGeometryMsgsTwistWithCovarianceStamped : agx.CSBase, IDisp
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsTwistWithCovarianceStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
