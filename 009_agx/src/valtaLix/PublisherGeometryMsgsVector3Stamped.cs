@@ -82,6 +82,7 @@ public class PublisherGeometryMsgsVector3Stamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsVector3Stamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, System.IntPtr.Zero);
     }
   }
 
