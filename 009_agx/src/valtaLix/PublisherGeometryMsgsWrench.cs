@@ -77,6 +77,7 @@ public class PublisherGeometryMsgsWrench : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherGeometryMsgsWrench(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, System.IntPtr.Zero);
     }
   }
 
