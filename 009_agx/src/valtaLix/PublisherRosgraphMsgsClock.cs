@@ -76,6 +76,7 @@ public class PublisherRosgraphMsgsClock : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherRosgraphMsgsClock(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, System.IntPtr.Zero);
     }
   }
 
