@@ -76,6 +76,7 @@ public class PublisherSensorMsgsCameraInfo : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsCameraInfo(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, System.IntPtr.Zero);
     }
   }
 
