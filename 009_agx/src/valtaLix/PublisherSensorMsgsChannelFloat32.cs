@@ -77,6 +77,7 @@ public class PublisherSensorMsgsChannelFloat32 : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsChannelFloat32(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, System.IntPtr.Zero);
     }
   }
 
