@@ -77,6 +77,7 @@ lock(this) {
         valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsFluidPressure(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
   }
 }
 
