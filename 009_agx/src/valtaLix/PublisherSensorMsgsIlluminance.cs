@@ -74,6 +74,7 @@ lock(this) {
         valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsIlluminance(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
   }
 }
 
