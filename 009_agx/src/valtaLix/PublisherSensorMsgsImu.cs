@@ -75,6 +75,7 @@ lock(this) {
         valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsImu(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
   }
 }
 
