@@ -72,6 +72,7 @@ lock(this) {
         valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsJointState(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
   }
 }
 
