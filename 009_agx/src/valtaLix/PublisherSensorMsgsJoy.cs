@@ -74,6 +74,7 @@ lock(this) {
         valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsJoy(swigCPtr);
       }
     }
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
   }
 }
 
