@@ -80,6 +80,7 @@ public class PublisherSensorMsgsJoyFeedback : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsJoyFeedback(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
