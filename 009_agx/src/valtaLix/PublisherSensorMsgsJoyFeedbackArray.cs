@@ -77,6 +77,7 @@ public class PublisherSensorMsgsJoyFeedbackArray : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsJoyFeedbackArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
