@@ -75,6 +75,7 @@ public class PublisherSensorMsgsLaserEcho : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsLaserEcho(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
