@@ -79,6 +79,7 @@ public class PublisherSensorMsgsMultiDOFJointState : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsMultiDOFJointState(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
