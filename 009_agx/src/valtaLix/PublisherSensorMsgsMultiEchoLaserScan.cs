@@ -79,6 +79,7 @@ public class PublisherSensorMsgsMultiEchoLaserScan : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsMultiEchoLaserScan(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
