@@ -79,6 +79,7 @@ public class PublisherSensorMsgsNavSatStatus : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsNavSatStatus(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
