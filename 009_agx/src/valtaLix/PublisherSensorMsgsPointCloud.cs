@@ -78,6 +78,7 @@ public class PublisherSensorMsgsPointCloud : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsPointCloud(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
