@@ -78,6 +78,7 @@ public class PublisherSensorMsgsPointCloud2 : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsPointCloud2(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
