@@ -78,6 +78,7 @@ public class PublisherSensorMsgsRegionOfInterest : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsRegionOfInterest(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
