@@ -76,6 +76,7 @@ public class PublisherSensorMsgsRelativeHumidity : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherSensorMsgsRelativeHumidity(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
