@@ -73,6 +73,7 @@ public class PublisherStdMsgsByteMultiArray : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsByteMultiArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
