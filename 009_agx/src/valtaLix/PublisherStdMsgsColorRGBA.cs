@@ -86,6 +86,7 @@ public class PublisherStdMsgsColorRGBA : global::agx.CSBase, global::System.IDis
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsColorRGBA(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
