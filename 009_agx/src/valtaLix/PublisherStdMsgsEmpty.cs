@@ -80,6 +80,7 @@ public class PublisherStdMsgsEmpty : global::agx.CSBase, global::System.IDisposa
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsEmpty(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
