@@ -82,6 +82,7 @@ public class PublisherStdMsgsFloat32 : global::agx.CSBase, global::System.IDispo
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsFloat32(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
