@@ -82,6 +82,7 @@ public class PublisherStdMsgsFloat32MultiArray : global::agx.CSBase, global::Sys
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsFloat32MultiArray(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
