@@ -82,6 +82,7 @@ public class PublisherStdMsgsFloat64 : global::agx.CSBase, global::System.IDispo
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsFloat64(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
