@@ -80,6 +80,7 @@ public class PublisherStdMsgsFloat64MultiArray : global::agx.CSBase, global::Sys
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsFloat64MultiArray(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
