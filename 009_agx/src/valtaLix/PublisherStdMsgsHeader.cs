@@ -82,6 +82,7 @@ public class PublisherStdMsgsHeader : global::agx.CSBase, global::System.IDispos
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsHeader(swigCPtr);
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
