@@ -82,6 +82,7 @@ public class PublisherStdMsgsInt16 : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsInt16(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
