@@ -82,6 +82,7 @@ public class PublisherStdMsgsInt16MultiArray : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsInt16MultiArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
