@@ -82,6 +82,7 @@ public class PublisherStdMsgsInt32MultiArray : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsInt32MultiArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
