@@ -82,6 +82,7 @@ public class PublisherStdMsgsInt64 : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_PublisherStdMsgsInt64(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
