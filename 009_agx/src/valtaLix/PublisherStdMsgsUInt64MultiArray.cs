@@ -94,6 +94,7 @@ public class PublisherStdMsgsUInt64MultiArray : agx.CSBase, IDisposable {
                 valtaLixSWIGPINVOKE.delete_PublisherStdMsgsUInt64MultiArray(swigCPtr);
             }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
