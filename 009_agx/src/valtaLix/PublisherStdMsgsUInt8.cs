@@ -88,6 +88,7 @@ public class PublisherStdMsgsUInt8 : agx.CSBase, IDisposable {
                 valtaLixSWIGPINVOKE.delete_PublisherStdMsgsUInt8(swigCPtr);
             }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
