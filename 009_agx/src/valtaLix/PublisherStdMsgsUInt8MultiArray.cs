@@ -93,6 +93,7 @@ public class PublisherStdMsgsUInt8MultiArray : agx.CSBase, IDisposable {
                 valtaLixSWIGPINVOKE.delete_PublisherStdMsgsUInt8MultiArray(swigCPtr);
             }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
