@@ -87,6 +87,7 @@ public class QOS : agx.CSBase, IDisposable {
                 valtaLixSWIGPINVOKE.delete_QOS(swigCPtr);
             }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
