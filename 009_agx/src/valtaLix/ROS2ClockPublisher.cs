@@ -53,6 +53,7 @@ public class ROS2ClockPublisher : agxSDK.StepEventListener {
                 valtaLixSWIGPINVOKE.delete_ROS2ClockPublisher(swigCPtr);
             }
         }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
