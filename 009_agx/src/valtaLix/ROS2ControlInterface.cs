@@ -45,6 +45,7 @@ public class ROS2ControlInterface : agxSDK.StepEventListener {
                 valtaLixSWIGPINVOKE.delete_ROS2ControlInterface(swigCPtr);
             }
         }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
