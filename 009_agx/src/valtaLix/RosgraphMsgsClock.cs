@@ -78,6 +78,7 @@ public class RosgraphMsgsClock : agx.CSBase, IDisposable {
                 valtaLixSWIGPINVOKE.delete_RosgraphMsgsClock(swigCPtr);
             }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
