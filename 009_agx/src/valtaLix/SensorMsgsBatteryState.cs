@@ -100,6 +100,7 @@ public class SensorMsgsBatteryState : agx.CSBase, IDisposable {
 					valtaLixSWIGPINVOKE.delete_SensorMsgsBatteryState(swigCPtr);
 				}
 			}
+			swigCPtr = new HandleRef(null, IntPtr.Zero);
 		}
 	}
 
