@@ -87,6 +87,7 @@ public class SensorMsgsCameraInfo : agx.CSBase, IDisposable {
 					valtaLixSWIGPINVOKE.delete_SensorMsgsCameraInfo(swigCPtr);
 				}
 			}
+			swigCPtr = new HandleRef(null, IntPtr.Zero);
 		}
 	}
 
