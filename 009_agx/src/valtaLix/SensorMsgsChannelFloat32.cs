@@ -82,6 +82,7 @@ public class SensorMsgsChannelFloat32 : agx.CSBase, IDisposable {
 					valtaLixSWIGPINVOKE.delete_SensorMsgsChannelFloat32(swigCPtr);
 				}
 			}
+			swigCPtr = new HandleRef(null, IntPtr.Zero);
 		}
 	}
 
