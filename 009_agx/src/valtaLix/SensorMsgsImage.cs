@@ -97,6 +97,7 @@ public class SensorMsgsImage : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SensorMsgsImage(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
