@@ -92,6 +92,7 @@ public class SensorMsgsImu : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SensorMsgsImu(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
