@@ -91,6 +91,7 @@ public class SensorMsgsJointState : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SensorMsgsJointState(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
