@@ -87,6 +87,7 @@ public class SensorMsgsJoy : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SensorMsgsJoy(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
