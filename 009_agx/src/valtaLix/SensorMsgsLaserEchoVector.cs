@@ -87,6 +87,7 @@ public class SensorMsgsLaserEchoVector : agx.CSBase, IDisposable, System.Collect
           valtaLixSWIGPINVOKE.delete_SensorMsgsLaserEchoVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
