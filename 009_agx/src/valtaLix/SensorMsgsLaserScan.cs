@@ -78,6 +78,7 @@ public class SensorMsgsLaserScan : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SensorMsgsLaserScan(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
