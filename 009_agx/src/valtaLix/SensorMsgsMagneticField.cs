@@ -76,6 +76,7 @@ public class SensorMsgsMagneticField : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SensorMsgsMagneticField(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
