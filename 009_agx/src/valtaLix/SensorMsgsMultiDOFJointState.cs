@@ -84,6 +84,7 @@ public class SensorMsgsMultiDOFJointState : global::agx.CSBase, global::System.I
         valtaLixSWIGPINVOKE.delete_SensorMsgsMultiDOFJointState(swigCPtr);
       }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
