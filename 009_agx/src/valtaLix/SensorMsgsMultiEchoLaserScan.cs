@@ -117,6 +117,7 @@ public class SensorMsgsMultiEchoLaserScan : global::agx.CSBase, global::System.I
         valtaLixSWIGPINVOKE.delete_SensorMsgsMultiEchoLaserScan(swigCPtr);
       }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
