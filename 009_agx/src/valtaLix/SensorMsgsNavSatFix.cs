@@ -114,6 +114,7 @@ public class SensorMsgsNavSatFix : global::agx.CSBase, global::System.IDisposabl
         valtaLixSWIGPINVOKE.delete_SensorMsgsNavSatFix(swigCPtr);
       }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
