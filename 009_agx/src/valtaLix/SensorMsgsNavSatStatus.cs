@@ -81,6 +81,7 @@ public class SensorMsgsNavSatStatus : global::agx.CSBase, global::System.IDispos
         valtaLixSWIGPINVOKE.delete_SensorMsgsNavSatStatus(swigCPtr);
       }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
     }
   }
 
