@@ -107,6 +107,7 @@ public class SensorMsgsPointCloud : CSBase, IDisposable  {
                   valtaLixSWIGPINVOKE.delete_SensorMsgsPointCloud(swigCPtr);
             }
         }
+        swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
       }
     }
 
