@@ -102,6 +102,7 @@ public class SensorMsgsPointCloud2 : CSBase, IDisposable  {
                   valtaLixSWIGPINVOKE.delete_SensorMsgsPointCloud2(swigCPtr);
             }
         }
+        swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
       }
     }
 
