@@ -96,6 +96,7 @@ public class SensorMsgsPointField : CSBase, IDisposable  {
                   valtaLixSWIGPINVOKE.delete_SensorMsgsPointField(swigCPtr);
             }
         }
+        swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
       }
     }
 
