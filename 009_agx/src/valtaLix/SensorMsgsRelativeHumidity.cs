@@ -110,6 +110,7 @@ namespace valtaLix
                     }
                     catch ( AccessViolationException ) {}
                 }
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
             }
         }
 
