@@ -106,6 +106,7 @@ namespace valtaLix
                     }
                     catch ( AccessViolationException ) {}
                 }
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
             }
         }
 
