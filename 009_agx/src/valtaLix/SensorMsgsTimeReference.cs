@@ -105,6 +105,7 @@ namespace valtaLix
                     }
                     catch ( AccessViolationException ) {}
                 }
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
             }
         }
 
