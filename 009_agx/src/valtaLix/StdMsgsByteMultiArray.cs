@@ -103,6 +103,7 @@ namespace valtaLix
                     }
                     catch ( AccessViolationException ) {}
                 }
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
             }
         }
 
