@@ -104,6 +104,7 @@ namespace valtaLix
                     }
                     catch ( AccessViolationException ) {}
                 }
+                swigCPtr = new HandleRef(null, IntPtr.Zero);
             }
         }
 
