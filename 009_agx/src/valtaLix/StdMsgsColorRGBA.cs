@@ -85,6 +85,7 @@ public class StdMsgsColorRGBA : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_StdMsgsColorRGBA(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
 
 
     }
