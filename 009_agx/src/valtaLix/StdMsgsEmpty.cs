@@ -78,6 +78,7 @@ public class StdMsgsEmpty : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_StdMsgsEmpty(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
 
 
     }
