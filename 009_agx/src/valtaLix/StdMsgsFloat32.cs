@@ -77,6 +77,7 @@ public class StdMsgsFloat32 : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_StdMsgsFloat32(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
 
 
     }
