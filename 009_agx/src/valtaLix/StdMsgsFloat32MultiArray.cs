@@ -78,6 +78,7 @@ public class StdMsgsFloat32MultiArray : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_StdMsgsFloat32MultiArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
 
 
     }
