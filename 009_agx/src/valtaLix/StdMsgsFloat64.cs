@@ -77,6 +77,7 @@ public class StdMsgsFloat64 : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_StdMsgsFloat64(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
 
 
     }
