@@ -78,6 +78,7 @@ public class StdMsgsFloat64MultiArray : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_StdMsgsFloat64MultiArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
 
 
     }
