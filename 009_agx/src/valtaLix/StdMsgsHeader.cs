@@ -77,6 +77,7 @@ public class StdMsgsHeader : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_StdMsgsHeader(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
 
 
     }
