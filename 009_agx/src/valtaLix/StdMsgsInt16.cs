@@ -77,6 +77,7 @@ public class StdMsgsInt16 : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_StdMsgsInt16(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
 
 
     }
