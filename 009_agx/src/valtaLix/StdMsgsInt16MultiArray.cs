@@ -88,6 +88,7 @@ public class StdMsgsInt16MultiArray : agx.CSBase, System.IDisposable
                   valtaLixSWIGPINVOKE.delete_StdMsgsInt16MultiArray(swigCPtr);
                 }
               }
+              swigCPtr = new HandleRef(null,IntPtr.Zero);
           }
         }
 
