@@ -86,6 +86,7 @@ public class StdMsgsInt32 : agx.CSBase, System.IDisposable
                   valtaLixSWIGPINVOKE.delete_StdMsgsInt32(swigCPtr);
                 }
               }
+              swigCPtr = new HandleRef(null,IntPtr.Zero);
           }
         }
 
