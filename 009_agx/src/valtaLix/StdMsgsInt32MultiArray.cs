@@ -87,6 +87,7 @@ public class StdMsgsInt32MultiArray : agx.CSBase, System.IDisposable
                   valtaLixSWIGPINVOKE.delete_StdMsgsInt32MultiArray(swigCPtr);
                 }
               }
+              swigCPtr = new HandleRef(null,IntPtr.Zero);
           }
         }
 
