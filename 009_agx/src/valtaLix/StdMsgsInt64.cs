@@ -86,6 +86,7 @@ public class StdMsgsInt64 : agx.CSBase, System.IDisposable
                   valtaLixSWIGPINVOKE.delete_StdMsgsInt64(swigCPtr);
                 }
               }
+              swigCPtr = new HandleRef(null,IntPtr.Zero);
           }
         }
 
