@@ -85,6 +85,7 @@ public class StdMsgsInt8 : agx.CSBase, System.IDisposable
                   valtaLixSWIGPINVOKE.delete_StdMsgsInt8(swigCPtr);
                 }
               }
+              swigCPtr = new HandleRef(null,IntPtr.Zero);
           }
         }
 
