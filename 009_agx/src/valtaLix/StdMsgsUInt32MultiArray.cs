@@ -91,6 +91,7 @@ public class StdMsgsUInt32MultiArray : agx.CSBase, IDisposable {
           }
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
