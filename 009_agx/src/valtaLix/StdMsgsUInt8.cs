@@ -82,6 +82,7 @@ public class StdMsgsUInt8 : agx.CSBase, IDisposable {
           }
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
