@@ -88,6 +88,7 @@ public class StdMsgsUInt8MultiArray : agx.CSBase, IDisposable {
           }
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
