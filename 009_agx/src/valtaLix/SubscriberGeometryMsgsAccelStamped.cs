@@ -84,6 +84,7 @@ public class SubscriberGeometryMsgsAccelStamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsAccelStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
