@@ -85,6 +85,7 @@ public class SubscriberGeometryMsgsAccelWithCovariance : agx.CSBase, IDisposable
           valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsAccelWithCovariance(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
