@@ -85,6 +85,7 @@ public class SubscriberGeometryMsgsAccelWithCovarianceStamped : agx.CSBase, IDis
           valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsAccelWithCovarianceStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
