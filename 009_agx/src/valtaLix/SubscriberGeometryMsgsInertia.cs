@@ -82,6 +82,7 @@ public class SubscriberGeometryMsgsInertia : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsInertia(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
