@@ -83,6 +83,7 @@ public class SubscriberGeometryMsgsPointStamped : agx.CSBase, IDisposable {
                 valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsPointStamped(swigCPtr);
             }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
