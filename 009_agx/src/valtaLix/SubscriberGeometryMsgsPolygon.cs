@@ -83,6 +83,7 @@ public class SubscriberGeometryMsgsPolygon : agx.CSBase, IDisposable {
                 valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsPolygon(swigCPtr);
             }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
