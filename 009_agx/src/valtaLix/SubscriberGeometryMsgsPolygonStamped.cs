@@ -83,6 +83,7 @@ public class SubscriberGeometryMsgsPolygonStamped : agx.CSBase, IDisposable {
                 valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsPolygonStamped(swigCPtr);
             }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
