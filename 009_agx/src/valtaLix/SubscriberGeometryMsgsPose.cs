@@ -83,6 +83,7 @@ public class SubscriberGeometryMsgsPose : agx.CSBase, IDisposable {
                 valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsPose(swigCPtr);
             }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
