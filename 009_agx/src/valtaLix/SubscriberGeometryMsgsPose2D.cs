@@ -83,6 +83,7 @@ public class SubscriberGeometryMsgsPose2D : agx.CSBase, IDisposable {
                 valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsPose2D(swigCPtr);
             }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
