@@ -82,6 +82,7 @@ public class SubscriberGeometryMsgsPoseStamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsPoseStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
