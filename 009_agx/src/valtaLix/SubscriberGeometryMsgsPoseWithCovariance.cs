@@ -82,6 +82,7 @@ public class SubscriberGeometryMsgsPoseWithCovariance : agx.CSBase, IDisposable 
           valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsPoseWithCovariance(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
