@@ -82,6 +82,7 @@ public class SubscriberGeometryMsgsPoseWithCovarianceStamped : agx.CSBase, IDisp
           valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsPoseWithCovarianceStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
