@@ -78,6 +78,7 @@ public class SubscriberGeometryMsgsQuaternion : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsQuaternion(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
