@@ -80,6 +80,7 @@ public class SubscriberGeometryMsgsQuaternionStamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsQuaternionStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
