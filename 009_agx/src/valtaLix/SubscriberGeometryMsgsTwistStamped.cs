@@ -98,6 +98,7 @@ public class SubscriberGeometryMsgsTwistStamped : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsTwistStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
