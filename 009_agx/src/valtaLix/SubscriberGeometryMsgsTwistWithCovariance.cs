@@ -103,6 +103,7 @@ public class SubscriberGeometryMsgsTwistWithCovariance
               swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
