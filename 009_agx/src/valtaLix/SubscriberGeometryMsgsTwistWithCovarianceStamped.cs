@@ -109,6 +109,7 @@ public class SubscriberGeometryMsgsTwistWithCovarianceStamped
                   swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
