@@ -101,6 +101,7 @@ public class SubscriberGeometryMsgsVector3Stamped : agx.CSBase, IDisposable {
               swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
