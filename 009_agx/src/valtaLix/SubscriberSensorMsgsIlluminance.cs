@@ -93,6 +93,7 @@ public class SubscriberSensorMsgsIlluminance : CSBase, IDisposable {
         valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsIlluminance(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
