@@ -88,6 +88,7 @@ public class SubscriberSensorMsgsImage : CSBase, IDisposable {
         valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsImage(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
