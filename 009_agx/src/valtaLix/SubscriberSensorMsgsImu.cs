@@ -87,6 +87,7 @@ public class SubscriberSensorMsgsImu : CSBase, IDisposable {
         valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsImu(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
