@@ -88,6 +88,7 @@ public class SubscriberSensorMsgsJointState : CSBase, IDisposable {
         valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsJointState(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
