@@ -89,6 +89,7 @@ public class SubscriberSensorMsgsJoyFeedback : CSBase, IDisposable {
         valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsJoyFeedback(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
