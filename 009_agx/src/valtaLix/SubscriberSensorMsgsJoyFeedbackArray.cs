@@ -90,6 +90,7 @@ public class SubscriberSensorMsgsJoyFeedbackArray : CSBase, IDisposable {
         valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsJoyFeedbackArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
