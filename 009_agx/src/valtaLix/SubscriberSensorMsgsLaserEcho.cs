@@ -61,6 +61,7 @@ public class SubscriberSensorMsgsLaserEcho : agx.CSBase, System.IDisposable {
      // Clearing swigCMemOwn before releasing makes a second Dispose, or the finalizer after
      // Dispose, a no-op, so the native object is released at most once.
      lock(this) { if(isReferencedClass()) { if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {   swigCMemOwn = false;   try { unreference();  } catch(AccessViolationException) {  };            }}}else if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {      swigCMemOwn = false;      valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsLaserEcho(swigCPtr);     }     } }
+     swigCPtr = new HandleRef(null, IntPtr.Zero);
    }
 
   /// <summary>
