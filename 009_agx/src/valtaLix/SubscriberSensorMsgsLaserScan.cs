@@ -57,6 +57,7 @@ public class SubscriberSensorMsgsLaserScan : agx.CSBase, System.IDisposable {
      // Reference-counted natives are unreferenced rather than deleted; the ownership flag is
      // cleared first so repeated calls do nothing.
      lock(this) { if(isReferencedClass()) { if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {   swigCMemOwn = false;   try { unreference();  } catch(AccessViolationException) {  };            }}}else if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {      swigCMemOwn = false;      valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsLaserScan(swigCPtr);     }     } }
+     swigCPtr = new HandleRef(null, IntPtr.Zero);
    }
 
   /// <summary>
