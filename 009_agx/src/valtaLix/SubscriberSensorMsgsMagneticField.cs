@@ -57,6 +57,7 @@ public class SubscriberSensorMsgsMagneticField : agx.CSBase, System.IDisposable 
      // The lock keeps concurrent Dispose and finalizer calls from both seeing swigCMemOwn as true
      // and releasing the native object twice.
      lock(this) { if(isReferencedClass()) { if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {   swigCMemOwn = false;   try { unreference();  } catch(AccessViolationException) {  };            }}}else if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {      swigCMemOwn = false;      valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsMagneticField(swigCPtr);     }     } }
+     swigCPtr = new HandleRef(null, IntPtr.Zero);
    }
 
   /// <summary>
