@@ -61,6 +61,7 @@ public class SubscriberSensorMsgsMultiDOFJointState : agx.CSBase, System.IDispos
      // Only an owning wrapper with a non-zero handle releases anything; the flag is cleared before
      // the release so the release cannot run twice.
      lock(this) { if(isReferencedClass()) { if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {   swigCMemOwn = false;   try { unreference();  } catch(AccessViolationException) {  };            }}}else if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {      swigCMemOwn = false;      valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsMultiDOFJointState(swigCPtr);     }     } }
+     swigCPtr = new HandleRef(null, IntPtr.Zero);
    }
 
   /// <summary>
