@@ -61,6 +61,7 @@ public class SubscriberSensorMsgsMultiEchoLaserScan : agx.CSBase, System.IDispos
      // An access violation raised while unreferencing is swallowed, so disposal always completes
      // even when the native side fails.
      lock(this) { if(isReferencedClass()) { if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {   swigCMemOwn = false;   try { unreference();  } catch(AccessViolationException) {  };            }}}else if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {      swigCMemOwn = false;      valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsMultiEchoLaserScan(swigCPtr);     }     } }
+     swigCPtr = new HandleRef(null, IntPtr.Zero);
    }
 
   /// <summary>
