@@ -57,6 +57,7 @@ public class SubscriberSensorMsgsNavSatFix : agx.CSBase, System.IDisposable {
      // Clearing swigCMemOwn before the native release makes a later finalizer run a no-op after
      // Dispose.
      lock(this) { if(isReferencedClass()) { if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {   swigCMemOwn = false;   try { unreference();  } catch(AccessViolationException) {  };            }}}else if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {      swigCMemOwn = false;      valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsNavSatFix(swigCPtr);     }     } }
+     swigCPtr = new HandleRef(null, IntPtr.Zero);
    }
 
   /// <summary>
