@@ -61,6 +61,7 @@ public class SubscriberSensorMsgsNavSatStatus : agx.CSBase, System.IDisposable {
      // Reference-counted natives are unreferenced rather than deleted, and the ownership flag is
      // cleared first so this runs once.
      lock(this) { if(isReferencedClass()) { if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {   swigCMemOwn = false;   try { unreference();  } catch(AccessViolationException) {  };            }}}else if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {             {      swigCMemOwn = false;      valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsNavSatStatus(swigCPtr);     }     } }
+     swigCPtr = new HandleRef(null, IntPtr.Zero);
    }
 
   /// <summary>
