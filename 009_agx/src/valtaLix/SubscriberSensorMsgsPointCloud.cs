@@ -95,6 +95,7 @@ public class SubscriberSensorMsgsPointCloud : agx.CSBase, System.IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsPointCloud(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
