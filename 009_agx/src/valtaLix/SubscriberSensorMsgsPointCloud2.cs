@@ -95,6 +95,7 @@ public class SubscriberSensorMsgsPointCloud2 : agx.CSBase, System.IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsPointCloud2(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
