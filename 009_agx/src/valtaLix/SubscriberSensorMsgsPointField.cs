@@ -95,6 +95,7 @@ public class SubscriberSensorMsgsPointField : agx.CSBase, System.IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsPointField(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
