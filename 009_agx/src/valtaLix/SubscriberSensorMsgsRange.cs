@@ -94,6 +94,7 @@ public class SubscriberSensorMsgsRange : agx.CSBase, System.IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsRange(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
