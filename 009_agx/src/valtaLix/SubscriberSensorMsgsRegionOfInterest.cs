@@ -95,6 +95,7 @@ public class SubscriberSensorMsgsRegionOfInterest : agx.CSBase, System.IDisposab
           valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsRegionOfInterest(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
