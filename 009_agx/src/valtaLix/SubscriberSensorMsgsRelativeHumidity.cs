@@ -95,6 +95,7 @@ public class SubscriberSensorMsgsRelativeHumidity : agx.CSBase, System.IDisposab
           valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsRelativeHumidity(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
