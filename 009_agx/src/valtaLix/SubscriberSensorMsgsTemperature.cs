@@ -95,6 +95,7 @@ public class SubscriberSensorMsgsTemperature : agx.CSBase, System.IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsTemperature(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
     }
   }
 
