@@ -77,6 +77,7 @@ public class SubscriberSensorMsgsTimeReference : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsTimeReference(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     }
   }
 
