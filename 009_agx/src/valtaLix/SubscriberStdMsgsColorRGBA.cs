@@ -77,6 +77,7 @@ public class SubscriberStdMsgsColorRGBA : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberStdMsgsColorRGBA(swigCPtr);
         }
       }
+      swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
     }
   }
 
