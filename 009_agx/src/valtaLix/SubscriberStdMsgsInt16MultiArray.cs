@@ -96,6 +96,7 @@ public class SubscriberStdMsgsInt16MultiArray : agx.CSBase, IDisposable {
             }
           }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       }
   }
 
