@@ -76,6 +76,7 @@ public class SubscriberStdMsgsInt64 : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberStdMsgsInt64(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
