@@ -76,6 +76,7 @@ public class SubscriberStdMsgsString : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberStdMsgsString(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
