@@ -85,6 +85,7 @@ public class SubscriberStdMsgsUInt16 : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberStdMsgsUInt16(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
