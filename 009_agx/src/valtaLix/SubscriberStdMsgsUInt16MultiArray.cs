@@ -85,6 +85,7 @@ public class SubscriberStdMsgsUInt16MultiArray : agx.CSBase, IDisposable {
           valtaLixSWIGPINVOKE.delete_SubscriberStdMsgsUInt16MultiArray(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
