@@ -114,6 +114,7 @@ public class UInt32StdVector : agx.CSBase, IList<uint>, System.IDisposable {
             valtaLixSWIGPINVOKE.delete_UInt32StdVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
