@@ -111,6 +111,7 @@ public class UInt64StdVector : agx.CSBase, IList<ulong>, System.IDisposable {
             valtaLixSWIGPINVOKE.delete_UInt64StdVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
