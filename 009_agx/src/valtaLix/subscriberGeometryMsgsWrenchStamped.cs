@@ -81,6 +81,7 @@ protected void ReconfigureSwigPointer(IntPtr cPtr) { swigCPtr = new HandleRef(th
           valtaLixSWIGPINVOKE.delete_SubscriberGeometryMsgsWrenchStamped(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
