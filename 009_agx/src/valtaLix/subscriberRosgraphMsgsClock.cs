@@ -74,6 +74,7 @@ protected void ReconfigureSwigPointer(IntPtr cPtr) { swigCPtr = new HandleRef(th
           valtaLixSWIGPINVOKE.delete_SubscriberRosgraphMsgsClock(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
