@@ -76,6 +76,7 @@ protected void ReconfigureSwigPointer(IntPtr cPtr) { swigCPtr = new HandleRef(th
           valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsChannelFloat32(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
