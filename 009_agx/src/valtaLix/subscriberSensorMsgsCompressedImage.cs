@@ -73,6 +73,7 @@ protected void ReconfigureSwigPointer(IntPtr cPtr) { swigCPtr = new HandleRef(th
           valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsCompressedImage(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
