@@ -73,6 +73,7 @@ protected void ReconfigureSwigPointer(IntPtr cPtr) { swigCPtr = new HandleRef(th
           valtaLixSWIGPINVOKE.delete_SubscriberSensorMsgsFluidPressure(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
