@@ -98,6 +98,7 @@ public static bool operator !=(SensorMsgsPointFieldVector o1, SensorMsgsPointFie
           valtaLixSWIGPINVOKE.delete_SensorMsgsPointFieldVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
