@@ -82,6 +82,7 @@ public static bool operator !=(SensorMsgsRange o1, SensorMsgsRange o2) {
           valtaLixSWIGPINVOKE.delete_SensorMsgsRange(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
