@@ -80,6 +80,7 @@ public static bool operator !=(SensorMsgsRegionOfInterest o1, SensorMsgsRegionOf
           valtaLixSWIGPINVOKE.delete_SensorMsgsRegionOfInterest(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
