@@ -39,6 +39,7 @@ namespace weldaVia {
             weldaViaSWIGPINVOKE.delete_BufferDataGenerator(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
