@@ -35,6 +35,7 @@ namespace weldaVia {
             throw new MethodAccessException("C++ destructor does not have public access");
           }
         }
+        swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
