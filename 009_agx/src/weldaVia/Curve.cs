@@ -35,6 +35,7 @@ namespace weldaVia {
             weldaViaSWIGPINVOKE.delete_Curve(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
         base.Dispose(disposing);
       }
     }
