@@ -85,6 +85,7 @@ namespace weldaVia {
                 weldaViaSWIGPINVOKE.delete_CurvePointVector(swigCPtr);
               }
             }
+            swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
           }
       }
       /// <summary>
