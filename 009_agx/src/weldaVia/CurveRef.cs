@@ -87,6 +87,7 @@ public class CurveRef : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         weldaViaSWIGPINVOKE.delete_CurveRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
