@@ -66,6 +66,7 @@ public class CurveRefVector : agx.CSBase, IDisposable, global::System.Collection
         swigCMemOwn = false;
         weldaViaSWIGPINVOKE.delete_CurveRefVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
