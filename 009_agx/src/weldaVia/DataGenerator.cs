@@ -55,6 +55,7 @@ public class DataGenerator : agx.Referenced {
           }
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       // The base dispose runs inside the lock, after ownership has been given up.
       base.Dispose(disposing);
     }
@@ -136,10 +137,12 @@ public class DataGenerator : agx.Referenced {
               // the finalizer.
               unreference();
             } catch (global::System.AccessViolationException) {
+              swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
               return;
             }
           }
         }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       }
     }
 
