@@ -43,6 +43,7 @@ public class DataListener : agxSDK.EventListener {
           }
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
