@@ -43,6 +43,7 @@ public class DataSeries : agx.Referenced {
           }
         }
       }
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
