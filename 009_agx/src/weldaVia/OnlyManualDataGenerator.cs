@@ -41,6 +41,7 @@ public class OnlyManualDataGenerator : DataGenerator {
           weldaViaSWIGPINVOKE.delete_OnlyManualDataGenerator(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
