@@ -82,6 +82,7 @@ public class OutputRef : agx.CSBase, IDisposable {
             weldaViaSWIGPINVOKE.delete_OutputRef(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
