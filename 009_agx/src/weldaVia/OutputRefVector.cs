@@ -74,6 +74,7 @@ public class OutputRefVector : agx.CSBase, IDisposable, global::System.Collectio
             weldaViaSWIGPINVOKE.delete_OutputRefVector(swigCPtr);
           }
         }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
