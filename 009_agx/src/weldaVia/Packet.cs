@@ -43,6 +43,7 @@ public class Packet : agx.Referenced {
           weldaViaSWIGPINVOKE.delete_Packet(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
