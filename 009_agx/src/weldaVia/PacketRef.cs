@@ -73,6 +73,7 @@ public class PacketRef : agx.CSBase, IDisposable {
           weldaViaSWIGPINVOKE.delete_PacketRef(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
