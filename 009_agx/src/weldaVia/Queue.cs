@@ -39,6 +39,7 @@ public class Queue : agx.Referenced {
           weldaViaSWIGPINVOKE.delete_Queue(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
