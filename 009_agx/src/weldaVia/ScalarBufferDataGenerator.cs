@@ -39,6 +39,7 @@ public class ScalarBufferDataGenerator : DataGenerator {
           weldaViaSWIGPINVOKE.delete_ScalarBufferDataGenerator(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
