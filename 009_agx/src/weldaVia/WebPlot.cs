@@ -49,6 +49,7 @@ public class WebPlot : Output {
         swigCMemOwn = false;
         throw new global::System.MethodAccessException("C++ destructor does not have public access");
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
