@@ -48,6 +48,7 @@ public class Window : agx.Referenced {
         swigCMemOwn = false;
         weldaViaSWIGPINVOKE.delete_Window(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
