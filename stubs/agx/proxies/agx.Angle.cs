@@ -38,6 +38,7 @@ public class Angle : Referenced {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_Angle(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
