@@ -38,6 +38,7 @@ public class AngularJointBase : Constraint {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_AngularJointBase(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
