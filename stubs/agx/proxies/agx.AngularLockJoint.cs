@@ -38,6 +38,7 @@ public class AngularLockJoint : Constraint, agx.IPoolable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_AngularLockJoint(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
