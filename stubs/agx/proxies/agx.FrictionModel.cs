@@ -38,6 +38,7 @@ public class FrictionModel : Referenced {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_FrictionModel(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
