@@ -38,6 +38,7 @@ public class ICloneable : Referenced {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ICloneable(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
