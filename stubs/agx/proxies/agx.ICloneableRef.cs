@@ -40,6 +40,7 @@ public class ICloneableRef : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ICloneableRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
