@@ -38,6 +38,7 @@ public class Interaction : Referenced {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_Interaction(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
