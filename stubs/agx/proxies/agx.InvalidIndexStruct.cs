@@ -37,6 +37,7 @@ public class InvalidIndexStruct : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_InvalidIndexStruct(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
