@@ -38,6 +38,7 @@ public class IterativeProjectedConeFriction : FrictionModel {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_IterativeProjectedConeFriction(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
