@@ -35,6 +35,7 @@ public class MobilitySolver : Referenced {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_MobilitySolver(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
