@@ -38,6 +38,7 @@ public class OrientedBoxFrictionModel : BoxFrictionModel {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_OrientedBoxFrictionModel(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
