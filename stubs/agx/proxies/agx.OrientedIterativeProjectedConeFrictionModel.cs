@@ -38,6 +38,7 @@ public class OrientedIterativeProjectedConeFrictionModel : IterativeProjectedCon
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_OrientedIterativeProjectedConeFrictionModel(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
