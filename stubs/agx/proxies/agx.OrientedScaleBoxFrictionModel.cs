@@ -38,6 +38,7 @@ public class OrientedScaleBoxFrictionModel : ScaleBoxFrictionModel {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_OrientedScaleBoxFrictionModel(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
