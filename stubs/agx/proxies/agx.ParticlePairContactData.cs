@@ -37,6 +37,7 @@ public class ParticlePairContactData : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ParticlePairContactData(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
