@@ -37,6 +37,7 @@ public class ParticlePairContactInformation : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ParticlePairContactInformation(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
