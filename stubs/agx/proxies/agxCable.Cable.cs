@@ -35,6 +35,7 @@ public class Cable : agx.Referenced, agx.IPoolable {
         swigCMemOwn = false;
         agxCableSWIGPINVOKE.delete_Cable(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
