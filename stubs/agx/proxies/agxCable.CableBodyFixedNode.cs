@@ -35,6 +35,7 @@ public class CableBodyFixedNode : agx.Referenced {
         swigCMemOwn = false;
         agxCableSWIGPINVOKE.delete_CableBodyFixedNode(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
