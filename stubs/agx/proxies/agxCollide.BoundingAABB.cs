@@ -37,6 +37,7 @@ public class BoundingAABB : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxCollideSWIGPINVOKE.delete_BoundingAABB(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
