@@ -37,6 +37,7 @@ public class GeometryPair : agx.CSBase, IDisposable, agx.IPoolable {
         swigCMemOwn = false;
         agxCollideSWIGPINVOKE.delete_GeometryPair(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
