@@ -35,6 +35,7 @@ public class ScalarAttribute : Attribute {
         swigCMemOwn = false;
         agxDataSWIGPINVOKE.delete_ScalarAttribute(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
