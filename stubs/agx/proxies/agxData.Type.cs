@@ -35,6 +35,7 @@ public class Type : agx.Referenced {
         swigCMemOwn = false;
         agxDataSWIGPINVOKE.delete_Type(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
