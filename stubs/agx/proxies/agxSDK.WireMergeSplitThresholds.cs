@@ -35,6 +35,7 @@ public class WireMergeSplitThresholds : MergeSplitThresholds {
         swigCMemOwn = false;
         agxSDKSWIGPINVOKE.delete_WireMergeSplitThresholds(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
