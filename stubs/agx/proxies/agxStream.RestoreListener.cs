@@ -35,6 +35,7 @@ public class RestoreListener : agx.Referenced {
         swigCMemOwn = false;
         agxStreamSWIGPINVOKE.delete_RestoreListener(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
