@@ -35,6 +35,7 @@ public class StorageStream : agx.Referenced {
         swigCMemOwn = false;
         agxStreamSWIGPINVOKE.delete_StorageStream(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
