@@ -35,6 +35,7 @@ public class DeformController : agx.Referenced {
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_DeformController(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
