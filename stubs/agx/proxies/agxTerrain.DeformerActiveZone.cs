@@ -35,6 +35,7 @@ public class DeformerActiveZone : agx.Referenced {
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_DeformerActiveZone(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
