@@ -37,6 +37,7 @@ public class ScriptIDE : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         briviLorSWIGPINVOKE.delete_ScriptIDE(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
