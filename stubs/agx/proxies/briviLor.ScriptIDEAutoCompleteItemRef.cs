@@ -37,6 +37,7 @@ public class ScriptIDEAutoCompleteItemRef : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         briviLorSWIGPINVOKE.delete_ScriptIDEAutoCompleteItemRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
