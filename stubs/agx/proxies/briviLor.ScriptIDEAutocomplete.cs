@@ -37,6 +37,7 @@ public class ScriptIDEAutocomplete : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         briviLorSWIGPINVOKE.delete_ScriptIDEAutocomplete(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
