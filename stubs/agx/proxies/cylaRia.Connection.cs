@@ -35,6 +35,7 @@ public class Connection : agx.Referenced {
         swigCMemOwn = false;
         cylaRiaSWIGPINVOKE.delete_Connection(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
