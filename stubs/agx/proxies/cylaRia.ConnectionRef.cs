@@ -40,6 +40,7 @@ public class ConnectionRef : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         cylaRiaSWIGPINVOKE.delete_ConnectionRef(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
