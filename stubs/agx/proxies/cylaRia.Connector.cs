@@ -38,6 +38,7 @@ public class Connector : Unit {
         swigCMemOwn = false;
         cylaRiaSWIGPINVOKE.delete_Connector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       base.Dispose(disposing);
     }
   }
