@@ -37,6 +37,7 @@ public class AreaDefinition : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         evmeTorSWIGPINVOKE.delete_AreaDefinition(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
