@@ -37,6 +37,7 @@ public class CylindricalCoordinateRPY : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         evmeTorSWIGPINVOKE.delete_CylindricalCoordinateRPY(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
