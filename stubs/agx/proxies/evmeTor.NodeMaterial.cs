@@ -37,6 +37,7 @@ public class NodeMaterial : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         evmeTorSWIGPINVOKE.delete_NodeMaterial(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
