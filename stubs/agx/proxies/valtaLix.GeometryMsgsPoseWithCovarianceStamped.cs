@@ -37,6 +37,7 @@ public class GeometryMsgsPoseWithCovarianceStamped : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_GeometryMsgsPoseWithCovarianceStamped(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
