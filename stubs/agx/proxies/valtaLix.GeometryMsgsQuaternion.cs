@@ -37,6 +37,7 @@ public class GeometryMsgsQuaternion : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_GeometryMsgsQuaternion(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
