@@ -37,6 +37,7 @@ public class GeometryMsgsTransformStamped : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_GeometryMsgsTransformStamped(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
