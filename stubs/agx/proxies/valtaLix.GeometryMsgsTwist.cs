@@ -37,6 +37,7 @@ public class GeometryMsgsTwist : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_GeometryMsgsTwist(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
