@@ -37,6 +37,7 @@ public class SensorMsgsCompressedImage : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_SensorMsgsCompressedImage(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
