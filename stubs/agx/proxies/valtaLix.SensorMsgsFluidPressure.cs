@@ -37,6 +37,7 @@ public class SensorMsgsFluidPressure : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_SensorMsgsFluidPressure(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
