@@ -37,6 +37,7 @@ public class SensorMsgsIlluminance : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_SensorMsgsIlluminance(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
