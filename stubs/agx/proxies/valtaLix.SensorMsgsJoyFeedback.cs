@@ -37,6 +37,7 @@ public class SensorMsgsJoyFeedback : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_SensorMsgsJoyFeedback(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
