@@ -37,6 +37,7 @@ public class SensorMsgsJoyFeedbackArray : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_SensorMsgsJoyFeedbackArray(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
