@@ -37,6 +37,7 @@ public class StdMsgsUInt16MultiArray : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         valtaLixSWIGPINVOKE.delete_StdMsgsUInt16MultiArray(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
