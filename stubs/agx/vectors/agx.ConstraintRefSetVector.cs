@@ -113,6 +113,7 @@ public class ConstraintRefSetVector : CSBase, System.IDisposable, System.Collect
           agxSWIGPINVOKE.delete_ConstraintRefSetVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
