@@ -98,6 +98,7 @@ public class ConstraintRefVector : CSBase, System.IDisposable, System.Collection
           agxSWIGPINVOKE.delete_ConstraintRefVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
