@@ -37,6 +37,7 @@ public class EmitterRefSetVector : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_EmitterRefSetVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
