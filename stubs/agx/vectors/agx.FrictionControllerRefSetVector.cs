@@ -37,6 +37,7 @@ public class FrictionControllerRefSetVector : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_FrictionControllerRefSetVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
