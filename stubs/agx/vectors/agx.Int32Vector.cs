@@ -37,6 +37,7 @@ public class Int32Vector : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_Int32Vector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
