@@ -37,6 +37,7 @@ public class InteractionRefSetVector : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_InteractionRefSetVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
