@@ -37,6 +37,7 @@ public class MergedBodyRefSetVector : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_MergedBodyRefSetVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
