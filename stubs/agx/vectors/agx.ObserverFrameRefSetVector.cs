@@ -37,6 +37,7 @@ public class ObserverFrameRefSetVector : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ObserverFrameRefSetVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
