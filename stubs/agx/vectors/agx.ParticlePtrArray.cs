@@ -37,6 +37,7 @@ public class ParticlePtrArray : CSBase, IDisposable {
         swigCMemOwn = false;
         agxSWIGPINVOKE.delete_ParticlePtrArray(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
