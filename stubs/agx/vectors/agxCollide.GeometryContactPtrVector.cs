@@ -80,6 +80,7 @@ public class GeometryContactPtrVector : agx.CSBase, IDisposable, System.Collecti
             unreference();
           }
           catch(System.AccessViolationException) {
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
             return;
           }
         }
@@ -89,6 +90,7 @@ public class GeometryContactPtrVector : agx.CSBase, IDisposable, System.Collecti
           agxCollideSWIGPINVOKE.delete_GeometryContactPtrVector(swigCPtr);
         }
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
