@@ -37,6 +37,7 @@ public class ParticleGeometryContactVector : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxCollideSWIGPINVOKE.delete_ParticleGeometryContactVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
