@@ -37,6 +37,7 @@ public class Vec3StdVector : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxSDKSWIGPINVOKE.delete_Vec3StdVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
