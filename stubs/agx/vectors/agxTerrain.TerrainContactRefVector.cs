@@ -37,6 +37,7 @@ public class TerrainContactRefVector : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxTerrainSWIGPINVOKE.delete_TerrainContactRefVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
