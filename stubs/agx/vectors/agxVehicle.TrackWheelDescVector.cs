@@ -37,6 +37,7 @@ public class TrackWheelDescVector : agx.CSBase, IDisposable {
         swigCMemOwn = false;
         agxVehicleSWIGPINVOKE.delete_TrackWheelDescVector(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 }
