@@ -25,10 +25,46 @@ namespace Brick.Tests
         }
 
         [Fact]
+        public void LessOrEqualComparesInAModelExpression()
+        {
+            var r = Load(".format: 4\nMyRange:\n  .extends: Range\n  min: 1\n  max: 2\n  ok:\n    .type: Bool\n    .value: min <= max\n", "MyRange");
+            Assert.Equal(true, r._Get("ok"));
+        }
+
+        [Fact]
+        public void ScalarConversionTakesAnAttribute()
+        {
+            var r = (Range)Load(".format: 4\nMyRange:\n  .extends: Range\n  min: 2\n  max: Real(min)\n", "MyRange");
+            Assert.Equal(2.0, r.Max);
+        }
+
+        [Fact]
+        public void AttributeWhoseExpressionThrowsGivesTheSameErrorOnTheNextRead()
+        {
+            var r = Load(".format: 4\nMyRange:\n  .extends: Range\n  zero:\n    .type: Int\n    .value: 0\n  ratio:\n    .type: Int\n    .value: 1 / zero\n", "MyRange");
+            Assert.Throws<DivideByZeroException>(() => r["ratio"]);
+            Assert.Throws<DivideByZeroException>(() => r["ratio"]);
+        }
+
+        [Fact]
         public void UnknownBaseTypeIsReportedByName()
         {
             var e = Assert.ThrowsAny<Exception>(() => Load(".format: 4\nBad:\n  .extends: NoSuchType\n  max: 1\n", "Bad"));
             Assert.Contains("NoSuchType", Format.AstError.FormatException(e));
+        }
+
+        [Fact]
+        public void ModuleWithAnUnresolvedImportStillLoadsItsModels()
+        {
+            _BrickModule.Init();
+            var dir = TestEnvironment.NewDirectory();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "brick.config.yml"),
+                "ModuleConfig:\n  name: UnresolvedImport\n  import:\n    NoSuchModule:\n      autoImport: true\n");
+            var path = System.IO.Path.Combine(dir, "m.yml");
+            System.IO.File.WriteAllText(path, ".format: 4\nMyRange:\n  .extends: Range\n  min: 1\n");
+            var file = File.FromFilepath(path);
+            var r = (Range)((Type)Model.Get(new TypePath("MyRange"), file)).CreateInstance<Brick.Object>();
+            Assert.Equal(1.0, r.Min);
         }
 
         [Verb("run")]

@@ -56,12 +56,24 @@ namespace Brick.Tests
         [InlineData(1, 0, 0, 0, 1, 0, 0, 0, 1)]
         // Z along y and x along z turn x -> z, y -> x, z -> y (newZ off the secondary axis).
         [InlineData(0, 1, 0, 0, 0, 1, 1, 0, 0)]
+        // Z tilted towards y and x kept: a turn about x alone (newZ neither along nor across z).
+        [InlineData(0, 0.6, 0.8, 1, 0, 0, 0, 0.8, -0.6)]
         public void TryFromToZXPairTurnsZAndXOntoThePair(double zx, double zy, double zz, double xx, double xy, double xz, double yx, double yy, double yz)
         {
             var q = Quat.TryFromToZXPair(new Vec3(zx, zy, zz), new Vec3(xx, xy, xz));
             AssertVec(zx, zy, zz, Vec3.Z_Axis * q);
             AssertVec(xx, xy, xz, Vec3.X_Axis * q);
             AssertVec(yx, yy, yz, Vec3.Y_Axis * q);
+        }
+
+        [Fact]
+        public void NormalizeAndClampChangeTheVectorItself()
+        {
+            var v = new Vec3(3, 0, 4);
+            Assert.Equal(5.0, v.normalize(), 9);
+            AssertVec(0.6, 0, 0.8, v);
+            v.clamp(new Vec3(0, 0.1, 0), new Vec3(0.5, 1, 1));
+            AssertVec(0.5, 0.1, 0.8, v);
         }
 
         [Theory]

@@ -402,9 +402,8 @@ namespace Brick
 								}
 							}
 						}
-						else if (val is Literal lit && !expr1.Arguments.IsEmpty())
+						else if (val is Literal lit && expr1.Arguments.FirstOrDefault() is Brick.Expressions.Literal literal)
 						{
-							var literal = expr1.Arguments.First() as Brick.Expressions.Literal;
 							lit.Set(((ScalarType) literal.Type).Literal(Convert.ChangeType(literal.Val, literal.Type.NativeType)));
 							lit.InitResolve();
 						}
@@ -425,7 +424,8 @@ namespace Brick
 			{
 				Target = expr2.Target;
 				Binding = expr2.ValueBinding;
-				Val = Binding.Val;
+				if (Binding != null)
+					Val = Binding.Val;
 			}
 
 			// Falls back to the type default so Binding is never left null when this method
