@@ -141,7 +141,7 @@ namespace Brick
 
         public TimeMetric GetTimeMetric(string name)
         {
-            return _metrics?.GetValueOrDefault(name, null) is TimeMetric metric ? metric : default;
+            return GetMetric<TimeMetric>(name);
         }
 
         public string MetricsReport(Indentation? indentation = null)
