@@ -713,39 +713,32 @@ namespace Brick
         {
             if (IsReloading) return this;
             IsReloading = true;
+            try
+            {
+                return _reloadGuarded(reloadParentDependencies, reloadChildDependencies);
+            }
+            finally
+            {
+                IsReloading = false;
+            }
+        }
+        private Model _reloadGuarded(bool reloadParentDependencies, bool reloadChildDependencies)
+        {
             // A type's default value is never reloaded on its own; the owning type is reloaded and
             // the new type's default value is returned, so both stay paired.
             if (this is Value li && li == li.Type?.DefaultValue)
             {
-                Model ty;
-                try
-                {
-                    ty = li.Type._reload(reloadParentDependencies, reloadChildDependencies);
-                }
-                finally
-                {
-                    IsReloading = false;
-                }
+                var ty = li.Type._reload(reloadParentDependencies, reloadChildDependencies);
                 return (ty as Brick.Type).DefaultValue;
             }
 
             // Parents are reloaded first so this model resolves against their new instances rather
             // than dirty ones.
             if (reloadParentDependencies)
-            {
-                try
+                foreach (var d in RootDeclarationDependencies)
                 {
-                    foreach (var d in RootDeclarationDependencies)
-                    {
-                        d._reload(reloadParentDependencies, reloadChildDependencies);
-                    }
+                    d._reload(reloadParentDependencies, reloadChildDependencies);
                 }
-                catch
-                {
-                    IsReloading = false;
-                    throw;
-                }
-            }
 
             // Rescanning the document may register a fresh model under the same name; if this
             // instance is still loaded afterwards, nothing changed and no reload is done.
@@ -753,14 +746,12 @@ namespace Brick
             if (IsLoaded)
             {
                 lDebug("Skip reloading, model is up-to-date");
-                IsReloading = false;
                 return this;
             }
             lInfo("Reloading model");
             var newModel = Document.GetChildNode<Model>(Name);
             if (newModel == null)
             {
-                IsReloading = false;
                 throw new BrickException($"Model `{Path}` is no longer declared in its document");
             }
             // When the document still holds this instance, a new uninitialized instance of the
@@ -781,7 +772,6 @@ namespace Brick
             if (newModel.LoadState != LoadState.Uninitialized)
             {
                 lDebug($"Circular loading detected: {newModel.LoadState}");
-                IsReloading = false;
                 return newModel;
             }
             try
@@ -798,7 +788,6 @@ namespace Brick
             {
                 LoadState = LoadState.Failed;
                 lError("Reload failed:\n" + err.Message);
-                IsReloading = false;
                 throw new BrickException(err, null);
             }
 
@@ -812,22 +801,11 @@ namespace Brick
                     child.MarkDirty2(markchildrenDirty);
                 // Reload child dependencies
                 if (reloadChildDependencies)
-                {
-                    try
-                    {
-                        foreach (var child in _childDependencies)
-                            if (!(this is Type t) || child != t.DefaultValue)
-                                child._reload(reloadParentDependencies, reloadChildDependencies);
-                    }
-                    catch
-                    {
-                        IsReloading = false;
-                        throw;
-                    }
-                }
+                    foreach (var child in _childDependencies)
+                        if (!(this is Type t) || child != t.DefaultValue)
+                            child._reload(reloadParentDependencies, reloadChildDependencies);
             }
 
-            IsReloading = false;
             return newModel;
         }
         public Object CreateInstance()
