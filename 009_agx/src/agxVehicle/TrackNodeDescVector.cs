@@ -352,9 +352,9 @@ namespace agxVehicle {
 
     public TrackNodeDescVector GetRange(int index, int count) {
       global::System.IntPtr cPtr = agxVehicleSWIGPINVOKE.TrackNodeDescVector_GetRange(swigCPtr, index, count);
-      // Ownership false on the returned vector means disposing it never deletes the native range;
+      // Ownership true on the returned vector means disposing it deletes the native range;
       // a zero pointer yields null.
-      TrackNodeDescVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new TrackNodeDescVector(cPtr, false);
+      TrackNodeDescVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new TrackNodeDescVector(cPtr, true);
       if (agxVehicleSWIGPINVOKE.SWIGPendingException.Pending) throw agxVehicleSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -381,8 +381,8 @@ namespace agxVehicle {
 
     public static TrackNodeDescVector Repeat(TrackNodeDesc value, int count) {
       global::System.IntPtr cPtr = agxVehicleSWIGPINVOKE.TrackNodeDescVector_Repeat(TrackNodeDesc.getCPtr(value), count);
-      // As in GetRange, the result does not own its native memory, and a zero pointer yields null.
-      TrackNodeDescVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new TrackNodeDescVector(cPtr, false);
+      // As in GetRange, the result owns its native memory, and a zero pointer yields null.
+      TrackNodeDescVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new TrackNodeDescVector(cPtr, true);
       if (agxVehicleSWIGPINVOKE.SWIGPendingException.Pending) throw agxVehicleSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
