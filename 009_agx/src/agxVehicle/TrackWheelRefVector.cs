@@ -18,7 +18,7 @@ public class TrackWheelRefVector : agx.CSBase, IDisposable , ICollection , IEnum
   private HandleRef swigCPtr;
   /// <summary>
   /// True only when this wrapper must free the native vector; wrappers made by GetRange and Repeat
-  /// pass false and never free it.
+  /// pass true and free the vector they receive.
   /// </summary>
   protected bool swigCMemOwn;
   private object _syncRoot;
@@ -400,9 +400,9 @@ public class TrackWheelRefVector : agx.CSBase, IDisposable , ICollection , IEnum
 
   public TrackWheelRefVector GetRange(int index, int count) {
     IntPtr cPtr = agxVehicleSWIGPINVOKE.TrackWheelRefVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped without ownership, so this wrapper never frees the returned native
+    // The result is wrapped with ownership, so this wrapper frees the returned native
     // vector.
-    TrackWheelRefVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelRefVector(cPtr, false);
+    TrackWheelRefVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelRefVector(cPtr, true);
     if (agxVehicleSWIGPINVOKE.SWIGPendingException.Pending) throw agxVehicleSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -429,8 +429,8 @@ public class TrackWheelRefVector : agx.CSBase, IDisposable , ICollection , IEnum
 
   public static TrackWheelRefVector Repeat(TrackWheelRef value, int count) {
     IntPtr cPtr = agxVehicleSWIGPINVOKE.TrackWheelRefVector_Repeat(TrackWheelRef.getCPtr(value), count);
-    // Same non-owning wrap as GetRange; a zero pointer yields null.
-    TrackWheelRefVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelRefVector(cPtr, false);
+    // Same owning wrap as GetRange; a zero pointer yields null.
+    TrackWheelRefVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelRefVector(cPtr, true);
     if (agxVehicleSWIGPINVOKE.SWIGPendingException.Pending) throw agxVehicleSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
