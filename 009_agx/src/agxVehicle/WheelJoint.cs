@@ -195,7 +195,7 @@ namespace agxVehicle
     }
 
     /// <summary>
-    /// TRANSLATIONAL_2 and ROTATIONAL_1 both equal 2, and NUM_DOF equals 3; ALL_DOF is -1 and
+    /// ROTATIONAL_1 equals 2, the last index below NUM_DOF, which equals 3; ALL_DOF is -1 and
     /// cannot index anything.
     /// </summary>
     public enum DOF
@@ -203,7 +203,7 @@ namespace agxVehicle
       ALL_DOF = -1,
       TRANSLATIONAL_1,
       TRANSLATIONAL_2,
-      ROTATIONAL_1 = 3,
+      ROTATIONAL_1,
       NUM_DOF = 3
     }
 
