@@ -93,17 +93,21 @@ namespace agxVehicle
     }
 
     /// <summary>
-    /// These generic overloads skip the pending-exception check, so native errors queued by them
-    /// surface at the next checked call.
+    /// These generic overloads check for native errors queued by them and rethrow them
+    /// immediately.
     /// </summary>
     public override bool setConstraint(agx.Constraint constraint)
     {
-      return agxVehicleSWIGPINVOKE.WheelJointConstraintGeometry_setConstraint__SWIG_2_0(swigCPtr, agx.Constraint.getCPtr(constraint));
+      bool ret = agxVehicleSWIGPINVOKE.WheelJointConstraintGeometry_setConstraint__SWIG_2_0(swigCPtr, agx.Constraint.getCPtr(constraint));
+      if (agxVehicleSWIGPINVOKE.SWIGPendingException.Pending) throw agxVehicleSWIGPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
     }
 
     public bool setConstraint(agx.Constraint constraint, agx.BasicControllerConstraint controller)
     {
-      return agxVehicleSWIGPINVOKE.WheelJointConstraintGeometry_setConstraint__SWIG_2_1(swigCPtr, agx.Constraint.getCPtr(constraint), agx.BasicControllerConstraint.getCPtr(controller));
+      bool ret = agxVehicleSWIGPINVOKE.WheelJointConstraintGeometry_setConstraint__SWIG_2_1(swigCPtr, agx.Constraint.getCPtr(constraint), agx.BasicControllerConstraint.getCPtr(controller));
+      if (agxVehicleSWIGPINVOKE.SWIGPendingException.Pending) throw agxVehicleSWIGPINVOKE.SWIGPendingException.Retrieve();
+      return ret;
     }
 
     /// <summary>
