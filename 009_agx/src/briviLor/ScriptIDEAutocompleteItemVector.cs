@@ -346,7 +346,7 @@ public class ScriptIDEAutocompleteItemVector : agx.CSBase, IDisposable, ICollect
   public ScriptIDEAutocompleteItemVector GetRange(int index, int count) {
     global::System.IntPtr cPtr = briviLorSWIGPINVOKE.ScriptIDEAutocompleteItemVector_GetRange(swigCPtr, index, count);
     // A null native result maps to null rather than to a wrapper around a zero pointer.
-    ScriptIDEAutocompleteItemVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ScriptIDEAutocompleteItemVector(cPtr, false);
+    ScriptIDEAutocompleteItemVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ScriptIDEAutocompleteItemVector(cPtr, true);
     if (briviLorSWIGPINVOKE.SWIGPendingException.Pending) throw briviLorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -373,7 +373,7 @@ public class ScriptIDEAutocompleteItemVector : agx.CSBase, IDisposable, ICollect
 
   public static ScriptIDEAutocompleteItemVector Repeat(ScriptIDEAutoCompleteItemRef value, int count) {
     global::System.IntPtr cPtr = briviLorSWIGPINVOKE.ScriptIDEAutocompleteItemVector_Repeat(ScriptIDEAutoCompleteItemRef.getCPtr(value), count);
-    ScriptIDEAutocompleteItemVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ScriptIDEAutocompleteItemVector(cPtr, false);
+    ScriptIDEAutocompleteItemVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ScriptIDEAutocompleteItemVector(cPtr, true);
     if (briviLorSWIGPINVOKE.SWIGPendingException.Pending) throw briviLorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
