@@ -161,9 +161,9 @@ namespace briviLor {
 
     private ScriptIDEData getitemcopy(int index) {
       IntPtr cPtr = briviLorSWIGPINVOKE.ScriptIDEDataRange_getitemcopy(swigCPtr, index);
-      // CopyTo reads through getitemcopy and the indexer through getitem. Both return non-owning
-      // wrappers, so disposing them never deletes the native item.
-      ScriptIDEData ret = (cPtr == IntPtr.Zero) ? null : new ScriptIDEData(cPtr, false);
+      // CopyTo reads through getitemcopy and the indexer through getitem. getitemcopy returns an
+      // owning wrapper of a native copy, while getitem returns a non-owning wrapper of the item.
+      ScriptIDEData ret = (cPtr == IntPtr.Zero) ? null : new ScriptIDEData(cPtr, true);
       if (briviLorSWIGPINVOKE.SWIGPendingException.Pending) throw briviLorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
