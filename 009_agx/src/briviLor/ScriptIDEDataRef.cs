@@ -171,7 +171,7 @@ public class ScriptIDEDataRef : agx.CSBase, System.IDisposable {
     public override int GetHashCode() 
     {
         // Hashes the same address Equals compares, keeping the two consistent.
-        return swigCPtr.Handle.GetHashCode();
+        return ScriptIDEData.getCPtr(get()).Handle.GetHashCode();
     }
 
     /*
@@ -184,10 +184,9 @@ public class ScriptIDEDataRef : agx.CSBase, System.IDisposable {
             if ( rhs is ScriptIDEDataRef )
             { 
                 ScriptIDEDataRef smartPtr = rhs as ScriptIDEDataRef;
-                // Compares the addresses of the native handle objects, not of the items they point
-                // to. Two handles made by separate constructors over the same item are therefore
-                // unequal here.
-                return swigCPtr.Handle == smartPtr.swigCPtr.Handle; 
+                // Compares the addresses of the items the native handles point to, so handles made
+                // by separate constructors over the same item are equal here.
+                return ScriptIDEData.getCPtr(get()).Handle == ScriptIDEData.getCPtr(smartPtr.get()).Handle; 
             }
         }
 
