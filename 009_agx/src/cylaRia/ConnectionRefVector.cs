@@ -368,9 +368,9 @@ public class ConnectionRefVector : agx.CSBase, IDisposable, System.Collections.I
 
   public ConnectionRefVector GetRange(int index, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.ConnectionRefVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped with cMemoryOwn false, so Dispose on it never deletes the native
+    // The result is wrapped with cMemoryOwn true, so Dispose on it deletes the native
     // range; a zero pointer becomes null.
-    ConnectionRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectionRefVector(cPtr, false);
+    ConnectionRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectionRefVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -397,9 +397,9 @@ public class ConnectionRefVector : agx.CSBase, IDisposable, System.Collections.I
 
   public static ConnectionRefVector Repeat(ConnectionRef value, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.ConnectionRefVector_Repeat(ConnectionRef.getCPtr(value), count);
-    // Same ownership rule as GetRange: the returned vector is wrapped without ownership and a zero
+    // Same ownership rule as GetRange: the returned vector is wrapped with ownership and a zero
     // pointer yields null.
-    ConnectionRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectionRefVector(cPtr, false);
+    ConnectionRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectionRefVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
