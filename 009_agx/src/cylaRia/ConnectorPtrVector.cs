@@ -359,12 +359,12 @@ public class ConnectorPtrVector : agx.CSBase, IDisposable, System.Collections.IC
     }
 
     /// <summary>
-    /// The returned wrapper is created with ownership false, so Dispose never frees the native
+    /// The returned wrapper is created with ownership true, so Dispose frees the native
     /// vector behind it; a zero pointer yields null.
     /// </summary>
     public ConnectorPtrVector GetRange(int index, int count) {
       IntPtr cPtr = cylaRiaSWIGPINVOKE.ConnectorPtrVector_GetRange(swigCPtr, index, count);
-      ConnectorPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorPtrVector(cPtr, false);
+      ConnectorPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorPtrVector(cPtr, true);
       if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -390,11 +390,11 @@ public class ConnectorPtrVector : agx.CSBase, IDisposable, System.Collections.IC
     }
 
     /// <summary>
-    /// Like GetRange, the result does not own its native vector, so Dispose never releases it.
+    /// Like GetRange, the result owns its native vector, so Dispose releases it.
     /// </summary>
     public static ConnectorPtrVector Repeat(Connector value, int count) {
       IntPtr cPtr = cylaRiaSWIGPINVOKE.ConnectorPtrVector_Repeat(Connector.getCPtr(value), count);
-      ConnectorPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorPtrVector(cPtr, false);
+      ConnectorPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorPtrVector(cPtr, true);
       if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
