@@ -341,8 +341,8 @@ public class ConnectorRefVector : agx.CSBase, IDisposable, ICollection, IEnumera
 
   public ConnectorRefVector GetRange(int index, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.ConnectorRefVector_GetRange(swigCPtr, index, count);
-    // The result does not own its native list, so disposing it never frees that list.
-    ConnectorRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorRefVector(cPtr, false);
+    // The result owns its native list, so disposing it frees that list.
+    ConnectorRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorRefVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -369,9 +369,9 @@ public class ConnectorRefVector : agx.CSBase, IDisposable, ICollection, IEnumera
 
   public static ConnectorRefVector Repeat(ConnectorRef value, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.ConnectorRefVector_Repeat(ConnectorRef.getCPtr(value), count);
-    // A null native result becomes null. The returned wrapper does not free the native list on
+    // A null native result becomes null. The returned wrapper frees the native list on
     // dispose.
-    ConnectorRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorRefVector(cPtr, false);
+    ConnectorRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorRefVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
