@@ -352,7 +352,7 @@ public struct DimensionTypeVectorEnumerator : System.Collections.IEnumerator,
 
   public DimensionTypeVector GetRange(int index, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.DimensionTypeVector_GetRange(swigCPtr, index, count);
-    DimensionTypeVector ret = (cPtr == IntPtr.Zero) ? null : new DimensionTypeVector(cPtr, false);
+    DimensionTypeVector ret = (cPtr == IntPtr.Zero) ? null : new DimensionTypeVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -379,7 +379,7 @@ public struct DimensionTypeVectorEnumerator : System.Collections.IEnumerator,
 
   public static DimensionTypeVector Repeat(int value, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.DimensionTypeVector_Repeat(value, count);
-    DimensionTypeVector ret = (cPtr == IntPtr.Zero) ? null : new DimensionTypeVector(cPtr, false);
+    DimensionTypeVector ret = (cPtr == IntPtr.Zero) ? null : new DimensionTypeVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
