@@ -292,9 +292,9 @@ namespace cylaRia
     public PhysicalDimensionRefVector GetRange( int index, int count )
     {
       IntPtr ptr = cylaRiaSWIGPINVOKE.PhysicalDimensionRefVector_GetRange( swigCPtr, index, count );
-      // The range is a new native vector, but this wrapper does not own it because it is built
-      // with false.
-      PhysicalDimensionRefVector range = ptr == IntPtr.Zero ? null : new PhysicalDimensionRefVector( ptr, false );
+      // The range is a new native vector, and this wrapper owns it because it is built
+      // with true.
+      PhysicalDimensionRefVector range = ptr == IntPtr.Zero ? null : new PhysicalDimensionRefVector( ptr, true );
       if ( cylaRiaSWIGPINVOKE.SWIGPendingException.Pending )
         throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
       return range;
@@ -331,9 +331,9 @@ namespace cylaRia
     public static PhysicalDimensionRefVector Repeat( PhysicalDimensionRef value, int count )
     {
       IntPtr ptr = cylaRiaSWIGPINVOKE.PhysicalDimensionRefVector_Repeat( PhysicalDimensionRef.getCPtr( value ), count );
-      // As with GetRange, the returned wrapper is built with false and so does not own the native
+      // As with GetRange, the returned wrapper is built with true and so owns the native
       // vector.
-      PhysicalDimensionRefVector repeated = ptr == IntPtr.Zero ? null : new PhysicalDimensionRefVector( ptr, false );
+      PhysicalDimensionRefVector repeated = ptr == IntPtr.Zero ? null : new PhysicalDimensionRefVector( ptr, true );
       if ( cylaRiaSWIGPINVOKE.SWIGPendingException.Pending )
         throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
       return repeated;
