@@ -360,9 +360,9 @@ public class PhysicalDimensionPtrVector : agx.CSBase, System.IDisposable, System
 
   public PhysicalDimensionPtrVector GetRange(int index, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.PhysicalDimensionPtrVector_GetRange(swigCPtr, index, count);
-    // The range is returned as a vector this wrapper does not own; a null native pointer gives
+    // The range is returned as a new vector this wrapper owns; a null native pointer gives
     // null.
-    PhysicalDimensionPtrVector ret = (cPtr == IntPtr.Zero) ? null : new PhysicalDimensionPtrVector(cPtr, false);
+    PhysicalDimensionPtrVector ret = (cPtr == IntPtr.Zero) ? null : new PhysicalDimensionPtrVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -389,8 +389,8 @@ public class PhysicalDimensionPtrVector : agx.CSBase, System.IDisposable, System
 
   public static PhysicalDimensionPtrVector Repeat(PhysicalDimension value, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.PhysicalDimensionPtrVector_Repeat(PhysicalDimension.getCPtr(value), count);
-    // Repeat also returns a non-owning wrapper, or null when the native call yields no vector.
-    PhysicalDimensionPtrVector ret = (cPtr == IntPtr.Zero) ? null : new PhysicalDimensionPtrVector(cPtr, false);
+    // Repeat also returns an owning wrapper, or null when the native call yields no vector.
+    PhysicalDimensionPtrVector ret = (cPtr == IntPtr.Zero) ? null : new PhysicalDimensionPtrVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
