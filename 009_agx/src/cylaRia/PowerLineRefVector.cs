@@ -389,8 +389,8 @@ public PowerLineRefVectorEnumerator(PowerLineRefVector collection) {
   
 public PowerLineRefVector GetRange(int index, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.PowerLineRefVector_GetRange(swigCPtr, index, count);
-    // Returns a non-owning wrapper (false), and a null native result becomes null.
-    PowerLineRefVector ret = (cPtr == IntPtr.Zero) ? null : new PowerLineRefVector(cPtr, false);
+    // Returns an owning wrapper (true), and a null native result becomes null.
+    PowerLineRefVector ret = (cPtr == IntPtr.Zero) ? null : new PowerLineRefVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -422,8 +422,8 @@ public PowerLineRefVector GetRange(int index, int count) {
   
 public static PowerLineRefVector Repeat(PowerLineRef value, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.PowerLineRefVector_Repeat(PowerLineRef.getCPtr(value), count);
-    // Also non-owning, so Dispose never frees the returned native vector.
-    PowerLineRefVector ret = (cPtr == IntPtr.Zero) ? null : new PowerLineRefVector(cPtr, false);
+    // Also owning, so Dispose frees the returned native vector.
+    PowerLineRefVector ret = (cPtr == IntPtr.Zero) ? null : new PowerLineRefVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
