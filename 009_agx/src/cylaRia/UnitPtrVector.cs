@@ -367,9 +367,9 @@ UnitPtrVector(int capacity) : this(cylaRiaSWIGPINVOKE.new_UnitPtrVector__SWIG_2(
 
   public UnitPtrVector GetRange(int index, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.UnitPtrVector_GetRange(swigCPtr, index, count);
-    // The returned vector does not own its native memory. Disposing it never deletes the range,
+    // The returned vector owns its native memory. Disposing it deletes the range,
     // and a zero pointer yields null.
-    UnitPtrVector ret = (cPtr == IntPtr.Zero) ? null : new UnitPtrVector(cPtr, false);
+    UnitPtrVector ret = (cPtr == IntPtr.Zero) ? null : new UnitPtrVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -396,8 +396,8 @@ UnitPtrVector(int capacity) : this(cylaRiaSWIGPINVOKE.new_UnitPtrVector__SWIG_2(
 
   public static UnitPtrVector Repeat(Unit value, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.UnitPtrVector_Repeat(Unit.getCPtr(value), count);
-    // As with GetRange, the result is created without ownership of its native memory.
-    UnitPtrVector ret = (cPtr == IntPtr.Zero) ? null : new UnitPtrVector(cPtr, false);
+    // As with GetRange, the result is created with ownership of its native memory.
+    UnitPtrVector ret = (cPtr == IntPtr.Zero) ? null : new UnitPtrVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
