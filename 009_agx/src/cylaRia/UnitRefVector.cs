@@ -321,9 +321,9 @@ public class UnitRefVector : agx.CSBase, IDisposable, System.Collections.ICollec
 
   public UnitRefVector GetRange(int index, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.UnitRefVector_GetRange(swigCPtr, index, count);
-    // A zero pointer gives null; otherwise the wrapper is created without ownership, so Dispose
-    // does not release the returned list.
-    UnitRefVector ret = (cPtr == IntPtr.Zero) ? null : new UnitRefVector(cPtr, false);
+    // A zero pointer gives null; otherwise the wrapper is created with ownership, so Dispose
+    // releases the returned list.
+    UnitRefVector ret = (cPtr == IntPtr.Zero) ? null : new UnitRefVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -350,9 +350,9 @@ public class UnitRefVector : agx.CSBase, IDisposable, System.Collections.ICollec
 
   public static UnitRefVector Repeat(UnitRef value, int count) {
     IntPtr cPtr = cylaRiaSWIGPINVOKE.UnitRefVector_Repeat(UnitRef.getCPtr(value), count);
-    // Same as GetRange: null on a zero pointer, and the returned wrapper does not own the native
+    // Same as GetRange: null on a zero pointer, and the returned wrapper owns the native
     // list.
-    UnitRefVector ret = (cPtr == IntPtr.Zero) ? null : new UnitRefVector(cPtr, false);
+    UnitRefVector ret = (cPtr == IntPtr.Zero) ? null : new UnitRefVector(cPtr, true);
     if (cylaRiaSWIGPINVOKE.SWIGPendingException.Pending) throw cylaRiaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
