@@ -105,6 +105,8 @@ class cylaRiaSWIGPINVOKE {
     /// two subclasses below.
     /// </summary>
     static void SetPendingArgumentException(string message, string paramName) {
+      Exception e = SWIGPendingException.Retrieve();
+      if (e != null) message = message + " Inner Exception: " + e.Message;
       SWIGPendingException.Set(new System.ArgumentException(message, paramName));
     }
     /// <summary>
