@@ -485,9 +485,10 @@ public class UInt32Vector : CSBase, IDisposable, ICollection, IEnumerable, IList
   /// </summary>
   public void Set(uint[] data)
   {
-    // The boolean result of SetVector is ignored, so a length mismatch raises no error here; a
-    // null array throws NullReferenceException.
-    SetVector(data, data.Length);
+    // A failed native copy is reported as ArgumentException carrying both lengths; a null array
+    // throws NullReferenceException.
+    if ( !SetVector(data, data.Length) )
+      throw new System.ArgumentException(String.Format("Provided array length {0} does not match native array length {1}", data.Length, Count));
   }
 
   /// <summary>
@@ -498,7 +499,7 @@ public class UInt32Vector : CSBase, IDisposable, ICollection, IEnumerable, IList
   /// <exception cref="System.ArgumentException" />
   public void Get(uint[] data)
   {
-    // Unlike Set, a failed native copy is reported as ArgumentException carrying both lengths.
+    // As in Set, a failed native copy is reported as ArgumentException carrying both lengths.
     if ( !GetVector(data, data.Length) )
       throw new System.ArgumentException(String.Format("Provided array length {0} does not match native array length {1}", data.Length, Count));
   }
