@@ -336,12 +336,12 @@ namespace weldaVia {
         }
         
         /// <summary>
-        /// The returned wrapper is created without ownership, so disposing it does not delete its
+        /// The returned wrapper owns its native vector, so disposing it deletes that
         /// native vector. It is null if native code returns no vector.
         /// </summary>
         public CurvePointVector GetRange(int index, int count) {
           global::System.IntPtr cPtr = weldaViaSWIGPINVOKE.CurvePointVector_GetRange(swigCPtr, index, count);
-          CurvePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new CurvePointVector(cPtr, false);
+          CurvePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new CurvePointVector(cPtr, true);
           if (weldaViaSWIGPINVOKE.SWIGPendingException.Pending) throw weldaViaSWIGPINVOKE.SWIGPendingException.Retrieve();
           return ret;
         }
@@ -394,12 +394,12 @@ namespace weldaVia {
         }
         
         /// <summary>
-        /// Builds count copies of value. As with GetRange, the wrapper does not own its native
+        /// Builds count copies of value. As with GetRange, the wrapper owns its native
         /// vector.
         /// </summary>
         public static CurvePointVector Repeat(agx.Vec2 value, int count) {
           global::System.IntPtr cPtr = weldaViaSWIGPINVOKE.CurvePointVector_Repeat(value, count);
-          CurvePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new CurvePointVector(cPtr, false);
+          CurvePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new CurvePointVector(cPtr, true);
           if (weldaViaSWIGPINVOKE.SWIGPendingException.Pending) throw weldaViaSWIGPINVOKE.SWIGPendingException.Retrieve();
           return ret;
         }
