@@ -311,12 +311,12 @@ public class CurveRefVector : agx.CSBase, IDisposable, global::System.Collection
   }
 
   /// <summary>
-  /// The result is wrapped with ownership false, so disposing it releases nothing natively. Repeat
+  /// The result is wrapped with ownership true, so disposing it releases the native vector. Repeat
   /// does the same.
   /// </summary>
   public CurveRefVector GetRange(int index, int count) {
     IntPtr cPtr = weldaViaSWIGPINVOKE.CurveRefVector_GetRange(swigCPtr, index, count);
-    CurveRefVector ret = (cPtr == IntPtr.Zero) ? null : new CurveRefVector(cPtr, false);
+    CurveRefVector ret = (cPtr == IntPtr.Zero) ? null : new CurveRefVector(cPtr, true);
     if (weldaViaSWIGPINVOKE.SWIGPendingException.Pending) throw weldaViaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -346,7 +346,7 @@ public class CurveRefVector : agx.CSBase, IDisposable, global::System.Collection
   /// </summary>
   public static CurveRefVector Repeat(CurveRef value, int count) {
     IntPtr cPtr = weldaViaSWIGPINVOKE.CurveRefVector_Repeat(CurveRef.getCPtr(value), count);
-    CurveRefVector ret = (cPtr == IntPtr.Zero) ? null : new CurveRefVector(cPtr, false);
+    CurveRefVector ret = (cPtr == IntPtr.Zero) ? null : new CurveRefVector(cPtr, true);
     if (weldaViaSWIGPINVOKE.SWIGPendingException.Pending) throw weldaViaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
