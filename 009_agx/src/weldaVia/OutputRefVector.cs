@@ -344,7 +344,7 @@ public class OutputRefVector : agx.CSBase, IDisposable, global::System.Collectio
 
   public OutputRefVector GetRange(int index, int count) {
     IntPtr cPtr = weldaViaSWIGPINVOKE.OutputRefVector_GetRange(swigCPtr, index, count);
-    OutputRefVector ret = (cPtr == IntPtr.Zero) ? null : new OutputRefVector(cPtr, false);
+    OutputRefVector ret = (cPtr == IntPtr.Zero) ? null : new OutputRefVector(cPtr, true);
     if (weldaViaSWIGPINVOKE.SWIGPendingException.Pending) throw weldaViaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -371,7 +371,7 @@ public class OutputRefVector : agx.CSBase, IDisposable, global::System.Collectio
 
   public static OutputRefVector Repeat(OutputRef value, int count) {
     IntPtr cPtr = weldaViaSWIGPINVOKE.OutputRefVector_Repeat(OutputRef.getCPtr(value), count);
-    OutputRefVector ret = (cPtr == IntPtr.Zero) ? null : new OutputRefVector(cPtr, false);
+    OutputRefVector ret = (cPtr == IntPtr.Zero) ? null : new OutputRefVector(cPtr, true);
     if (weldaViaSWIGPINVOKE.SWIGPendingException.Pending) throw weldaViaSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
