@@ -1381,9 +1381,13 @@ namespace Brick.AGXBrick
                 bGeom.Material = brickMaterials[0];
             }
 
-            // If bGeom.Material is still null here (no material list), reading its Name throws.
-            var agxMaterial = GetOrCreateAgxMaterial(brickAgxMaterialMap, brickMaterials, bGeom.Material.Name);
-            agxGeometry.setMaterial(agxMaterial);
+            // If bGeom.Material is still null here (no material list), the geometry keeps the
+            // engine's default material.
+            if (bGeom.Material != null)
+            {
+                var agxMaterial = GetOrCreateAgxMaterial(brickAgxMaterialMap, brickMaterials, bGeom.Material.Name);
+                agxGeometry.setMaterial(agxMaterial);
+            }
 
             if (bGeom.IsSensor)
             {
@@ -2158,9 +2162,9 @@ namespace Brick.AGXBrick
                 else
                 {
                     // Without a second body the distance joint ends at a world point, taken from
-                    // the local position of the second attachment.
+                    // the local position of the attachment that has no body.
                     agxConstraint = new DistanceJoint(agxRigidBody1,
-                      agxLocalFrame1, rba2.LocalTransform.Position);
+                      agxLocalFrame1, (rba2 ?? bPMA.Attachment1).LocalTransform.Position);
 
                 }
             }
@@ -2633,7 +2637,7 @@ namespace Brick.AGXBrick
 
                     if (connector != null)
                     {
-                        // td can be null here; it is used below without a check.
+                        // td can be null here; the cup is then added without deformation.
                         var td = CreateCupDeformer(cup, bodyMap, geometryMap);
 
                         var deformingFrame = new Frame();
@@ -2663,13 +2667,16 @@ namespace Brick.AGXBrick
                         deformingFrame.setParent(cupBody.getFrame());
 
                         // So now we need to update the local transform in the attached according to the connector
-                        if (!td.activateDualFrameInterapolation(deformingFrame,
+                        if (td != null && !td.activateDualFrameInterapolation(deformingFrame,
                           cattachedFrame, cup.LocalMeshDirection))
                         {
                             throw new System.Exception($"Failed to activate suction cup deformation of {cup.Name}. Frame distance {deformingFrame.getTranslate().distance(cattachedFrame.getTranslate())}");
                         }
 
-                        brickAssemblyBase.AddTrimeshDeformer(td);
+                        if (td != null)
+                        {
+                            brickAssemblyBase.AddTrimeshDeformer(td);
+                        }
                     }
                 }
 
