@@ -2776,12 +2776,12 @@ public abstract class BrickAssemblyBase
                             if (cast1D is AttachmentPairInteraction.TranslationalFrictionInteraction1D)
                             {
                                 var dof = Constraint2DOF.DOF.FIRST;
-                                friction1D.CurrentForce = agxCylindrical.getMotor1D(dof).getCurrentForce();
+                                friction1D.CurrentForce = agxCylindrical.getFrictionController(dof).getCurrentForce();
                             }
                             else
                             {
                                 var dof = Constraint2DOF.DOF.SECOND;
-                                friction1D.CurrentForce = agxCylindrical.getMotor1D(dof).getCurrentForce();
+                                friction1D.CurrentForce = agxCylindrical.getFrictionController(dof).getCurrentForce();
                             }
                         }
                     }
