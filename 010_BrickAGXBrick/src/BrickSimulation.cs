@@ -247,9 +247,8 @@ namespace Brick.AGXBrick {
         if (rb1 != null && !forces.ContainsKey(rb1_name))
           forces.Add(rb1_name, new List<Vec3>());
 
-        // Contacts whose first side has no rigid body are skipped entirely, even when the second
-        // side has one.
-        if (c.rigidBody(0) != null) {
+        // Contacts are processed when either side has a rigid body.
+        if (rb0 != null || rb1 != null) {
           // Force is the total force that rigidBody1 is to subject to.
           var force0 = rb0 != null ? forces[rb0_name] : null;
           var force1 = rb1 != null ? forces[rb1_name] : null;
@@ -431,11 +430,12 @@ namespace Brick.AGXBrick {
       // NOTE: Registering as the main thread enables the usage of SWIG proxies in the same thread (thread local storing)
       var thread = agx.Thread.getCurrentThread();
 
-      // When the thread was not registered, getCurrentThread returned null, and that null value is
-      // what reaches setMainWorkThread below. The lookup is not repeated after registering.
+      // When the thread was not registered, getCurrentThread returned null, so the lookup is
+      // repeated after registering before the value reaches setMainWorkThread below.
       if (thread == null) {
         Log.Information("Register current thread as AGX worker thread");
         agx.Thread.registerAsAgxThread();
+        thread = agx.Thread.getCurrentThread();
       }
       // NOTE: Multi-threaded AGX stepping is handled via the Task-library,
       //        with AGX sim-stepping running on a single thread. So set
