@@ -87,6 +87,9 @@ namespace Brick.AGXBrick
         public override bool unregisterAgxSimulation(string name)
         {
             Log.Debug("Unregister named AGX simulation instance for SWIG+Pythonnet interop: " + name);
+            var brickSim = BrickSimulation._registeredSimulations.GetValueOrDefault(name);
+            if (brickSim != null)
+                _brickSimulations.Remove(brickSim);
             return BrickSimulation._registeredSimulations.Remove(name);
         }
 
