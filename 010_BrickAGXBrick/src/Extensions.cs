@@ -87,10 +87,9 @@ namespace Brick.AGXBrick
                     break;
                 }
 
-                // This walks the type chain of the component itself on every pass, not of the
-                // current value, and the HashSet makes sure each type's directory is added only
-                // once.
-                for (var t = component._ModelValue.Type; t is not null; t = t.Origin)
+                // This walks the type chain of the current value on every pass, and the HashSet
+                // makes sure each type's directory is added only once.
+                for (var t = linearizedModelValues.Type; t is not null; t = t.Origin)
                 {
                     if (t.File is null || t.File.Filepath is null || linearizedModelTypes.Contains(t))
                     {
