@@ -116,8 +116,8 @@ namespace Brick.AGXBrick
             else if (!extendingInteraction._dampingIsDefault)
             {
                 // The damping sent is divided by stiffness: damping 2e5 with stiffness 1e6 gives
-                // 0.2. Only a positive damping is sent.
-                if (extendingInteraction.Damping > 0)
+                // 0.2. Only a positive damping with a positive stiffness is sent.
+                if (extendingInteraction.Damping > 0 && extendingInteraction.Stiffness > 0)
                     controllerConstraint.setDamping(extendingInteraction.Damping / extendingInteraction.Stiffness);
             }
 
