@@ -81,7 +81,7 @@ namespace Brick.AGXBrick
       {
         LoadPy(sf, targetSimulation);
       }
-      else if (extension == ".agx")
+      else if (extension == ".agx" || extension == ".aagx")
       {
         if (!exampleApplication.restoreFromFile(sf.Filepath))
         {
@@ -211,7 +211,6 @@ namespace Brick.AGXBrick
       // If provided by environment, hack them in here.
       if (appArguments != null)
       {
-        Log.Information("Using AGX_APP_ARGUMENTS: " + appArguments);
         var args = JsonSerializer.Deserialize<List<string>>(appArguments);
         if (args != null)
         {
@@ -230,6 +229,7 @@ namespace Brick.AGXBrick
             djangoSocket = args[djangoSocketIdx + 1];
           }
         }
+        Log.Information("Using AGX_APP_ARGUMENTS: " + (string.IsNullOrEmpty(token) ? appArguments : appArguments.Replace(token, "***")));
       }
 
       // Token and socket are forwarded only when RCS is enabled. Otherwise they are read and then
@@ -266,7 +266,7 @@ namespace Brick.AGXBrick
         argParser.addArgument(arg);
       }
 
-      var argStr = String.Join(" ", agxArgs);
+      var argStr = String.Join(" ", agxArgs.Select(a => token != null && a == token ? "***" : a));
       Log.Information("Init agx.ExampleApplication with arguments: " + argStr);
 
       // Headless mode is requested whenever the OSG viewer is off.
