@@ -182,8 +182,8 @@ namespace Brick.Physics
             {
                 geometry.Name = geometry._ModelPath.Str;
             }
-            // Assumes geometry.Material is non-null, since its Name is read without a check.
-            if (!WriteYmlUtils.HasMaterialWithName(this, geometry.Material.Name))
+            // A geometry without a material is added without registering any material.
+            if (geometry.Material != null && !WriteYmlUtils.HasMaterialWithName(this, geometry.Material.Name))
             {
                 Add(geometry.Material);
             }
