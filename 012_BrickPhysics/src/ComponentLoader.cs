@@ -447,8 +447,8 @@ public static class ComponentLoader
     /// <summary>
     /// Applies the stored connector order if there is one. Otherwise it works out an order and
     /// stores it, recursing into internal components that want positioning and have no order yet.
-    /// The static transform flag is set for the duration; the early returns on the stored-order
-    /// path exit without resetting it to false.
+    /// The static transform flag is set for the duration and reset to false before every
+    /// return.
     /// </summary>
     public static string PositionUsingConnectors(Component component, HashSet<Connector> usedConnectors, bool stopAfterDefinedOrder = true)
     {
@@ -488,6 +488,7 @@ public static class ComponentLoader
                         if (!connector.ReadyToUse())
                         {
                             Console.WriteLine("Connector: " + connector.Name + " in ordered connector list not ready");
+                            Transform.UseStaticTransformData = false;
                             return "Connector: " + connector.Name + " in ordered connector list not ready. Reporting: " + connector.PositioningResultString;
                         }
 
@@ -497,6 +498,7 @@ public static class ComponentLoader
                 }
                 c++;
             }
+            Transform.UseStaticTransformData = false;
             return "Successful use of Defined Connectors Order";
         }
         else //First time component is positioned. Auto attach. Will add defined connectors order
