@@ -229,9 +229,9 @@ namespace Brick.Physics {
 			
 			writer.WriteLine($"{indent}constrainDofs: {WriteYmlUtils.BooleanYmlString(ConstrainDofs)}");
 			
-			// The result text is left out when writing positions, so output made for calculating
+			// The result text is written only when writing positions, so output made for calculating
 			// positions holds no earlier result.
-			if (!writePositions) {
+			if (writePositions) {
 				writer.WriteLine($"{indent}positioningResultString: \"{PositioningResultString}\"");
 			}
 			
