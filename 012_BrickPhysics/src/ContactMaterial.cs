@@ -1119,15 +1119,15 @@ namespace Brick.Physics
 			else
 				writer.WriteLine($"{indent}material2: {Material2._ModelPath}");
 			// TangentialRestitution, ExternalReference and InteractionFidelity are not written.
-			// These keys are formatted with the current culture's number format.
-			writer.WriteLine($"{indent}restitution: {Restitution}");
-			writer.WriteLine($"{indent}surfaceViscosity: {SurfaceViscosity}");
-			writer.WriteLine($"{indent}adhesiveForce: {AdhesiveForce}");
-			writer.WriteLine($"{indent}adhesiveOverlap: {AdhesiveOverlap}");
-			writer.WriteLine($"{indent}damping: {Damping}");
-			writer.WriteLine($"{indent}youngsModulus: {YoungsModulus}");
-			writer.WriteLine($"{indent}primaryFrictionCoefficient: {PrimaryFrictionCoefficient}");
-			writer.WriteLine($"{indent}secondaryFrictionCoefficient: {SecondaryFrictionCoefficient}");
+			// These keys are formatted with the invariant culture's number format.
+			writer.WriteLine(FormattableString.Invariant($"{indent}restitution: {Restitution}"));
+			writer.WriteLine(FormattableString.Invariant($"{indent}surfaceViscosity: {SurfaceViscosity}"));
+			writer.WriteLine(FormattableString.Invariant($"{indent}adhesiveForce: {AdhesiveForce}"));
+			writer.WriteLine(FormattableString.Invariant($"{indent}adhesiveOverlap: {AdhesiveOverlap}"));
+			writer.WriteLine(FormattableString.Invariant($"{indent}damping: {Damping}"));
+			writer.WriteLine(FormattableString.Invariant($"{indent}youngsModulus: {YoungsModulus}"));
+			writer.WriteLine(FormattableString.Invariant($"{indent}primaryFrictionCoefficient: {PrimaryFrictionCoefficient}"));
+			writer.WriteLine(FormattableString.Invariant($"{indent}secondaryFrictionCoefficient: {SecondaryFrictionCoefficient}"));
       
 			// A YAML path is built only for a non-null node, relative to the given component.
 			if (FrictionReferenceNode != null)
