@@ -317,11 +317,10 @@ namespace Brick.Physics
             // The bound check stops the lesson from moving past the last threshold. Only a
             // strictly greater result advances: with thresholds [0.5, 0.8] at lesson 0, 0.5 stays
             // and 0.51 moves to lesson 1.
-            if (_lessonNr < Thresholds.Count && currentValue > Thresholds[_lessonNr])
+            if (_lessonNr < Thresholds.Count && _lessonNr + 1 < TargetValues.Count && currentValue > Thresholds[_lessonNr])
             {
-                // This bypasses the LessonNumber setter, so the new lesson is not checked against
-                // TargetValues.Count. When thresholds outnumber target values, the next Update or
-                // OnInit indexes past the list.
+                // This bypasses the LessonNumber setter; the condition above keeps the new lesson
+                // below TargetValues.Count, so the next Update or OnInit stays inside the list.
                 _lessonNr = _lessonNr + 1;
                 returnVal = true;
             }
