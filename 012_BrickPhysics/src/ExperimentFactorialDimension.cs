@@ -19,17 +19,18 @@ public partial class ExperimentFactorialDimension : ExperimentDimension, IExperi
 	}
 	public override bool Update(System.Random rand = null) {
 		var condition = false;
-		// The step is recomputed on every call from the raw fields, not from Start, Stop or
-		// NumStep, so any bound functions are not evaluated here. Example: start 0, stop 1,
+		// The step is recomputed on every call from Start, Stop and NumStep, so any bound
+		// functions are evaluated here. Example: start 0, stop 1,
 		// numStep 4 gives inc 0.25, and the values run 0, 0.25, 0.5, 0.75, then wrap on reaching
 		// 1.
-		var inc = (_stop - _start) / _numStep;
+		var inc = (Stop - Start) / NumStep;
 		_current += inc;
-		// The wrap test uses a 1e-9 tolerance rather than equality because repeated addition of
+		// The wrap test fires on reaching or passing stop in the direction of inc, with a 1e-9
+		// tolerance rather than equality because repeated addition of
 		// inc drifts; for example 0.1 added ten times is not exactly 1.0. On a hit, the value
 		// returns to _start and true reports the wrap, so the stop value itself is never left as
 		// the current value.
-		if (System.Math.Abs(_current - _stop) < 1e-9) {condition = true; _current = _start;}
+		if ((inc > 0 ? _current - _stop : _stop - _current) > -1e-9) {condition = true; _current = _start;}
 		return condition;
 	}
 	#region _OnlyAllocate
