@@ -30,10 +30,12 @@ public partial class KinematicsData : Object, IKinematicsData
     {
         base.OnInit();
         // The velocities are read through the properties, so any pending lazy function is
-        // evaluated here once. Cloning keeps the snapshot apart from later changes made through
-        // the live vectors.
-        _initialAngularVelocity = AngularVelocity.Clone();
-        _initialLinearVelocity = LinearVelocity.Clone();
+        // evaluated here once; a velocity that is still undefined keeps its zero snapshot.
+        // Cloning keeps the snapshot apart from later changes made through the live vectors.
+        if(!_angularVelocityIsUndefined)
+            _initialAngularVelocity = AngularVelocity.Clone();
+        if(!_linearVelocityIsUndefined)
+            _initialLinearVelocity = LinearVelocity.Clone();
     }
 
     public void SetInitialState(Brick.Math.Vec3 linearVelocity, Brick.Math.Vec3 angularVelocity)
