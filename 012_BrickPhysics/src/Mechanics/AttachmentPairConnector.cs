@@ -31,10 +31,10 @@ namespace Brick.Physics.Mechanics
                 double negativeInfiniteValue = -1.0f / zero;
 
                 // An unbounded maximum is written as the YAML literal .inf. Any finite value is
-                // written with the default double formatting of the running culture.
+                // written with the invariant culture's double formatting.
                 if (this.MaxValue != infiniteValue)
                 {
-                    writer.WriteLine(indent + "maxValue: " + MaxValue);
+                    writer.WriteLine(indent + "maxValue: " + MaxValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else
                 {
@@ -43,7 +43,7 @@ namespace Brick.Physics.Mechanics
 
                 if (this.MinValue != negativeInfiniteValue)
                 {
-                    writer.WriteLine(indent + "minValue: " + MinValue);
+                    writer.WriteLine(indent + "minValue: " + MinValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else
                 {
@@ -1334,7 +1334,7 @@ namespace Brick.Physics.Mechanics
             if (relAtt.Body != null && relAtt.Body._localTransformIsDefault)
             {
                 var relDof = CreateTestRotDof(worldNormal, worldPos, relAtt, att);
-                var modifiedNodePartRel = FindNodePossibleToRotate(relAtt.Body as RigidBody, dof, angle);
+                var modifiedNodePartRel = FindNodePossibleToRotate(relAtt.Body as RigidBody, relDof, angle);
 
                 if(modifiedNodePartRel != null && modifiedNodePartRel.movableNode != null)
                 {
@@ -2145,7 +2145,7 @@ namespace Brick.Physics.Mechanics
 
                         // We might also make it fail this way as well. These bodies might not be restricted with RELATED DOFs.
                         RigidBody bodyTemp = Attachment1.Body as RigidBody;
-                        result1 = !CanNeverEverRotate(bodyTemp) || !CanNeverEverTranslate(bodyTemp);
+                        result1 = result1 && (!CanNeverEverRotate(bodyTemp) || !CanNeverEverTranslate(bodyTemp));
                     }
 
                     // Use this first
@@ -2176,7 +2176,7 @@ namespace Brick.Physics.Mechanics
 
                     // We might make it fail this way as well. These bodies might not be restricted with RELATED DOFs.
                     RigidBody bodyTemp = Attachment2.Body as RigidBody;
-                    result2 = !CanNeverEverRotate(bodyTemp) || !CanNeverEverTranslate(bodyTemp);
+                    result2 = result2 && (!CanNeverEverRotate(bodyTemp) || !CanNeverEverTranslate(bodyTemp));
                 }
 
                 // If the first connector have not alread been successful we use this second chain for positioning.
