@@ -1844,9 +1844,8 @@ namespace Brick.Physics.Mechanics
                 t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor, System.Array.Empty<System.Linq.Expressions.Expression>());
 
                 Value interactionType = _String.ModelType.CreateValue();
-                // The tag here is "TranslationalLock", the same string the translational lock
-                // uses. Any code that switches on interactionType cannot tell the two apart.
-                interactionType.Val = "TranslationalLock";
+                // Must stay the same as _interactionType set in _preInitialize.
+                interactionType.Val = "RotationalLock";
                 interactionType.Name = Brick.Name.Unsafe("interactionType");
                 t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionType);
 
@@ -1870,7 +1869,7 @@ namespace Brick.Physics.Mechanics
             public void _preInitialize() {
                 base._preInitialize();
                 // Kept the same as the model default above.
-                _interactionType = "TranslationalLock";
+                _interactionType = "RotationalLock";
                 _interactionTypeFn = null;
             }
             public void _initialize() {
