@@ -105,7 +105,7 @@ namespace Brick.Physics.Mechanics
             }
 
             /// <summary>
-            /// Calling WriteYmlOnlyInternals here dispatches virtually, so the range fields come
+            /// The base WriteYml calls WriteYmlOnlyInternals virtually, so the range fields come
             /// after the base entity output.
             /// </summary>
             public override void WriteYml(Component rootComponent,
@@ -114,7 +114,6 @@ namespace Brick.Physics.Mechanics
                                           Indentation indent)
             {
                 base.WriteYml(rootComponent,folderPath, writer,indent);
-                WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
             }
 
         }
@@ -134,10 +133,10 @@ namespace Brick.Physics.Mechanics
             }
 
         /// <summary>
-        /// This method is not marked override, so it hides Interaction1D.WriteYmlOnlyInternals
-        /// rather than overriding it. Calls made through a base reference skip the motor fields.
+        /// This method overrides Interaction1D.WriteYmlOnlyInternals, so calls made through a
+        /// base reference also write the motor fields.
         /// </summary>
-        public void WriteYmlOnlyInternals(Component rootComponent, 
+        public override void WriteYmlOnlyInternals(Component rootComponent, 
                                       string folderPath, 
                                       System.IO.TextWriter writer, 
                                       Indentation indent) {
@@ -158,10 +157,9 @@ namespace Brick.Physics.Mechanics
                                       string folderPath, 
                                       System.IO.TextWriter writer, 
                                       Indentation indent) {
-            // Through a MotorInteraction1D reference this resolves to the hiding method above, so
-            // both the base fields and the motor fields are written.
+            // The base WriteYml dispatches to the override above, so both the base fields and
+            // the motor fields are written.
             base.WriteYml(rootComponent, folderPath, writer, indent);
-            WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
         }
 
 
