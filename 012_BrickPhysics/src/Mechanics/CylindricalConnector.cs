@@ -83,6 +83,27 @@ namespace Brick.Physics.Mechanics
                 translationalRange.WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
             }
 
+            var staticFrictionTranslational = StaticFrictionTranslational;
+            if (staticFrictionTranslational != null)
+            {
+                writer.WriteLine($"{indent}staticFrictionTranslational:");
+                staticFrictionTranslational.WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
+            }
+
+            var rotationalLock = RotationalLock;
+            if (rotationalLock != null)
+            {
+                writer.WriteLine($"{indent}rotationalLock:");
+                rotationalLock.WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
+            }
+
+            var translationalLock = TranslationalLock;
+            if (translationalLock != null)
+            {
+                writer.WriteLine($"{indent}translationalLock:");
+                translationalLock.WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
+            }
+
             indent -= 1;
         }
 
