@@ -518,6 +518,9 @@ namespace Brick.Physics.Mechanics
 
       if (_damping6D != null) _damping6D._TriggerOnInit();
 
+      if (_attachmentDistancePairs != null)
+        foreach (var pair in _attachmentDistancePairs) pair?._TriggerOnInit();
+
       _TriggerDynamicChildrenOnInit();
       OnInit();
     }
