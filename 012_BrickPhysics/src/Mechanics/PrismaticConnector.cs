@@ -99,6 +99,14 @@ namespace Brick.Physics.Mechanics {
           writer, indent);
       }
 
+      var lockInteraction = Lock;
+      if (lockInteraction != null)
+      {
+        writer.WriteLine($"{indent}lock:");
+        lockInteraction.WriteYmlOnlyInternals(rootComponent, folderPath,
+          writer, indent);
+      }
+
       indent -= 1;
     }
 
@@ -191,9 +199,8 @@ namespace Brick.Physics.Mechanics {
       // relative to the other.
       if (!ready && !_overDetermined)
       {
-        // Only Attachment2.Body is checked here. Attachment1.Body is used just below without a
-        // check.
-        if (Attachment2.Body == null) return false;
+        // Both attachment bodies are checked here, since both are used just below.
+        if (Attachment1.Body == null || Attachment2.Body == null) return false;
 
         var d1Wor = Attachment1.Body.VectorToWorld(Attachment1.Tangent); // d1 in world
         var d2Wor = Attachment2.Body.VectorToWorld(Attachment2.Tangent);
