@@ -26,7 +26,7 @@ namespace Brick.Physics.Mechanics
       if (!base.CheckRelativeDofsConstrained() || ConnectOrder == 0)
         return false;
       // The relative side is the opposite of the one that rotates under ReadyToUse's sign rule.
-      var relativeAttachment = ConnectOrder > 0 ? Attachment1 : Attachment2;
+      var relativeAttachment = ConnectOrder > 0 ? Attachment2 : Attachment1;
       var relRb = relativeAttachment.Body as RigidBody;
       if (relRb == null)
         return false;
@@ -71,6 +71,8 @@ namespace Brick.Physics.Mechanics
       // Transforms from an earlier call are cleared so that a failed attempt leaves none behind.
       DefiniteTransformsToUse.Clear();
       RigidBodyAttachment a1 = Attachment1, a2 = Attachment2;
+      if (a1 == null || a2 == null)
+        return false;
       var frame1Tangent = a1.Tangent; var frame1Normal = a1.Normal;
       // An attachment without a body keeps its local axes as they are.
       if (a1.Body != null)
