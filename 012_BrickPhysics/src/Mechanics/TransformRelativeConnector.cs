@@ -211,8 +211,8 @@ TransformRelativeConnector : AttachmentPairConnector, ITransformRelativeConnecto
 
 			// get dof of relativeAttachment relative to sourceAttachment
 			var dofRelativeAttachment = GetConstrainedDof(relativeAttachment, sourceAttachment);
-      			// Both constrained dofs go on the source attachment, not on the relative one.
-      			sourceAttachment.Dofs.Add(dofRelativeAttachment);
+      			// Each constrained dof goes on the attachment it was computed for.
+      			relativeAttachment.Dofs.Add(dofRelativeAttachment);
 
 		}
 		this.DefiniteTransformsToUse.Add(pt);
