@@ -73,9 +73,13 @@ namespace Brick.Physics
           else
             _Throw("Unknown mesh file " + filepath);
           
-          // This instance itself becomes the cache entry. Add throws if the key is already
-          // present, which the lock and the lookup above prevent.
-          meshCache.Add(filepath, this);
+          // A snapshot copy of this instance becomes the cache entry. Add throws if the key is
+          // already present, which the lock and the lookup above prevent.
+          var snapshot = (Trimesh)MemberwiseClone();
+          snapshot.Vertices = Vertices.ToList();
+          snapshot.Normals = Normals.ToList();
+          snapshot.Indices = Indices.ToList();
+          meshCache.Add(filepath, snapshot);
           MeshReadTime = sw.Elapsed;
           lDebug($"Reading mesh {filepath} took {MeshReadTime.TotalMilliseconds}ms");
         }
@@ -168,8 +172,12 @@ namespace Brick.Physics
           Vertices.Add(new Brick.Math.Vec3(vertex.X, vertex.Y, vertex.Z));
         
         foreach(var face in obj.FaceList)
-          foreach(var i in face.VertexIndexList)
-            Indices.Add(i-1);
+          for (int k = 1; k + 1 < face.VertexIndexList.Length; k++)
+          {
+            Indices.Add(face.VertexIndexList[0]-1);
+            Indices.Add(face.VertexIndexList[k]-1);
+            Indices.Add(face.VertexIndexList[k+1]-1);
+          }
       }
       
       public void WriteObj(string filepath)
