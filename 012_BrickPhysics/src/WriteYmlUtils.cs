@@ -243,10 +243,10 @@ namespace Brick.Physics
             indent += 1;
             Vec3 pos = node.LocalTransform.Position;
             Quat rot = node.LocalTransform.Rotation;
-            // Numbers are formatted with the current culture, so a locale with a decimal comma
-            // puts extra commas inside these lists.
-            writer.WriteLine($"{indent}position: [{pos.X}, {pos.Y}, {pos.Z}]");
-            writer.WriteLine($"{indent}rotation: [{rot.X}, {rot.Y}, {rot.Z}, {rot.W}]");
+            // Numbers are formatted with the invariant culture, so a decimal point is always
+            // used inside these lists.
+            writer.WriteLine(System.FormattableString.Invariant($"{indent}position: [{pos.X}, {pos.Y}, {pos.Z}]"));
+            writer.WriteLine(System.FormattableString.Invariant($"{indent}rotation: [{rot.X}, {rot.Y}, {rot.Z}, {rot.W}]"));
             // This only changes the local copy; the caller's indent is left untouched.
             indent -= 1;
         }
