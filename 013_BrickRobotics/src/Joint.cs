@@ -1153,10 +1153,9 @@ namespace Brick.Robotics
                     // The motor is stored on the connector before being added so later calls find
                     // it and never create a second one.
                     prismatic.Motor = motor;
-                    // The two connector kinds enable a new motor under opposite conditions: a
-                    // prismatic motor starts enabled unless velocity input is chosen, while a
-                    // hinge motor starts enabled only for velocity input.
-                    if (!(InputSignalType is SignalType.InputVelocitySignal))
+                    // Both connector kinds enable a new motor under the same condition: the
+                    // motor starts enabled only for velocity input.
+                    if (InputSignalType is SignalType.InputVelocitySignal)
                         motor.Enabled = true;
                     prismatic.Add(motor);
                 }
