@@ -745,7 +745,8 @@ namespace Brick.Robotics
 			}
 			// The second walk starts on the opposite side of the start joint, so it does not turn
 			// back along the first walk.
-			CollectJointsAndSegments(arm, nextSegment, startJoint, jointArmMap, segmentArmMap, externalJoints, externalSegments);
+			if (nextSegment != null)
+				CollectJointsAndSegments(arm, nextSegment, startJoint, jointArmMap, segmentArmMap, externalJoints, externalSegments);
 
 			// Every connected joint must have the interaction its input needs: a motor for
 			// velocity or force input, a lock for position input. Parsing fails with the connector
