@@ -132,6 +132,10 @@ namespace Brick.Robotics
                 var body = attachment.Body as RigidBody;
                 if (body == null) return null;
                 nextSegment = Robot.CreateSegment(body, attachment);
+                // The new segment already takes the attachment as its input, so only the joint's
+                // free end is linked to it.
+                if (currentJoint.Segment1 == null) currentJoint.Segment1 = nextSegment;
+                else currentJoint.Segment2 = nextSegment;
                 Segments.Add(nextSegment);
                 // The body is added here without a Contains check, unlike the external-segment
                 // path.
