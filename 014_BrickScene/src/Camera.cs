@@ -35,9 +35,9 @@ namespace Brick.Scene {
       // Placement comes from the resolved eye, center and up getters, so any lazy default or bound
       // function runs here on first init.
       LocalPosition = Eye;
-      // Rotation is built from the up and center vectors as a Z/X pair; with the defaults (up
-      // 0,0,1 and center 1,0,0) the camera looks along +X with +Z up.
-      LocalRotation = Quat.TryFromToZXPair(Up, Center);
+      // Rotation is built from the up vector and the eye-to-center direction as a Z/X pair; with
+      // the defaults (up 0,0,1, eye 0,0,0 and center 1,0,0) the camera looks along +X with +Z up.
+      LocalRotation = Quat.TryFromToZXPair(Up, Center - Eye);
     }
 
      // Constructors
