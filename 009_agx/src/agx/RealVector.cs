@@ -404,9 +404,11 @@ object ICollection.SyncRoot
   }
 
   public void Set(double[] data) {
-    // data must not be null, because Length is read before the native call. The result of
-    // SetVector is ignored here.
-    SetVector(data, data.Length);
+    // data must not be null, because Length is read before the native call. A false result of
+    // SetVector throws with both lengths, as in Get.
+    if (!SetVector(data, data.Length)) {
+      throw new System.ArgumentException(String.Format("Provided array length {0} does not match native array length {1}", data.Length, this.Count));
+    }
   }
 
   public void Get(double[] data) {
