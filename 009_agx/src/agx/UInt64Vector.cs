@@ -420,11 +420,12 @@ public class UInt64Vector : CSBase, System.IDisposable, System.Collections.IColl
   }
 
     /// <summary>
-    /// A null array throws NullReferenceException on data.Length before any native call; the
-    /// SetVector result is not checked.
+    /// A null array throws NullReferenceException on data.Length before any native call; a false
+    /// SetVector result throws ArgumentException, as in Get.
     /// </summary>
     public void Set(ulong[] data) {
-       this.SetVector(data, data.Length);
+       if (this.SetVector(data, data.Length) == false)
+          throw new System.ArgumentException(String.Format("Provided array length {0} does not match native array length {1}",data.Length,Count));
     }
     public void Get(ulong[] data) {
        // GetVector reports false when the lengths differ, which becomes an ArgumentException
