@@ -564,7 +564,7 @@ public class Vec2fVector : CSBase, IDisposable, System.Collections.ICollection, 
   ///<summary> 
   /// Used to easily transfter managed data to native memory in a single call (instead of using a for loop to set each and every element)
   ///</summary>
-  public void Set(Vec2f[] data) { SetVector(data, data.Length); }
+  public void Set(Vec2f[] data) { if (!SetVector(data, data.Length)) throw new ArgumentException(string.Format("Provided array length {0} does not match native array length {1}", data.Length, this.Count)); }
 
 
   ///<summary> 
