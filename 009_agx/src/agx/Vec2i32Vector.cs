@@ -455,11 +455,12 @@ object System.Collections.ICollection.SyncRoot
 
 
   /// <summary>
-  /// The native result is ignored here, so a failed transfer is not reported; a null array throws
+  /// A failed transfer throws ArgumentException, as in Get; a null array throws
   /// NullReferenceException at data.Length.
   /// </summary>
   public void Set(Vec2i32[] data) {
-    SetVector(data, data.Length);
+    if (!SetVector(data, data.Length))
+        throw new System.ArgumentException(String.Format("Provided array length {0} does not match native array length {1}", data.Length, this.Count));
   }
 
   public void Get(Vec2i32[] data) {
