@@ -439,8 +439,11 @@ public class Vec2i64Vector : CSBase, IDisposable, ICollection, IEnumerable, ILis
   /// <param name="data">Source array.</param>
   public void Set(Vec2i[] data)
   {
-    // The return value is ignored, so a length mismatch is not reported here, unlike in Get.
-    this.SetVector(data, data.Length);
+    // A false return from the native copy is treated as a length mismatch, as in Get.
+    if (!this.SetVector(data, data.Length))
+    {
+      throw new System.ArgumentException("Provided array length " + data.Length + " does not match native array length " + this.Count);
+    }
   }
 
   /// <summary>
