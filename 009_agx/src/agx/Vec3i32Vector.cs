@@ -454,9 +454,10 @@ public class Vec3i32Vector : CSBase, System.IDisposable, System.Collections.ICol
   }
 
   public void Set(Vec3i32[] data) {
-    // A null array throws NullReferenceException here. The result of SetVector is ignored, so Set
-    // reports no length mismatch, unlike Get.
-    SetVector(data, data.Length);
+    // A null array throws NullReferenceException here. A false result of SetVector is reported as
+    // a length mismatch, as in Get.
+    if(SetVector(data, data.Length) == false)
+      throw new System.ArgumentException(string.Format("Provided array length {0} does not match native array length {1}", data.Length, this.Count));
   }
 
   public void Get(Vec3i32[] data) {
