@@ -485,8 +485,10 @@ public Vec3i64Vector(System.Collections.ICollection c) : this() {
   }
 
   public void Set(Vec3i[] data) {
-    // The success flag is ignored here, unlike Get, so a rejected set fails silently.
-    SetVector(data, data.Length);
+    // A rejected set is reported as a length mismatch, as in Get.
+    if (SetVector(data, data.Length) == false) {
+      throw new System.ArgumentException( String.Format("Provided array length {0} does not match native array length {1}", data.Length, this.Count) );
+    }
   }
 
   public void Get(Vec3i[] data) {
