@@ -385,9 +385,9 @@ namespace agx {
 			return ret;
 		}
 		public void Set(Vec4[] data) {
-			// Passes the array length as the count; the native result is ignored, so a rejected
-			// set does not throw.
-			SetVector(data, data.Length);
+			// Passes the array length as the count; a rejected set throws, as in Get.
+			if (SetVector(data, data.Length) == false)
+				throw new ArgumentException(string.Format("Provided array length {0} does not match native array length {1}", data.Length, this.Count));
 		}
 		public void Get(Vec4[] data) {
 			// Get requires the array length to equal Count; otherwise nothing is copied and this
