@@ -450,9 +450,10 @@ public Vec4fVector(ICollection c) : this() {
   }
 
   public void Set(Vec4f[] data) {
-    // Throws NullReferenceException for a null array. The native bool result is ignored, so a
-    // rejected set goes unreported.
-    SetVector(data, data.Length);
+    // Throws NullReferenceException for a null array. A rejected set throws ArgumentException, as
+    // in Get.
+    if (!SetVector(data, data.Length))
+      throw new ArgumentException(string.Format("Provided array length {0} does not match native array length {1}", data.Length, Count));
   }
 
   public void Get(Vec4f[] data) {
