@@ -167,7 +167,7 @@ namespace Brick.Tests
         [InlineData("scene.agxPy", "def buildScene(): pass", "Unable to execute Python file: scene.agxPy, error: Python is not initialized", "--disable-python")]
         [InlineData("scene.agxPy", "x = 1", "Unable to locate function buildScene in file: scene.agxPy")]
         [InlineData("scene.agxPy", "def buildScene(): raise ValueError('no scene')", "Unable to execute function buildScene in file: scene.agxPy, error: Traceback")]
-        [InlineData("scene.aagx", "", "Unknown file type: scene.aagx")]
+        [InlineData("scene.aagx", "", "Unable to restore agx file: scene.aagx")]
         [InlineData("scene.agxLua", "", "Unknown file type: scene.agxLua")]
         [InlineData("scene.agx", "no scene", "Unable to restore agx file: scene.agx")]
         public void RunOfASceneFileItCannotLoadFails(string name, string text, string error, params string[] options)
