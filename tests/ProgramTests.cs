@@ -121,6 +121,24 @@ namespace Brick.Tests
         }
 
         [Fact]
+        public void RunModelFile_WithRemoteControl_KeepsTheAuthTokenOutOfTheLog()
+        {
+            var path = TestEnvironment.WriteFile("rcs.yml", System.IO.File.ReadAllText(Example) + string.Join("\n",
+                "RcsSimulation:",
+                "  .extends: ExampleSimulation",
+                "  rcs:",
+                "    enable: true",
+                "    authToken: hidden-token-42",
+                ""));
+
+            var (exitCode, output) = Run(null, "run", path, "--duration", "0.1", "--disable-python");
+
+            Assert.True(exitCode == 0, output);
+            Assert.Contains("Init agx.ExampleApplication with arguments: --rcs --rcsPort 0 --token ***", output);
+            Assert.DoesNotContain("hidden-token-42", output);
+        }
+
+        [Fact]
         public void RunPythonScript_GetsTheForwardedArgumentsAndTheProgramsClasses()
         {
             var script = TestEnvironment.WriteFile("lengths.py", string.Join("\n",
