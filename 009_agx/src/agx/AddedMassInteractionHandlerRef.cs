@@ -37,7 +37,7 @@ public class AddedMassInteractionHandlerRef : CSBase, System.IDisposable {
   public override int GetHashCode() {
     // Hashing uses the native address to stay consistent with Equals. Two wrappers over the same
     // native holder hash alike.
-    return swigCPtr.Handle.GetHashCode();
+    return AddedMassInteractionHandler.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
@@ -46,7 +46,7 @@ public class AddedMassInteractionHandlerRef : CSBase, System.IDisposable {
 
       if (rhsCast != null) {
         // Identity is the native pointer, not the managed object.
-        return this.swigCPtr.Handle == rhsCast.swigCPtr.Handle;
+        return AddedMassInteractionHandler.getCPtr(get()).Handle == AddedMassInteractionHandler.getCPtr(rhsCast.get()).Handle;
       }
     }
     // Null or another type falls back to reference equality.

@@ -43,7 +43,7 @@ public class AddedMassInteractionRef : CSBase, IDisposable {
   /// alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return AddedMassInteraction.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -52,7 +52,7 @@ public class AddedMassInteractionRef : CSBase, IDisposable {
   /// </summary>
   public override bool Equals(object rhs) {
     if (rhs is AddedMassInteractionRef) {
-      return swigCPtr.Handle == (rhs as AddedMassInteractionRef).swigCPtr.Handle;
+      return AddedMassInteraction.getCPtr(get()).Handle == AddedMassInteraction.getCPtr((rhs as AddedMassInteractionRef).get()).Handle;
     } else {
       return base.Equals(rhs);
     }

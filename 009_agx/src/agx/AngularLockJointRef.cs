@@ -75,7 +75,7 @@ public class AngularLockJointRef : CSBase, global::System.IDisposable {
   /// reference object hash alike in dictionaries and sets.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return AngularLockJoint.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>Overrides Equals to base it on the actual C++ pointer rather than the C# handle so we don't get multiple C# wrappers matching against equality.</summary>
@@ -85,10 +85,10 @@ public class AngularLockJointRef : CSBase, global::System.IDisposable {
     AngularLockJointRef obj = rhs as AngularLockJointRef;
     if (obj == null)
       return base.Equals(rhs);
-    // Identity is the address of the native reference object, not of the joint it points to. A
-    // copy made with the copy constructor wraps a separately created native object, so it does not
-    // compare equal to its source even when both point to one joint.
-    return swigCPtr.Handle == obj.swigCPtr.Handle;
+    // Identity is the address of the joint the native reference object points to. A copy made with
+    // the copy constructor wraps a separately created native object, yet it compares equal to its
+    // source when both point to one joint.
+    return AngularLockJoint.getCPtr(get()).Handle == AngularLockJoint.getCPtr(obj.get()).Handle;
   }
 
   public static bool operator == (AngularLockJointRef o1, AngularLockJointRef o2) {
@@ -145,8 +145,7 @@ public class AngularLockJointRef : CSBase, global::System.IDisposable {
       } else {
         if(swigCMemOwn && (swigCPtr.Handle != global::System.IntPtr.Zero)) {
           swigCMemOwn = false;
-          // The handle itself is left unchanged after deletion, so the address still feeds Equals
-          // and GetHashCode.
+          // The handle itself is left unchanged after deletion.
           agxSWIGPINVOKE.delete_AngularLockJointRef(swigCPtr);
         }
       }

@@ -39,8 +39,8 @@ public class BallJointRef : CSBase, IDisposable {
 
   /// <summary>
   /// Replaces the handle only. The previous pointer is neither released nor referenced here, and
-  /// swigCMemOwn keeps its value. GetHashCode and Equals follow the new pointer, so an instance
-  /// stored in a hashed collection will no longer be found after this call.
+  /// swigCMemOwn keeps its value. GetHashCode and Equals follow the item the new pointer points to,
+  /// so an instance stored in a hashed collection may no longer be found after this call.
   /// </summary>
   protected void ReconfigureSwigPointer(IntPtr cPtr) {
     swigCPtr = new HandleRef(this, cPtr);
@@ -50,7 +50,7 @@ public class BallJointRef : CSBase, IDisposable {
   /// Hashes the native address, to match Equals. Two wrappers over the same pointer hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return BallJoint.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -60,7 +60,7 @@ public class BallJointRef : CSBase, IDisposable {
   public override bool Equals(object rhs) {
     BallJointRef rhsT = rhs as BallJointRef;
     if (rhsT != null)
-      return this.swigCPtr.Handle == rhsT.swigCPtr.Handle;
+      return BallJoint.getCPtr(get()).Handle == BallJoint.getCPtr(rhsT.get()).Handle;
 
     // Objects that are not a BallJointRef fall back to the base comparison.
     return base.Equals(rhs);

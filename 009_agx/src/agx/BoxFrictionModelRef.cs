@@ -35,17 +35,17 @@ public class BoxFrictionModelRef : agx.CSBase, IDisposable {
   }
 
   /// <summary>
-  /// Equality and hashing compare holder addresses. Two holders of the same model are unequal
-  /// unless they are one native holder.
+  /// Equality and hashing compare the addresses of the models the holders point to. Two holders of
+  /// the same model are equal even when they are separate native holders.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return BoxFrictionModel.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     BoxFrictionModelRef s = rhs as BoxFrictionModelRef;
     if (s != null)
-      return this.swigCPtr.Handle == s.swigCPtr.Handle;
+      return BoxFrictionModel.getCPtr(get()).Handle == BoxFrictionModel.getCPtr(s.get()).Handle;
     else
       return base.Equals(rhs);
   }

@@ -40,7 +40,7 @@ public class ConstraintRef : CSBase, IPoolable {
   /// as zero.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Constraint.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -50,7 +50,7 @@ public class ConstraintRef : CSBase, IPoolable {
   public override bool Equals(System.Object rhs) {
     ConstraintRef rp = rhs as ConstraintRef;
     if (rp != null)
-      return (swigCPtr.Handle == rp.swigCPtr.Handle);
+      return (Constraint.getCPtr(get()).Handle == Constraint.getCPtr(rp.get()).Handle);
     else
       return base.Equals(rhs);
   }

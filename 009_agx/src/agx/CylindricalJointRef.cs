@@ -44,16 +44,15 @@ public class CylindricalJointRef : CSBase, IDisposable
     /// also hash alike.
     /// </summary>
     public override int GetHashCode() {
-      return swigCPtr.Handle.GetHashCode();
+      return CylindricalJoint.getCPtr(get()).Handle.GetHashCode();
     }
 
     /// <summary>
-    /// Two wrappers are equal when they hold the same native address of the ref object itself. Two
-    /// separately constructed refs to one joint have different addresses and fall through to
-    /// base.Equals.
+    /// Two wrappers are equal when the ref objects they hold point to the same joint address. Two
+    /// separately constructed refs to one joint therefore compare equal.
     /// </summary>
     public override bool Equals(object rhs) {
-      return (rhs is CylindricalJointRef && swigCPtr.Handle == (rhs as CylindricalJointRef).swigCPtr.Handle) ? true : base.Equals(rhs);
+      return (rhs is CylindricalJointRef && CylindricalJoint.getCPtr(get()).Handle == CylindricalJoint.getCPtr((rhs as CylindricalJointRef).get()).Handle) ? true : base.Equals(rhs);
     }
 
     public static bool operator==(CylindricalJointRef o1, CylindricalJointRef o2) {

@@ -46,21 +46,21 @@ public class DistanceJointRef : CSBase, IDisposable {
   }
 
   /// <summary>
-  /// Hashes the native Ref address, matching Equals, so wrappers around the same native Ref hash
-  /// alike.
+  /// Hashes the address of the joint the native Ref points to, matching Equals, so wrappers whose
+  /// Refs hold the same joint hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return DistanceJoint.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
-  /// Equality is by native Ref address. Two distinct native Refs that hold the same joint compare
-  /// unequal here. Any other type of argument falls back to base.Equals.
+  /// Equality is by the address of the joint the native Ref points to. Two distinct native Refs that
+  /// hold the same joint compare equal here. Any other type of argument falls back to base.Equals.
   /// </summary>
   public override bool Equals(object rhs) {
     if (rhs is DistanceJointRef) {
       DistanceJointRef temp = (rhs as DistanceJointRef);
-      return swigCPtr.Handle == temp.swigCPtr.Handle;
+      return DistanceJoint.getCPtr(get()).Handle == DistanceJoint.getCPtr(temp.get()).Handle;
     }
     else
       return base.Equals(rhs);

@@ -33,7 +33,7 @@ public class DistributionModelRef : CSBase, IDisposable {
   /// equal and hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return agx.Emitter.DistributionModel.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
@@ -42,7 +42,7 @@ public class DistributionModelRef : CSBase, IDisposable {
       // Anything that is not a DistributionModelRef falls back to reference equality.
       return base.Equals(rhs);
     }
-    return swigCPtr.Handle == other.swigCPtr.Handle;
+    return agx.Emitter.DistributionModel.getCPtr(get()).Handle == agx.Emitter.DistributionModel.getCPtr(other.get()).Handle;
   }
 
   public static bool operator ==(DistributionModelRef o1, DistributionModelRef o2) {

@@ -44,7 +44,7 @@ namespace agx {
         /// the same handle give the same hash.
         /// </summary>
         public override int GetHashCode() {
-            return swigCPtr.Handle.GetHashCode();
+            return Frame.getCPtr(get()).Handle.GetHashCode();
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace agx {
             if (!(a != (FrameRef)null)) {
                 return base.Equals(rhs);
             }
-            return swigCPtr.Handle == a.swigCPtr.Handle;
+            return Frame.getCPtr(get()).Handle == Frame.getCPtr(a.get()).Handle;
         }
 
         public static bool operator ==(FrameRef o1, FrameRef o2) {

@@ -40,7 +40,7 @@ public class FrictionControllerRef : CSBase, System.IDisposable {
   }
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return FrictionController.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs)
@@ -53,7 +53,7 @@ public class FrictionControllerRef : CSBase, System.IDisposable {
     }
     // Identity is the native address. Two distinct managed wrappers around the same handle compare
     // equal. GetHashCode hashes that same address, so the two stay consistent.
-    return (this.swigCPtr.Handle == rhsCasted.swigCPtr.Handle);
+    return (FrictionController.getCPtr(get()).Handle == FrictionController.getCPtr(rhsCasted.get()).Handle);
   }
 
   public static bool operator ==(FrictionControllerRef o1, FrictionControllerRef o2) {

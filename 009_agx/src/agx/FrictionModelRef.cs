@@ -38,7 +38,7 @@ namespace agx {
     /// reference hash alike.
     /// </summary>
     public override int GetHashCode() {
-      return swigCPtr.Handle.GetHashCode();
+      return FrictionModel.getCPtr(get()).Handle.GetHashCode();
     }
 
     /// <summary>
@@ -51,7 +51,7 @@ namespace agx {
       {
           return base.Equals(rhs);
       }
-      return (this.swigCPtr.Handle == tmpRhs.swigCPtr.Handle);
+      return (FrictionModel.getCPtr(get()).Handle == FrictionModel.getCPtr(tmpRhs.get()).Handle);
     }
 
     public static bool operator== (FrictionModelRef o1, FrictionModelRef o2)

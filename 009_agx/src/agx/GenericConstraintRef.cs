@@ -29,7 +29,7 @@ namespace agx {
     /// reference are equal and hash alike.
     /// </summary>
     public override int GetHashCode() {
-      return swigCPtr.Handle.GetHashCode();
+      return SWIGTYPE_p_agx__GenericConstraint.getCPtr(get()).Handle.GetHashCode();
     }
 
     public override bool Equals(object rhs) {
@@ -38,7 +38,7 @@ namespace agx {
       {
           return base.Equals(rhs);
       }
-      return (this.swigCPtr.Handle == tmpRhs.swigCPtr.Handle);
+      return (SWIGTYPE_p_agx__GenericConstraint.getCPtr(get()).Handle == SWIGTYPE_p_agx__GenericConstraint.getCPtr(tmpRhs.get()).Handle);
     }
 
     public static bool operator== (GenericConstraintRef o1, GenericConstraintRef o2)

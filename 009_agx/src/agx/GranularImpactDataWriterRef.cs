@@ -43,7 +43,7 @@ public class GranularImpactDataWriterRef : CSBase, IDisposable {
   /// Hash follows the native address, matching Equals, so two wrappers of one pointer hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return GranularImpactDataWriter.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -53,7 +53,7 @@ public class GranularImpactDataWriterRef : CSBase, IDisposable {
   public override bool Equals(object rhs) {
     GranularImpactDataWriterRef trhs = rhs as GranularImpactDataWriterRef;
     if (trhs != null)
-      return this.swigCPtr.Handle == trhs.swigCPtr.Handle;
+      return GranularImpactDataWriter.getCPtr(get()).Handle == GranularImpactDataWriter.getCPtr(trhs.get()).Handle;
     // Non-wrapper arguments fall back to reference equality.
     return base.Equals(rhs);
   }

@@ -10,8 +10,9 @@ using evmeTor;
 
 namespace agx {
 /// <summary>
-/// Managed wrapper over one native smart-pointer object that holds a Hinge. Equality, hashing and
-/// ownership all follow the native pointer held in swigCPtr, not the managed instance.
+/// Managed wrapper over one native smart-pointer object that holds a Hinge. Ownership follows the
+/// native pointer held in swigCPtr; equality and hashing follow the address of the Hinge it points
+/// to. None of them follow the managed instance.
 /// </summary>
 public class HingeRef : CSBase, System.IDisposable {
   private HandleRef swigCPtr;
@@ -47,7 +48,7 @@ public class HingeRef : CSBase, System.IDisposable {
   /// same native object land in the same bucket.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Hinge.getCPtr(get()).Handle.GetHashCode();
   }
   /// <summary>
   /// Two HingeRef wrappers are equal when they wrap the same native address, even if they are
@@ -56,7 +57,7 @@ public class HingeRef : CSBase, System.IDisposable {
   public override bool Equals(Object rhs) {
     HingeRef o = rhs as HingeRef;
     if (o != null)
-      return (this.swigCPtr.Handle == o.swigCPtr.Handle);
+      return (Hinge.getCPtr(get()).Handle == Hinge.getCPtr(o.get()).Handle);
     else
       return base.Equals(rhs);
   }

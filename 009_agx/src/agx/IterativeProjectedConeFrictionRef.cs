@@ -42,7 +42,7 @@ namespace agx {
     /// addresses.
     /// </summary>
     public override int GetHashCode() {
-      return swigCPtr.Handle.GetHashCode();
+      return IterativeProjectedConeFriction.getCPtr(get()).Handle.GetHashCode();
     }
 
     /// <summary>
@@ -52,7 +52,7 @@ namespace agx {
     public override bool Equals(object rhs) {
       IterativeProjectedConeFrictionRef rp = rhs as IterativeProjectedConeFrictionRef;
       if(rp == null)return base.Equals(rhs);
-      return (this.swigCPtr.Handle == rp.swigCPtr.Handle);
+      return (IterativeProjectedConeFriction.getCPtr(get()).Handle == IterativeProjectedConeFriction.getCPtr(rp.get()).Handle);
     }
     public static bool operator ==(IterativeProjectedConeFrictionRef o1, IterativeProjectedConeFrictionRef o2) {
       // Needed so that null == null is true and a null left operand does not call Equals on null.

@@ -41,14 +41,14 @@ public class LockJointRef : CSBase, IDisposable {
   /// equal and hash alike; this keeps them consistent when used as dictionary keys.
   /// </summary>
   public override int GetHashCode() {
-    return this.swigCPtr.Handle.GetHashCode();
+    return LockJoint.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(Object rhs) {
     LockJointRef otherObj = rhs as LockJointRef;
     // Non-LockJointRef arguments fall back to base.Equals, so comparing against another wrapper
     // type is never an address comparison.
-    return (otherObj != null) ? (this.swigCPtr.Handle == otherObj.swigCPtr.Handle) : base.Equals(rhs);
+    return (otherObj != null) ? (LockJoint.getCPtr(get()).Handle == LockJoint.getCPtr(otherObj.get()).Handle) : base.Equals(rhs);
   }
 
   public static bool operator ==(LockJointRef o1, LockJointRef o2) {

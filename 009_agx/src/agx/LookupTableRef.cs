@@ -33,7 +33,7 @@ public class LookupTableRef : CSBase, System.IDisposable  {
   /// Hashes the native address so that it agrees with Equals, which compares addresses.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return agxLookupTable.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -43,7 +43,7 @@ public class LookupTableRef : CSBase, System.IDisposable  {
   public override bool Equals(object rhs) {
     LookupTableRef o = rhs as LookupTableRef;
     if (o != null)
-      return (this.swigCPtr.Handle == o.swigCPtr.Handle);
+      return (agxLookupTable.getCPtr(get()).Handle == agxLookupTable.getCPtr(o.get()).Handle);
     else
       return base.Equals(rhs);
   }

@@ -27,14 +27,14 @@ public class MaterialRef : CSBase, System.IDisposable {
   }
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Material.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     var castedObj = rhs as MaterialRef;
     if (castedObj == null)
       return base.Equals(rhs);
-    return this.swigCPtr.Handle.Equals(castedObj.swigCPtr.Handle);
+    return Material.getCPtr(get()).Handle.Equals(Material.getCPtr(castedObj.get()).Handle);
   }
 
   public static bool operator==(MaterialRef o1, MaterialRef o2)

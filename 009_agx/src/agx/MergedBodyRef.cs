@@ -39,11 +39,11 @@ public class MergedBodyRef : CSBase, IDisposable {
   /// Hashing and equality go by native address, so two wrappers of the same native object compare
   /// equal and hash alike, in line with Equals.
   /// </summary>
-  public override int GetHashCode() { return swigCPtr.Handle.GetHashCode(); }
+  public override int GetHashCode() { return MergedBody.getCPtr(get()).Handle.GetHashCode(); }
 
   public override bool Equals(object rhs) {
     if (rhs is MergedBodyRef) {
-      return swigCPtr.Handle == ((MergedBodyRef)rhs).swigCPtr.Handle;
+      return MergedBody.getCPtr(get()).Handle == MergedBody.getCPtr(((MergedBodyRef)rhs).get()).Handle;
     }
     return base.Equals(rhs);
   }

@@ -28,7 +28,7 @@ public class ObjectRef : CSBase, IDisposable {
 
   /// <summary>
   /// Rebinds this wrapper to another native address without changing ownership; Equals and
-  /// GetHashCode then follow the new address.
+  /// GetHashCode then follow the object the new address points to.
   /// </summary>
   protected void ReconfigureSwigPointer(System.IntPtr cPtr) {
     swigCPtr = new HandleRef(this, cPtr);
@@ -36,7 +36,7 @@ public class ObjectRef : CSBase, IDisposable {
 
   public override int GetHashCode() {
     // Hashes the native address, which keeps the hash consistent with Equals.
-    return swigCPtr.Handle.GetHashCode();
+    return agxObject.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
@@ -45,7 +45,7 @@ public class ObjectRef : CSBase, IDisposable {
     // For a non-ObjectRef argument this falls back to the base comparison instead of returning
     // false.
     if (tObj == null) return base.Equals(rhs);
-    return swigCPtr.Handle == tObj.swigCPtr.Handle;
+    return agxObject.getCPtr(get()).Handle == agxObject.getCPtr(tObj.get()).Handle;
   }
 
   public static bool operator==(ObjectRef o1, ObjectRef o2) {

@@ -32,21 +32,21 @@ public class ObserverFrameRef : CSBase, System.IDisposable {
   }
 
   /// <summary>
-  /// Hashes the raw handle, which keeps it consistent with Equals. Pointer swaps done through
-  /// ReconfigureSwigPointer change the hash, so do not call it while the object sits in a hash set
-  /// or dictionary key.
+  /// Hashes the address of the frame the handle points to, which keeps it consistent with Equals.
+  /// Pointer swaps done through ReconfigureSwigPointer can change the hash, so do not call it while
+  /// the object sits in a hash set or dictionary key.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return ObserverFrame.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
-  /// Equality is identity of the native handle, not of the frame's contents. Two wrappers around
-  /// the same native pointer are equal even when they are distinct managed objects.
+  /// Equality is identity of the frame the native handle points to, not of the frame's contents.
+  /// Two wrappers around the same frame are equal even when they are distinct managed objects.
   /// </summary>
   public override bool Equals(object rhs) {
     if (rhs is ObserverFrameRef) {
-      return swigCPtr.Handle == ((ObserverFrameRef)rhs).swigCPtr.Handle;
+      return ObserverFrame.getCPtr(get()).Handle == ObserverFrame.getCPtr(((ObserverFrameRef)rhs).get()).Handle;
     }
     else {
       // For a non-ObserverFrameRef argument, including null, this falls back to reference equality

@@ -29,18 +29,18 @@ public class ParticleContactSensorRef : CSBase, IDisposable {
   }
 
   /// <summary>
-  /// Hash and equality use the native handle address, so two wrappers over the same native handle
-  /// compare equal and hash alike.
+  /// Hash and equality use the address of the sensor the native handle points to, so two wrappers
+  /// over the same sensor compare equal and hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return ParticleContactSensor.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     ParticleContactSensorRef casted = rhs as ParticleContactSensorRef;
     if (casted != null)
     {
-      return swigCPtr.Handle == casted.swigCPtr.Handle;
+      return ParticleContactSensor.getCPtr(get()).Handle == ParticleContactSensor.getCPtr(casted.get()).Handle;
     }
     else
     {

@@ -37,16 +37,16 @@ public class ParticleDistributionModelRef : global::agx.CSBase, global::System.I
   }
   
   /// <summary>
-  /// Hashing and equality compare the address of the native pointer object, not the model it points
-  /// to. Two holders of one model are therefore not equal here.
+  /// Hashing and equality compare the address of the model the native pointer object points to.
+  /// Two holders of one model are therefore equal here.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return global::agx.ParticleEmitter.DistributionModel.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     if (rhs is ParticleDistributionModelRef)
-      return this.swigCPtr.Handle == ((ParticleDistributionModelRef)rhs).swigCPtr.Handle;
+      return global::agx.ParticleEmitter.DistributionModel.getCPtr(get()).Handle == global::agx.ParticleEmitter.DistributionModel.getCPtr(((ParticleDistributionModelRef)rhs).get()).Handle;
     return base.Equals(rhs);
   }
 

@@ -42,7 +42,7 @@ namespace agx {
         /// the same native object hash alike.
         /// </summary>
         public override int GetHashCode() {
-            return swigCPtr.Handle.GetHashCode();
+            return agx.ParticleEmitter.getCPtr(get()).Handle.GetHashCode();
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace agx {
             ParticleEmitterRef otherObj = rhs as ParticleEmitterRef;
             if (otherObj == null) return base.Equals(rhs);
 
-            return swigCPtr.Handle == otherObj.swigCPtr.Handle;
+            return agx.ParticleEmitter.getCPtr(get()).Handle == agx.ParticleEmitter.getCPtr(otherObj.get()).Handle;
         }
 
         public static bool operator ==(ParticleEmitterRef o1, ParticleEmitterRef o2) {

@@ -34,13 +34,13 @@ public class ParticleSinkRef : CSBase, IDisposable {
   /// equal and hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return ParticleSink.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     ParticleSinkRef p = rhs as ParticleSinkRef;
     // Against a non-ParticleSinkRef the comparison falls back to object identity.
-    return (p == null) ? base.Equals(rhs) : (swigCPtr.Handle == p.swigCPtr.Handle);
+    return (p == null) ? base.Equals(rhs) : (ParticleSink.getCPtr(get()).Handle == ParticleSink.getCPtr(p.get()).Handle);
   }
 
   public static bool operator==(ParticleSinkRef o1, ParticleSinkRef o2) {

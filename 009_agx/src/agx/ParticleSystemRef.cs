@@ -38,7 +38,7 @@ public class ParticleSystemRef : CSBase, IDisposable {
   /// reference hash alike and work as the same key in dictionaries and sets.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return ParticleSystem.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -50,7 +50,7 @@ public class ParticleSystemRef : CSBase, IDisposable {
       return base.Equals(rhs);
     }
     ParticleSystemRef rhsRef = (ParticleSystemRef)rhs;
-    return (swigCPtr.Handle == rhsRef.swigCPtr.Handle);
+    return (ParticleSystem.getCPtr(get()).Handle == ParticleSystem.getCPtr(rhsRef.get()).Handle);
   }
 
   /// <summary>

@@ -41,7 +41,7 @@ public class PrismaticRef : global::agx.CSBase, IDisposable {
   /// bucket, which keeps this consistent with Equals.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Prismatic.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -51,7 +51,7 @@ public class PrismaticRef : global::agx.CSBase, IDisposable {
   public override bool Equals(object rhs) {
     PrismaticRef o = rhs as PrismaticRef;
     if (o == null) return base.Equals(rhs);
-    return (swigCPtr.Handle == o.swigCPtr.Handle);
+    return (Prismatic.getCPtr(get()).Handle == Prismatic.getCPtr(o.get()).Handle);
   }
 
   public static bool operator ==(PrismaticRef o1, PrismaticRef o2) {

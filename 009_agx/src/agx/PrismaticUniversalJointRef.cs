@@ -46,7 +46,7 @@ public class PrismaticUniversalJointRef : CSBase, IDisposable {
   /// pointer land in the same hash bucket.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return PrismaticUniversalJoint.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -58,7 +58,7 @@ public class PrismaticUniversalJointRef : CSBase, IDisposable {
     if (p == null) {
       return base.Equals(rhs);
     } else {
-      return ( this.swigCPtr.Handle == p.swigCPtr.Handle );
+      return ( PrismaticUniversalJoint.getCPtr(get()).Handle == PrismaticUniversalJoint.getCPtr(p.get()).Handle );
     }
   }
 

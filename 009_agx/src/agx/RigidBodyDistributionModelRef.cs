@@ -32,13 +32,13 @@ public class RigidBodyDistributionModelRef : CSBase, IDisposable {
     // The hash comes from the native address, to agree with Equals. It changes if
     // ReconfigureSwigPointer swaps the pointer, so an instance should not be moved while it is a
     // dictionary key.
-    return swigCPtr.Handle.GetHashCode();
+    return RigidBodyEmitter.DistributionModel.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     RigidBodyDistributionModelRef rhsCast = rhs as RigidBodyDistributionModelRef;
     if (rhsCast != null)
-      return swigCPtr.Handle == rhsCast.swigCPtr.Handle;
+      return RigidBodyEmitter.DistributionModel.getCPtr(get()).Handle == RigidBodyEmitter.DistributionModel.getCPtr(rhsCast.get()).Handle;
     else
       return base.Equals(rhs);
   }

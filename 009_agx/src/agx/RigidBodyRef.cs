@@ -41,20 +41,20 @@ public class RigidBodyRef : CSBase, IPoolable {
 
   /// <summary>
   /// Hash and equality follow the native address, so two wrappers around the same native object
-  /// compare equal and hash alike. The value changes whenever the wrapper is reconfigured or
+  /// compare equal and hash alike. The value can change when the wrapper is reconfigured or
   /// cleared.
   /// </summary>
   public override int GetHashCode ( )
   {
-    return swigCPtr.Handle.GetHashCode();
+    return RigidBody.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals ( object rhs )
   {
     // A non-RigidBodyRef argument falls back to the base class comparison. Two RigidBodyRef
-    // wrappers are equal exactly when their native handles match.
+    // wrappers are equal exactly when their native handles point to the same body.
     if (rhs as RigidBodyRef != null)
-      return (swigCPtr.Handle == (rhs as RigidBodyRef).swigCPtr.Handle);
+      return (RigidBody.getCPtr(get()).Handle == RigidBody.getCPtr((rhs as RigidBodyRef).get()).Handle);
     else
       return base.Equals(rhs);
   }

@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace agx {
 
 /// <summary>
-/// Reference-counted handle to a ScaleBoxFrictionModel; equality and hashing follow the native
-/// handle address, not the managed wrapper.
+/// Reference-counted handle to a ScaleBoxFrictionModel; equality and hashing follow the address of
+/// the model the native handle points to, not the managed wrapper.
 /// </summary>
 public class ScaleBoxFrictionModelRef : CSBase, IDisposable {
   private HandleRef swigCPtr;
@@ -36,15 +36,15 @@ public class ScaleBoxFrictionModelRef : CSBase, IDisposable {
   /// Equals.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return ScaleBoxFrictionModel.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     var rhsRef = rhs as ScaleBoxFrictionModelRef;
     if (rhsRef != null) {
-      // Two wrappers are equal when they wrap the same native handle object, even if created
+      // Two wrappers are equal when their native handles point to the same model, even if created
       // separately.
-      return (this.swigCPtr.Handle == rhsRef.swigCPtr.Handle);
+      return (ScaleBoxFrictionModel.getCPtr(get()).Handle == ScaleBoxFrictionModel.getCPtr(rhsRef.get()).Handle);
     }  else {
       return base.Equals(rhs);
     }

@@ -16,14 +16,14 @@ public class SlackCylindricalJointRef : CSBase, System.IDisposable {  private Sy
   /// Hashes the native address so that it stays consistent with Equals. Two wrappers over the same
   /// native pointer land in the same bucket.
   /// </summary>
-  public override int GetHashCode() {    return swigCPtr.Handle.GetHashCode();  }
+  public override int GetHashCode() {    return SlackCylindricalJoint.getCPtr(get()).Handle.GetHashCode();  }
 
   /// <summary>
   /// Equality is identity of the native pointer, not of the managed wrapper. Two separately created
   /// wrappers over one native reference compare equal. Any argument that is not this type falls
   /// back to reference equality via the base.
   /// </summary>
-  public override bool Equals(object rhs) {    SlackCylindricalJointRef arg0 = rhs as SlackCylindricalJointRef;    if (arg0 == null) return base.Equals(rhs);    return (swigCPtr.Handle == arg0.swigCPtr.Handle);  }
+  public override bool Equals(object rhs) {    SlackCylindricalJointRef arg0 = rhs as SlackCylindricalJointRef;    if (arg0 == null) return base.Equals(rhs);    return (SlackCylindricalJoint.getCPtr(get()).Handle == SlackCylindricalJoint.getCPtr(arg0.get()).Handle);  }
 
   /// <summary>
   /// Null-safe. Two nulls are equal, and a null never equals a live wrapper, even one whose handle

@@ -33,7 +33,7 @@ public class SlackHingeJointRef : CSBase, IDisposable {
   }
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return SlackHingeJoint.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -44,7 +44,7 @@ public class SlackHingeJointRef : CSBase, IDisposable {
   public override bool Equals(object rhs) {
     SlackHingeJointRef o = rhs as SlackHingeJointRef;
     if (o != null)
-      return (swigCPtr.Handle == o.swigCPtr.Handle);
+      return (SlackHingeJoint.getCPtr(get()).Handle == SlackHingeJoint.getCPtr(o.get()).Handle);
     // For a non-SlackHingeJointRef argument, the result falls back to object.Equals, which is
     // reference equality here.
     return base.Equals(rhs);

@@ -38,7 +38,7 @@ public class SlackLockJointRef : CSBase, global::System.IDisposable {
   /// native handle hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return SlackLockJoint.getCPtr(get()).Handle.GetHashCode();
   }
   /// <summary>
   /// Two wrappers are equal when they share a native address, even if they are distinct managed
@@ -47,7 +47,7 @@ public class SlackLockJointRef : CSBase, global::System.IDisposable {
   public override bool Equals(object rhs) {
     SlackLockJointRef rp = rhs as SlackLockJointRef;
     if (!(rp != null)) return base.Equals(rhs);
-    else return (swigCPtr.Handle == rp.swigCPtr.Handle);
+    else return (SlackLockJoint.getCPtr(get()).Handle == SlackLockJoint.getCPtr(rp.get()).Handle);
   }
 
   public static bool operator==(SlackLockJointRef o1, SlackLockJointRef o2) {

@@ -38,17 +38,17 @@ public class SlackPrismaticJointRef : CSBase, IDisposable {
   /// around the same native reference hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return SlackPrismaticJoint.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
-  /// Equality is identity of the native handle, not of the managed wrapper. A
+  /// Equality is identity of the joint the native handle points to, not of the managed wrapper. A
   /// non-SlackPrismaticJointRef argument falls back to reference equality.
   /// </summary>
   public override bool Equals(Object rhs) {
     var p = rhs as SlackPrismaticJointRef;
     if (p != null)
-      return this.swigCPtr.Handle == p.swigCPtr.Handle;
+      return SlackPrismaticJoint.getCPtr(get()).Handle == SlackPrismaticJoint.getCPtr(p.get()).Handle;
     else
       return base.Equals(rhs);
   }

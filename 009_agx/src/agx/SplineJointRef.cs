@@ -42,7 +42,7 @@ public class SplineJointRef : CSBase, IDisposable {
   /// Hashes the native address so that two wrappers that are Equal also share a hash code.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return SplineJoint.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -52,7 +52,7 @@ public class SplineJointRef : CSBase, IDisposable {
   public override bool Equals(object rhs) {
     SplineJointRef rhsRef = rhs as SplineJointRef;
     if (rhsRef != null)
-      return (swigCPtr.Handle == rhsRef.swigCPtr.Handle); //reference comparison
+      return (SplineJoint.getCPtr(get()).Handle == SplineJoint.getCPtr(rhsRef.get()).Handle); //reference comparison
 
     return base.Equals(rhs);
   }

@@ -36,7 +36,7 @@ public class UniversalJointRef : CSBase, IDisposable {
   /// over the same native object hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return UniversalJoint.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -46,7 +46,7 @@ public class UniversalJointRef : CSBase, IDisposable {
   /// </summary>
   public override bool Equals(object rhs) {
     UniversalJointRef rhsAsColor = rhs as UniversalJointRef;
-    return (rhsAsColor != null) ? (swigCPtr.Handle == rhsAsColor.swigCPtr.Handle) : base.Equals(rhs);
+    return (rhsAsColor != null) ? (UniversalJoint.getCPtr(get()).Handle == UniversalJoint.getCPtr(rhsAsColor.get()).Handle) : base.Equals(rhs);
   }
 
   /// <summary>

@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace agxCable {
 
 /// <summary>
-/// Handle to a reference-counted native cable segment. Equality and hashing use the native handle
-/// address, so two wrappers around the same handle compare equal.
+/// Handle to a reference-counted native cable segment. Equality and hashing use the address of the
+/// segment the native handle points to, so two wrappers around the same segment compare equal.
 /// </summary>
 public class CableSegmentRef : agx.CSBase, IDisposable {
   private HandleRef swigCPtr;
@@ -36,7 +36,7 @@ public class CableSegmentRef : agx.CSBase, IDisposable {
   /// handle.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return CableSegment.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -44,7 +44,7 @@ public class CableSegmentRef : agx.CSBase, IDisposable {
   /// </summary>
   public override bool Equals(object rhs) {
     if (rhs is CableSegmentRef) {
-      return swigCPtr.Handle == (rhs as CableSegmentRef).swigCPtr.Handle;
+      return CableSegment.getCPtr(get()).Handle == CableSegment.getCPtr((rhs as CableSegmentRef).get()).Handle;
     }
     return base.Equals(rhs);
   }

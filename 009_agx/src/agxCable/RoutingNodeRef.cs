@@ -28,17 +28,17 @@ public class RoutingNodeRef : agx.CSBase, IDisposable {
   }
 
   /// <summary>
-  /// Identity is the address of the native reference, not of the node, so two references to one
-  /// node can compare unequal.
+  /// Identity is the address of the node the native reference points to, so two references to one
+  /// node compare equal.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return RoutingNode.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     var c = rhs as RoutingNodeRef;
     if (c != (RoutingNodeRef)null)
-      return swigCPtr.Handle == c.swigCPtr.Handle;
+      return RoutingNode.getCPtr(get()).Handle == RoutingNode.getCPtr(c.get()).Handle;
     else
       return base.Equals( rhs );
   }

@@ -5,8 +5,8 @@ namespace agxCable {
 
 /// <summary>
 /// Managed handle over a native reference-counted pointer to a SegmentAttachment. Equality and
-/// hashing follow the native handle, so two wrappers over the same native object compare equal even
-/// though they are distinct managed objects.
+/// hashing follow the address of the attachment the native handle points to, so two wrappers over
+/// the same attachment compare equal even though they are distinct managed objects.
 /// </summary>
 public class SegmentAttachmentRef : agx.CSBase, global::System.IDisposable {
   private global::System.Runtime.InteropServices.HandleRef swigCPtr;
@@ -38,13 +38,13 @@ public class SegmentAttachmentRef : agx.CSBase, global::System.IDisposable {
   }
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return SegmentAttachment.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     SegmentAttachmentRef rhsSWIG = rhs as SegmentAttachmentRef;
     if (rhsSWIG != null)
-      return this.swigCPtr.Handle == rhsSWIG.swigCPtr.Handle;
+      return SegmentAttachment.getCPtr(get()).Handle == SegmentAttachment.getCPtr(rhsSWIG.get()).Handle;
     else
       return base.Equals(rhs);
   }

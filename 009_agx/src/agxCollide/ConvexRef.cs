@@ -42,7 +42,7 @@ public class ConvexRef : agx.CSBase, System.IDisposable {
   /// same pointer land in the same bucket.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Convex.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -54,7 +54,7 @@ public class ConvexRef : agx.CSBase, System.IDisposable {
     if ((object)obj == null)
       return base.Equals(rhs);
 
-    return swigCPtr.Handle == obj.swigCPtr.Handle;
+    return Convex.getCPtr(get()).Handle == Convex.getCPtr(obj.get()).Handle;
   }
 
   /// <summary>
@@ -170,7 +170,7 @@ public class ConvexRef : agx.CSBase, System.IDisposable {
   }
 
   /// <summary>
-  /// Ordering is decided by the native call. Equality in this class, by contrast, is by handle.
+  /// Ordering is decided by the native call. Equality in this class, by contrast, is by the address of the Convex pointed to.
   /// </summary>
   public bool LessThan(ConvexRef rp) {
     bool ret = agxCollideSWIGPINVOKE.ConvexRef_LessThan(swigCPtr, ConvexRef.getCPtr(rp));

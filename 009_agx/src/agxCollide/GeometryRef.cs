@@ -41,7 +41,7 @@ public class GeometryRef : global::agx.CSBase, global::agx.IPoolable {
   /// handle hash alike even though they are different managed objects.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Geometry.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -53,7 +53,7 @@ public class GeometryRef : global::agx.CSBase, global::agx.IPoolable {
     if (p == null) {
       return base.Equals(rhs);
     }
-    return (this.swigCPtr.Handle == p.swigCPtr.Handle);
+    return (Geometry.getCPtr(get()).Handle == Geometry.getCPtr(p.get()).Handle);
   }
 
   /// <summary>

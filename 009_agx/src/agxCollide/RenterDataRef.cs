@@ -26,16 +26,16 @@ public class RenterDataRef : global::agx.CSBase, System.IDisposable {
   }
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return RenderData.getCPtr(get()).Handle.GetHashCode();
   }
   /// <summary>
   /// Equality is identity of the native address. Two separate wrappers over the same pointer are
-  /// equal, and GetHashCode hashes that same handle to stay consistent.
+  /// equal, and GetHashCode hashes the address of the same pointed-to item to stay consistent.
   /// </summary>
   public override bool Equals(object rhs) {
     RenterDataRef o = rhs as RenterDataRef;
     if (o != null)
-      return (this.swigCPtr.Handle == o.swigCPtr.Handle);
+      return (RenderData.getCPtr(get()).Handle == RenderData.getCPtr(o.get()).Handle);
     else
       return base.Equals(rhs);
   }

@@ -37,7 +37,7 @@ namespace agxCollide {
     /// pointer hash alike.
     /// </summary>
     public override int GetHashCode() {
-        return swigCPtr.Handle.GetHashCode();
+        return RenderMaterial.getCPtr(get()).Handle.GetHashCode();
     }
 
     /// <summary>
@@ -47,7 +47,7 @@ namespace agxCollide {
     public override bool Equals(object rhs) {
       RenterMaterialRef other = rhs as RenterMaterialRef;
       if (other != null)
-        return (swigCPtr.Handle == other.swigCPtr.Handle);
+        return (RenderMaterial.getCPtr(get()).Handle == RenderMaterial.getCPtr(other.get()).Handle);
 
       return base.Equals(rhs);
     }

@@ -25,7 +25,7 @@ public class ShapeRef : agx.CSBase, agx.IPoolable {
   /// equal to each other.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Shape.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs)
@@ -34,7 +34,7 @@ public class ShapeRef : agx.CSBase, agx.IPoolable {
       // A non-ShapeRef argument falls back to reference equality and so is never equal to this
       // wrapper.
       if (rhsRef != null)
-        return this.swigCPtr.Handle == rhsRef.swigCPtr.Handle;
+        return Shape.getCPtr(get()).Handle == Shape.getCPtr(rhsRef.get()).Handle;
       else
         return base.Equals(rhs);
   }

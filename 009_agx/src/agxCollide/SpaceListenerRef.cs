@@ -24,12 +24,13 @@ public class SpaceListenerRef : agx.CSBase, global::System.IDisposable {
   }
 
   public override int GetHashCode() {
-	return swigCPtr.Handle.GetHashCode();
+	return SpaceListener.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
-  /// Two wrappers are equal when they hold the same native handle address, even if they are
-  /// different managed objects. GetHashCode uses the same address, so hashing agrees with equality.
+  /// Two wrappers are equal when their native handles point to the same listener address, even if
+  /// they are different managed objects. GetHashCode uses the same address, so hashing agrees with
+  /// equality.
   /// </summary>
   public override bool Equals(object rhs) {
 	SpaceListenerRef objRef = rhs as SpaceListenerRef;
@@ -37,7 +38,7 @@ public class SpaceListenerRef : agx.CSBase, global::System.IDisposable {
 		return base.Equals(rhs);
 	}
 
-	return swigCPtr.Handle == objRef.swigCPtr.Handle;
+	return SpaceListener.getCPtr(get()).Handle == SpaceListener.getCPtr(objRef.get()).Handle;
   }
 
   /// <summary>

@@ -40,20 +40,19 @@ public class SpaceRef : agx.CSBase, IDisposable {
   /// Hashes the same native address that Equals compares, so equal wrappers always hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Space.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
-  /// Identity is the address of the native SpaceRef itself, not of the Space it points at. For
-  /// example, new SpaceRef(a) makes a second native ref to the same Space, and that ref compares
-  /// unequal to a.
+  /// Identity is the address of the Space the native SpaceRef points at. For example, new
+  /// SpaceRef(a) makes a second native ref to the same Space, and that ref compares equal to a.
   /// </summary>
   public override bool Equals(object rhs) {
     SpaceRef o = rhs as SpaceRef;
     // Any object that is not a SpaceRef, null included, falls back to base equality.
     if (o == null)
       return base.Equals(rhs);
-    return swigCPtr.Handle == o.swigCPtr.Handle;
+    return Space.getCPtr(get()).Handle == Space.getCPtr(o.get()).Handle;
   }
 
   public static bool operator ==(SpaceRef o1, SpaceRef o2) {
@@ -131,8 +130,7 @@ public class SpaceRef : agx.CSBase, IDisposable {
   }
 
   /// <summary>
-  /// Creates a new owning native ref to the same target as rp. By Equals it is a separate identity
-  /// from rp.
+  /// Creates a new owning native ref to the same target as rp. By Equals it compares equal to rp.
   /// </summary>
   public SpaceRef(SpaceRef rp) : this(agxCollideSWIGPINVOKE.new_SpaceRef__SWIG_2(SpaceRef.getCPtr(rp)), true) {
     if (agxCollideSWIGPINVOKE.SWIGPendingException.Pending) throw agxCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
@@ -210,8 +208,8 @@ public class SpaceRef : agx.CSBase, IDisposable {
   }
 
   /// <summary>
-  /// Only the native targets change hands. Each wrapper keeps its own handle, so Equals and
-  /// GetHashCode of both sides stay the same after a swap.
+  /// Only the native targets change hands. Each wrapper keeps its own handle, but Equals and
+  /// GetHashCode follow the targets, so they change with the swap.
   /// </summary>
   public void swap(SpaceRef rp) {
     agxCollideSWIGPINVOKE.SpaceRef_swap(swigCPtr, SpaceRef.getCPtr(rp));

@@ -50,19 +50,19 @@ public class TrimeshRef : agx.CSBase, IDisposable {
   /// share one hash bucket.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Trimesh.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
-  /// Identity is the native handle address, not the managed instance. Comparison with any other
-  /// type falls back to the base equality.
+  /// Identity is the address of the Trimesh the native handle points to, not the managed instance.
+  /// Comparison with any other type falls back to the base equality.
   /// </summary>
   public override bool Equals(System.Object rhs) {
     TrimeshRef p = rhs as TrimeshRef;
     if (p == null)
       return base.Equals(rhs);
 
-    return (swigCPtr.Handle == p.swigCPtr.Handle);
+    return (Trimesh.getCPtr(get()).Handle == Trimesh.getCPtr(p.get()).Handle);
   }
 
   /// <summary>
@@ -179,8 +179,8 @@ public class TrimeshRef : agx.CSBase, IDisposable {
   }
 
   /// <summary>
-  /// The ordering is decided natively; it is not the same as Equals, which compares handle
-  /// addresses.
+  /// The ordering is decided natively; it is not the same as Equals, which compares the addresses
+  /// of the Trimeshes the handles point to.
   /// </summary>
   public bool LessThan(TrimeshRef rp) {
     bool ret = agxCollideSWIGPINVOKE.TrimeshRef_LessThan(swigCPtr, agxCollide.TrimeshRef.getCPtr(rp));

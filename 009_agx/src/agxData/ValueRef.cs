@@ -30,17 +30,17 @@ public class ValueRef : agx.CSBase, IDisposable {
   }
 
   public override int GetHashCode() {
-    // Hashing the handle keeps GetHashCode consistent with Equals. Two wrappers of one native
-    // handle hash alike.
-    return swigCPtr.Handle.GetHashCode();
+    // Hashing the address of the Value the handle points to keeps GetHashCode consistent with
+    // Equals. Two wrappers of one native Value hash alike.
+    return Value.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(Object rhs) {
     ValueRef other_ = rhs as ValueRef;
-    // Two ValueRef wrappers are equal only when they wrap the same native handle address. Anything
-    // else falls back to reference equality.
+    // Two ValueRef wrappers are equal only when their native handles point to the same Value.
+    // Anything else falls back to reference equality.
     if (other_ != null)
-      return this.swigCPtr.Handle == other_.swigCPtr.Handle;
+      return Value.getCPtr(get()).Handle == Value.getCPtr(other_.get()).Handle;
     else
       return base.Equals(rhs);
   }
@@ -176,8 +176,8 @@ public class ValueRef : agx.CSBase, IDisposable {
   }
 
   public void swap(ValueRef rp) {
-    // Exchanges native contents only. The two managed wrappers keep their own handle addresses, so
-    // Equals results do not change.
+    // Exchanges native contents only. The two managed wrappers keep their own handle addresses, but
+    // Equals follows the Values they point to, so its results can change.
     agxDataSWIGPINVOKE.ValueRef_swap(swigCPtr, ValueRef.getCPtr(rp));
     if (agxDataSWIGPINVOKE.SWIGPendingException.Pending) throw agxDataSWIGPINVOKE.SWIGPendingException.Retrieve();
   }

@@ -36,13 +36,13 @@ public class BeamModelRef : agx.CSBase, agx.IPoolable {
   /// native handle act as one key.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return agxModel.BeamModel.getCPtr(get()).Handle.GetHashCode();
   }
 
 
   /// <summary>
-  /// Equality is by native handle, not by wrapper instance. A non-BeamModelRef argument falls back
-  /// to reference equality.
+  /// Equality is by the model the native handle points to, not by wrapper instance. A
+  /// non-BeamModelRef argument falls back to reference equality.
   /// </summary>
   public override bool Equals(Object rhs) {
     var p = rhs as BeamModelRef;
@@ -50,7 +50,7 @@ public class BeamModelRef : agx.CSBase, agx.IPoolable {
     if (p == null)
         return base.Equals(rhs);
     
-    return swigCPtr.Handle == p.swigCPtr.Handle;
+    return agxModel.BeamModel.getCPtr(get()).Handle == agxModel.BeamModel.getCPtr(p.get()).Handle;
   }
 
   /// <summary>

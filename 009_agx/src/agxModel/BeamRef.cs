@@ -57,7 +57,7 @@ namespace agxModel {
       // The hash comes from the native address, so it stays consistent with Equals. Two wrappers
       // around the same native object hash alike. After ClearObjectForPool every cleared wrapper
       // hashes as the zero handle.
-      return swigCPtr.Handle.GetHashCode();
+      return Beam.getCPtr(get()).Handle.GetHashCode();
     }
 
     /// <summary>
@@ -73,7 +73,7 @@ namespace agxModel {
       // equal by address.
       if (other == null)
         return base.Equals(rhs);
-      return swigCPtr.Handle == other.swigCPtr.Handle;
+      return Beam.getCPtr(get()).Handle == Beam.getCPtr(other.get()).Handle;
     }
 
     /// <summary>
@@ -406,8 +406,8 @@ namespace agxModel {
     /// <param name="rp">Other pointer to swap out</param>
     /// <remarks>This will swap the referenced pointer, not the reference counts ptr </remarks>
     public void swap(BeamRef rp) {
-      // Only the native contents change. Managed handles, and so Equals and GetHashCode of both
-      // wrappers, stay as they were.
+      // Only the native contents change. Managed handles stay as they were, while Equals and
+      // GetHashCode of both wrappers follow the swapped Beams.
       agxModelSWIGPINVOKE.BeamRef_swap(swigCPtr, BeamRef.getCPtr(rp));
       if (agxModelSWIGPINVOKE.SWIGPendingException.Pending) throw agxModelSWIGPINVOKE.SWIGPendingException.Retrieve();
     }

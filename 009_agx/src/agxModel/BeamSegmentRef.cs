@@ -27,12 +27,12 @@ public class BeamSegmentRef : agx.CSBase, IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public override int GetHashCode() { return swigCPtr.Handle.GetHashCode(); }
+  public override int GetHashCode() { return BeamSegment.getCPtr(get()).Handle.GetHashCode(); }
   /// <summary>
-  /// Two handles are equal when their native handle objects share an address, not when they point
-  /// at the same segment.
+  /// Two handles are equal when they point at the same segment, even if their native handle objects
+  /// have different addresses.
   /// </summary>
-  public override bool Equals(object rhs) { var arg = rhs as BeamSegmentRef; return (arg != null) ? (this.swigCPtr.Handle == arg.swigCPtr.Handle) : base.Equals(rhs); }
+  public override bool Equals(object rhs) { var arg = rhs as BeamSegmentRef; return (arg != null) ? (BeamSegment.getCPtr(get()).Handle == BeamSegment.getCPtr(arg.get()).Handle) : base.Equals(rhs); }
   public static bool operator ==(BeamSegmentRef o1, BeamSegmentRef o2)  { return ReferenceEquals(o1, null) ? ReferenceEquals(o2, null) : o1.Equals(o2); } 
   public static bool operator !=(BeamSegmentRef o1, BeamSegmentRef o2)  { return !(o1 == o2); }
 

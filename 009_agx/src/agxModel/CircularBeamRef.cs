@@ -22,15 +22,15 @@ public class CircularBeamRef : agx.CSBase, IDisposable {
   protected void ReconfigureSwigPointer(IntPtr cPtr) => swigCPtr = new HandleRef(this, cPtr);
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return CircularBeam.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
 		CircularBeamRef p = rhs as CircularBeamRef;
 		if (p != null) {
-		  // Equality compares the addresses of the reference objects, not of the beams they point
-		  // at, so two refs to one beam can compare unequal.
-		  return (this.swigCPtr.Handle == p.swigCPtr.Handle);
+		  // Equality compares the addresses of the beams the reference objects point at, so two
+		  // refs to one beam compare equal.
+		  return (CircularBeam.getCPtr(get()).Handle == CircularBeam.getCPtr(p.get()).Handle);
 		}
 		return base.Equals(rhs);
 	}

@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace agxModel {
 
 /// <summary>
-/// Wraps a native reference-counting handle. Equality follows the native handle address, not the
-/// node it points to, so two wrappers over the same handle compare equal.
+/// Wraps a native reference-counting handle. Equality follows the address of the node the handle
+/// points to, so two wrappers over the same node compare equal.
 /// </summary>
 public class Deformable1DNodeRef : agx.CSBase , IDisposable {
   private HandleRef swigCPtr;
@@ -33,11 +33,11 @@ public class Deformable1DNodeRef : agx.CSBase , IDisposable {
   }
 
   /// <summary>
-  /// Hashes the handle address, which matches Equals, so wrappers of one handle land in the same
-  /// hash bucket.
+  /// Hashes the address of the node the handle points to, which matches Equals, so wrappers of one
+  /// node land in the same hash bucket.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Deformable1DNode.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
@@ -45,7 +45,7 @@ public class Deformable1DNodeRef : agx.CSBase , IDisposable {
     // For anything that is not this type, including null, the base comparison decides.
     if (other == null)
       return base.Equals(rhs);
-    return swigCPtr.Handle == other.swigCPtr.Handle;
+    return Deformable1DNode.getCPtr(get()).Handle == Deformable1DNode.getCPtr(other.get()).Handle;
   }
 
   public static bool operator==(Deformable1DNodeRef o1, Deformable1DNodeRef o2) {

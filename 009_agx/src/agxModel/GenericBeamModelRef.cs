@@ -32,7 +32,7 @@ public class GenericBeamModelRef : agx.CSBase, IDisposable {
   /// same hash.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return GenericBeamModel.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -42,7 +42,7 @@ public class GenericBeamModelRef : agx.CSBase, IDisposable {
   public override bool Equals(object rhs) {
     GenericBeamModelRef asGenericBeamModelRef = rhs as GenericBeamModelRef;
     if (asGenericBeamModelRef != null)
-      if (swigCPtr.Handle !=  asGenericBeamModelRef.swigCPtr.Handle)
+      if (GenericBeamModel.getCPtr(get()).Handle !=  GenericBeamModel.getCPtr(asGenericBeamModelRef.get()).Handle)
         return false;
       else
         return true;

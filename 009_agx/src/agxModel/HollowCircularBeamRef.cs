@@ -36,14 +36,14 @@ public class HollowCircularBeamRef : agx.CSBase , IDisposable {
   {
     // Hash and equality use the native address, so two wrappers over the same native reference
     // count as equal and land in the same hash bucket.
-    return swigCPtr.Handle.GetHashCode();
+    return HollowCircularBeam.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs)
   {
     HollowCircularBeamRef rhsF = rhs as HollowCircularBeamRef;
     if (rhsF != null)
-      return swigCPtr.Handle == rhsF.swigCPtr.Handle;
+      return HollowCircularBeam.getCPtr(get()).Handle == HollowCircularBeam.getCPtr(rhsF.get()).Handle;
     else
       return base.Equals(rhs);
   }

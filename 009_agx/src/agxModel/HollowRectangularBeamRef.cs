@@ -30,13 +30,13 @@ public class HollowRectangularBeamRef : global::agx.CSBase, global::System.IDisp
   }
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return HollowRectangularBeam.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     HollowRectangularBeamRef rp = rhs as HollowRectangularBeamRef;
     if (rp != null) {
-      return (swigCPtr.Handle == rp.swigCPtr.Handle);
+      return (HollowRectangularBeam.getCPtr(get()).Handle == HollowRectangularBeam.getCPtr(rp.get()).Handle);
     } else {
       return base.Equals(rhs);
     }

@@ -39,7 +39,7 @@ public class IBeamRef : agx.CSBase, System.IDisposable {
   /// Hashes the native address, matching Equals, so two wrappers over one native object hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return IBeam.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -48,7 +48,7 @@ public class IBeamRef : agx.CSBase, System.IDisposable {
   /// </summary>
   public override bool Equals(object rhs) {
     var o = rhs as IBeamRef;
-    return (o != null) ? (swigCPtr.Handle == o.swigCPtr.Handle) : base.Equals(rhs);
+    return (o != null) ? (IBeam.getCPtr(get()).Handle == IBeam.getCPtr(o.get()).Handle) : base.Equals(rhs);
   }
 
   /// <summary>

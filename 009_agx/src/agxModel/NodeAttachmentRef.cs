@@ -4,8 +4,9 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Managed handle to a native reference-counted pointer to a NodeAttachment. Equality, hashing and
-/// disposal all key on the native address held by this wrapper, not on the managed instance.
+/// Managed handle to a native reference-counted pointer to a NodeAttachment. Disposal keys on the
+/// native address held by this wrapper, and equality and hashing on the address of the attachment
+/// it points to, not on the managed instance.
 /// </summary>
 public class NodeAttachmentRef : agx.CSBase, IDisposable {
   private HandleRef swigCPtr;
@@ -35,7 +36,7 @@ public class NodeAttachmentRef : agx.CSBase, IDisposable {
   /// ref hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return NodeAttachment.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
@@ -45,7 +46,7 @@ public class NodeAttachmentRef : agx.CSBase, IDisposable {
       // false for null.
       return base.Equals(rhs);
     }
-    return (swigCPtr.Handle == tmp.swigCPtr.Handle);
+    return (NodeAttachment.getCPtr(get()).Handle == NodeAttachment.getCPtr(tmp.get()).Handle);
   }
 
   public static bool operator==( NodeAttachmentRef o1, NodeAttachmentRef o2 ) {

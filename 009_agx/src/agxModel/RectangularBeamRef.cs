@@ -23,13 +23,13 @@ public class RectangularBeamRef : agx.CSBase, System.IDisposable {
     swigCPtr = new System.Runtime.InteropServices.HandleRef( this, cPtr );
   }
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return RectangularBeam.getCPtr(get()).Handle.GetHashCode();
   }
   public override bool Equals( object rhs ) {
     RectangularBeamRef rhsCast = ( rhs as RectangularBeamRef );
     // Two distinct wrappers around the same native address compare equal, matching GetHashCode
     // which also hashes the address.
-    if ( rhsCast != null ) return swigCPtr.Handle == rhsCast.swigCPtr.Handle;
+    if ( rhsCast != null ) return RectangularBeam.getCPtr(get()).Handle == RectangularBeam.getCPtr(rhsCast.get()).Handle;
     return base.Equals( rhs );
   }
 

@@ -42,7 +42,7 @@ public class AssemblyRef : agx.CSBase, IDisposable {
   /// land in the same hash bucket.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Assembly.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -52,7 +52,7 @@ public class AssemblyRef : agx.CSBase, IDisposable {
   public override bool Equals(object rhs) {
     AssemblyRef tmp = rhs as AssemblyRef;
     if (tmp != null) {
-      return swigCPtr.Handle == tmp.swigCPtr.Handle;
+      return Assembly.getCPtr(get()).Handle == Assembly.getCPtr(tmp.get()).Handle;
     }
     else {
       return base.Equals(rhs);

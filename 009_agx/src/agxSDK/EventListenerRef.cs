@@ -28,17 +28,17 @@ public class EventListenerRef : agx.CSBase, System.IDisposable {
   }
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return EventListener.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
-  /// Equality compares native addresses of the handles, not the listeners they point to.
+  /// Equality compares the native addresses of the listeners the handles point to.
   /// </summary>
   public override bool Equals(object rhs) {
     EventListenerRef other = rhs as EventListenerRef;
     if (other == null)
       return base.Equals(rhs);
-    return swigCPtr.Handle == other.swigCPtr.Handle;
+    return EventListener.getCPtr(get()).Handle == EventListener.getCPtr(other.get()).Handle;
   }
 
   public static bool operator ==(EventListenerRef o1, EventListenerRef o2) {

@@ -27,17 +27,17 @@ public class LinkedSegmentRef : agx.CSBase, IDisposable {
   }
 
   /// <summary>
-  /// Hash and equality follow the native handle, so two wrappers around the same handle are equal
-  /// and hash alike.
+  /// Hash and equality follow the segment the native handle points to, so two wrappers around the
+  /// same segment are equal and hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return LinkedSegment.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     LinkedSegmentRef p = rhs as LinkedSegmentRef;
-    // Falls back to base equality when rhs is not a LinkedSegmentRef or the handles differ.
-    return (p != null && swigCPtr.Handle == p.swigCPtr.Handle) || base.Equals(rhs);
+    // Falls back to base equality when rhs is not a LinkedSegmentRef or the segments differ.
+    return (p != null && LinkedSegment.getCPtr(get()).Handle == LinkedSegment.getCPtr(p.get()).Handle) || base.Equals(rhs);
   }
 
   /// <summary>

@@ -10,8 +10,7 @@ using System.Runtime.InteropServices;
 /// </summary>
 public class SimulationControllerRef : agx.CSBase, IDisposable {
   /// <summary>
-  /// Native address of the smart pointer. getCPtr hands it to native calls, and equality and
-  /// hashing use it.
+  /// Native address of the smart pointer. getCPtr hands it to native calls.
   /// </summary>
   private HandleRef swigCPtr;
   /// <summary>
@@ -159,21 +158,21 @@ public class SimulationControllerRef : agx.CSBase, IDisposable {
   }
 
   /// <summary>
-  /// Hashes the smart pointer's address, which stays consistent with Equals. Two copies made by the
-  /// copy constructor have different addresses, so they compare unequal even when they hold the
-  /// same controller.
+  /// Hashes the address of the controller the smart pointer holds, which stays consistent with
+  /// Equals. Two copies made by the copy constructor have different addresses, yet they compare
+  /// equal when they hold the same controller.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return SimulationController.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
-  /// Identity is the address of the native smart pointer, not of the controller it holds.
+  /// Identity is the address of the controller the native smart pointer holds.
   /// </summary>
   public override bool Equals(System.Object rhs) {
     if (rhs is SimulationControllerRef) {
       SimulationControllerRef tmp = rhs as SimulationControllerRef;
-      return swigCPtr.Handle == tmp.swigCPtr.Handle;
+      return SimulationController.getCPtr(get()).Handle == SimulationController.getCPtr(tmp.get()).Handle;
     }
     else {
       return base.Equals(rhs);
@@ -246,8 +245,8 @@ public class SimulationControllerRef : agx.CSBase, IDisposable {
   }
 
   /// <summary>
-  /// Exchanges the held controllers. Equality is by address, so this wrapper does not change in
-  /// equality or hashing.
+  /// Exchanges the held controllers. Equality is by the held controller's address, so this
+  /// wrapper's equality and hashing change with the swap.
   /// </summary>
   public void swap(SimulationControllerRef rp) {
     agxSDKSWIGPINVOKE.SimulationControllerRef_swap(swigCPtr, SimulationControllerRef.getCPtr(rp));

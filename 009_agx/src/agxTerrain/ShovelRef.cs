@@ -36,7 +36,7 @@ namespace agxTerrain {
     /// bucket, which keeps this consistent with Equals.
     /// </summary>
     public override int GetHashCode() {
-      return swigCPtr.Handle.GetHashCode();
+      return Shovel.getCPtr(get()).Handle.GetHashCode();
     }
 
     /// <summary>
@@ -46,7 +46,7 @@ namespace agxTerrain {
     public override bool Equals(System.Object rhs) {
       var other = rhs as ShovelRef;
       if (other == null) return base.Equals(rhs);
-      return swigCPtr.Handle == other.swigCPtr.Handle;
+      return Shovel.getCPtr(get()).Handle == Shovel.getCPtr(other.get()).Handle;
     }
 
     /// <summary>

@@ -24,14 +24,14 @@ public class TerrainMaterialRef : agx.CSBase, IDisposable {
   }
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return TerrainMaterial.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     TerrainMaterialRef p = rhs as TerrainMaterialRef;
     if (p == null)
       return base.Equals(rhs);
-    return (swigCPtr.Handle == p.swigCPtr.Handle);
+    return (TerrainMaterial.getCPtr(get()).Handle == TerrainMaterial.getCPtr(p.get()).Handle);
   }
 
   public static bool operator ==(TerrainMaterialRef o1, TerrainMaterialRef o2) {

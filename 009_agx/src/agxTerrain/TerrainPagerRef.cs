@@ -42,13 +42,13 @@ public class TerrainPagerRef : agx.CSBase, IDisposable {
   /// handle compare equal and hash alike; that keeps Equals and GetHashCode consistent.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return TerrainPager.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(Object rhs) {
     TerrainPagerRef rhsAsTerrainPagerRef = rhs as TerrainPagerRef;
     if (rhsAsTerrainPagerRef != null)
-      return swigCPtr.Handle == rhsAsTerrainPagerRef.swigCPtr.Handle;
+      return TerrainPager.getCPtr(get()).Handle == TerrainPager.getCPtr(rhsAsTerrainPagerRef.get()).Handle;
     else
       return base.Equals(rhs);
   }

@@ -45,12 +45,12 @@ public class TerrainRef : agx.CSBase, IDisposable {
   /// The hash follows the native address, matching Equals, so two wrappers around one native
   /// reference hash alike.
   /// </summary>
-  public override int GetHashCode() { return swigCPtr.Handle.GetHashCode(); }
+  public override int GetHashCode() { return Terrain.getCPtr(get()).Handle.GetHashCode(); }
   /// <summary>
   /// Identity is the native address, not the managed instance: separate wrappers of the same
   /// pointer compare equal.
   /// </summary>
-  public override bool Equals(object rhs) { if (rhs is TerrainRef) return (this.swigCPtr.Handle == (rhs as TerrainRef).swigCPtr.Handle);  else return base.Equals(rhs);}
+  public override bool Equals(object rhs) { if (rhs is TerrainRef) return (Terrain.getCPtr(get()).Handle == Terrain.getCPtr((rhs as TerrainRef).get()).Handle);  else return base.Equals(rhs);}
   /// <summary>
   /// Casts to object so the null test does not recurse into this operator; two nulls are equal, and
   /// null equals no non-null wrapper.

@@ -33,7 +33,7 @@ public class TerrainToolCollectionRef : agx.CSBase, IDisposable {
   public override int GetHashCode() {
     // The hash comes from the native address, so it stays consistent with Equals, which also
     // compares addresses.
-    return swigCPtr.Handle.GetHashCode();
+    return TerrainToolCollection.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(System.Object rhs) {
@@ -42,7 +42,7 @@ public class TerrainToolCollectionRef : agx.CSBase, IDisposable {
     if (!(tRhs != null))
         return base.Equals(rhs);
     // Two distinct wrappers around the same native address compare equal.
-    return swigCPtr.Handle == tRhs.swigCPtr.Handle;
+    return TerrainToolCollection.getCPtr(get()).Handle == TerrainToolCollection.getCPtr(tRhs.get()).Handle;
 	}
 
 	public static bool operator == (TerrainToolCollectionRef o1, TerrainToolCollectionRef o2)

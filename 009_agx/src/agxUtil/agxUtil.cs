@@ -576,12 +576,12 @@ public class StatisticHandleRef : agx.CSBase, IDisposable {
   }
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return StatisticHandle.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     if (rhs is StatisticHandleRef other)
-      return this.swigCPtr.Handle == other.swigCPtr.Handle;
+      return StatisticHandle.getCPtr(get()).Handle == StatisticHandle.getCPtr(other.get()).Handle;
     else
       return base.Equals(rhs);
   }

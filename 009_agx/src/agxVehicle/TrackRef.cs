@@ -37,7 +37,7 @@ public class TrackRef : agx.CSBase, IDisposable {
   /// pointer hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Track.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -48,9 +48,9 @@ public class TrackRef : agx.CSBase, IDisposable {
     TrackRef r = rhs as TrackRef;
     if (r == null)
       return base.Equals(rhs);
-    // Handle equality is address identity: different native ref objects pointing at the same Track
-    // still compare unequal here.
-    return swigCPtr.Handle == r.swigCPtr.Handle;
+    // Handle equality is address identity of the Track pointed at: different native ref objects
+    // pointing at the same Track compare equal here.
+    return Track.getCPtr(get()).Handle == Track.getCPtr(r.get()).Handle;
   }
 
   public static bool operator==(TrackRef o1, TrackRef o2)

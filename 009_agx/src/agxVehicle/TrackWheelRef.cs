@@ -37,7 +37,7 @@ public class TrackWheelRef : agx.CSBase, IDisposable {
     /// handle are equal and hash alike. Two null-handle wrappers are also equal.
     /// </summary>
     public override int GetHashCode() {
-      return swigCPtr.Handle.GetHashCode();
+      return TrackWheel.getCPtr(get()).Handle.GetHashCode();
     }
 
     public override bool Equals(object rhs) {
@@ -45,7 +45,7 @@ public class TrackWheelRef : agx.CSBase, IDisposable {
       // A non-TrackWheelRef argument, including null, falls back to reference equality of the
       // managed objects.
       if (rhsCast != null)
-        return swigCPtr.Handle == rhsCast.swigCPtr.Handle;
+        return TrackWheel.getCPtr(get()).Handle == TrackWheel.getCPtr(rhsCast.get()).Handle;
       else
         return base.Equals(rhs);
     }

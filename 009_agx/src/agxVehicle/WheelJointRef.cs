@@ -41,7 +41,7 @@ public class WheelJointRef : agx.CSBase, IDisposable {
   /// the same native handle hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return WheelJoint.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -52,7 +52,7 @@ public class WheelJointRef : agx.CSBase, IDisposable {
   public override bool Equals(object rhs) {
     WheelJointRef castedRhs = rhs as WheelJointRef;
     if (castedRhs != null) {
-      return (swigCPtr.Handle == castedRhs.swigCPtr.Handle);
+      return (WheelJoint.getCPtr(get()).Handle == WheelJoint.getCPtr(castedRhs.get()).Handle);
     }
     return base.Equals(rhs);
   }

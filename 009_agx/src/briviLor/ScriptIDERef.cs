@@ -21,18 +21,18 @@ public class ScriptIDERef : agx.CSBase, IDisposable {
   }
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return ScriptIDE.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
-  /// Equality compares the addresses of the native reference objects. Two wrappers of one reference
-  /// are equal, while two references holding the same ScriptIDE are not. GetHashCode uses the same
-  /// address, so hashing agrees with Equals.
+  /// Equality compares the addresses of the ScriptIDEs the native reference objects hold. Two
+  /// wrappers of one reference are equal, and so are two references holding the same ScriptIDE.
+  /// GetHashCode uses the same address, so hashing agrees with Equals.
   /// </summary>
   public override bool Equals(object rhs) {
     ScriptIDERef t = rhs as ScriptIDERef;
     if (t != null)
-      return swigCPtr.Handle == t.swigCPtr.Handle;
+      return ScriptIDE.getCPtr(get()).Handle == ScriptIDE.getCPtr(t.get()).Handle;
     else
       return base.Equals(rhs);
   }
@@ -106,8 +106,8 @@ public class ScriptIDERef : agx.CSBase, IDisposable {
   }
 
   /// <summary>
-  /// The copy is a distinct native reference object, so it is not Equal to rp even when both hold
-  /// the same ScriptIDE.
+  /// The copy is a distinct native reference object, yet it is Equal to rp when both hold the same
+  /// ScriptIDE.
   /// </summary>
   public ScriptIDERef(ScriptIDERef rp) : this(briviLorSWIGPINVOKE.new_ScriptIDERef__SWIG_2(ScriptIDERef.getCPtr(rp)), true) {
     if (briviLorSWIGPINVOKE.SWIGPendingException.Pending) throw briviLorSWIGPINVOKE.SWIGPendingException.Retrieve();

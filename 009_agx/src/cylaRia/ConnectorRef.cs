@@ -4,8 +4,9 @@ namespace cylaRia {
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// This is a managed handle to a native connector reference. Equality, hashing and disposal all
-    /// depend on the wrapped native address, not on the managed instance.
+    /// This is a managed handle to a native connector reference. Disposal depends on the wrapped
+    /// native address, and equality and hashing on the address of the connector it points to, not
+    /// on the managed instance.
     /// </summary>
     public class ConnectorRef : agx.CSBase, System.IDisposable {
         private HandleRef swigCPtr;
@@ -41,7 +42,7 @@ namespace cylaRia {
         /// alike. This keeps it consistent with Equals.
         /// </summary>
         public override int GetHashCode() {
-            return swigCPtr.Handle.GetHashCode();
+            return Connector.getCPtr(get()).Handle.GetHashCode();
         }
 
         /// <summary>
@@ -52,7 +53,7 @@ namespace cylaRia {
         {
             var rhsObj = rhs as ConnectorRef;
             if (rhsObj != null)
-                return swigCPtr.Handle == rhsObj.swigCPtr.Handle;
+                return Connector.getCPtr(get()).Handle == Connector.getCPtr(rhsObj.get()).Handle;
 
             return base.Equals(rhs);
         }

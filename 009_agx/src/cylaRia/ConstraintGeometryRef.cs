@@ -28,17 +28,17 @@ public class ConstraintGeometryRef : agx.CSBase, IDisposable {
   /// The hash uses the same native address as Equals, so equal wrappers hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return ConstraintGeometry.getCPtr(get()).Handle.GetHashCode();
   }
   
   /// <summary>
-  /// Two wrappers are equal only when they wrap the same native reference object. Two separate
-  /// references to one geometry compare unequal here.
+  /// Two wrappers are equal only when their native reference objects point to the same geometry.
+  /// Two separate references to one geometry compare equal here.
   /// </summary>
   public override bool Equals(object rhs) {
     ConstraintGeometryRef rhsCast = rhs as ConstraintGeometryRef;
     if (rhsCast != null)
-      return swigCPtr.Handle == rhsCast.swigCPtr.Handle;
+      return ConstraintGeometry.getCPtr(get()).Handle == ConstraintGeometry.getCPtr(rhsCast.get()).Handle;
     return base.Equals(rhs);
   }
   

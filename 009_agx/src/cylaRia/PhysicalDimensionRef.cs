@@ -46,7 +46,7 @@ public class PhysicalDimensionRef : agx.CSBase, System.IDisposable {
   /// therefore hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return PhysicalDimension.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -56,7 +56,7 @@ public class PhysicalDimensionRef : agx.CSBase, System.IDisposable {
   public override bool Equals(object rhs) {
     PhysicalDimensionRef o = rhs as PhysicalDimensionRef;
     if (o != null)
-      return swigCPtr.Handle == o.swigCPtr.Handle;
+      return PhysicalDimension.getCPtr(get()).Handle == PhysicalDimension.getCPtr(o.get()).Handle;
     else
       return base.Equals(rhs);
   }

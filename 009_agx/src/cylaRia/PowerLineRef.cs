@@ -46,17 +46,17 @@ public class PowerLineRef : agx.CSBase, IDisposable {
   /// Equals.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return PowerLine.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
-  /// Two wrappers are equal when they hold the same native handle address, not when they are the
-  /// same managed object.
+  /// Two wrappers are equal when their native handles point to the same power line, not when they
+  /// are the same managed object.
   /// </summary>
   public override bool Equals(object rhs) {
     PowerLineRef rhsRef = rhs as PowerLineRef;
     if (rhsRef != null) {
-      return swigCPtr.Handle == rhsRef.swigCPtr.Handle;
+      return PowerLine.getCPtr(get()).Handle == PowerLine.getCPtr(rhsRef.get()).Handle;
     } else {
       return base.Equals(rhs);
     }

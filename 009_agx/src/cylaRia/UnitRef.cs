@@ -37,7 +37,7 @@ public class UnitRef : agx.CSBase, System.IDisposable {
   /// in the same bucket, even if only one of them owns it.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Unit.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -48,7 +48,7 @@ public class UnitRef : agx.CSBase, System.IDisposable {
     UnitRef other = rhs as UnitRef;
     if ((object)other == null)
       return base.Equals(rhs);
-    return swigCPtr.Handle == other.swigCPtr.Handle;
+    return Unit.getCPtr(get()).Handle == Unit.getCPtr(other.get()).Handle;
   }
 
   /// <summary>

@@ -38,13 +38,13 @@ public class NodeRef : agx.CSBase, IDisposable {
   /// are equal and hash alike, as Dictionary and HashSet require.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return WireNode.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     NodeRef r = rhs as NodeRef;
     if (r != null)
-      return swigCPtr.Handle == r.swigCPtr.Handle;
+      return WireNode.getCPtr(get()).Handle == WireNode.getCPtr(r.get()).Handle;
     else
       return base.Equals(rhs);
   }

@@ -38,13 +38,13 @@ public class ContactMaterialRef : CSBase, IDisposable {
   /// Hashes the same native address that Equals compares, so equal wrappers hash alike. Change both
   /// together.
   /// </summary>
-  public override int GetHashCode() { return swigCPtr.Handle.GetHashCode(); }
+  public override int GetHashCode() { return ContactMaterial.getCPtr(get()).Handle.GetHashCode(); }
 
   public override bool Equals(object rhs) {
     ContactMaterialRef theRhs = rhs as ContactMaterialRef;
     // Equality is by native address, not by managed instance. Two wrappers around the same pointer
     // compare equal, and a non-ContactMaterialRef argument falls back to base.Equals.
-    return theRhs != null ? swigCPtr.Handle == theRhs.swigCPtr.Handle : base.Equals(rhs);
+    return theRhs != null ? ContactMaterial.getCPtr(get()).Handle == ContactMaterial.getCPtr(theRhs.get()).Handle : base.Equals(rhs);
   }
 
   public static bool operator==(ContactMaterialRef o1, ContactMaterialRef o2) {

@@ -45,7 +45,7 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// over the same native object hash alike.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return PlaneJoint.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -56,7 +56,7 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
     PlaneJointRef o = rhs as PlaneJointRef;
     if (o == null)
       return base.Equals(rhs);
-    return swigCPtr.Handle == o.swigCPtr.Handle;
+    return PlaneJoint.getCPtr(get()).Handle == PlaneJoint.getCPtr(o.get()).Handle;
   }
 
   public static bool operator==(PlaneJointRef o1, PlaneJointRef o2) {

@@ -43,16 +43,16 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// alike, which matches Equals.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return SwingTwistLock.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
-  /// Two SwingTwistLockRef wrappers are equal when they wrap the same native address. This is
-  /// identity of the native handle, not of the SwingTwistLock it points at. Any other type falls
-  /// back to reference equality.
+  /// Two SwingTwistLockRef wrappers are equal when they point at the same native SwingTwistLock.
+  /// This is identity of the SwingTwistLock the native handle points at. Any other type falls back
+  /// to reference equality.
   /// </summary>
   public override bool Equals(object rhs) {
-    return (rhs is SwingTwistLockRef) ? swigCPtr.Handle == ((SwingTwistLockRef)rhs).swigCPtr.Handle : base.Equals(rhs);
+    return (rhs is SwingTwistLockRef) ? SwingTwistLock.getCPtr(get()).Handle == SwingTwistLock.getCPtr(((SwingTwistLockRef)rhs).get()).Handle : base.Equals(rhs);
   }
 
   /// <summary>

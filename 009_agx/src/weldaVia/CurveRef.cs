@@ -32,7 +32,7 @@ public class CurveRef : agx.CSBase, IDisposable {
   /// Hashes the native address to stay consistent with Equals, which compares addresses.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Curve.getCPtr(get()).Handle.GetHashCode();
   }
 
   /// <summary>
@@ -41,7 +41,7 @@ public class CurveRef : agx.CSBase, IDisposable {
   /// </summary>
   public override bool Equals(object rhs) {
     if (rhs as CurveRef != null)
-      return this.swigCPtr.Handle == (rhs as CurveRef).swigCPtr.Handle;
+      return Curve.getCPtr(get()).Handle == Curve.getCPtr((rhs as CurveRef).get()).Handle;
     else    
       return base.Equals(rhs);
   }

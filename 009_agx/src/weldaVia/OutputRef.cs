@@ -29,16 +29,16 @@ public class OutputRef : agx.CSBase, IDisposable {
   }
 
   /// <summary>
-  /// Kept consistent with Equals, which also compares only the handles.
+  /// Kept consistent with Equals, which also compares only the addresses of the Outputs pointed to.
   /// </summary>
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Output.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     OutputRef rhsRP = rhs as OutputRef;
     if (rhsRP != (OutputRef)null)
-      return swigCPtr.Handle == rhsRP.swigCPtr.Handle;
+      return Output.getCPtr(get()).Handle == Output.getCPtr(rhsRP.get()).Handle;
     else
       return base.Equals(rhs);
   }

@@ -4,7 +4,7 @@ using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Managed wrapper over a native handle that refers to a Packet. Equality and hashing use the
-/// address of that handle, not of the packet it points to.
+/// address of the packet that handle points to.
 /// </summary>
 public class PacketRef : agx.CSBase, IDisposable {
   private HandleRef swigCPtr;
@@ -24,14 +24,14 @@ public class PacketRef : agx.CSBase, IDisposable {
   }
 
   public override int GetHashCode() {
-    return swigCPtr.Handle.GetHashCode();
+    return Packet.getCPtr(get()).Handle.GetHashCode();
   }
 
   public override bool Equals(object rhs) {
     if (rhs is PacketRef) {
-      // Two wrappers are equal only when they wrap the same native handle. Two handles to one
-      // packet still compare unequal.
-      return this.swigCPtr.Handle == ((PacketRef)rhs).swigCPtr.Handle;
+      // Two wrappers are equal only when their native handles point to the same packet. Two
+      // handles to one packet therefore compare equal.
+      return Packet.getCPtr(get()).Handle == Packet.getCPtr(((PacketRef)rhs).get()).Handle;
     }
     return base.Equals(rhs);
   }
