@@ -145,7 +145,7 @@ public class AngularLockJointRef : CSBase, global::System.IDisposable {
       } else {
         if(swigCMemOwn && (swigCPtr.Handle != global::System.IntPtr.Zero)) {
           swigCMemOwn = false;
-          // The handle itself is left unchanged after deletion.
+          // The handle is cleared below, after both release branches.
           agxSWIGPINVOKE.delete_AngularLockJointRef(swigCPtr);
         }
       }
