@@ -12,9 +12,8 @@ public partial class ExperimentFactorialDimension : ExperimentDimension, IExperi
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public System.Func<double> _numStepFn;
 	
 	public override void OnInit() {
-		// Reads the _start field directly, so a value bound through _startFn is only seen here if
-		// it was already evaluated into _start.
-		_current = _start;
+		// Reads Start, so a value bound through _startFn is evaluated here.
+		_current = Start;
 		AssignValues();
 	}
 	public override bool Update(System.Random rand = null) {
