@@ -38,8 +38,7 @@ public partial class HingeConnector : RotationalPairConnector, IHingeConnector
     {
       base.WriteYml(rootComponent, folderPath, writer, indent, writePositions);
       // Indentation is a value that is modified here and restored below, so the motor and range
-      // keys sit one level deeper than the fields written by the base call. The lock is not
-      // exported.
+      // keys sit one level deeper than the fields written by the base call.
       indent += 1;
       AttachmentPairInteraction.MotorInteraction1D motor = Motor;
       // The Motor getter may evaluate a lazy function, so it is read once into a local and then
@@ -55,6 +54,12 @@ public partial class HingeConnector : RotationalPairConnector, IHingeConnector
       {
         writer.WriteLine($"{indent}range:");
         range.WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
+      }
+      AttachmentPairInteraction.RotationalLockInteraction1D lockInteraction = Lock;
+      if (!(lockInteraction is null))
+      {
+        writer.WriteLine($"{indent}lock:");
+        lockInteraction.WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
       }
       indent -= 1;
     }
