@@ -72,6 +72,11 @@ namespace Brick.Physics.Mechanics
             // FrictionRotational is written without a null check. After _initialize it is always
             // set, unless it was assigned null later.
             FrictionRotational.WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
+            if (StaticFrictionRotational != null)
+            {
+                writer.WriteLine($"{indent}staticFrictionRotational:");
+                StaticFrictionRotational.WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
+            }
             if (ValidAngleRange != null)
             {
                 writer.WriteLine($"{indent}validAngleRange:");

@@ -81,6 +81,14 @@ namespace Brick.Physics.Mechanics {
       FrictionTranslational.WriteYmlOnlyInternals(rootComponent,
         folderPath, writer, indent);
 
+      var staticFrictionTranslational = StaticFrictionTranslational;
+      if (staticFrictionTranslational != null)
+      {
+        writer.WriteLine($"{indent}staticFrictionTranslational:");
+        staticFrictionTranslational.WriteYmlOnlyInternals(rootComponent,
+          folderPath, writer, indent);
+      }
+
       // Motor and Range default to a Null model value, so a connector with neither gets no motor
       // or range entry at all.
       var motor = Motor;
