@@ -91,9 +91,9 @@ public partial class
 		if (this.ConnectOrder == 0)
 			return false;
 
-		// The attachment whose body is checked is chosen by ConnectOrder; a zero order has already
-		// failed above.
-		var rba = this.ConnectOrder > 0 ? this.Attachment1 : this.Attachment2;
+		// The relative side, opposite the one that moves under ReadyToUse's sign rule, is checked;
+		// a zero order has already failed above.
+		var rba = this.ConnectOrder > 0 ? this.Attachment2 : this.Attachment1;
 		if (rba.Body is not RigidBody rb )
 			return false;
 
