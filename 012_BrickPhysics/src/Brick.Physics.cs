@@ -161,10 +161,10 @@ namespace Brick.Physics {
       public override void WriteYml(System.IO.TextWriter writer, Indentation indent) {
         base.WriteYml(writer, indent);
         indent+=1;
-        writer.WriteLine($"{indent}mass: {Mass}");
+        writer.WriteLine(System.FormattableString.Invariant($"{indent}mass: {Mass}"));
         // The inertia is written as a three-element flow list in X, Y, Z order, for example
         // "inertia: [1, 1, 1]" with the defaults.
-        writer.WriteLine($"{indent}inertia: [{Inertia.X}, {Inertia.Y}, {Inertia.Z}]");
+        writer.WriteLine(System.FormattableString.Invariant($"{indent}inertia: [{Inertia.X}, {Inertia.Y}, {Inertia.Z}]"));
         indent-=1;
       }
 

@@ -380,7 +380,7 @@ namespace Brick.Physics
             writer.WriteLine($"{indent}internalCollisionsEnabled: "+tempBoolString);
             tempBoolString = this.WantInternalPositioning ? "true" : "false";
             writer.WriteLine($"{indent}wantInternalPositioning: "+tempBoolString);
-            writer.WriteLine($"{indent}positioningThreshold: "+PositioningThreshold.ToString());
+            writer.WriteLine($"{indent}positioningThreshold: "+PositioningThreshold.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             foreach (var cg in CollisionGroups)
             {
@@ -515,7 +515,7 @@ namespace Brick.Physics
                     // and then only positioning connectors are listed.
                     if (hasPositioningConnector)
                     {   
-                        writer.WriteLine($"{indent}orderedConnectorLimit: {OrderedConnectorLimit}");
+                        writer.WriteLine(System.FormattableString.Invariant($"{indent}orderedConnectorLimit: {OrderedConnectorLimit}"));
                         writer.WriteLine($"{indent}definedConnectorsOrder:");
                         indent += 1;
                         foreach (var conn in DefinedConnectorsOrder)

@@ -133,7 +133,7 @@ public partial class Geometry
             {
                 // Writes the raw vertices without Scale; scale is left to the base writer, if it
                 // writes it at all.
-                writer.WriteLine($"{indent}- [{v.X}, {v.Y}, {v.Z}]");
+                writer.WriteLine(System.FormattableString.Invariant($"{indent}- [{v.X}, {v.Y}, {v.Z}]"));
             }
             indent = indent - 1;
 

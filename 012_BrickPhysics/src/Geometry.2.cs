@@ -568,7 +568,7 @@ namespace Brick.Physics
 				indent += 1; 
 				// For example, lengths (1, 2, 0.5) is written as "lengths: [1, 2, 0.5]" at the
 				// indentation level plus one.
-				writer.WriteLine ($"{indent}lengths: [{Lengths.X}, {Lengths.Y}, {Lengths.Z}]");
+				writer.WriteLine (System.FormattableString.Invariant($"{indent}lengths: [{Lengths.X}, {Lengths.Y}, {Lengths.Z}]"));
 				indent-=1;
 			}
 			

@@ -70,7 +70,7 @@ namespace Brick.Physics
 				indent += 1;
 				// Reading Radius here evaluates its function, so writing an instance whose radius
 				// was never set throws the undefined exception rather than writing a value.
-				writer.WriteLine($"{indent}radius: {this.Radius}");
+				writer.WriteLine(System.FormattableString.Invariant($"{indent}radius: {this.Radius}"));
 				indent -= 1;
 			}
 			public Sphere (_OnlyAllocate a) : base(a) {}
@@ -286,8 +286,8 @@ namespace Brick.Physics
 				indent += 1;
 				// Both properties are evaluated here, so an instance with either dimension still
 				// undefined throws partway through and leaves the radius line already written.
-				writer.WriteLine($"{indent}radius: {this.Radius}");
-				writer.WriteLine($"{indent}length: {this.Length}");
+				writer.WriteLine(System.FormattableString.Invariant($"{indent}radius: {this.Radius}"));
+				writer.WriteLine(System.FormattableString.Invariant($"{indent}length: {this.Length}"));
 				indent -= 1;
 			}
 			public Cylinder (_OnlyAllocate a) : base(a) {}
@@ -551,10 +551,10 @@ namespace Brick.Physics
 				indent += 1;
 				// All four coefficients are evaluated in order, so an undefined one throws after
 				// the earlier lines have been written.
-				writer.WriteLine($"{indent}a: {this.A}");
-				writer.WriteLine($"{indent}b: {this.B}");
-				writer.WriteLine($"{indent}c: {this.C}");
-				writer.WriteLine($"{indent}d: {this.D}");
+				writer.WriteLine(System.FormattableString.Invariant($"{indent}a: {this.A}"));
+				writer.WriteLine(System.FormattableString.Invariant($"{indent}b: {this.B}"));
+				writer.WriteLine(System.FormattableString.Invariant($"{indent}c: {this.C}"));
+				writer.WriteLine(System.FormattableString.Invariant($"{indent}d: {this.D}"));
 				indent -= 1;
 			}
 			public Plane (_OnlyAllocate a) : base(a) {}

@@ -57,19 +57,19 @@ namespace Brick.Physics {
       indent += 1;
       // Reading Surface and Bulk forces any lazy values to evaluate. A circular definition
       // therefore throws from here, and a null child throws NullReferenceException.
-      writer.WriteLine($"{indent}roughness: {this.Surface.Roughness}");
-      writer.WriteLine($"{indent}viscosity: {this.Surface.Viscosity}");
-      writer.WriteLine($"{indent}adhesiveForce: {this.Surface.AdhesiveForce}");
-      writer.WriteLine($"{indent}adhesiveOverlap: {this.Surface.AdhesiveOverlap}");
+      writer.WriteLine(System.FormattableString.Invariant($"{indent}roughness: {this.Surface.Roughness}"));
+      writer.WriteLine(System.FormattableString.Invariant($"{indent}viscosity: {this.Surface.Viscosity}"));
+      writer.WriteLine(System.FormattableString.Invariant($"{indent}adhesiveForce: {this.Surface.AdhesiveForce}"));
+      writer.WriteLine(System.FormattableString.Invariant($"{indent}adhesiveOverlap: {this.Surface.AdhesiveOverlap}"));
       indent -= 1;
       writer.WriteLine($"{indent}bulk:");
       indent += 1;
-      writer.WriteLine($"{indent}density: {this.Bulk.Density}");
-      writer.WriteLine($"{indent}viscosity: {this.Bulk.Viscosity}");
+      writer.WriteLine(System.FormattableString.Invariant($"{indent}density: {this.Bulk.Density}"));
+      writer.WriteLine(System.FormattableString.Invariant($"{indent}viscosity: {this.Bulk.Viscosity}"));
       // The computed damping value is written out, not the formula. Re-importing the YAML fixes
       // damping and no longer ties it to youngsModulus.
-      writer.WriteLine($"{indent}damping: {this.Bulk.Damping}");
-      writer.WriteLine($"{indent}youngsModulus: {this.Bulk.YoungsModulus}");
+      writer.WriteLine(System.FormattableString.Invariant($"{indent}damping: {this.Bulk.Damping}"));
+      writer.WriteLine(System.FormattableString.Invariant($"{indent}youngsModulus: {this.Bulk.YoungsModulus}"));
       indent -= 1;
       // Indentation is restored step by step. Indentation appears to be a value passed by value,
       // so the caller's level does not change in any case.

@@ -268,8 +268,8 @@ namespace Brick.Physics.Mechanics
                 {
                     writer.WriteLine(indent + "name: " + MainInteraction.Name);
                 }
-                writer.WriteLine(indent + "stiffness: " + MainInteraction.Stiffness);
-                writer.WriteLine(indent + "damping: " + MainInteraction.Damping);
+                writer.WriteLine(indent + "stiffness: " + MainInteraction.Stiffness.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                writer.WriteLine(indent + "damping: " + MainInteraction.Damping.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 writer.WriteLine(indent + "stiffness6D:");
                 MainInteraction.Stiffness6D.WriteYml(rootComponent, folderPath, writer, indent);
                 writer.WriteLine(indent + "damping6D:");
@@ -277,7 +277,7 @@ namespace Brick.Physics.Mechanics
                 indent -= 1;
             }
 
-            writer.WriteLine(indent + "connectOrder: " + this.ConnectOrder);
+            writer.WriteLine(indent + "connectOrder: " + this.ConnectOrder.ToString(System.Globalization.CultureInfo.InvariantCulture));
             indent -= 1;
         }
 

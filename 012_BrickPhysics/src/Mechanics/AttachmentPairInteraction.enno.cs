@@ -35,8 +35,8 @@ namespace Brick.Physics.Mechanics
                 // and does not change the caller's indent.
                 indent += 1;
                 writer.WriteLine($"{indent}enabled: {this.Enabled}");
-                writer.WriteLine($"{indent}stiffness: {this.Stiffness}");
-                writer.WriteLine($"{indent}damping: {this.Damping}");
+                writer.WriteLine(System.FormattableString.Invariant($"{indent}stiffness: {this.Stiffness}"));
+                writer.WriteLine(System.FormattableString.Invariant($"{indent}damping: {this.Damping}"));
                 writer.WriteLine($"{indent}constrainDof: {WriteYmlUtils.BooleanYmlString(this.ConstrainDof)}");
 
                 // Division by zero at runtime gives IEEE infinities, so posInf and negInf match
@@ -48,7 +48,7 @@ namespace Brick.Physics.Mechanics
                 // An unbounded force is written as the YAML token ".inf", because the default
                 // double formatting of infinity would not read back as a number.
                 if (this.MaxForce != posInf) {
-                    writer.WriteLine($"{indent}maxForce: {this.MaxForce}");
+                    writer.WriteLine(System.FormattableString.Invariant($"{indent}maxForce: {this.MaxForce}"));
                 }
                 else {
                     writer.WriteLine($"{indent}maxForce: .inf");
@@ -56,7 +56,7 @@ namespace Brick.Physics.Mechanics
                 // The lower limit defaults to negative infinity and is written as "-.inf" for the
                 // same reason.
                 if (this.MinForce != negInf) {
-                    writer.WriteLine($"{indent}minForce: {this.MinForce}");
+                    writer.WriteLine(System.FormattableString.Invariant($"{indent}minForce: {this.MinForce}"));
                 }
                 else {
                     writer.WriteLine($"{indent}minForce: -.inf");
@@ -88,13 +88,13 @@ namespace Brick.Physics.Mechanics
                 // Infinite range limits are written as the YAML ".inf" and "-.inf" tokens so they
                 // stay readable as numbers.
                 if (MaxValue != posInf) {
-                    writer.WriteLine($"{indent}maxValue: {this.MaxValue}");
+                    writer.WriteLine(System.FormattableString.Invariant($"{indent}maxValue: {this.MaxValue}"));
                 }
                 else {
                     writer.WriteLine($"{indent}maxValue: .inf");
                 }
                 if (MinValue != negInf) {
-                    writer.WriteLine($"{indent}minValue: {this.MinValue}");
+                    writer.WriteLine(System.FormattableString.Invariant($"{indent}minValue: {this.MinValue}"));
                 }
                 else {
                     writer.WriteLine($"{indent}minValue: -.inf");
@@ -147,7 +147,7 @@ namespace Brick.Physics.Mechanics
 
             indent += 1;
             writer.WriteLine($"{indent}name: {this.Name}");
-            writer.WriteLine($"{indent}speed: {this.Speed}");
+            writer.WriteLine(System.FormattableString.Invariant($"{indent}speed: {this.Speed}"));
             writer.WriteLine($"{indent}lockAtZeroSpeed: {WriteYmlUtils.BooleanYmlString(this.LockAtZeroSpeed)}");
             indent -= 1;
 

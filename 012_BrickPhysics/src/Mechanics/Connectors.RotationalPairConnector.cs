@@ -55,7 +55,7 @@ namespace Brick.Physics.Mechanics
             // constrain the axis. This keeps positioned angles from being lost on reload.
             if (!_angleIsDefault || (AngleConstrainDof && rotationalAxisConstrainedByPositioning))
             {
-                writer.WriteLine($"{indent}angle: {Angle}");
+                writer.WriteLine(System.FormattableString.Invariant($"{indent}angle: {Angle}"));
             }
             writer.WriteLine($"{indent}angleConstrainDof: " + WriteYmlUtils.BooleanYmlString(AngleConstrainDof));
 
@@ -67,7 +67,7 @@ namespace Brick.Physics.Mechanics
                 writer.WriteLine($"{indent}rotationalFrictionCoefficient: .inf");
             }
             else 
-                writer.WriteLine($"{indent}rotationalFrictionCoefficient: {RotationalFrictionCoefficient}");
+                writer.WriteLine(System.FormattableString.Invariant($"{indent}rotationalFrictionCoefficient: {RotationalFrictionCoefficient}"));
             writer.WriteLine($"{indent}frictionRotational:");
             // FrictionRotational is written without a null check. After _initialize it is always
             // set, unless it was assigned null later.

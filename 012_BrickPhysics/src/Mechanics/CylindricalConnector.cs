@@ -40,11 +40,11 @@ namespace Brick.Physics.Mechanics
             // case a default distance of 0 is still written, so the position it pins down is not
             // lost when the file is read back.
             if (!_distanceIsDefault || (DistanceConstrainDof && translationalAxisConstrainedByPositioning))
-                writer.WriteLine($"{indent}distance: {Distance}");
+                writer.WriteLine(System.FormattableString.Invariant($"{indent}distance: {Distance}"));
 
             // These three keys are always written, even when they hold default values.
             writer.WriteLine($"{indent}distanceConstrainDof: {WriteYmlUtils.BooleanYmlString(DistanceConstrainDof)}");
-            writer.WriteLine($"{indent}translationalFrictionCoefficient: {TranslationalFrictionCoefficient}");
+            writer.WriteLine(System.FormattableString.Invariant($"{indent}translationalFrictionCoefficient: {TranslationalFrictionCoefficient}"));
 
             writer.WriteLine($"{indent}frictionTranslational:");
             // The friction child is always written. _initialize gives it a default, so it is never

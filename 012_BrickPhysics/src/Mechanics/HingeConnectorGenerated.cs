@@ -463,7 +463,7 @@ public partial class HingeConnector
 			indent += 1;
 			// The stiffness written under actuator is taken from FrictionRotational. The
 			// FrictionRotational getter is not among the code shown.
-			writer.WriteLine($"{indent}stiffness: {FrictionRotational.Stiffness}");
+			writer.WriteLine(System.FormattableString.Invariant($"{indent}stiffness: {FrictionRotational.Stiffness}"));
 			indent -= 1;
 			indent -= 1;
 		}

@@ -11,13 +11,13 @@ public partial class InteractionData6D : IInteractionData6D
 	public virtual void WriteYml(Component rootComponent, string folderPath, TextWriter writer, Indentation indent)
 	{
 		indent = indent + 1;
-		writer.WriteLine($"{indent}defaultValue: {DefaultValue}");
-		writer.WriteLine($"{indent}alongNormal: {AlongNormal}");
-		writer.WriteLine($"{indent}alongCross: {AlongCross}");
-		writer.WriteLine($"{indent}alongTangent: {AlongTangent}");
-		writer.WriteLine($"{indent}aroundNormal: {AroundNormal}");
-		writer.WriteLine($"{indent}aroundCross: {AroundCross}");
-		writer.WriteLine($"{indent}aroundTangent: {AroundTangent}");
+		writer.WriteLine(System.FormattableString.Invariant($"{indent}defaultValue: {DefaultValue}"));
+		writer.WriteLine(System.FormattableString.Invariant($"{indent}alongNormal: {AlongNormal}"));
+		writer.WriteLine(System.FormattableString.Invariant($"{indent}alongCross: {AlongCross}"));
+		writer.WriteLine(System.FormattableString.Invariant($"{indent}alongTangent: {AlongTangent}"));
+		writer.WriteLine(System.FormattableString.Invariant($"{indent}aroundNormal: {AroundNormal}"));
+		writer.WriteLine(System.FormattableString.Invariant($"{indent}aroundCross: {AroundCross}"));
+		writer.WriteLine(System.FormattableString.Invariant($"{indent}aroundTangent: {AroundTangent}"));
 		// Indentation is passed by value, so this restore only affects the local copy.
 		indent = indent - 1;
 	}

@@ -67,13 +67,13 @@ namespace Brick.Physics.Mechanics {
       if (!_distanceIsDefault || (DistanceConstrainDof &&
                                                 translationalAxisConstrainedByPositioning))
       {
-        writer.WriteLine($"{indent}distance: {Distance}");
+        writer.WriteLine(System.FormattableString.Invariant($"{indent}distance: {Distance}"));
       }
 
       writer.WriteLine(
         $"{indent}distanceConstrainDof: {WriteYmlUtils.BooleanYmlString(DistanceConstrainDof)}");
-      writer.WriteLine(
-        $"{indent}translationalFrictionCoefficient: {TranslationalFrictionCoefficient}");
+      writer.WriteLine(System.FormattableString.Invariant(
+        $"{indent}translationalFrictionCoefficient: {TranslationalFrictionCoefficient}"));
 
       writer.WriteLine($"{indent}frictionTranslational:");
       // FrictionTranslational is read with no null check. _initialize always gives it a default

@@ -180,7 +180,7 @@ TransformRelativeConnector : AttachmentPairConnector, ITransformRelativeConnecto
 		indent += 1;
 		// Reading RelativeValue here evaluates any pending function, so an undefined value throws
 		// during writing.
-		writer.WriteLine($"{indent}relativeValue: {this.RelativeValue}");
+		writer.WriteLine(System.FormattableString.Invariant($"{indent}relativeValue: {this.RelativeValue}"));
 		indent -= 1;
 	}
 
