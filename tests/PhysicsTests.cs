@@ -275,5 +275,30 @@ Pile:
             Assert.Equal(36, edges.Distinct().Count());
             Assert.All(edges, e => Assert.Contains((e.Item2, e.Item1), edges));
         }
+
+        [Fact]
+        public void FactorialDimensionStepsFromItsBoundStartToItsBoundStopAndWraps()
+        {
+            // start and stop are expressions of another attribute: 1 to 2 in 4 steps.
+            var c = ComponentLoader.CreateComponentFromFile(Write(@".format: 4
+Sweep:
+  .extends: Physics.Component
+  top:
+    .type: Real
+    .value: 2
+  dim:
+    .type: Physics.ExperimentFactorialDimension
+    start: top - 1
+    stop: top
+    numStep: 4
+    targets: []
+    model: this
+"), "Sweep");
+            var dim = (ExperimentFactorialDimension)c["dim"];
+
+            Assert.Equal(1, dim.Current);
+            var steps = Enumerable.Range(0, 4).Select(_ => (dim.Update(), dim.Current)).ToArray();
+            Assert.Equal(new[] { (false, 1.25), (false, 1.5), (false, 1.75), (true, 1.0) }, steps);
+        }
     }
 }
