@@ -300,5 +300,25 @@ Sweep:
             var steps = Enumerable.Range(0, 4).Select(_ => (dim.Update(), dim.Current)).ToArray();
             Assert.Equal(new[] { (false, 1.25), (false, 1.5), (false, 1.75), (true, 1.0) }, steps);
         }
+
+        [Fact]
+        public void WriteYmlKeepsTheLockOfAPrismaticConnector()
+        {
+            var c = ComponentLoader.CreateComponentFromFile(Write(Arm
+                .Replace("HingeAttachment", "PrismaticAttachment")
+                .Replace("    .type: Physics.Mechanics.HingeConnector\n", @"    .type: Physics.Mechanics.PrismaticConnector
+    lock:
+      .type: Physics.Mechanics.AttachmentPairInteraction.TranslationalLockInteraction1D
+      stiffness: 5000
+")), "Arm");
+            var dir = TestEnvironment.NewDirectory();
+
+            c.WriteYml(dir);
+
+            var back = ComponentLoader.CreateComponentFromFile(System.IO.Path.Combine(dir, "Arm.yml"), "Arm");
+            var slider = Assert.IsType<PrismaticConnector>(Assert.Single(back.Connectors));
+            Assert.NotNull(slider.Lock);
+            Assert.Equal(5000, slider.Lock.Stiffness);
+        }
     }
 }
