@@ -320,5 +320,38 @@ Sweep:
             Assert.NotNull(slider.Lock);
             Assert.Equal(5000, slider.Lock.Stiffness);
         }
+
+        [Fact]
+        public void TrimeshFromAnObjFileWithAQuadGetsTwoTrianglesEachTimeTheFileIsLoaded()
+        {
+            var path = Write(@".format: 4
+Sheet:
+  .extends: Physics.Mechanics.RigidBody
+  mesh:
+    .type: Physics.Geometry.Trimesh
+    filepath: quad.obj
+Plate:
+  .extends: Physics.Component
+  plate:
+    .type: Sheet
+    .value: Sheet
+");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(path), "quad.obj"),
+                "v 0 0 0\nv 1 0 0\nv 1 1 0\nv 0 1 0\nf 1 2 3 4\n");
+            Physics.Geometry.Trimesh Load()
+            {
+                var m = (Physics.Geometry.Trimesh)Body(ComponentLoader.CreateComponentFromFile(path, "Plate"), "plate").Geometries.Single();
+                m.InitTask.Wait();
+                return m;
+            }
+            var first = Load();
+            Assert.Equal(new[] { 0, 1, 2, 0, 2, 3 }, first.Indices);
+
+            // Changing the loaded mesh changes no later load of the file.
+            first.Vertices[2] = new Vec3(5, 5, 5);
+            var second = Load();
+            Assert.Equal(new[] { 0, 1, 2, 0, 2, 3 }, second.Indices);
+            AssertVec(1, 1, 0, second.Vertices[2]);
+        }
     }
 }
