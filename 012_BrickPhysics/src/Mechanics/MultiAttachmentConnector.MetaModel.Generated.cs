@@ -236,8 +236,7 @@ namespace Brick.Physics.Mechanics
 
       _initialized = true;
 
-      // Attachments and pairwise ranges are lists and are not visited here; they are left to
-      // _TriggerDynamicChildrenOnInit.
+      // Attachments and pairwise ranges are lists; each list initializes its members.
       if (_centralAttachment != null)
       {
         _centralAttachment._TriggerOnInit();
@@ -251,6 +250,16 @@ namespace Brick.Physics.Mechanics
       if (_damping6D != null)
       {
         _damping6D._TriggerOnInit();
+      }
+
+      if (_attachments != null)
+      {
+        _attachments._TriggerOnInit();
+      }
+
+      if (_pairwiseRanges != null)
+      {
+        _pairwiseRanges._TriggerOnInit();
       }
 
       _TriggerDynamicChildrenOnInit();

@@ -155,6 +155,7 @@ namespace Brick.Physics.Mechanics
 			_initialized = true;
 			// Owned children are initialized before dynamic children and this instance's OnInit.
 			if (_centralAttachment!=null) _centralAttachment._TriggerOnInit();if (_stiffness6D!=null) _stiffness6D._TriggerOnInit();if (_damping6D!=null) _damping6D._TriggerOnInit();
+			if (_attachments!=null) _attachments._TriggerOnInit();if (_pairwiseRanges!=null) _pairwiseRanges._TriggerOnInit();
 			base._TriggerDynamicChildrenOnInit();
 			OnInit();
 		}
