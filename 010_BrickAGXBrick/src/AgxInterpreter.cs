@@ -2225,7 +2225,7 @@ namespace Brick.AGXBrick
             }
             else
             {
-                agxConstraint = new DistanceJoint(agxRigidBody1, agxLocalFrame1, rba2.LocalTransform.Position);
+                agxConstraint = new DistanceJoint(agxRigidBody1, agxLocalFrame1, (rba2 ?? bConnector.Attachment1).LocalTransform.Position);
             }
 
             if (agxConstraint == null)
