@@ -296,9 +296,8 @@ namespace Brick.AGXBrick {
         if (geom1 != null && !forces.ContainsKey(geom1_name))
           forces.Add(geom1_name, new List<Vec3>());
 
-        // Still filtered on the first rigid body rather than the geometry, so contacts with a
-        // body-less first geometry are omitted.
-        if (c.rigidBody(0) != null) {
+        // Contacts are processed when either side has a geometry.
+        if (geom0 != null || geom1 != null) {
           // Force is the total force that rigidBody1 is to subject to.
           var force0 = geom0 != null ? forces[geom0_name] : null;
           var force1 = geom1 != null ? forces[geom1_name] : null;
