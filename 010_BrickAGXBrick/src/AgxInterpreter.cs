@@ -312,9 +312,10 @@ namespace Brick.AGXBrick
         public static void SetComplianceAndDamping(BPMA.Interaction1D interaction1D, BasicControllerConstraint bcc)
         {
             // Compliance is 1/stiffness and damping is damping/stiffness; a zero stiffness gives
-            // infinite compliance here, since this overload does not check it.
+            // infinite compliance here, since this overload does not check it, while the infinite
+            // damping is not sent.
             bcc.setCompliance(1d / interaction1D.Stiffness);
-            bcc.setDamping(interaction1D.Damping / interaction1D.Stiffness);
+            SetDamping(bcc, interaction1D.Damping / interaction1D.Stiffness);
         }
 
         public static void PropagateComplianceAndDampingToAgx(BP.Interaction bInteraction, Constraint agxConstraint)
