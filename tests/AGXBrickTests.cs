@@ -113,6 +113,40 @@ Machine:
         }
 
         [Fact]
+        public void SpringFromABodilessAttachmentToABodyJoinsTheBodyToTheWorld()
+        {
+            // attachment1 lies on the component itself, with no body
+            var app = Run(@".format: 4
+Weight:
+  .extends: Physics.Mechanics.RigidBody
+  box:
+    .type: Physics.Geometry.Box
+    lengths: { x: 0.2, y: 0.2, z: 0.2 }
+  hook:
+    .type: Physics.Mechanics.SpringJointAttachment
+    localTransform:
+      position: { x: 0, y: 0, z: 0.1 }
+Hanging:
+  .extends: Physics.Component
+  anchor:
+    .type: Physics.Mechanics.SpringJointAttachment
+    localTransform:
+      position: { x: 0, y: 0, z: 2 }
+  weight:
+    .type: Weight
+    .value: Weight
+  spring:
+    .type: Physics.Mechanics.SpringJointConnector
+    attachment1: this.anchor
+    attachment2: this.weight.hook
+", "Hanging", out var scene);
+            var spring = app.AGXBrickSimulation.ConnectorMap[(Brick.Physics.Connector)scene["spring"]];
+            Assert.NotNull(spring.asDistanceJoint());
+            Assert.Equal(1ul, spring.getNumBodies());
+            Assert.Equal(app.AGXBrickSimulation.BodyMap[(RigidBody)scene["weight"]].getName(), spring.getBodyAt(0).getName());
+        }
+
+        [Fact]
         public void AttributeDeclaredWithOnlyATypeIsLeftUndefined()
         {
             // `spare` declares a part and gives it no value: the component loads, runs, and holds
