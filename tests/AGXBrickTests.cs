@@ -243,6 +243,51 @@ Gripper:
         }
 
         [Fact]
+        public void SuctionCupWhoseDeformingGeometryIsNoMeshIsAddedWithoutDeformation()
+        {
+            // The cup names its box as the geometry to deform; only a mesh can be deformed.
+            var app = Load(@".format: 4
+Pad:
+  .extends: Physics.Mechanics.RigidBody
+  box:
+    .type: Physics.Geometry.Box
+    lengths: { x: 0.1, y: 0.1, z: 0.1 }
+  locked:
+    .type: Physics.Mechanics.LockJointAttachment
+    localTransform:
+      position: { x: 0, y: 0, z: -0.05 }
+Gripper:
+  .extends: AGXBrick.SuctionGripper
+  hand:
+    .type: Pad
+    .value: Pad
+  holder: this.hand
+  vacuum:
+    .value: AGXBrick.SuctionGripper.VacuumSystem
+    desiredVacuum: 1
+  suction:
+    .type: Pad
+    .value: Pad
+  cup:
+    .type: AGXBrick.SuctionGripper.Cup
+    body: this.suction
+    connector:
+      .value: Physics.Mechanics.LockJointConnector
+      attachment1: this.hand.locked
+      attachment2: this.suction.locked
+    deformingGeometryPath: box
+    lipRadius: 0.02
+    lipHeight: 0.01
+    sealResolution: 8
+    localLineSensorVector: { x: 0, y: 0, z: -0.1 }
+    sealSensorReach: 0.05
+", "Gripper", out var scene);
+            var agxGripper = app.AGXBrickSimulation.GetAgxSuctionGripper((SuctionGripper)scene);
+            Assert.NotNull(agxGripper);
+            app.Run();
+        }
+
+        [Fact]
         public void TyresRunAndTheTwoBodyTyreJoinsItsTireToItsRimWithoutAConstraint()
         {
             var app = Run(@".format: 4
