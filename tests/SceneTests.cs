@@ -56,6 +56,16 @@ namespace Brick.Tests
         }
 
         [Fact]
+        public void CameraAtItsEyeLooksTowardsItsCenter()
+        {
+            // From (0,-5,0) towards the origin: the camera's x, its view direction, is world y.
+            var camera = (Camera)Load(".format: 4\nC:\n  .extends: Scene.Camera\n  eye: [0, -5, 0]\n  center: [0, 0, 0]\n", "C");
+            MathTests.AssertVec(0, -5, 0, camera.LocalPosition);
+            MathTests.AssertVec(0, 1, 0, Vec3.X_Axis * camera.LocalRotation);
+            MathTests.AssertVec(0, 0, 1, Vec3.Z_Axis * camera.LocalRotation);
+        }
+
+        [Fact]
         public void ToLocalUndoesToWorldAndInverseUndoesTheTransform()
         {
             var t = new Transform(new Vec3(1, 0, 0), Quat.AngleAxis(90, Vec3.Z_Axis));
