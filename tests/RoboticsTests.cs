@@ -69,6 +69,31 @@ namespace Brick.Tests
         }
 
         [Fact]
+        public void SensorOfAPositionDrivenPrismaticJointLeavesItsMotorOff()
+        {
+            // A slide driven by position (the robot's default), whose speed a sensor reads off the
+            // slide's motor.
+            var robot = SimulationTests.Load<Robot>(
+                ".format: 4\n" +
+                "Slider:\n" +
+                "  .extends: Robotics.Robot\n" +
+                "  link1:\n    .type: Robotics.Segment\n    body:\n      .value: Physics.Mechanics.RigidBody\n" +
+                "  link2:\n    .type: Robotics.Segment\n    body:\n      .value: Physics.Mechanics.RigidBody\n" +
+                "  slide:\n    .type: Robotics.Joint\n    connector:\n      .value: Physics.Mechanics.PrismaticConnector\n" +
+                "    segment1: this.link1\n    segment2: this.link2\n" +
+                "  speed:\n    .type: Robotics.Sensor.JointSensor\n    joint: this.slide\n" +
+                "    outputSignalType:\n      .value: Robotics.SignalType.OutputVelocitySignal\n", "Slider");
+            var slide = (Joint)robot["slide"];
+            var speed = Assert.IsType<Brick.Signal.MotorVelocityOutput>(((Sensor)robot["speed"]).GetOrCreateSignal());
+            var prismatic = Assert.IsType<Brick.Physics.Mechanics.PrismaticConnector>(slide.Connector);
+
+            // the lock holds the slide; the motor made for the sensor stays off
+            Assert.Same(prismatic.Motor, speed.Motor);
+            Assert.False(prismatic.Motor.Enabled);
+            Assert.True(((Brick.Signal.LockPositionInput)slide.GetOrCreateInputSignal()).Lock.Enabled);
+        }
+
+        [Fact]
         public void JointInputSignalFollowsItsSignalTypeAndForceLimitIsSymmetric()
         {
             var robot = SimulationTests.Load<Robot>(ArmYml, "Arm");
