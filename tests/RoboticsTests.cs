@@ -2,6 +2,7 @@ using System.Linq;
 using Xunit;
 using Brick.Robotics;
 using Hinge = Brick.Physics.Mechanics.HingeConnector;
+using Brick.AGXBrick;
 
 namespace Brick.Tests
 {
@@ -43,6 +44,88 @@ namespace Brick.Tests
             "    inputSignalType:\n" +
             "      .value: Robotics.SignalType.InputVelocitySignal\n" +
             "    maxMotorForce: -50\n";
+
+        /// <summary>Writes an engine scene file with the engine's API, as the engine writes it: a
+        /// box body 1 m up, hinged ("hinge") to a ground body, or to the world with a lid body
+        /// hinged ("lidHinge") on top of the box.</summary>
+        static void WriteHingeScene(string path, bool ground)
+        {
+            var sim = new agxSDK.Simulation();
+            agx.RigidBody Body(string name, double z)
+            {
+                var body = new agx.RigidBody(name);
+                body.add(new agxCollide.Geometry(new agxCollide.Box(new agx.Vec3(0.1, 0.1, 0.1))));
+                body.setPosition(new agx.Vec3(0, 0, z));
+                sim.add(body);
+                return body;
+            }
+            agx.Frame At(double z)
+            {
+                var frame = new agx.Frame();
+                frame.setLocalTranslate(new agx.Vec3(0, 0, z));
+                return frame;
+            }
+            var box = Body("box", 1);
+            var floor = ground ? Body("ground", 0) : null;
+            floor?.setMotionControl(agx.RigidBody.MotionControl.STATIC);
+            var hinge = ground ? new agx.Hinge(box, At(-0.5), floor, At(0.5)) : new agx.Hinge(box, At(-0.5));
+            hinge.setName("hinge");
+            sim.add(hinge);
+            if (!ground)
+            {
+                var lidHinge = new agx.Hinge(Body("lid", 1.2), At(-0.1), box, At(0.1));
+                lidHinge.setName("lidHinge");
+                sim.add(lidHinge);
+            }
+            sim.write(path);
+        }
+
+        /// <summary>Loads a robot of a model file (written into dir) as `run file.yml:Model` does,
+        /// and builds the application on it.</summary>
+        static Robot LoadIntoEngine(string dir, string yml, string model)
+        {
+            var path = System.IO.Path.Combine(dir, "m.yml");
+            System.IO.File.WriteAllText(path, yml);
+            var (filepath, nodepath) = ModelFilePathResolver.ResolvePathDeclaration(path + ":" + model);
+            var sim = new BrickFileLoader().LoadFile(filepath, nodepath);
+            new SimulationApp(sim);
+            return (Robot)sim.Scene;
+        }
+
+        [Fact]
+        public void RobotOfAnEngineSceneJoinsTheBodiesOnBothSidesOfItsJointToIt()
+        {
+            var dir = TestEnvironment.NewDirectory();
+            WriteHingeScene(System.IO.Path.Combine(dir, "scene.agx"), true);
+            var robot = LoadIntoEngine(dir, ".format: 4\nArm:\n  .extends: Robotics.Robot\n  externalFilepath: scene.agx\n" +
+                "  elbow:\n    .type: Robotics.Joint\n    externalReference: hinge\n", "Arm");
+            var elbow = (Joint)robot["elbow"];
+
+            var arm = Assert.Single(robot.Arms);
+            Assert.Equal(new Joint[] { elbow }, arm.Joints.ToArray());
+            Assert.Equal(new[] { elbow.Segment1, elbow.Segment2 }, arm.Segments.ToArray());
+            Assert.Same(elbow.Connector.Attachment1.Body, elbow.Segment1.Body);
+            Assert.Same(elbow.Connector.Attachment2.Body, elbow.Segment2.Body);
+            // the far segment is entered through the joint's attachment, and leads nowhere else
+            Assert.Same(elbow.Connector.Attachment2, elbow.Segment2.InputAttachment);
+            Assert.Null(elbow.Segment2.OutputAttachment);
+        }
+
+        [Fact]
+        public void RobotOfAnEngineSceneWithASegmentHingedToTheWorldBuildsItsArmFromThatSegment()
+        {
+            var dir = TestEnvironment.NewDirectory();
+            WriteHingeScene(System.IO.Path.Combine(dir, "scene.agx"), false);
+            var robot = LoadIntoEngine(dir, ".format: 4\nArm:\n  .extends: Robotics.Robot\n  externalFilepath: scene.agx\n" +
+                "  link:\n    .type: Robotics.Segment\n    externalReference: box\n", "Arm");
+            var link = (Segment)robot["link"];
+
+            // the arm goes from the link on, across the lid's hinge; the hinge to the world ends it
+            var arm = Assert.Single(robot.Arms);
+            Assert.Same(link, arm.Segments[0]);
+            Assert.Equal(new[] { "box", "lid" }, arm.Segments.Select(g => g.Body.Name.ToString()));
+            Assert.Equal(new[] { "hinge", "lidHinge" }, arm.Joints.Select(j => j.Connector.Name.ToString()));
+        }
 
         [Fact]
         public void RobotModelFileFormsOneArmOfItsSegmentsWithBodiesAndItsJoints()
