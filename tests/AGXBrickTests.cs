@@ -113,6 +113,40 @@ Machine:
         }
 
         [Fact]
+        public void SpringFromABodilessAttachmentToABodyJoinsTheBodyToTheWorld()
+        {
+            // attachment1 lies on the component itself, with no body
+            var app = Run(@".format: 4
+Weight:
+  .extends: Physics.Mechanics.RigidBody
+  box:
+    .type: Physics.Geometry.Box
+    lengths: { x: 0.2, y: 0.2, z: 0.2 }
+  hook:
+    .type: Physics.Mechanics.SpringJointAttachment
+    localTransform:
+      position: { x: 0, y: 0, z: 0.1 }
+Hanging:
+  .extends: Physics.Component
+  anchor:
+    .type: Physics.Mechanics.SpringJointAttachment
+    localTransform:
+      position: { x: 0, y: 0, z: 2 }
+  weight:
+    .type: Weight
+    .value: Weight
+  spring:
+    .type: Physics.Mechanics.SpringJointConnector
+    attachment1: this.anchor
+    attachment2: this.weight.hook
+", "Hanging", out var scene);
+            var spring = app.AGXBrickSimulation.ConnectorMap[(Brick.Physics.Connector)scene["spring"]];
+            Assert.NotNull(spring.asDistanceJoint());
+            Assert.Equal(1ul, spring.getNumBodies());
+            Assert.Equal(app.AGXBrickSimulation.BodyMap[(RigidBody)scene["weight"]].getName(), spring.getBodyAt(0).getName());
+        }
+
+        [Fact]
         public void AttributeDeclaredWithOnlyATypeIsLeftUndefined()
         {
             // `spare` declares a part and gives it no value: the component loads, runs, and holds
@@ -206,6 +240,51 @@ Gripper:
             app.Step();
             Assert.True(agxGripper.getVacuumSystem().getEnablePump());
             app.End();
+        }
+
+        [Fact]
+        public void SuctionCupWhoseDeformingGeometryIsNoMeshIsAddedWithoutDeformation()
+        {
+            // The cup names its box as the geometry to deform; only a mesh can be deformed.
+            var app = Load(@".format: 4
+Pad:
+  .extends: Physics.Mechanics.RigidBody
+  box:
+    .type: Physics.Geometry.Box
+    lengths: { x: 0.1, y: 0.1, z: 0.1 }
+  locked:
+    .type: Physics.Mechanics.LockJointAttachment
+    localTransform:
+      position: { x: 0, y: 0, z: -0.05 }
+Gripper:
+  .extends: AGXBrick.SuctionGripper
+  hand:
+    .type: Pad
+    .value: Pad
+  holder: this.hand
+  vacuum:
+    .value: AGXBrick.SuctionGripper.VacuumSystem
+    desiredVacuum: 1
+  suction:
+    .type: Pad
+    .value: Pad
+  cup:
+    .type: AGXBrick.SuctionGripper.Cup
+    body: this.suction
+    connector:
+      .value: Physics.Mechanics.LockJointConnector
+      attachment1: this.hand.locked
+      attachment2: this.suction.locked
+    deformingGeometryPath: box
+    lipRadius: 0.02
+    lipHeight: 0.01
+    sealResolution: 8
+    localLineSensorVector: { x: 0, y: 0, z: -0.1 }
+    sealSensorReach: 0.05
+", "Gripper", out var scene);
+            var agxGripper = app.AGXBrickSimulation.GetAgxSuctionGripper((SuctionGripper)scene);
+            Assert.NotNull(agxGripper);
+            app.Run();
         }
 
         [Fact]

@@ -275,5 +275,83 @@ Pile:
             Assert.Equal(36, edges.Distinct().Count());
             Assert.All(edges, e => Assert.Contains((e.Item2, e.Item1), edges));
         }
+
+        [Fact]
+        public void FactorialDimensionStepsFromItsBoundStartToItsBoundStopAndWraps()
+        {
+            // start and stop are expressions of another attribute: 1 to 2 in 4 steps.
+            var c = ComponentLoader.CreateComponentFromFile(Write(@".format: 4
+Sweep:
+  .extends: Physics.Component
+  top:
+    .type: Real
+    .value: 2
+  dim:
+    .type: Physics.ExperimentFactorialDimension
+    start: top - 1
+    stop: top
+    numStep: 4
+    targets: []
+    model: this
+"), "Sweep");
+            var dim = (ExperimentFactorialDimension)c["dim"];
+
+            Assert.Equal(1, dim.Current);
+            var steps = Enumerable.Range(0, 4).Select(_ => (dim.Update(), dim.Current)).ToArray();
+            Assert.Equal(new[] { (false, 1.25), (false, 1.5), (false, 1.75), (true, 1.0) }, steps);
+        }
+
+        [Fact]
+        public void WriteYmlKeepsTheLockOfAPrismaticConnector()
+        {
+            var c = ComponentLoader.CreateComponentFromFile(Write(Arm
+                .Replace("HingeAttachment", "PrismaticAttachment")
+                .Replace("    .type: Physics.Mechanics.HingeConnector\n", @"    .type: Physics.Mechanics.PrismaticConnector
+    lock:
+      .type: Physics.Mechanics.AttachmentPairInteraction.TranslationalLockInteraction1D
+      stiffness: 5000
+")), "Arm");
+            var dir = TestEnvironment.NewDirectory();
+
+            c.WriteYml(dir);
+
+            var back = ComponentLoader.CreateComponentFromFile(System.IO.Path.Combine(dir, "Arm.yml"), "Arm");
+            var slider = Assert.IsType<PrismaticConnector>(Assert.Single(back.Connectors));
+            Assert.NotNull(slider.Lock);
+            Assert.Equal(5000, slider.Lock.Stiffness);
+        }
+
+        [Fact]
+        public void TrimeshFromAnObjFileWithAQuadGetsTwoTrianglesEachTimeTheFileIsLoaded()
+        {
+            var path = Write(@".format: 4
+Sheet:
+  .extends: Physics.Mechanics.RigidBody
+  mesh:
+    .type: Physics.Geometry.Trimesh
+    filepath: quad.obj
+Plate:
+  .extends: Physics.Component
+  plate:
+    .type: Sheet
+    .value: Sheet
+");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(path), "quad.obj"),
+                "v 0 0 0\nv 1 0 0\nv 1 1 0\nv 0 1 0\nf 1 2 3 4\n");
+            Physics.Geometry.Trimesh Load()
+            {
+                var m = (Physics.Geometry.Trimesh)Body(ComponentLoader.CreateComponentFromFile(path, "Plate"), "plate").Geometries.Single();
+                m.InitTask.Wait();
+                return m;
+            }
+            var first = Load();
+            Assert.Equal(new[] { 0, 1, 2, 0, 2, 3 }, first.Indices);
+
+            // Changing the loaded mesh changes no later load of the file.
+            first.Vertices[2] = new Vec3(5, 5, 5);
+            var second = Load();
+            Assert.Equal(new[] { 0, 1, 2, 0, 2, 3 }, second.Indices);
+            AssertVec(1, 1, 0, second.Vertices[2]);
+        }
     }
 }

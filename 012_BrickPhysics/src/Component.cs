@@ -182,8 +182,8 @@ namespace Brick.Physics
             {
                 geometry.Name = geometry._ModelPath.Str;
             }
-            // Assumes geometry.Material is non-null, since its Name is read without a check.
-            if (!WriteYmlUtils.HasMaterialWithName(this, geometry.Material.Name))
+            // A geometry without a material is added without registering any material.
+            if (geometry.Material != null && !WriteYmlUtils.HasMaterialWithName(this, geometry.Material.Name))
             {
                 Add(geometry.Material);
             }
@@ -380,7 +380,7 @@ namespace Brick.Physics
             writer.WriteLine($"{indent}internalCollisionsEnabled: "+tempBoolString);
             tempBoolString = this.WantInternalPositioning ? "true" : "false";
             writer.WriteLine($"{indent}wantInternalPositioning: "+tempBoolString);
-            writer.WriteLine($"{indent}positioningThreshold: "+PositioningThreshold.ToString());
+            writer.WriteLine($"{indent}positioningThreshold: "+PositioningThreshold.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             foreach (var cg in CollisionGroups)
             {
@@ -515,7 +515,7 @@ namespace Brick.Physics
                     // and then only positioning connectors are listed.
                     if (hasPositioningConnector)
                     {   
-                        writer.WriteLine($"{indent}orderedConnectorLimit: {OrderedConnectorLimit}");
+                        writer.WriteLine(System.FormattableString.Invariant($"{indent}orderedConnectorLimit: {OrderedConnectorLimit}"));
                         writer.WriteLine($"{indent}definedConnectorsOrder:");
                         indent += 1;
                         foreach (var conn in DefinedConnectorsOrder)

@@ -35,8 +35,8 @@ namespace Brick.Physics.Mechanics
                 // and does not change the caller's indent.
                 indent += 1;
                 writer.WriteLine($"{indent}enabled: {this.Enabled}");
-                writer.WriteLine($"{indent}stiffness: {this.Stiffness}");
-                writer.WriteLine($"{indent}damping: {this.Damping}");
+                writer.WriteLine(System.FormattableString.Invariant($"{indent}stiffness: {this.Stiffness}"));
+                writer.WriteLine(System.FormattableString.Invariant($"{indent}damping: {this.Damping}"));
                 writer.WriteLine($"{indent}constrainDof: {WriteYmlUtils.BooleanYmlString(this.ConstrainDof)}");
 
                 // Division by zero at runtime gives IEEE infinities, so posInf and negInf match
@@ -48,7 +48,7 @@ namespace Brick.Physics.Mechanics
                 // An unbounded force is written as the YAML token ".inf", because the default
                 // double formatting of infinity would not read back as a number.
                 if (this.MaxForce != posInf) {
-                    writer.WriteLine($"{indent}maxForce: {this.MaxForce}");
+                    writer.WriteLine(System.FormattableString.Invariant($"{indent}maxForce: {this.MaxForce}"));
                 }
                 else {
                     writer.WriteLine($"{indent}maxForce: .inf");
@@ -56,7 +56,7 @@ namespace Brick.Physics.Mechanics
                 // The lower limit defaults to negative infinity and is written as "-.inf" for the
                 // same reason.
                 if (this.MinForce != negInf) {
-                    writer.WriteLine($"{indent}minForce: {this.MinForce}");
+                    writer.WriteLine(System.FormattableString.Invariant($"{indent}minForce: {this.MinForce}"));
                 }
                 else {
                     writer.WriteLine($"{indent}minForce: -.inf");
@@ -88,13 +88,13 @@ namespace Brick.Physics.Mechanics
                 // Infinite range limits are written as the YAML ".inf" and "-.inf" tokens so they
                 // stay readable as numbers.
                 if (MaxValue != posInf) {
-                    writer.WriteLine($"{indent}maxValue: {this.MaxValue}");
+                    writer.WriteLine(System.FormattableString.Invariant($"{indent}maxValue: {this.MaxValue}"));
                 }
                 else {
                     writer.WriteLine($"{indent}maxValue: .inf");
                 }
                 if (MinValue != negInf) {
-                    writer.WriteLine($"{indent}minValue: {this.MinValue}");
+                    writer.WriteLine(System.FormattableString.Invariant($"{indent}minValue: {this.MinValue}"));
                 }
                 else {
                     writer.WriteLine($"{indent}minValue: -.inf");
@@ -105,7 +105,7 @@ namespace Brick.Physics.Mechanics
             }
 
             /// <summary>
-            /// Calling WriteYmlOnlyInternals here dispatches virtually, so the range fields come
+            /// The base WriteYml calls WriteYmlOnlyInternals virtually, so the range fields come
             /// after the base entity output.
             /// </summary>
             public override void WriteYml(Component rootComponent,
@@ -114,7 +114,6 @@ namespace Brick.Physics.Mechanics
                                           Indentation indent)
             {
                 base.WriteYml(rootComponent,folderPath, writer,indent);
-                WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
             }
 
         }
@@ -134,10 +133,10 @@ namespace Brick.Physics.Mechanics
             }
 
         /// <summary>
-        /// This method is not marked override, so it hides Interaction1D.WriteYmlOnlyInternals
-        /// rather than overriding it. Calls made through a base reference skip the motor fields.
+        /// This method overrides Interaction1D.WriteYmlOnlyInternals, so calls made through a
+        /// base reference also write the motor fields.
         /// </summary>
-        public void WriteYmlOnlyInternals(Component rootComponent, 
+        public override void WriteYmlOnlyInternals(Component rootComponent, 
                                       string folderPath, 
                                       System.IO.TextWriter writer, 
                                       Indentation indent) {
@@ -148,7 +147,7 @@ namespace Brick.Physics.Mechanics
 
             indent += 1;
             writer.WriteLine($"{indent}name: {this.Name}");
-            writer.WriteLine($"{indent}speed: {this.Speed}");
+            writer.WriteLine(System.FormattableString.Invariant($"{indent}speed: {this.Speed}"));
             writer.WriteLine($"{indent}lockAtZeroSpeed: {WriteYmlUtils.BooleanYmlString(this.LockAtZeroSpeed)}");
             indent -= 1;
 
@@ -158,10 +157,9 @@ namespace Brick.Physics.Mechanics
                                       string folderPath, 
                                       System.IO.TextWriter writer, 
                                       Indentation indent) {
-            // Through a MotorInteraction1D reference this resolves to the hiding method above, so
-            // both the base fields and the motor fields are written.
+            // The base WriteYml dispatches to the override above, so both the base fields and
+            // the motor fields are written.
             base.WriteYml(rootComponent, folderPath, writer, indent);
-            WriteYmlOnlyInternals(rootComponent, folderPath, writer, indent);
         }
 
 

@@ -67,19 +67,27 @@ namespace Brick.Physics.Mechanics {
       if (!_distanceIsDefault || (DistanceConstrainDof &&
                                                 translationalAxisConstrainedByPositioning))
       {
-        writer.WriteLine($"{indent}distance: {Distance}");
+        writer.WriteLine(System.FormattableString.Invariant($"{indent}distance: {Distance}"));
       }
 
       writer.WriteLine(
         $"{indent}distanceConstrainDof: {WriteYmlUtils.BooleanYmlString(DistanceConstrainDof)}");
-      writer.WriteLine(
-        $"{indent}translationalFrictionCoefficient: {TranslationalFrictionCoefficient}");
+      writer.WriteLine(System.FormattableString.Invariant(
+        $"{indent}translationalFrictionCoefficient: {TranslationalFrictionCoefficient}"));
 
       writer.WriteLine($"{indent}frictionTranslational:");
       // FrictionTranslational is read with no null check. _initialize always gives it a default
       // instance, so it is null only if it has been set to null.
       FrictionTranslational.WriteYmlOnlyInternals(rootComponent,
         folderPath, writer, indent);
+
+      var staticFrictionTranslational = StaticFrictionTranslational;
+      if (staticFrictionTranslational != null)
+      {
+        writer.WriteLine($"{indent}staticFrictionTranslational:");
+        staticFrictionTranslational.WriteYmlOnlyInternals(rootComponent,
+          folderPath, writer, indent);
+      }
 
       // Motor and Range default to a Null model value, so a connector with neither gets no motor
       // or range entry at all.
@@ -96,6 +104,14 @@ namespace Brick.Physics.Mechanics {
       {
         writer.WriteLine($"{indent}range:");
         range.WriteYmlOnlyInternals(rootComponent, folderPath,
+          writer, indent);
+      }
+
+      var lockInteraction = Lock;
+      if (lockInteraction != null)
+      {
+        writer.WriteLine($"{indent}lock:");
+        lockInteraction.WriteYmlOnlyInternals(rootComponent, folderPath,
           writer, indent);
       }
 
@@ -191,9 +207,8 @@ namespace Brick.Physics.Mechanics {
       // relative to the other.
       if (!ready && !_overDetermined)
       {
-        // Only Attachment2.Body is checked here. Attachment1.Body is used just below without a
-        // check.
-        if (Attachment2.Body == null) return false;
+        // Both attachment bodies are checked here, since both are used just below.
+        if (Attachment1.Body == null || Attachment2.Body == null) return false;
 
         var d1Wor = Attachment1.Body.VectorToWorld(Attachment1.Tangent); // d1 in world
         var d2Wor = Attachment2.Body.VectorToWorld(Attachment2.Tangent);

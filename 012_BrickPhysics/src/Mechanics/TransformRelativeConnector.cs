@@ -180,7 +180,7 @@ TransformRelativeConnector : AttachmentPairConnector, ITransformRelativeConnecto
 		indent += 1;
 		// Reading RelativeValue here evaluates any pending function, so an undefined value throws
 		// during writing.
-		writer.WriteLine($"{indent}relativeValue: {this.RelativeValue}");
+		writer.WriteLine(System.FormattableString.Invariant($"{indent}relativeValue: {this.RelativeValue}"));
 		indent -= 1;
 	}
 
@@ -211,8 +211,8 @@ TransformRelativeConnector : AttachmentPairConnector, ITransformRelativeConnecto
 
 			// get dof of relativeAttachment relative to sourceAttachment
 			var dofRelativeAttachment = GetConstrainedDof(relativeAttachment, sourceAttachment);
-      			// Both constrained dofs go on the source attachment, not on the relative one.
-      			sourceAttachment.Dofs.Add(dofRelativeAttachment);
+      			// Each constrained dof goes on the attachment it was computed for.
+      			relativeAttachment.Dofs.Add(dofRelativeAttachment);
 
 		}
 		this.DefiniteTransformsToUse.Add(pt);
