@@ -1,4 +1,4 @@
-// Stand-in for the ROS bridge websocket server that 002_BrickROS's Client talks to: the command
+// Stand-in for the ROS bridge websocket server that Brick.ROS's Client talks to: the command
 // line entry. Usage: RosBridge [port] (default 9090, the ROS bridge's usual port); it serves
 // ws://127.0.0.1:<port> until Ctrl+C or SIGTERM.
 using System;

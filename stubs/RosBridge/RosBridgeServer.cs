@@ -1,4 +1,4 @@
-// Stand-in for the ROS bridge websocket server that 002_BrickROS's Client talks to: there is no ROS
+// Stand-in for the ROS bridge websocket server that Brick.ROS's Client talks to: there is no ROS
 // here, so this small server only relays between its own connections. It takes the JSON operations
 // the Client sends (advertise, unadvertise, subscribe, unsubscribe, publish) and forwards each
 // publish to the connections that subscribed to its topic. It answers no services and sends no

@@ -3,7 +3,7 @@
 // Regenerate (from the repository root):
 //   dotnet run --project stubs/agx/generator -c Release
 //
-// It reads 009_agx/src and stubs/agx (without src/cylaRia/cylaRiaSWIGPINVOKE.cs, which binds the
+// It reads agx/src and stubs/agx (without src/cylaRia/cylaRiaSWIGPINVOKE.cs, which binds the
 // native library, and without its own output), finds every call `<Name>SWIGPINVOKE.<Entry>(...)`,
 // works out each entry's parameter types from the arguments and its return type from the call
 // site, and writes one static class per <Name>SWIGPINVOKE, one line per entry, each forwarding to
@@ -36,7 +36,7 @@ static class Program
   static int Main(string[] args)
   {
     var root = args.Length > 0 ? Path.GetFullPath(args[0]) : FindRoot();
-    var src = Path.Combine(root, "009_agx", "src");
+    var src = Path.Combine(root, "agx", "src");
     var stubs = Path.Combine(root, "stubs", "agx");
     var outDir = Path.Combine(stubs, "pinvoke");
     var oldCyla = Path.GetFullPath(Path.Combine(src, "cylaRia", "cylaRiaSWIGPINVOKE.cs"));
@@ -107,7 +107,7 @@ static class Program
   static string FindRoot()
   {
     var d = new DirectoryInfo(Directory.GetCurrentDirectory());
-    while (d != null && !Directory.Exists(Path.Combine(d.FullName, "009_agx"))) d = d.Parent;
+    while (d != null && !File.Exists(Path.Combine(d.FullName, "agx", "agx.csproj"))) d = d.Parent;
     if (d == null) throw new Exception("run from inside the repository, or pass its root");
     return d.FullName;
   }
