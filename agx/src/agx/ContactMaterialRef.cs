@@ -99,7 +99,7 @@ public class ContactMaterialRef : CSBase, IDisposable {
       // here.
       if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
         swigCMemOwn = false;
-        ixdedorSWIGPINVOKE.delete_ContactMaterialRef(swigCPtr);
+        agxSWIGPINVOKE.delete_ContactMaterialRef(swigCPtr);
       }
     }
     swigCPtr = new HandleRef(null, IntPtr.Zero);
@@ -109,299 +109,299 @@ public class ContactMaterialRef : CSBase, IDisposable {
   /// <summary>
   /// The new native handle is owned by this wrapper and released on Dispose.
   /// </summary>
-  public ContactMaterialRef() : this(ixdedorSWIGPINVOKE.new_ContactMaterialRef__SWIG_0(), true) {
+  public ContactMaterialRef() : this(agxSWIGPINVOKE.new_ContactMaterialRef__SWIG_0(), true) {
     // Native failures are recorded and rethrown here. The check has to follow every native call,
     // or the error surfaces on some later, unrelated call.
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
 }
 
   /// <summary>
   /// Owns the newly created handle. A null material is passed as a zero handle.
   /// </summary>
-  public ContactMaterialRef(ContactMaterial ptr) : this(ixdedorSWIGPINVOKE.new_ContactMaterialRef__SWIG_1(ContactMaterial.getCPtr(ptr)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public ContactMaterialRef(ContactMaterial ptr) : this(agxSWIGPINVOKE.new_ContactMaterialRef__SWIG_1(ContactMaterial.getCPtr(ptr)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
 }
 
   /// <summary>
   /// Owns the newly created handle, which is constructed from rp's native handle. A null rp is
   /// passed as a zero handle.
   /// </summary>
-  public ContactMaterialRef(ContactMaterialRef rp) : this(ixdedorSWIGPINVOKE.new_ContactMaterialRef__SWIG_2(ContactMaterialRef.getCPtr(rp)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public ContactMaterialRef(ContactMaterialRef rp) : this(agxSWIGPINVOKE.new_ContactMaterialRef__SWIG_2(ContactMaterialRef.getCPtr(rp)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
 }
 
   public ContactMaterialRef Assign(ContactMaterialRef rp) {
     // The returned wrapper is non-owning, so disposing it releases nothing. The native state it
     // points at is managed through this wrapper.
-    ContactMaterialRef ret = new ContactMaterialRef(ixdedorSWIGPINVOKE.ContactMaterialRef_Assign__SWIG_0(swigCPtr, ContactMaterialRef.getCPtr(rp)), false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ContactMaterialRef ret = new ContactMaterialRef(agxSWIGPINVOKE.ContactMaterialRef_Assign__SWIG_0(swigCPtr, ContactMaterialRef.getCPtr(rp)), false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ContactMaterialRef Assign(ContactMaterial ptr) {
     // Same as the other Assign overload: the result does not own its pointer.
-    ContactMaterialRef ret = new ContactMaterialRef(ixdedorSWIGPINVOKE.ContactMaterialRef_Assign__SWIG_1(swigCPtr, ContactMaterial.getCPtr(ptr)), false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ContactMaterialRef ret = new ContactMaterialRef(agxSWIGPINVOKE.ContactMaterialRef_Assign__SWIG_1(swigCPtr, ContactMaterial.getCPtr(ptr)), false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool LessThan(ContactMaterialRef rp) {
     // The comparison runs on the native side. A null argument is passed as a zero handle.
-    bool ret = ixdedorSWIGPINVOKE.ContactMaterialRef_LessThan(swigCPtr, ContactMaterialRef.getCPtr(rp));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.ContactMaterialRef_LessThan(swigCPtr, ContactMaterialRef.getCPtr(rp));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ContactMaterial __ref__() {
     // The wrapper is built even for a zero pointer, unlike get() and __deref__(), which return
     // null in that case.
-    ContactMaterial ret = new ContactMaterial(ixdedorSWIGPINVOKE.ContactMaterialRef___ref__(swigCPtr), false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ContactMaterial ret = new ContactMaterial(agxSWIGPINVOKE.ContactMaterialRef___ref__(swigCPtr), false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ContactMaterial __deref__() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.ContactMaterialRef___deref__(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialRef___deref__(swigCPtr);
     // Null when the native side returns a zero pointer. Otherwise it is a non-owning view, valid
     // only while the referenced object lives.
     ContactMaterial ret = (cPtr == IntPtr.Zero) ? null : new ContactMaterial(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ContactMaterial get() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.ContactMaterialRef_get(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialRef_get(swigCPtr);
     // Non-owning like __deref__(): null for a zero pointer, and disposing the result frees
     // nothing.
     ContactMaterial ret = (cPtr == IntPtr.Zero) ? null : new ContactMaterial(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool Not() {
-    bool ret = ixdedorSWIGPINVOKE.ContactMaterialRef_Not(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.ContactMaterialRef_Not(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool isValid() {
-    bool ret = ixdedorSWIGPINVOKE.ContactMaterialRef_isValid(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.ContactMaterialRef_isValid(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ContactMaterial release() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.ContactMaterialRef_release(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialRef_release(swigCPtr);
     // The returned wrapper does not own the object, so disposing it frees nothing.
     ContactMaterial ret = (cPtr == IntPtr.Zero) ? null : new ContactMaterial(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void forceClear() {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_forceClear(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_forceClear(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void swap(ContactMaterialRef rp) {
     // A null argument is passed as a zero handle.
-    ixdedorSWIGPINVOKE.ContactMaterialRef_swap(swigCPtr, ContactMaterialRef.getCPtr(rp));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_swap(swigCPtr, ContactMaterialRef.getCPtr(rp));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setRestitution(double restitution) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setRestitution(swigCPtr, restitution);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setRestitution(swigCPtr, restitution);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setTangentialRestitution(double restitution, ContactMaterial.FrictionDirection direction) {
     // The enum is passed as its int value, so its members must keep the same numbers as the native
     // enumeration.
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setTangentialRestitution__SWIG_0(swigCPtr, restitution, (int)direction);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setTangentialRestitution__SWIG_0(swigCPtr, restitution, (int)direction);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setTangentialRestitution(double restitution) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setTangentialRestitution__SWIG_1(swigCPtr, restitution);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setTangentialRestitution__SWIG_1(swigCPtr, restitution);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setFrictionCoefficient(double friction, ContactMaterial.FrictionDirection direction) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setFrictionCoefficient__SWIG_0(swigCPtr, friction, (int)direction);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setFrictionCoefficient__SWIG_0(swigCPtr, friction, (int)direction);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setFrictionCoefficient(double friction) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setFrictionCoefficient__SWIG_1(swigCPtr, friction);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setFrictionCoefficient__SWIG_1(swigCPtr, friction);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setSurfaceViscosity(double viscosity, ContactMaterial.FrictionDirection direction) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setSurfaceViscosity__SWIG_0(swigCPtr, viscosity, (int)direction);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setSurfaceViscosity__SWIG_0(swigCPtr, viscosity, (int)direction);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setSurfaceViscosity(double viscosity) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setSurfaceViscosity__SWIG_1(swigCPtr, viscosity);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setSurfaceViscosity__SWIG_1(swigCPtr, viscosity);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setAdhesion(double adhesion, double adhesiveOverlap) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setAdhesion(swigCPtr, adhesion, adhesiveOverlap);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setAdhesion(swigCPtr, adhesion, adhesiveOverlap);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public double getAdhesion() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getAdhesion(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getAdhesion(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getAdhesiveOverlap() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getAdhesiveOverlap(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getAdhesiveOverlap(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getRestitution() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getRestitution(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getRestitution(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getTangentialRestitution(ContactMaterial.FrictionDirection direction) {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getTangentialRestitution__SWIG_0(swigCPtr, (int)direction);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getTangentialRestitution__SWIG_0(swigCPtr, (int)direction);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getTangentialRestitution() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getTangentialRestitution__SWIG_1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getTangentialRestitution__SWIG_1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getFrictionCoefficient(ContactMaterial.FrictionDirection direction) {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getFrictionCoefficient__SWIG_0(swigCPtr, (int)direction);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getFrictionCoefficient__SWIG_0(swigCPtr, (int)direction);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getFrictionCoefficient() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getFrictionCoefficient__SWIG_1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getFrictionCoefficient__SWIG_1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getSurfaceViscosity(ContactMaterial.FrictionDirection direction) {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getSurfaceViscosity__SWIG_0(swigCPtr, (int)direction);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getSurfaceViscosity__SWIG_0(swigCPtr, (int)direction);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getSurfaceViscosity() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getSurfaceViscosity__SWIG_1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getSurfaceViscosity__SWIG_1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getSurfaceFrictionEnabled() {
-    bool ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getSurfaceFrictionEnabled(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.ContactMaterialRef_getSurfaceFrictionEnabled(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableSurfaceFriction(bool flag) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setEnableSurfaceFriction(swigCPtr, flag);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setEnableSurfaceFriction(swigCPtr, flag);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setYoungsModulus(double youngsModulus) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setYoungsModulus(swigCPtr, youngsModulus);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setYoungsModulus(swigCPtr, youngsModulus);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public double getYoungsModulus() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getYoungsModulus(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getYoungsModulus(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setDamping(double damping) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setDamping(swigCPtr, damping);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setDamping(swigCPtr, damping);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool setMinMaxElasticRestLength(double minElasticRestLength, double maxElasticRestLength) {
     // The native result is returned unchanged. False is passed straight back and nothing is thrown
     // for it here.
-    bool ret = ixdedorSWIGPINVOKE.ContactMaterialRef_setMinMaxElasticRestLength(swigCPtr, minElasticRestLength, maxElasticRestLength);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.ContactMaterialRef_setMinMaxElasticRestLength(swigCPtr, minElasticRestLength, maxElasticRestLength);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getMinElasticRestLength() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getMinElasticRestLength(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getMinElasticRestLength(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getMaxElasticRestLength() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getMaxElasticRestLength(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getMaxElasticRestLength(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getDamping() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getDamping(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getDamping(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public FrictionModel getFrictionModel() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.ContactMaterialRef_getFrictionModel(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialRef_getFrictionModel(swigCPtr);
     // Null for a zero pointer. The wrapper does not own the friction model.
     FrictionModel ret = (cPtr == IntPtr.Zero) ? null : new FrictionModel(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setFrictionModel(FrictionModel frictionModel) {
     // A null model is passed as a zero handle.
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setFrictionModel(swigCPtr, FrictionModel.getCPtr(frictionModel));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setFrictionModel(swigCPtr, FrictionModel.getCPtr(frictionModel));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Material getMaterial1() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.ContactMaterialRef_getMaterial1(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialRef_getMaterial1(swigCPtr);
     // Null when there is no first material. The wrapper is non-owning.
     Material ret = (cPtr == IntPtr.Zero) ? null : new Material(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Material getMaterial2() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.ContactMaterialRef_getMaterial2(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialRef_getMaterial2(swigCPtr);
     // Null when there is no second material. The wrapper is non-owning.
     Material ret = (cPtr == IntPtr.Zero) ? null : new Material(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool isExplicit() {
-    bool ret = ixdedorSWIGPINVOKE.ContactMaterialRef_isExplicit(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.ContactMaterialRef_isExplicit(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setContactReductionMode(ContactMaterial.ContactReductionMode mode) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setContactReductionMode(swigCPtr, (int)mode);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setContactReductionMode(swigCPtr, (int)mode);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public ContactMaterial.ContactReductionMode getContactReductionMode() {
-    int ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getContactReductionMode(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.ContactMaterialRef_getContactReductionMode(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     // Casting back from int performs no range check. A value with no matching member is still
     // returned as that number.
     return (ContactMaterial.ContactReductionMode)ret;
@@ -411,139 +411,139 @@ public class ContactMaterialRef : CSBase, IDisposable {
   /// The byte parameter limits the resolution to 0–255 before the native call sees it.
   /// </summary>
   public void setContactReductionBinResolution(byte binResolution) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setContactReductionBinResolution(swigCPtr, binResolution);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setContactReductionBinResolution(swigCPtr, binResolution);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public byte getContactReductionBinResolution() {
-    byte ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getContactReductionBinResolution(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    byte ret = agxSWIGPINVOKE.ContactMaterialRef_getContactReductionBinResolution(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setUseContactAreaApproach(bool useContactAreaApproach) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setUseContactAreaApproach(swigCPtr, useContactAreaApproach);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setUseContactAreaApproach(swigCPtr, useContactAreaApproach);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getUseContactAreaApproach() {
-    bool ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getUseContactAreaApproach(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.ContactMaterialRef_getUseContactAreaApproach(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setRollingResistanceCoefficient(double rollingCoefficient) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setRollingResistanceCoefficient(swigCPtr, rollingCoefficient);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setRollingResistanceCoefficient(swigCPtr, rollingCoefficient);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setTwistingResistanceCoefficient(double twistingCoefficient) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setTwistingResistanceCoefficient(swigCPtr, twistingCoefficient);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setTwistingResistanceCoefficient(swigCPtr, twistingCoefficient);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public double getRollingResistanceCoefficient() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getRollingResistanceCoefficient(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getRollingResistanceCoefficient(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getTwistingResistanceCoefficient() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getTwistingResistanceCoefficient(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getTwistingResistanceCoefficient(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setRollingResistanceCompliance(double compliance) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setRollingResistanceCompliance(swigCPtr, compliance);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setRollingResistanceCompliance(swigCPtr, compliance);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setTwistingResistanceCompliance(double compliance) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setTwistingResistanceCompliance(swigCPtr, compliance);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setTwistingResistanceCompliance(swigCPtr, compliance);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public double getRollingResistanceCompliance() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getRollingResistanceCompliance(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getRollingResistanceCompliance(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getTwistingResistanceCompliance() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getTwistingResistanceCompliance(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getTwistingResistanceCompliance(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setImpactCompliance(double impactCompliance) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setImpactCompliance(swigCPtr, impactCompliance);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setImpactCompliance(swigCPtr, impactCompliance);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public double getImpactCompliance() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getImpactCompliance(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getImpactCompliance(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setWireFrictionCoefficient(double friction, ContactMaterial.FrictionDirection direction) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setWireFrictionCoefficient__SWIG_0(swigCPtr, friction, (int)direction);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setWireFrictionCoefficient__SWIG_0(swigCPtr, friction, (int)direction);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setWireFrictionCoefficient(double friction) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setWireFrictionCoefficient__SWIG_1(swigCPtr, friction);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setWireFrictionCoefficient__SWIG_1(swigCPtr, friction);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public double getWireFrictionCoefficient(ContactMaterial.FrictionDirection direction) {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getWireFrictionCoefficient__SWIG_0(swigCPtr, (int)direction);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getWireFrictionCoefficient__SWIG_0(swigCPtr, (int)direction);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getWireFrictionCoefficient() {
-    double ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getWireFrictionCoefficient__SWIG_1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.ContactMaterialRef_getWireFrictionCoefficient__SWIG_1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ContactMaterial clone(Material material1, Material material2) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.ContactMaterialRef_clone(swigCPtr, Material.getCPtr(material1), Material.getCPtr(material2));
+    IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialRef_clone(swigCPtr, Material.getCPtr(material1), Material.getCPtr(material2));
     // The clone comes back in a non-owning wrapper, so disposing it does not free the clone.
     ContactMaterial ret = (cPtr == IntPtr.Zero) ? null : new ContactMaterial(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void copyInto(ContactMaterial target) {
     // A null target is passed as a zero handle.
-    ixdedorSWIGPINVOKE.ContactMaterialRef_copyInto(swigCPtr, ContactMaterial.getCPtr(target));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_copyInto(swigCPtr, ContactMaterial.getCPtr(target));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public ContactMaterial fromSerializable(Serializable obj) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.ContactMaterialRef_fromSerializable(swigCPtr, Serializable.getCPtr(obj));
+    IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialRef_fromSerializable(swigCPtr, Serializable.getCPtr(obj));
     // Null for a zero pointer. The result is non-owning.
     ContactMaterial ret = (cPtr == IntPtr.Zero) ? null : new ContactMaterial(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Serializable asSerializable() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.ContactMaterialRef_asSerializable(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialRef_asSerializable(swigCPtr);
     // Null for a zero pointer. The result is a non-owning view of this object.
     Serializable ret = (cPtr == IntPtr.Zero) ? null : new Serializable(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Uuid getUuid() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.ContactMaterialRef_getUuid(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.ContactMaterialRef_getUuid(swigCPtr);
     // The pending-exception check comes before wrapping, so a failed call takes no object from the
     // pool.
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
         Uuid ret = null;
         if (cPtr != IntPtr.Zero)
         {
@@ -556,30 +556,30 @@ public class ContactMaterialRef : CSBase, IDisposable {
   }
 
   public uint getIndex() {
-    uint ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getIndex(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.ContactMaterialRef_getIndex(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public string getClassName() {
-    string ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getClassName(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    string ret = agxSWIGPINVOKE.ContactMaterialRef_getClassName(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableSerialization(bool flag) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setEnableSerialization(swigCPtr, flag);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setEnableSerialization(swigCPtr, flag);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setUuid(Uuid uuid) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setUuid(swigCPtr, Uuid.getCPtr(uuid));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setUuid(swigCPtr, Uuid.getCPtr(uuid));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableSerialization() {
-    bool ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getEnableSerialization(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.ContactMaterialRef_getEnableSerialization(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -588,18 +588,18 @@ public class ContactMaterialRef : CSBase, IDisposable {
   /// when disposed, so each extra reference() needs a matching unreference().
   /// </summary>
   public void reference(IntPtr ptr) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_reference__SWIG_0(swigCPtr, ptr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_reference__SWIG_0(swigCPtr, ptr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void reference() {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_reference__SWIG_1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_reference__SWIG_1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void unreference(IntPtr ptr) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_unreference__SWIG_0(swigCPtr, ptr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_unreference__SWIG_0(swigCPtr, ptr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -607,35 +607,35 @@ public class ContactMaterialRef : CSBase, IDisposable {
   /// count once more.
   /// </summary>
   public void unreference() {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_unreference__SWIG_1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_unreference__SWIG_1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public int getReferenceCount() {
-    int ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getReferenceCount(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.ContactMaterialRef_getReferenceCount(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setFinished() {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setFinished(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setFinished(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool isFinished() {
-    bool ret = ixdedorSWIGPINVOKE.ContactMaterialRef_isFinished(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.ContactMaterialRef_isFinished(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableUuidGeneration(bool flag) {
-    ixdedorSWIGPINVOKE.ContactMaterialRef_setEnableUuidGeneration(swigCPtr, flag);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.ContactMaterialRef_setEnableUuidGeneration(swigCPtr, flag);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableUuidGeneration() {
-    bool ret = ixdedorSWIGPINVOKE.ContactMaterialRef_getEnableUuidGeneration(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.ContactMaterialRef_getEnableUuidGeneration(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 }

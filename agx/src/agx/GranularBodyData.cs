@@ -106,79 +106,79 @@ public class GranularBodyData : CSBase, IDisposable {
   public SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t angularVelocity {
     set {
       // A null value passes a zero pointer through getCPtr.
-      ixdedorSWIGPINVOKE.GranularBodyData_angularVelocity_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyData_angularVelocity_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_angularVelocity_get(swigCPtr);
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyData_angularVelocity_get(swigCPtr);
       // Passing false means disposing the view never frees the array inside this object.
       SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t oldAngularVelocity {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyData_oldAngularVelocity_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyData_oldAngularVelocity_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_oldAngularVelocity_get(swigCPtr);
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyData_oldAngularVelocity_get(swigCPtr);
       SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public SWIGTYPE_p_agxData__ArrayT_agx__QuatTT_double_t_t rotation {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyData_rotation_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__QuatTT_double_t_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyData_rotation_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__QuatTT_double_t_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_rotation_get(swigCPtr);
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyData_rotation_get(swigCPtr);
       SWIGTYPE_p_agxData__ArrayT_agx__QuatTT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_agx__QuatTT_double_t_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t torque {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyData_torque_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyData_torque_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_torque_get(swigCPtr);
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyData_torque_get(swigCPtr);
       SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_agx__Vec3TT_double_t_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public SWIGTYPE_p_agxData__ArrayT_double_t inertia {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyData_inertia_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_double_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyData_inertia_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_double_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_inertia_get(swigCPtr);
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyData_inertia_get(swigCPtr);
       SWIGTYPE_p_agxData__ArrayT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_double_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public SWIGTYPE_p_agxData__ArrayT_double_t invInertia {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyData_invInertia_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_double_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyData_invInertia_set(swigCPtr, SWIGTYPE_p_agxData__ArrayT_double_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyData_invInertia_get(swigCPtr);
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyData_invInertia_get(swigCPtr);
       SWIGTYPE_p_agxData__ArrayT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ArrayT_double_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
@@ -186,8 +186,8 @@ public class GranularBodyData : CSBase, IDisposable {
   /// <summary>
   /// The new native object is owned by this wrapper, so Dispose is what releases it.
   /// </summary>
-  public GranularBodyData() : this(ixdedorSWIGPINVOKE.new_GranularBodyData(), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public GranularBodyData() : this(agxSWIGPINVOKE.new_GranularBodyData(), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 }
 }

@@ -79,12 +79,12 @@ public class GranularBodyModel : CSBase, IDisposable {
   /// <summary>
   /// The name crosses to native code as UTF-8 bytes.
   /// </summary>
-  public GranularBodyModel(string name) : this(ixdedorSWIGPINVOKE.new_GranularBodyModel__SWIG_0(agxSWIG.StringToUtf8Bytes(name)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public GranularBodyModel(string name) : this(agxSWIGPINVOKE.new_GranularBodyModel__SWIG_0(agxSWIG.StringToUtf8Bytes(name)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public GranularBodyModel() : this(ixdedorSWIGPINVOKE.new_GranularBodyModel__SWIG_1(), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public GranularBodyModel() : this(agxSWIGPINVOKE.new_GranularBodyModel__SWIG_1(), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -92,17 +92,17 @@ public class GranularBodyModel : CSBase, IDisposable {
   /// when the native side has none.
   /// </summary>
   public static GranularBodyModel instance() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_instance();
+    IntPtr cPtr = agxSWIGPINVOKE.GranularBodyModel_instance();
     GranularBodyModel ret = (cPtr == IntPtr.Zero) ? null : new GranularBodyModel(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public static GranularBodyPtr createInstance() {
     // The pending-exception check comes before the pool is touched, so a failed native call takes
     // no pooled object.
-    IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_createInstance();
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.GranularBodyModel_createInstance();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     GranularBodyPtr ret = null;
     // A zero pointer yields null instead of a pooled wrapper.
     if (cPtr != IntPtr.Zero) {
@@ -117,8 +117,8 @@ public class GranularBodyModel : CSBase, IDisposable {
   /// Runs on this wrapper's native object, and any native error is rethrown here.
   /// </summary>
   public virtual void shutdownCleanup() {
-    ixdedorSWIGPINVOKE.GranularBodyModel_shutdownCleanup(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.GranularBodyModel_shutdownCleanup(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -128,80 +128,80 @@ public class GranularBodyModel : CSBase, IDisposable {
   public static SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t angularVelocityAttribute {
     set {
       // A null value passes a zero pointer through getCPtr.
-      ixdedorSWIGPINVOKE.GranularBodyModel_angularVelocityAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyModel_angularVelocityAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_angularVelocityAttribute_get();
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyModel_angularVelocityAttribute_get();
       // The getter wraps the native attribute without taking ownership. It returns null when the
       // native pointer is zero.
       SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public static SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t oldAngularVelocityAttribute {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyModel_oldAngularVelocityAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyModel_oldAngularVelocityAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_oldAngularVelocityAttribute_get();
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyModel_oldAngularVelocityAttribute_get();
       SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public static SWIGTYPE_p_agxData__ScalarAttributeTT_agx__QuatTT_double_t_t rotationAttribute {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyModel_rotationAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__QuatTT_double_t_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyModel_rotationAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__QuatTT_double_t_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_rotationAttribute_get();
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyModel_rotationAttribute_get();
       SWIGTYPE_p_agxData__ScalarAttributeTT_agx__QuatTT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_agx__QuatTT_double_t_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public static SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t torqueAttribute {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyModel_torqueAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyModel_torqueAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_torqueAttribute_get();
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyModel_torqueAttribute_get();
       SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_agx__Vec3TT_double_t_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public static SWIGTYPE_p_agxData__ScalarAttributeTT_double_t inertiaAttribute {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyModel_inertiaAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_double_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyModel_inertiaAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_double_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_inertiaAttribute_get();
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyModel_inertiaAttribute_get();
       SWIGTYPE_p_agxData__ScalarAttributeTT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_double_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }
 
   public static SWIGTYPE_p_agxData__ScalarAttributeTT_double_t invInertiaAttribute {
     set {
-      ixdedorSWIGPINVOKE.GranularBodyModel_invInertiaAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_double_t.getCPtr(value));
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      agxSWIGPINVOKE.GranularBodyModel_invInertiaAttribute_set(SWIGTYPE_p_agxData__ScalarAttributeTT_double_t.getCPtr(value));
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     } 
     get {
-      IntPtr cPtr = ixdedorSWIGPINVOKE.GranularBodyModel_invInertiaAttribute_get();
+      IntPtr cPtr = agxSWIGPINVOKE.GranularBodyModel_invInertiaAttribute_get();
       SWIGTYPE_p_agxData__ScalarAttributeTT_double_t ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_agxData__ScalarAttributeTT_double_t(cPtr, false);
-      if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+      if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     } 
   }

@@ -102,7 +102,7 @@ public class Matrix3x3 : CSBase, IDisposable {
       } else {
         if (swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
           swigCMemOwn = false;
-          ixdedorSWIGPINVOKE.delete_Matrix3x3(swigCPtr);
+          agxSWIGPINVOKE.delete_Matrix3x3(swigCPtr);
         }
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
@@ -119,18 +119,18 @@ public class Matrix3x3 : CSBase, IDisposable {
   }
 
   public Matrix3x3()
-    : this(ixdedorSWIGPINVOKE.new_Matrix3x3__SWIG_0(), true) {
+    : this(agxSWIGPINVOKE.new_Matrix3x3__SWIG_0(), true) {
     // Native errors are stored as pending rather than thrown across the boundary. Every call
     // checks right after the native call and rethrows, so the check must stay directly after it.
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// Copies mat into a new native matrix that this wrapper owns.
   /// </summary>
   public Matrix3x3(Matrix3x3 mat)
-    : this(ixdedorSWIGPINVOKE.new_Matrix3x3__SWIG_1(Matrix3x3.getCPtr(mat)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    : this(agxSWIGPINVOKE.new_Matrix3x3__SWIG_1(Matrix3x3.getCPtr(mat)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -138,71 +138,71 @@ public class Matrix3x3 : CSBase, IDisposable {
   /// that follow it, so a single double variable gives it too little data.
   /// </summary>
   public Matrix3x3(ref double ptr)
-    : this(ixdedorSWIGPINVOKE.new_Matrix3x3__SWIG_2(ref ptr), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    : this(agxSWIGPINVOKE.new_Matrix3x3__SWIG_2(ref ptr), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Matrix3x3(Quat q)
-    : this(ixdedorSWIGPINVOKE.new_Matrix3x3__SWIG_3(q), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    : this(agxSWIGPINVOKE.new_Matrix3x3__SWIG_3(q), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Matrix3x3(EulerAngles e)
-    : this(ixdedorSWIGPINVOKE.new_Matrix3x3__SWIG_4(e), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    : this(agxSWIGPINVOKE.new_Matrix3x3__SWIG_4(e), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Matrix3x3(SPDMatrix3x3 m)
-    : this(ixdedorSWIGPINVOKE.new_Matrix3x3__SWIG_5(SPDMatrix3x3.getCPtr(m)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    : this(agxSWIGPINVOKE.new_Matrix3x3__SWIG_5(SPDMatrix3x3.getCPtr(m)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Matrix3x3(double a00, double a01, double a02, double a10, double a11, double a12, double a20, double a21, double a22)
-    : this(ixdedorSWIGPINVOKE.new_Matrix3x3__SWIG_6(a00, a01, a02, a10, a11, a12, a20, a21, a22), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    : this(agxSWIGPINVOKE.new_Matrix3x3__SWIG_6(a00, a01, a02, a10, a11, a12, a20, a21, a22), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Matrix3x3(Vec3 v)
-    : this(ixdedorSWIGPINVOKE.new_Matrix3x3__SWIG_7(v), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    : this(agxSWIGPINVOKE.new_Matrix3x3__SWIG_7(v), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// Value comparison done natively, unlike Equals and ==, which compare native identity.
   /// </summary>
   public bool EqualWith(Matrix3x3 m) {
-    bool ret = ixdedorSWIGPINVOKE.Matrix3x3_EqualWith(swigCPtr, Matrix3x3.getCPtr(m));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Matrix3x3_EqualWith(swigCPtr, Matrix3x3.getCPtr(m));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool NotEqualWith(Matrix3x3 m) {
-    bool ret = ixdedorSWIGPINVOKE.Matrix3x3_NotEqualWith(swigCPtr, Matrix3x3.getCPtr(m));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Matrix3x3_NotEqualWith(swigCPtr, Matrix3x3.getCPtr(m));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool isValid() {
-    bool ret = ixdedorSWIGPINVOKE.Matrix3x3_isValid(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Matrix3x3_isValid(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool isNaN() {
-    bool ret = ixdedorSWIGPINVOKE.Matrix3x3_isNaN(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Matrix3x3_isNaN(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool isIdentity() {
-    bool ret = ixdedorSWIGPINVOKE.Matrix3x3_isIdentity(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Matrix3x3_isIdentity(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void makeIdentity() {
-    ixdedorSWIGPINVOKE.Matrix3x3_makeIdentity(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_makeIdentity(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -210,8 +210,8 @@ public class Matrix3x3 : CSBase, IDisposable {
   /// owns. Disposing it frees nothing, and it must not be used after this matrix is disposed.
   /// </summary>
   public Matrix3x3 Assign(Matrix3x3 rhs) {
-    Matrix3x3 ret = new Matrix3x3(ixdedorSWIGPINVOKE.Matrix3x3_Assign(swigCPtr, Matrix3x3.getCPtr(rhs)), false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Matrix3x3 ret = new Matrix3x3(agxSWIGPINVOKE.Matrix3x3_Assign(swigCPtr, Matrix3x3.getCPtr(rhs)), false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -220,33 +220,33 @@ public class Matrix3x3 : CSBase, IDisposable {
   /// elements.
   /// </summary>
   public void set(ref double ptr) {
-    ixdedorSWIGPINVOKE.Matrix3x3_set__SWIG_0(swigCPtr, ref ptr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_set__SWIG_0(swigCPtr, ref ptr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void set(Vec3 diagonal) {
-    ixdedorSWIGPINVOKE.Matrix3x3_set__SWIG_1(swigCPtr, diagonal);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_set__SWIG_1(swigCPtr, diagonal);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void set(double a00, double a01, double a02, double a10, double a11, double a12, double a20, double a21, double a22) {
-    ixdedorSWIGPINVOKE.Matrix3x3_set__SWIG_2(swigCPtr, a00, a01, a02, a10, a11, a12, a20, a21, a22);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_set__SWIG_2(swigCPtr, a00, a01, a02, a10, a11, a12, a20, a21, a22);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void set(Quat q) {
-    ixdedorSWIGPINVOKE.Matrix3x3_set__SWIG_3(swigCPtr, q);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_set__SWIG_3(swigCPtr, q);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void set(EulerAngles e) {
-    ixdedorSWIGPINVOKE.Matrix3x3_set__SWIG_4(swigCPtr, e);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_set__SWIG_4(swigCPtr, e);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Vec3 getDiagonal() {
-    Vec3 ret = ixdedorSWIGPINVOKE.Matrix3x3_getDiagonal(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Vec3 ret = agxSWIGPINVOKE.Matrix3x3_getDiagonal(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -254,8 +254,8 @@ public class Matrix3x3 : CSBase, IDisposable {
   /// Returns a new matrix owned by the caller. Dispose it to release native memory promptly.
   /// </summary>
   public static Matrix3x3 crossMatrix(Vec3 v) {
-    Matrix3x3 ret = new Matrix3x3(ixdedorSWIGPINVOKE.Matrix3x3_crossMatrix(v), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Matrix3x3 ret = new Matrix3x3(agxSWIGPINVOKE.Matrix3x3_crossMatrix(v), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -264,26 +264,26 @@ public class Matrix3x3 : CSBase, IDisposable {
   /// native error surfaces as the rethrown exception below.
   /// </summary>
   public Matrix3x3 inverse() {
-    Matrix3x3 ret = new Matrix3x3(ixdedorSWIGPINVOKE.Matrix3x3_inverse(swigCPtr), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Matrix3x3 ret = new Matrix3x3(agxSWIGPINVOKE.Matrix3x3_inverse(swigCPtr), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Matrix3x3 transpose() {
-    Matrix3x3 ret = new Matrix3x3(ixdedorSWIGPINVOKE.Matrix3x3_transpose(swigCPtr), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Matrix3x3 ret = new Matrix3x3(agxSWIGPINVOKE.Matrix3x3_transpose(swigCPtr), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double determinant() {
-    double ret = ixdedorSWIGPINVOKE.Matrix3x3_determinant(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.Matrix3x3_determinant(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool isDiagonal() {
-    bool ret = ixdedorSWIGPINVOKE.Matrix3x3_isDiagonal(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Matrix3x3_isDiagonal(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -291,93 +291,93 @@ public class Matrix3x3 : CSBase, IDisposable {
   /// Writes the result into this matrix; m is only read.
   /// </summary>
   public void mult(Matrix3x3 m, double r) {
-    ixdedorSWIGPINVOKE.Matrix3x3_mult__SWIG_0(swigCPtr, Matrix3x3.getCPtr(m), r);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_mult__SWIG_0(swigCPtr, Matrix3x3.getCPtr(m), r);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// Stores a + b into this matrix and overwrites its previous contents.
   /// </summary>
   public void add(Matrix3x3 a, Matrix3x3 b) {
-    ixdedorSWIGPINVOKE.Matrix3x3_add(swigCPtr, Matrix3x3.getCPtr(a), Matrix3x3.getCPtr(b));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_add(swigCPtr, Matrix3x3.getCPtr(a), Matrix3x3.getCPtr(b));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// Stores a - b into this matrix.
   /// </summary>
   public void sub(Matrix3x3 a, Matrix3x3 b) {
-    ixdedorSWIGPINVOKE.Matrix3x3_sub(swigCPtr, Matrix3x3.getCPtr(a), Matrix3x3.getCPtr(b));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_sub(swigCPtr, Matrix3x3.getCPtr(a), Matrix3x3.getCPtr(b));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// Stores lhs × rhs into this matrix.
   /// </summary>
   public void mult(Matrix3x3 lhs, Matrix3x3 rhs) {
-    ixdedorSWIGPINVOKE.Matrix3x3_mult__SWIG_1(swigCPtr, Matrix3x3.getCPtr(lhs), Matrix3x3.getCPtr(rhs));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_mult__SWIG_1(swigCPtr, Matrix3x3.getCPtr(lhs), Matrix3x3.getCPtr(rhs));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void MultiplyAssign(double r) {
-    ixdedorSWIGPINVOKE.Matrix3x3_MultiplyAssign(swigCPtr, r);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_MultiplyAssign(swigCPtr, r);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// The division happens natively. Division by zero is not checked here.
   /// </summary>
   public void DivideAssign(double d) {
-    ixdedorSWIGPINVOKE.Matrix3x3_DivideAssign(swigCPtr, d);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_DivideAssign(swigCPtr, d);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void PlusAssign(Matrix3x3 m) {
-    ixdedorSWIGPINVOKE.Matrix3x3_PlusAssign(swigCPtr, Matrix3x3.getCPtr(m));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_PlusAssign(swigCPtr, Matrix3x3.getCPtr(m));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void MinusAssign(Matrix3x3 m) {
-    ixdedorSWIGPINVOKE.Matrix3x3_MinusAssign(swigCPtr, Matrix3x3.getCPtr(m));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_MinusAssign(swigCPtr, Matrix3x3.getCPtr(m));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// Unlike MultiplyAssign, this leaves this matrix unchanged and returns a new owned matrix.
   /// </summary>
   public Matrix3x3 Multiply(double r) {
-    Matrix3x3 ret = new Matrix3x3(ixdedorSWIGPINVOKE.Matrix3x3_Multiply__SWIG_0(swigCPtr, r), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Matrix3x3 ret = new Matrix3x3(agxSWIGPINVOKE.Matrix3x3_Multiply__SWIG_0(swigCPtr, r), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Matrix3x3 Divide(double r) {
-    Matrix3x3 ret = new Matrix3x3(ixdedorSWIGPINVOKE.Matrix3x3_Divide(swigCPtr, r), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Matrix3x3 ret = new Matrix3x3(agxSWIGPINVOKE.Matrix3x3_Divide(swigCPtr, r), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Matrix3x3 Plus(Matrix3x3 m) {
-    Matrix3x3 ret = new Matrix3x3(ixdedorSWIGPINVOKE.Matrix3x3_Plus(swigCPtr, Matrix3x3.getCPtr(m)), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Matrix3x3 ret = new Matrix3x3(agxSWIGPINVOKE.Matrix3x3_Plus(swigCPtr, Matrix3x3.getCPtr(m)), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Matrix3x3 Minus(Matrix3x3 m) {
-    Matrix3x3 ret = new Matrix3x3(ixdedorSWIGPINVOKE.Matrix3x3_Minus(swigCPtr, Matrix3x3.getCPtr(m)), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Matrix3x3 ret = new Matrix3x3(agxSWIGPINVOKE.Matrix3x3_Minus(swigCPtr, Matrix3x3.getCPtr(m)), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Vec3 preMult(Vec3 v) {
-    Vec3 ret = ixdedorSWIGPINVOKE.Matrix3x3_preMult__SWIG_0(swigCPtr, v);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Vec3 ret = agxSWIGPINVOKE.Matrix3x3_preMult__SWIG_0(swigCPtr, v);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Vec3 postMult(Vec3 v) {
-    Vec3 ret = ixdedorSWIGPINVOKE.Matrix3x3_postMult__SWIG_0(swigCPtr, v);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Vec3 ret = agxSWIGPINVOKE.Matrix3x3_postMult__SWIG_0(swigCPtr, v);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -385,33 +385,33 @@ public class Matrix3x3 : CSBase, IDisposable {
   /// Changes this matrix in place using m; m is only read.
   /// </summary>
   public void preMult(Matrix3x3 m) {
-    ixdedorSWIGPINVOKE.Matrix3x3_preMult__SWIG_1(swigCPtr, Matrix3x3.getCPtr(m));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_preMult__SWIG_1(swigCPtr, Matrix3x3.getCPtr(m));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void postMult(Matrix3x3 m) {
-    ixdedorSWIGPINVOKE.Matrix3x3_postMult__SWIG_1(swigCPtr, Matrix3x3.getCPtr(m));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3_postMult__SWIG_1(swigCPtr, Matrix3x3.getCPtr(m));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// col is passed unchecked to the native side.
   /// </summary>
   public double dotColumn(Vec3 vec, uint col) {
-    double ret = ixdedorSWIGPINVOKE.Matrix3x3_dotColumn(swigCPtr, vec, col);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.Matrix3x3_dotColumn(swigCPtr, vec, col);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Vec3 Multiply(Vec3 v) {
-    Vec3 ret = ixdedorSWIGPINVOKE.Matrix3x3_Multiply__SWIG_1(swigCPtr, v);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Vec3 ret = agxSWIGPINVOKE.Matrix3x3_Multiply__SWIG_1(swigCPtr, v);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Matrix3x3 Multiply(Matrix3x3 m) {
-    Matrix3x3 ret = new Matrix3x3(ixdedorSWIGPINVOKE.Matrix3x3_Multiply__SWIG_2(swigCPtr, Matrix3x3.getCPtr(m)), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Matrix3x3 ret = new Matrix3x3(agxSWIGPINVOKE.Matrix3x3_Multiply__SWIG_2(swigCPtr, Matrix3x3.getCPtr(m)), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -420,14 +420,14 @@ public class Matrix3x3 : CSBase, IDisposable {
   /// pending-exception check below.
   /// </summary>
   private double _getitem(uint i, uint j) {
-    double ret = ixdedorSWIGPINVOKE.Matrix3x3__getitem(swigCPtr, i, j);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.Matrix3x3__getitem(swigCPtr, i, j);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private void _setitem(uint i, uint j, double value) {
-    ixdedorSWIGPINVOKE.Matrix3x3__setitem(swigCPtr, i, j, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Matrix3x3__setitem(swigCPtr, i, j, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 }
 

@@ -111,7 +111,7 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
           // As above, the flag goes false before deletion, so the pointer is never handed to
           // delete a second time.
           swigCMemOwn = false;
-          ixdedorSWIGPINVOKE.delete_PlaneJointRef(swigCPtr);
+          agxSWIGPINVOKE.delete_PlaneJointRef(swigCPtr);
         }
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
@@ -122,24 +122,24 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// This creates an owning wrapper, and this Dispose releases the reference. A native error raised
   /// during construction comes back as a managed exception after the object exists.
   /// </summary>
-  public PlaneJointRef() : this(ixdedorSWIGPINVOKE.new_PlaneJointRef__SWIG_0(), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public PlaneJointRef() : this(agxSWIGPINVOKE.new_PlaneJointRef__SWIG_0(), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// The new reference points at ptr and is owned by this wrapper. A null ptr is passed through as
   /// a zero pointer.
   /// </summary>
-  public PlaneJointRef(PlaneJoint ptr) : this(ixdedorSWIGPINVOKE.new_PlaneJointRef__SWIG_1(PlaneJoint.getCPtr(ptr)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public PlaneJointRef(PlaneJoint ptr) : this(agxSWIGPINVOKE.new_PlaneJointRef__SWIG_1(PlaneJoint.getCPtr(ptr)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// This copies rp into a new owning reference. Disposing either wrapper leaves the other one
   /// valid at the managed level.
   /// </summary>
-  public PlaneJointRef(PlaneJointRef rp) : this(ixdedorSWIGPINVOKE.new_PlaneJointRef__SWIG_2(PlaneJointRef.getCPtr(rp)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public PlaneJointRef(PlaneJointRef rp) : this(agxSWIGPINVOKE.new_PlaneJointRef__SWIG_2(PlaneJointRef.getCPtr(rp)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -147,8 +147,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// releases anything. Keep this wrapper alive while the result is in use.
   /// </summary>
   public PlaneJointRef Assign(PlaneJointRef rp) {
-    PlaneJointRef ret = new PlaneJointRef(ixdedorSWIGPINVOKE.PlaneJointRef_Assign__SWIG_0(swigCPtr, PlaneJointRef.getCPtr(rp)), false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    PlaneJointRef ret = new PlaneJointRef(agxSWIGPINVOKE.PlaneJointRef_Assign__SWIG_0(swigCPtr, PlaneJointRef.getCPtr(rp)), false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -156,15 +156,15 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// Same ownership rule as the other Assign: the returned wrapper does not own its pointer.
   /// </summary>
   public PlaneJointRef Assign(PlaneJoint ptr) {
-    PlaneJointRef ret = new PlaneJointRef(ixdedorSWIGPINVOKE.PlaneJointRef_Assign__SWIG_1(swigCPtr, PlaneJoint.getCPtr(ptr)), false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    PlaneJointRef ret = new PlaneJointRef(agxSWIGPINVOKE.PlaneJointRef_Assign__SWIG_1(swigCPtr, PlaneJoint.getCPtr(ptr)), false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool LessThan(PlaneJointRef rp)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_LessThan(swigCPtr, PlaneJointRef.getCPtr(rp));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_LessThan(swigCPtr, PlaneJointRef.getCPtr(rp));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -173,8 +173,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// and is reconfigured as non-owning, so it must not be expected to keep the joint alive.
   /// </summary>
   public PlaneJoint __ref__() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef___ref__(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef___ref__(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     // The pool is touched only after the pending-exception check, so a failed native call never
     // takes an item from the pool.
     PlaneJoint ret = (cPtr == System.IntPtr.Zero) ? null : PlaneJoint.GetObjectPool().GetItem();
@@ -186,8 +186,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// Same null and pooled, non-owning result rules as __ref__.
   /// </summary>
   public PlaneJoint __deref__() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef___deref__(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef___deref__(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     PlaneJoint ret = (cPtr == System.IntPtr.Zero) ? null : PlaneJoint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
@@ -197,8 +197,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// Same null and pooled, non-owning result rules as __ref__.
   /// </summary>
   public PlaneJoint get() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_get(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_get(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     PlaneJoint ret = (cPtr == System.IntPtr.Zero) ? null : PlaneJoint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
@@ -210,15 +210,15 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool Not()
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_Not(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_Not(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool isValid()
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_isValid(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_isValid(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -227,8 +227,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// reference count, this method adds no managed ownership to make up for it.
   /// </summary>
   public PlaneJoint release() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_release(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_release(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     PlaneJoint ret = (cPtr == System.IntPtr.Zero) ? null : PlaneJoint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
@@ -236,8 +236,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
 
   public void forceClear()
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_forceClear(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_forceClear(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -245,31 +245,31 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public void swap(PlaneJointRef rp)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_swap(swigCPtr, PlaneJointRef.getCPtr(rp));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_swap(swigCPtr, PlaneJointRef.getCPtr(rp));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public int getNumDOF() {
-    int ret = ixdedorSWIGPINVOKE.PlaneJointRef_getNumDOF(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.PlaneJointRef_getNumDOF(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void render(garriTix.RenderManager arg0, float arg1)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_render(swigCPtr, garriTix.RenderManager.getCPtr(arg0), arg1);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_render(swigCPtr, garriTix.RenderManager.getCPtr(arg0), arg1);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool rebind() {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_rebind(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_rebind(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ulong getNumBodies() {
-    ulong ret = ixdedorSWIGPINVOKE.PlaneJointRef_getNumBodies(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.PlaneJointRef_getNumBodies(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -278,8 +278,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// code returns, and a zero pointer becomes null.
   /// </summary>
   public RigidBody getBodyAt(ulong i) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getBodyAt__SWIG_0(swigCPtr, i);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getBodyAt__SWIG_0(swigCPtr, i);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     RigidBody ret = (cPtr == System.IntPtr.Zero) ? null : RigidBody.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
@@ -291,8 +291,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public void setCompliance(double compliance, long dof)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setCompliance__SWIG_0(swigCPtr, compliance, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setCompliance__SWIG_0(swigCPtr, compliance, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -300,49 +300,49 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public void setCompliance(double compliance)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setCompliance__SWIG_1(swigCPtr, compliance);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setCompliance__SWIG_1(swigCPtr, compliance);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setElasticity(double elasticity, long dof)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setElasticity__SWIG_0(swigCPtr, elasticity, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setElasticity__SWIG_0(swigCPtr, elasticity, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setElasticity(double elasticity)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setElasticity__SWIG_1(swigCPtr, elasticity);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setElasticity__SWIG_1(swigCPtr, elasticity);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public double getCompliance(ulong dof) {
-    double ret = ixdedorSWIGPINVOKE.PlaneJointRef_getCompliance(swigCPtr, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.PlaneJointRef_getCompliance(swigCPtr, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getElasticity(ulong dof) {
-    double ret = ixdedorSWIGPINVOKE.PlaneJointRef_getElasticity(swigCPtr, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.PlaneJointRef_getElasticity(swigCPtr, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setDamping(double damping, long dof)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setDamping__SWIG_0(swigCPtr, damping, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setDamping__SWIG_0(swigCPtr, damping, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setDamping(double damping)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setDamping__SWIG_1(swigCPtr, damping);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setDamping__SWIG_1(swigCPtr, damping);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public double getDamping(ulong dof) {
-    double ret = ixdedorSWIGPINVOKE.PlaneJointRef_getDamping(swigCPtr, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.PlaneJointRef_getDamping(swigCPtr, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -351,14 +351,14 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public void setForceRange(RangeReal forceRange)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setForceRange__SWIG_0(swigCPtr, RangeReal.getCPtr(forceRange));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setForceRange__SWIG_0(swigCPtr, RangeReal.getCPtr(forceRange));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setForceRange(RangeReal forceRange, long dof)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setForceRange__SWIG_1(swigCPtr, RangeReal.getCPtr(forceRange), dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setForceRange__SWIG_1(swigCPtr, RangeReal.getCPtr(forceRange), dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -367,15 +367,15 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public void setForceRange(double lower, double upper, long dof)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setForceRange__SWIG_2(swigCPtr, lower, upper, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setForceRange__SWIG_2(swigCPtr, lower, upper, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public RangeReal getForceRange(ulong dof) {
     // The result wrapper owns its native RangeReal (true). Dispose it, or the native copy stays
     // until finalization.
-    RangeReal ret = new RangeReal(ixdedorSWIGPINVOKE.PlaneJointRef_getForceRange__SWIG_0(swigCPtr, dof), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    RangeReal ret = new RangeReal(agxSWIGPINVOKE.PlaneJointRef_getForceRange__SWIG_0(swigCPtr, dof), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -383,14 +383,14 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// Same ownership as the per-dof getter: the caller's wrapper owns the returned range.
   /// </summary>
   public RangeReal getForceRange() {
-    RangeReal ret = new RangeReal(ixdedorSWIGPINVOKE.PlaneJointRef_getForceRange__SWIG_1(swigCPtr), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    RangeReal ret = new RangeReal(agxSWIGPINVOKE.PlaneJointRef_getForceRange__SWIG_1(swigCPtr), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getCurrentForce(ulong dof) {
-    double ret = ixdedorSWIGPINVOKE.PlaneJointRef_getCurrentForce(swigCPtr, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.PlaneJointRef_getCurrentForce(swigCPtr, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -399,15 +399,15 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// after a throw releases nothing.
   /// </summary>
   public RegularizationParameters getRegularizationParameters(ulong i) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getRegularizationParameters__SWIG_0(swigCPtr, i);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getRegularizationParameters__SWIG_0(swigCPtr, i);
     RegularizationParameters ret = (cPtr == IntPtr.Zero) ? null : new RegularizationParameters(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getValid() {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getValid(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getValid(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -416,33 +416,33 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// depends on this joint staying alive.
   /// </summary>
   public ConstraintImplementation getRep() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getRep(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getRep(swigCPtr);
     ConstraintImplementation ret = (cPtr == IntPtr.Zero) ? null : new ConstraintImplementation(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public uint getEntityId() {
-    uint ret = ixdedorSWIGPINVOKE.PlaneJointRef_getEntityId(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.PlaneJointRef_getEntityId(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnable(bool enable)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setEnable(swigCPtr, enable);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setEnable(swigCPtr, enable);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnable() {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getEnable(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getEnable(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool isEnabled() {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_isEnabled(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_isEnabled(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -450,15 +450,15 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   {
     // The enum is passed as its int value, so the native side must use the same numbering as
     // Constraint.SolveType.
-    ixdedorSWIGPINVOKE.PlaneJointRef_setSolveType(swigCPtr, (int)solveType);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setSolveType(swigCPtr, (int)solveType);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Constraint.SolveType getSolveType() {
     // The cast accepts any int, so a native value with no matching enum member still comes back as
     // a Constraint.SolveType.
-    Constraint.SolveType ret = (Constraint.SolveType)ixdedorSWIGPINVOKE.PlaneJointRef_getSolveType(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Constraint.SolveType ret = (Constraint.SolveType)agxSWIGPINVOKE.PlaneJointRef_getSolveType(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -467,47 +467,47 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// native code returns a zero pointer.
   /// </summary>
   public RigidBodyAttachment getAttachment(RigidBody rb) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getAttachment__SWIG_0(swigCPtr, RigidBody.getCPtr(rb));
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getAttachment__SWIG_0(swigCPtr, RigidBody.getCPtr(rb));
     RigidBodyAttachment ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyAttachment(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Attachment getAttachment(ulong i) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getAttachment__SWIG_1(swigCPtr, i);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getAttachment__SWIG_1(swigCPtr, i);
     Attachment ret = (cPtr == IntPtr.Zero) ? null : new Attachment(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public AttachmentPair getAttachmentPair() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getAttachmentPair(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getAttachmentPair(swigCPtr);
     AttachmentPair ret = (cPtr == IntPtr.Zero) ? null : new AttachmentPair(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableDebugRendering(bool enable)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setEnableDebugRendering(swigCPtr, enable);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setEnableDebugRendering(swigCPtr, enable);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableDebugRendering() {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getEnableDebugRendering(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getEnableDebugRendering(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableComputeForces(bool enable)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setEnableComputeForces(swigCPtr, enable);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setEnableComputeForces(swigCPtr, enable);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableComputeForces() {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getEnableComputeForces(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getEnableComputeForces(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -517,8 +517,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool getLastForce(ulong bodyIndex, ref Vec3 retForce, ref Vec3 retTorque, bool giveForceAtCm)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getLastForce__SWIG_0(swigCPtr, bodyIndex, ref retForce, ref retTorque, giveForceAtCm);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getLastForce__SWIG_0(swigCPtr, bodyIndex, ref retForce, ref retTorque, giveForceAtCm);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -527,8 +527,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool getLastForce(ulong bodyIndex, ref Vec3 retForce, ref Vec3 retTorque)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getLastForce__SWIG_1(swigCPtr, bodyIndex, ref retForce, ref retTorque);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getLastForce__SWIG_1(swigCPtr, bodyIndex, ref retForce, ref retTorque);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -537,15 +537,15 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool getLastForce(RigidBody rb, ref Vec3 retForce, ref Vec3 retTorque, bool giveForceAtCm)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getLastForce__SWIG_2(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque, giveForceAtCm);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getLastForce__SWIG_2(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque, giveForceAtCm);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getLastForce(RigidBody rb, ref Vec3 retForce, ref Vec3 retTorque)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getLastForce__SWIG_3(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getLastForce__SWIG_3(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -554,41 +554,41 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool getLastLocalForce(ulong bodyIndex, ref Vec3 retForce, ref Vec3 retTorque, bool giveForceAtCm)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getLastLocalForce__SWIG_0(swigCPtr, bodyIndex, ref retForce, ref retTorque, giveForceAtCm);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getLastLocalForce__SWIG_0(swigCPtr, bodyIndex, ref retForce, ref retTorque, giveForceAtCm);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getLastLocalForce(ulong bodyIndex, ref Vec3 retForce, ref Vec3 retTorque)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getLastLocalForce__SWIG_1(swigCPtr, bodyIndex, ref retForce, ref retTorque);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getLastLocalForce__SWIG_1(swigCPtr, bodyIndex, ref retForce, ref retTorque);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getLastLocalForce(RigidBody rb, ref Vec3 retForce, ref Vec3 retTorque, bool giveForceAtCm)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getLastLocalForce__SWIG_2(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque, giveForceAtCm);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getLastLocalForce__SWIG_2(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque, giveForceAtCm);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getLastLocalForce(RigidBody rb, ref Vec3 retForce, ref Vec3 retTorque)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getLastLocalForce__SWIG_3(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getLastLocalForce__SWIG_3(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableLinearization(bool enable)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setEnableLinearization(swigCPtr, enable);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setEnableLinearization(swigCPtr, enable);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableLinearization() {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getEnableLinearization(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getEnableLinearization(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -598,8 +598,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool addElementaryConstraint(string name, ElementaryConstraint elementaryConstraint)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_addElementaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(elementaryConstraint));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_addElementaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(elementaryConstraint));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -608,15 +608,15 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool addSecondaryConstraint(string name, ElementaryConstraint secondaryConstraint)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_addSecondaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(secondaryConstraint));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_addSecondaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(secondaryConstraint));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool removeElementaryConstraint(ElementaryConstraint elementaryConstraint)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_removeElementaryConstraint__SWIG_0(swigCPtr, ElementaryConstraint.getCPtr(elementaryConstraint));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_removeElementaryConstraint__SWIG_0(swigCPtr, ElementaryConstraint.getCPtr(elementaryConstraint));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -625,22 +625,22 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool removeElementaryConstraint(string name)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_removeElementaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_removeElementaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool removeSecondaryConstraint(ElementaryConstraint secondaryConstraint)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_removeSecondaryConstraint__SWIG_0(swigCPtr, ElementaryConstraint.getCPtr(secondaryConstraint));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_removeSecondaryConstraint__SWIG_0(swigCPtr, ElementaryConstraint.getCPtr(secondaryConstraint));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool removeSecondaryConstraint(string name)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_removeSecondaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_removeSecondaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -649,8 +649,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// is a pooled, non-owning wrapper.
   /// </summary>
   public ElementaryConstraint getElementaryConstraint(ulong index) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getElementaryConstraint(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getElementaryConstraint(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     ElementaryConstraint ret = (cPtr == System.IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
@@ -660,44 +660,44 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// A name that is not found gives null when native code returns zero.
   /// </summary>
   public ElementaryConstraint getElementaryConstraintGivenName(string name) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getElementaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getElementaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     ElementaryConstraint ret = (cPtr == System.IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public ElementaryConstraint getSecondaryConstraint(ulong index) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getSecondaryConstraint(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getSecondaryConstraint(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     ElementaryConstraint ret = (cPtr == System.IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public ElementaryConstraint getSecondaryConstraintGivenName(string name) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getSecondaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getSecondaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     ElementaryConstraint ret = (cPtr == System.IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public ulong getNumElementaryConstraints() {
-    ulong ret = ixdedorSWIGPINVOKE.PlaneJointRef_getNumElementaryConstraints(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.PlaneJointRef_getNumElementaryConstraints(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ulong getNumSecondaryConstraints() {
-    ulong ret = ixdedorSWIGPINVOKE.PlaneJointRef_getNumSecondaryConstraints(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.PlaneJointRef_getNumSecondaryConstraints(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ulong calculateNumActiveRows() {
-    ulong ret = ixdedorSWIGPINVOKE.PlaneJointRef_calculateNumActiveRows(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.PlaneJointRef_calculateNumActiveRows(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -707,8 +707,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool calculateFramesFromWorld(Vec3 worldPoint, Vec3 worldAxis, RigidBody rb1, Frame rb1Frame, RigidBody rb2, Frame rb2Frame)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_calculateFramesFromWorld__SWIG_0(swigCPtr, worldPoint, worldAxis, RigidBody.getCPtr(rb1), Frame.getCPtr(rb1Frame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2Frame));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_calculateFramesFromWorld__SWIG_0(swigCPtr, worldPoint, worldAxis, RigidBody.getCPtr(rb1), Frame.getCPtr(rb1Frame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2Frame));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -717,8 +717,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool calculateFramesFromWorld(Vec3 worldPoint, Vec3 worldAxis, Vec3 secondWorldAxis, RigidBody rb1, Frame rb1Frame, RigidBody rb2, Frame rb2Frame)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_calculateFramesFromWorld__SWIG_1(swigCPtr, worldPoint, worldAxis, secondWorldAxis, RigidBody.getCPtr(rb1), Frame.getCPtr(rb1Frame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2Frame));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_calculateFramesFromWorld__SWIG_1(swigCPtr, worldPoint, worldAxis, secondWorldAxis, RigidBody.getCPtr(rb1), Frame.getCPtr(rb1Frame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2Frame));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -728,22 +728,22 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public bool calculateFramesFromBody(Vec3 bodyPoint, Vec3 bodyAxis, RigidBody body, Frame bodyFrame, RigidBody otherBody, Frame otherFrame)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_calculateFramesFromBody__SWIG_0(swigCPtr, bodyPoint, bodyAxis, RigidBody.getCPtr(body), Frame.getCPtr(bodyFrame), RigidBody.getCPtr(otherBody), Frame.getCPtr(otherFrame));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_calculateFramesFromBody__SWIG_0(swigCPtr, bodyPoint, bodyAxis, RigidBody.getCPtr(body), Frame.getCPtr(bodyFrame), RigidBody.getCPtr(otherBody), Frame.getCPtr(otherFrame));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool calculateFramesFromBody(Vec3 bodyPoint, Vec3 bodyAxis, Vec3 secondBodyAxis, RigidBody body, Frame bodyFrame, RigidBody otherBody, Frame otherFrame)
   {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_calculateFramesFromBody__SWIG_1(swigCPtr, bodyPoint, bodyAxis, secondBodyAxis, RigidBody.getCPtr(body), Frame.getCPtr(bodyFrame), RigidBody.getCPtr(otherBody), Frame.getCPtr(otherFrame));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_calculateFramesFromBody__SWIG_1(swigCPtr, bodyPoint, bodyAxis, secondBodyAxis, RigidBody.getCPtr(body), Frame.getCPtr(bodyFrame), RigidBody.getCPtr(otherBody), Frame.getCPtr(otherFrame));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void storeLightData(agxStream.StorageStream str)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_storeLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_storeLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -751,8 +751,8 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public void restoreLightData(agxStream.StorageStream str)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_restoreLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_restoreLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -760,16 +760,16 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// from direct construction are non-owning.
   /// </summary>
   public Constraint1DOF asConstraint1DOF() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asConstraint1DOF(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asConstraint1DOF(swigCPtr);
     Constraint1DOF ret = (cPtr == IntPtr.Zero) ? null : new Constraint1DOF(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Constraint2DOF asConstraint2DOF() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asConstraint2DOF(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asConstraint2DOF(swigCPtr);
     Constraint2DOF ret = (cPtr == IntPtr.Zero) ? null : new Constraint2DOF(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -778,80 +778,80 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// never own their pointers.
   /// </summary>
   public Constraint asConstraint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asConstraint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asConstraint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     Constraint ret = (cPtr == System.IntPtr.Zero) ? null : Constraint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public Hinge asHinge() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asHinge(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asHinge(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     Hinge ret = (cPtr == System.IntPtr.Zero) ? null : Hinge.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public Prismatic asPrismatic() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asPrismatic(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asPrismatic(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     Prismatic ret = (cPtr == System.IntPtr.Zero) ? null : Prismatic.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public LockJoint asLockJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asLockJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asLockJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     LockJoint ret = (cPtr == System.IntPtr.Zero) ? null : LockJoint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public CylindricalJoint asCylindricalJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asCylindricalJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asCylindricalJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     CylindricalJoint ret = (cPtr == System.IntPtr.Zero) ? null : CylindricalJoint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public SplineJoint asSplineJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asSplineJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asSplineJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     SplineJoint ret = (cPtr == System.IntPtr.Zero) ? null : SplineJoint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public BallJoint asBallJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asBallJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asBallJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     BallJoint ret = (cPtr == System.IntPtr.Zero) ? null : BallJoint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public DistanceJoint asDistanceJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asDistanceJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asDistanceJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     DistanceJoint ret = (cPtr == System.IntPtr.Zero) ? null : DistanceJoint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public AngularLockJoint asAngularLockJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asAngularLockJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asAngularLockJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     AngularLockJoint ret = (cPtr == System.IntPtr.Zero) ? null : AngularLockJoint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public PlaneJoint asPlaneJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asPlaneJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asPlaneJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     PlaneJoint ret = (cPtr == System.IntPtr.Zero) ? null : PlaneJoint.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, false);
     return ret;
@@ -861,30 +861,30 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// The Slack casts build a new non-owning wrapper instead of using a pool.
   /// </summary>
   public SlackLockJoint asSlackLockJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asSlackLockJoint(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asSlackLockJoint(swigCPtr);
     SlackLockJoint ret = (cPtr == IntPtr.Zero) ? null : new SlackLockJoint(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public SlackHingeJoint asSlackHingeJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asSlackHingeJoint(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asSlackHingeJoint(swigCPtr);
     SlackHingeJoint ret = (cPtr == IntPtr.Zero) ? null : new SlackHingeJoint(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public SlackCylindricalJoint asSlackCylindricalJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asSlackCylindricalJoint(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asSlackCylindricalJoint(swigCPtr);
     SlackCylindricalJoint ret = (cPtr == IntPtr.Zero) ? null : new SlackCylindricalJoint(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public SlackPrismaticJoint asSlackPrismaticJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asSlackPrismaticJoint(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asSlackPrismaticJoint(swigCPtr);
     SlackPrismaticJoint ret = (cPtr == IntPtr.Zero) ? null : new SlackPrismaticJoint(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -892,20 +892,20 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   {
     // Names cross as UTF-8 bytes in both directions, so getName returns the same text that setName
     // stored.
-    ixdedorSWIGPINVOKE.PlaneJointRef_setName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public string getName() {
-    string ret = agxSWIG.Utf8BytesToString(ixdedorSWIGPINVOKE.PlaneJointRef_getName(swigCPtr));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    string ret = agxSWIG.Utf8BytesToString(agxSWIGPINVOKE.PlaneJointRef_getName(swigCPtr));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setPropertyContainer(PropertyContainer propertyContainer)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setPropertyContainer(swigCPtr, PropertyContainer.getCPtr(propertyContainer));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setPropertyContainer(swigCPtr, PropertyContainer.getCPtr(propertyContainer));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -913,38 +913,38 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// wrapper.
   /// </summary>
   public PropertyContainer getPropertyContainer() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getPropertyContainer__SWIG_0(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getPropertyContainer__SWIG_0(swigCPtr);
     PropertyContainer ret = (cPtr == IntPtr.Zero) ? null : new PropertyContainer(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool hasPropertyContainer() {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_hasPropertyContainer(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_hasPropertyContainer(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void updateForce(DynamicsSystem dynamicsSystem)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_updateForce(swigCPtr, DynamicsSystem.getCPtr(dynamicsSystem));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_updateForce(swigCPtr, DynamicsSystem.getCPtr(dynamicsSystem));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// The result is non-owning and null when obj cannot be converted.
   /// </summary>
   public Interaction fromSerializable(Serializable obj) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_fromSerializable(swigCPtr, Serializable.getCPtr(obj));
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_fromSerializable(swigCPtr, Serializable.getCPtr(obj));
     Interaction ret = (cPtr == IntPtr.Zero) ? null : new Interaction(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Serializable asSerializable() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_asSerializable(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_asSerializable(swigCPtr);
     Serializable ret = (cPtr == IntPtr.Zero) ? null : new Serializable(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -953,41 +953,41 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// native copy when it is disposed.
   /// </summary>
   public Uuid getUuid() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.PlaneJointRef_getUuid(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.PlaneJointRef_getUuid(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     Uuid ret = (cPtr == System.IntPtr.Zero) ? null : Uuid.GetObjectPool().GetItem();
     if (ret != null) ret.ReconfigurePooledObject(cPtr, true);
     return ret;
   }
 
   public uint getIndex() {
-    uint ret = ixdedorSWIGPINVOKE.PlaneJointRef_getIndex(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.PlaneJointRef_getIndex(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public string getClassName() {
     // Unlike getName, this string comes back with no UTF-8 conversion.
-    string ret = ixdedorSWIGPINVOKE.PlaneJointRef_getClassName(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    string ret = agxSWIGPINVOKE.PlaneJointRef_getClassName(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableSerialization(bool flag)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setEnableSerialization(swigCPtr, flag);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setEnableSerialization(swigCPtr, flag);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setUuid(Uuid uuid)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setUuid(swigCPtr, Uuid.getCPtr(uuid));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setUuid(swigCPtr, Uuid.getCPtr(uuid));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableSerialization() {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getEnableSerialization(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getEnableSerialization(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -998,58 +998,58 @@ public class PlaneJointRef : CSBase, global::System.IDisposable {
   /// </summary>
   public void reference(IntPtr ptr)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_reference__SWIG_0(swigCPtr, ptr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_reference__SWIG_0(swigCPtr, ptr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void reference()
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_reference__SWIG_1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_reference__SWIG_1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void unreference(IntPtr ptr)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_unreference__SWIG_0(swigCPtr, ptr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_unreference__SWIG_0(swigCPtr, ptr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void unreference()
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_unreference__SWIG_1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_unreference__SWIG_1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// Reads the count at the time of the call. Other holders can change it right afterwards.
   /// </summary>
   public int getReferenceCount() {
-    int ret = ixdedorSWIGPINVOKE.PlaneJointRef_getReferenceCount(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.PlaneJointRef_getReferenceCount(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setFinished()
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setFinished(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setFinished(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool isFinished() {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_isFinished(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_isFinished(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableUuidGeneration(bool flag)
   {
-    ixdedorSWIGPINVOKE.PlaneJointRef_setEnableUuidGeneration(swigCPtr, flag);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.PlaneJointRef_setEnableUuidGeneration(swigCPtr, flag);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableUuidGeneration() {
-    bool ret = ixdedorSWIGPINVOKE.PlaneJointRef_getEnableUuidGeneration(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.PlaneJointRef_getEnableUuidGeneration(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

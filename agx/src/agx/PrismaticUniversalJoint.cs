@@ -14,7 +14,7 @@ public class PrismaticUniversalJoint : AngularJointBase {
   /// of the same object, while swigCPtr keeps the derived pointer used for this class's native
   /// calls.
   /// </summary>
-  public PrismaticUniversalJoint(IntPtr cPtr, bool cMemoryOwn) : base(ixdedorSWIGPINVOKE.PrismaticUniversalJoint_SWIGUpcast(cPtr), cMemoryOwn) {
+  public PrismaticUniversalJoint(IntPtr cPtr, bool cMemoryOwn) : base(agxSWIGPINVOKE.PrismaticUniversalJoint_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -30,7 +30,7 @@ public class PrismaticUniversalJoint : AngularJointBase {
   /// </summary>
   protected void ReconfigureSwigPointer(IntPtr cPtr) {
     swigCPtr = new HandleRef(this, cPtr);
-    base.ReconfigureSwigPointer(ixdedorSWIGPINVOKE.PrismaticUniversalJoint_SWIGUpcast(cPtr));
+    base.ReconfigureSwigPointer(agxSWIGPINVOKE.PrismaticUniversalJoint_SWIGUpcast(cPtr));
   }
 
   protected override void Dispose(bool disposing) {
@@ -62,34 +62,34 @@ public class PrismaticUniversalJoint : AngularJointBase {
     }
   }
 
-  public PrismaticUniversalJoint(RigidBody rb1, Frame rb1AttachmentFrame, RigidBody rb2, Frame rb2AttachmentFrame) : this(ixdedorSWIGPINVOKE.new_PrismaticUniversalJoint__SWIG_0(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2AttachmentFrame)), true) {
+  public PrismaticUniversalJoint(RigidBody rb1, Frame rb1AttachmentFrame, RigidBody rb2, Frame rb2AttachmentFrame) : this(agxSWIGPINVOKE.new_PrismaticUniversalJoint__SWIG_0(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2AttachmentFrame)), true) {
     // Native errors are queued during the call and rethrown here as .NET exceptions.
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public PrismaticUniversalJoint(RigidBody rb1, Frame rb1AttachmentFrame, RigidBody rb2) : this(ixdedorSWIGPINVOKE.new_PrismaticUniversalJoint__SWIG_1(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame), RigidBody.getCPtr(rb2)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public PrismaticUniversalJoint(RigidBody rb1, Frame rb1AttachmentFrame, RigidBody rb2) : this(agxSWIGPINVOKE.new_PrismaticUniversalJoint__SWIG_1(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame), RigidBody.getCPtr(rb2)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public PrismaticUniversalJoint(RigidBody rb1, Frame rb1AttachmentFrame) : this(ixdedorSWIGPINVOKE.new_PrismaticUniversalJoint__SWIG_2(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public PrismaticUniversalJoint(RigidBody rb1, Frame rb1AttachmentFrame) : this(agxSWIGPINVOKE.new_PrismaticUniversalJoint__SWIG_2(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public override int getNumDOF() {
-    int ret = ixdedorSWIGPINVOKE.PrismaticUniversalJoint_getNumDOF(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.PrismaticUniversalJoint_getNumDOF(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public override ulong getNumControllerOffset() {
-    ulong ret = ixdedorSWIGPINVOKE.PrismaticUniversalJoint_getNumControllerOffset(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.PrismaticUniversalJoint_getNumControllerOffset(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public override int getNumControllers() {
-    int ret = ixdedorSWIGPINVOKE.PrismaticUniversalJoint_getNumControllers(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.PrismaticUniversalJoint_getNumControllers(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

@@ -10,7 +10,7 @@ public class SlackLockJoint : Constraint {
   /// The base class stores the upcast pointer, while this class keeps the original for its own
   /// native calls.
   /// </summary>
-  public SlackLockJoint(IntPtr cPtr, bool cMemoryOwn) : base(ixdedorSWIGPINVOKE.SlackLockJoint_SWIGUpcast(cPtr), cMemoryOwn) {
+  public SlackLockJoint(IntPtr cPtr, bool cMemoryOwn) : base(agxSWIGPINVOKE.SlackLockJoint_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -25,7 +25,7 @@ public class SlackLockJoint : Constraint {
   /// </summary>
   protected void ReconfigureSwigPointer(IntPtr cPtr) {
     swigCPtr = new HandleRef(this, cPtr);
-    base.ReconfigureSwigPointer(ixdedorSWIGPINVOKE.SlackLockJoint_SWIGUpcast(cPtr));
+    base.ReconfigureSwigPointer(agxSWIGPINVOKE.SlackLockJoint_SWIGUpcast(cPtr));
   }
 
   /// <summary>
@@ -73,44 +73,44 @@ public class SlackLockJoint : Constraint {
     NUM_DOF=6
   }
 
-  public SlackLockJoint(RigidBody rb1, RigidBody rb2) : this(ixdedorSWIGPINVOKE.new_SlackLockJoint__SWIG_0(RigidBody.getCPtr(rb1), RigidBody.getCPtr(rb2)), true) {
+  public SlackLockJoint(RigidBody rb1, RigidBody rb2) : this(agxSWIGPINVOKE.new_SlackLockJoint__SWIG_0(RigidBody.getCPtr(rb1), RigidBody.getCPtr(rb2)), true) {
     // Errors raised in native code are queued and rethrown here, after the native call returns.
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public SlackLockJoint(RigidBody rb1) : this(ixdedorSWIGPINVOKE.new_SlackLockJoint__SWIG_1(RigidBody.getCPtr(rb1)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public SlackLockJoint(RigidBody rb1) : this(agxSWIGPINVOKE.new_SlackLockJoint__SWIG_1(RigidBody.getCPtr(rb1)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public SlackLockJoint(RigidBody rb1, Frame rb1AttachmentFrame, RigidBody rb2, Frame rb2AttachmentFrame) : this(ixdedorSWIGPINVOKE.new_SlackLockJoint__SWIG_2(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2AttachmentFrame)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public SlackLockJoint(RigidBody rb1, Frame rb1AttachmentFrame, RigidBody rb2, Frame rb2AttachmentFrame) : this(agxSWIGPINVOKE.new_SlackLockJoint__SWIG_2(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2AttachmentFrame)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public SlackLockJoint(RigidBody rb1, Frame rb1AttachmentFrame, RigidBody rb2) : this(ixdedorSWIGPINVOKE.new_SlackLockJoint__SWIG_3(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame), RigidBody.getCPtr(rb2)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public SlackLockJoint(RigidBody rb1, Frame rb1AttachmentFrame, RigidBody rb2) : this(agxSWIGPINVOKE.new_SlackLockJoint__SWIG_3(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame), RigidBody.getCPtr(rb2)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public SlackLockJoint(RigidBody rb1, Frame rb1AttachmentFrame) : this(ixdedorSWIGPINVOKE.new_SlackLockJoint__SWIG_4(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public SlackLockJoint(RigidBody rb1, Frame rb1AttachmentFrame) : this(agxSWIGPINVOKE.new_SlackLockJoint__SWIG_4(RigidBody.getCPtr(rb1), Frame.getCPtr(rb1AttachmentFrame)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public SlackLockJoint(RigidBody rb1, RigidBody rb2, Vec3 worldAnchorPoint) : this(ixdedorSWIGPINVOKE.new_SlackLockJoint__SWIG_5(RigidBody.getCPtr(rb1), RigidBody.getCPtr(rb2), worldAnchorPoint), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public SlackLockJoint(RigidBody rb1, RigidBody rb2, Vec3 worldAnchorPoint) : this(agxSWIGPINVOKE.new_SlackLockJoint__SWIG_5(RigidBody.getCPtr(rb1), RigidBody.getCPtr(rb2), worldAnchorPoint), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public SlackLockJoint(RigidBody rb1, Vec3 localAnchorPoint) : this(ixdedorSWIGPINVOKE.new_SlackLockJoint__SWIG_6(RigidBody.getCPtr(rb1), localAnchorPoint), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public SlackLockJoint(RigidBody rb1, Vec3 localAnchorPoint) : this(agxSWIGPINVOKE.new_SlackLockJoint__SWIG_6(RigidBody.getCPtr(rb1), localAnchorPoint), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public override int getNumDOF() {
-    int ret = ixdedorSWIGPINVOKE.SlackLockJoint_getNumDOF(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.SlackLockJoint_getNumDOF(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool setSlackParameters(Vec3 pos_uvn, double rot) {
-    bool ret = ixdedorSWIGPINVOKE.SlackLockJoint_setSlackParameters(swigCPtr, pos_uvn, rot);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SlackLockJoint_setSlackParameters(swigCPtr, pos_uvn, rot);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -118,8 +118,8 @@ public class SlackLockJoint : Constraint {
   /// Both values are written through the ref arguments; the bool is the native call's result.
   /// </summary>
   public bool getSlackParameters(ref Vec3 pos_uvn, ref double rot) {
-    bool ret = ixdedorSWIGPINVOKE.SlackLockJoint_getSlackParameters(swigCPtr, ref pos_uvn, ref rot);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SlackLockJoint_getSlackParameters(swigCPtr, ref pos_uvn, ref rot);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

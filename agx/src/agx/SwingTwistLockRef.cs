@@ -106,7 +106,7 @@ public class SwingTwistLockRef : CSBase, IDisposable {
         // only happens when this wrapper created or was given ownership of it.
         if(swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
           swigCMemOwn = false;
-          ixdedorSWIGPINVOKE.delete_SwingTwistLockRef(swigCPtr);
+          agxSWIGPINVOKE.delete_SwingTwistLockRef(swigCPtr);
         }
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
@@ -116,23 +116,23 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// <summary>
   /// Creates a new native ref and owns it, so Dispose releases it.
   /// </summary>
-  public SwingTwistLockRef() : this(ixdedorSWIGPINVOKE.new_SwingTwistLockRef__SWIG_0(), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public SwingTwistLockRef() : this(agxSWIGPINVOKE.new_SwingTwistLockRef__SWIG_0(), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// Wraps the given lock in a new owned native ref. A null ptr is passed as a zero handle.
   /// </summary>
-  public SwingTwistLockRef(SwingTwistLock ptr) : this(ixdedorSWIGPINVOKE.new_SwingTwistLockRef__SWIG_1(SwingTwistLock.getCPtr(ptr)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public SwingTwistLockRef(SwingTwistLock ptr) : this(agxSWIGPINVOKE.new_SwingTwistLockRef__SWIG_1(SwingTwistLock.getCPtr(ptr)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// Copy constructor. It produces a separately owned native ref, so disposing one copy leaves the
   /// other usable.
   /// </summary>
-  public SwingTwistLockRef(SwingTwistLockRef rp) : this(ixdedorSWIGPINVOKE.new_SwingTwistLockRef__SWIG_2(SwingTwistLockRef.getCPtr(rp)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public SwingTwistLockRef(SwingTwistLockRef rp) : this(agxSWIGPINVOKE.new_SwingTwistLockRef__SWIG_2(SwingTwistLockRef.getCPtr(rp)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -140,20 +140,20 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// same applies to the Assign overload below.
   /// </summary>
   public SwingTwistLockRef Assign(SwingTwistLockRef rp) {
-    SwingTwistLockRef ret = new SwingTwistLockRef(ixdedorSWIGPINVOKE.SwingTwistLockRef_Assign__SWIG_0(swigCPtr, SwingTwistLockRef.getCPtr(rp)), false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    SwingTwistLockRef ret = new SwingTwistLockRef(agxSWIGPINVOKE.SwingTwistLockRef_Assign__SWIG_0(swigCPtr, SwingTwistLockRef.getCPtr(rp)), false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public SwingTwistLockRef Assign(SwingTwistLock ptr) {
-    SwingTwistLockRef ret = new SwingTwistLockRef(ixdedorSWIGPINVOKE.SwingTwistLockRef_Assign__SWIG_1(swigCPtr, SwingTwistLock.getCPtr(ptr)), false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    SwingTwistLockRef ret = new SwingTwistLockRef(agxSWIGPINVOKE.SwingTwistLockRef_Assign__SWIG_1(swigCPtr, SwingTwistLock.getCPtr(ptr)), false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool LessThan(SwingTwistLockRef rp) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_LessThan(swigCPtr, SwingTwistLockRef.getCPtr(rp));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_LessThan(swigCPtr, SwingTwistLockRef.getCPtr(rp));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -161,8 +161,8 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// The result borrows the native object and does not own it, so it must not outlive this ref.
   /// </summary>
   public SwingTwistLock __ref__() {
-    SwingTwistLock ret = new SwingTwistLock(ixdedorSWIGPINVOKE.SwingTwistLockRef___ref__(swigCPtr), false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    SwingTwistLock ret = new SwingTwistLock(agxSWIGPINVOKE.SwingTwistLockRef___ref__(swigCPtr), false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -171,9 +171,9 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// object and does not own it.
   /// </summary>
   public SwingTwistLock __deref__() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef___deref__(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef___deref__(swigCPtr);
     SwingTwistLock ret = (cPtr == IntPtr.Zero) ? null : new SwingTwistLock(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -181,21 +181,21 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// Returns null when the ref is empty. The result borrows the object and does not own it.
   /// </summary>
   public SwingTwistLock @get() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_get(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_get(swigCPtr);
     SwingTwistLock ret = (cPtr == IntPtr.Zero) ? null : new SwingTwistLock(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool Not() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_Not(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_Not(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool isValid() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_isValid(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_isValid(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -204,37 +204,37 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// managed side will release it.
   /// </summary>
   public SwingTwistLock release() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_release(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_release(swigCPtr);
     SwingTwistLock ret = (cPtr == IntPtr.Zero) ? null : new SwingTwistLock(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void forceClear() {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_forceClear(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_forceClear(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void swap(SwingTwistLockRef rp) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_swap(swigCPtr, SwingTwistLockRef.getCPtr(rp));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_swap(swigCPtr, SwingTwistLockRef.getCPtr(rp));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public int getNumDOF() {
-    int ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getNumDOF(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.SwingTwistLockRef_getNumDOF(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool rebind() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_rebind(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_rebind(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ulong getNumBodies() {
-    ulong ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getNumBodies(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.SwingTwistLockRef_getNumBodies(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -244,8 +244,8 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// not own its pointer.
   /// </summary>
   public RigidBody getBodyAt(ulong i) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getBodyAt__SWIG_0(swigCPtr, i);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getBodyAt__SWIG_0(swigCPtr, i);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : RigidBody.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
@@ -256,74 +256,74 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// Callers have to convert between the two.
   /// </summary>
   public void setCompliance(double compliance, long dof) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setCompliance__SWIG_0(swigCPtr, compliance, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setCompliance__SWIG_0(swigCPtr, compliance, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setCompliance(double compliance) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setCompliance__SWIG_1(swigCPtr, compliance);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setCompliance__SWIG_1(swigCPtr, compliance);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setElasticity(double elasticity, long dof) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setElasticity__SWIG_0(swigCPtr, elasticity, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setElasticity__SWIG_0(swigCPtr, elasticity, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setElasticity(double elasticity) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setElasticity__SWIG_1(swigCPtr, elasticity);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setElasticity__SWIG_1(swigCPtr, elasticity);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public double getCompliance(ulong dof) {
-    double ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getCompliance(swigCPtr, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.SwingTwistLockRef_getCompliance(swigCPtr, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getElasticity(ulong dof) {
-    double ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getElasticity(swigCPtr, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.SwingTwistLockRef_getElasticity(swigCPtr, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setDamping(double damping, long dof) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setDamping__SWIG_0(swigCPtr, damping, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setDamping__SWIG_0(swigCPtr, damping, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setDamping(double damping) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setDamping__SWIG_1(swigCPtr, damping);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setDamping__SWIG_1(swigCPtr, damping);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public double getDamping(ulong dof) {
-    double ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getDamping(swigCPtr, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.SwingTwistLockRef_getDamping(swigCPtr, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setForceRange(RangeReal forceRange) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setForceRange__SWIG_0(swigCPtr, RangeReal.getCPtr(forceRange));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setForceRange__SWIG_0(swigCPtr, RangeReal.getCPtr(forceRange));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setForceRange(RangeReal forceRange, long dof) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setForceRange__SWIG_1(swigCPtr, RangeReal.getCPtr(forceRange), dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setForceRange__SWIG_1(swigCPtr, RangeReal.getCPtr(forceRange), dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setForceRange(double lower, double upper, long dof) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setForceRange__SWIG_2(swigCPtr, lower, upper, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setForceRange__SWIG_2(swigCPtr, lower, upper, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// The returned RangeReal owns its native copy and releases it on Dispose.
   /// </summary>
   public RangeReal getForceRange(ulong dof) {
-    RangeReal ret = new RangeReal(ixdedorSWIGPINVOKE.SwingTwistLockRef_getForceRange__SWIG_0(swigCPtr, dof), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    RangeReal ret = new RangeReal(agxSWIGPINVOKE.SwingTwistLockRef_getForceRange__SWIG_0(swigCPtr, dof), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -331,57 +331,57 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// The result owns its native copy, as with the indexed overload above.
   /// </summary>
   public RangeReal getForceRange() {
-    RangeReal ret = new RangeReal(ixdedorSWIGPINVOKE.SwingTwistLockRef_getForceRange__SWIG_1(swigCPtr), true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    RangeReal ret = new RangeReal(agxSWIGPINVOKE.SwingTwistLockRef_getForceRange__SWIG_1(swigCPtr), true);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getCurrentForce(ulong dof) {
-    double ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getCurrentForce(swigCPtr, dof);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.SwingTwistLockRef_getCurrentForce(swigCPtr, dof);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public RegularizationParameters getRegularizationParameters(ulong i) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getRegularizationParameters__SWIG_0(swigCPtr, i);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getRegularizationParameters__SWIG_0(swigCPtr, i);
     RegularizationParameters ret = (cPtr == IntPtr.Zero) ? null : new RegularizationParameters(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getValid() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getValid(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getValid(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ConstraintImplementation getRep() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getRep(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getRep(swigCPtr);
     ConstraintImplementation ret = (cPtr == IntPtr.Zero) ? null : new ConstraintImplementation(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public uint getEntityId() {
-    uint ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getEntityId(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.SwingTwistLockRef_getEntityId(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnable(bool enable) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setEnable(swigCPtr, enable);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setEnable(swigCPtr, enable);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnable() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getEnable(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getEnable(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool isEnabled() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_isEnabled(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_isEnabled(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -390,8 +390,8 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// keep the same numbering.
   /// </summary>
   public void setSolveType(Constraint.SolveType solveType) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setSolveType(swigCPtr, (int)solveType);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setSolveType(swigCPtr, (int)solveType);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -399,51 +399,51 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// member still comes back as a SolveType.
   /// </summary>
   public Constraint.SolveType getSolveType() {
-    int ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getSolveType(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.SwingTwistLockRef_getSolveType(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return (Constraint.SolveType)ret;
   }
 
   public RigidBodyAttachment getAttachment(RigidBody rb) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getAttachment__SWIG_0(swigCPtr, RigidBody.getCPtr(rb));
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getAttachment__SWIG_0(swigCPtr, RigidBody.getCPtr(rb));
     RigidBodyAttachment ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyAttachment(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Attachment getAttachment(ulong i) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getAttachment__SWIG_1(swigCPtr, i);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getAttachment__SWIG_1(swigCPtr, i);
     Attachment ret = (cPtr == IntPtr.Zero) ? null : new Attachment(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public AttachmentPair getAttachmentPair() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getAttachmentPair(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getAttachmentPair(swigCPtr);
     AttachmentPair ret = (cPtr == IntPtr.Zero) ? null : new AttachmentPair(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableDebugRendering(bool enable) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setEnableDebugRendering(swigCPtr, enable);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setEnableDebugRendering(swigCPtr, enable);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableDebugRendering() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getEnableDebugRendering(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getEnableDebugRendering(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableComputeForces(bool enable) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setEnableComputeForces(swigCPtr, enable);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setEnableComputeForces(swigCPtr, enable);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableComputeForces() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getEnableComputeForces(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getEnableComputeForces(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -452,61 +452,61 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// Check the result before reading the vectors.
   /// </summary>
   public bool getLastForce(ulong bodyIndex, ref Vec3 retForce, ref Vec3 retTorque, bool giveForceAtCm) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getLastForce__SWIG_0(swigCPtr, bodyIndex, ref retForce, ref retTorque, giveForceAtCm);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getLastForce__SWIG_0(swigCPtr, bodyIndex, ref retForce, ref retTorque, giveForceAtCm);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getLastForce(ulong bodyIndex, ref Vec3 retForce, ref Vec3 retTorque) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getLastForce__SWIG_1(swigCPtr, bodyIndex, ref retForce, ref retTorque);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getLastForce__SWIG_1(swigCPtr, bodyIndex, ref retForce, ref retTorque);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getLastForce(RigidBody rb, ref Vec3 retForce, ref Vec3 retTorque, bool giveForceAtCm) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getLastForce__SWIG_2(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque, giveForceAtCm);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getLastForce__SWIG_2(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque, giveForceAtCm);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getLastForce(RigidBody rb, ref Vec3 retForce, ref Vec3 retTorque) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getLastForce__SWIG_3(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getLastForce__SWIG_3(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getLastLocalForce(ulong bodyIndex, ref Vec3 retForce, ref Vec3 retTorque, bool giveForceAtCm) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getLastLocalForce__SWIG_0(swigCPtr, bodyIndex, ref retForce, ref retTorque, giveForceAtCm);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getLastLocalForce__SWIG_0(swigCPtr, bodyIndex, ref retForce, ref retTorque, giveForceAtCm);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getLastLocalForce(ulong bodyIndex, ref Vec3 retForce, ref Vec3 retTorque) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getLastLocalForce__SWIG_1(swigCPtr, bodyIndex, ref retForce, ref retTorque);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getLastLocalForce__SWIG_1(swigCPtr, bodyIndex, ref retForce, ref retTorque);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getLastLocalForce(RigidBody rb, ref Vec3 retForce, ref Vec3 retTorque, bool giveForceAtCm) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getLastLocalForce__SWIG_2(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque, giveForceAtCm);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getLastLocalForce__SWIG_2(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque, giveForceAtCm);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool getLastLocalForce(RigidBody rb, ref Vec3 retForce, ref Vec3 retTorque) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getLastLocalForce__SWIG_3(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getLastLocalForce__SWIG_3(swigCPtr, RigidBody.getCPtr(rb), ref retForce, ref retTorque);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableLinearization(bool enable) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setEnableLinearization(swigCPtr, enable);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setEnableLinearization(swigCPtr, enable);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableLinearization() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getEnableLinearization(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getEnableLinearization(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -514,38 +514,38 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// The name is sent as UTF-8 bytes, so non-ASCII names reach native code intact.
   /// </summary>
   public bool addElementaryConstraint(string name, ElementaryConstraint elementaryConstraint) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_addElementaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(elementaryConstraint));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_addElementaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(elementaryConstraint));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool addSecondaryConstraint(string name, ElementaryConstraint secondaryConstraint) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_addSecondaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(secondaryConstraint));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_addSecondaryConstraint(swigCPtr, agxSWIG.StringToUtf8Bytes(name), ElementaryConstraint.getCPtr(secondaryConstraint));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool removeElementaryConstraint(ElementaryConstraint elementaryConstraint) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_removeElementaryConstraint__SWIG_0(swigCPtr, ElementaryConstraint.getCPtr(elementaryConstraint));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_removeElementaryConstraint__SWIG_0(swigCPtr, ElementaryConstraint.getCPtr(elementaryConstraint));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool removeElementaryConstraint(string name) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_removeElementaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_removeElementaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool removeSecondaryConstraint(ElementaryConstraint secondaryConstraint) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_removeSecondaryConstraint__SWIG_0(swigCPtr, ElementaryConstraint.getCPtr(secondaryConstraint));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_removeSecondaryConstraint__SWIG_0(swigCPtr, ElementaryConstraint.getCPtr(secondaryConstraint));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool removeSecondaryConstraint(string name) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_removeSecondaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_removeSecondaryConstraint__SWIG_1(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -554,100 +554,100 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// empty result comes back as null.
   /// </summary>
   public ElementaryConstraint getElementaryConstraint(ulong index) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getElementaryConstraint(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getElementaryConstraint(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public ElementaryConstraint getElementaryConstraintGivenName(string name) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getElementaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getElementaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public ElementaryConstraint getSecondaryConstraint(ulong index) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getSecondaryConstraint(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getSecondaryConstraint(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public ElementaryConstraint getSecondaryConstraintGivenName(string name) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getSecondaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getSecondaryConstraintGivenName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : ElementaryConstraint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public ulong getNumElementaryConstraints() {
-    ulong ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getNumElementaryConstraints(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.SwingTwistLockRef_getNumElementaryConstraints(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ulong getNumSecondaryConstraints() {
-    ulong ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getNumSecondaryConstraints(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.SwingTwistLockRef_getNumSecondaryConstraints(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ulong calculateNumActiveRows() {
-    ulong ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_calculateNumActiveRows(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.SwingTwistLockRef_calculateNumActiveRows(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool calculateFramesFromWorld(Vec3 worldPoint, Vec3 worldAxis, RigidBody rb1, Frame rb1Frame, RigidBody rb2, Frame rb2Frame) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_calculateFramesFromWorld__SWIG_0(swigCPtr, worldPoint, worldAxis, RigidBody.getCPtr(rb1), Frame.getCPtr(rb1Frame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2Frame));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_calculateFramesFromWorld__SWIG_0(swigCPtr, worldPoint, worldAxis, RigidBody.getCPtr(rb1), Frame.getCPtr(rb1Frame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2Frame));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool calculateFramesFromWorld(Vec3 worldPoint, Vec3 worldAxis, Vec3 secondWorldAxis, RigidBody rb1, Frame rb1Frame, RigidBody rb2, Frame rb2Frame) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_calculateFramesFromWorld__SWIG_1(swigCPtr, worldPoint, worldAxis, secondWorldAxis, RigidBody.getCPtr(rb1), Frame.getCPtr(rb1Frame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2Frame));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_calculateFramesFromWorld__SWIG_1(swigCPtr, worldPoint, worldAxis, secondWorldAxis, RigidBody.getCPtr(rb1), Frame.getCPtr(rb1Frame), RigidBody.getCPtr(rb2), Frame.getCPtr(rb2Frame));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool calculateFramesFromBody(Vec3 bodyPoint, Vec3 bodyAxis, RigidBody body, Frame bodyFrame, RigidBody otherBody, Frame otherFrame) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_calculateFramesFromBody__SWIG_0(swigCPtr, bodyPoint, bodyAxis, RigidBody.getCPtr(body), Frame.getCPtr(bodyFrame), RigidBody.getCPtr(otherBody), Frame.getCPtr(otherFrame));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_calculateFramesFromBody__SWIG_0(swigCPtr, bodyPoint, bodyAxis, RigidBody.getCPtr(body), Frame.getCPtr(bodyFrame), RigidBody.getCPtr(otherBody), Frame.getCPtr(otherFrame));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool calculateFramesFromBody(Vec3 bodyPoint, Vec3 bodyAxis, Vec3 secondBodyAxis, RigidBody body, Frame bodyFrame, RigidBody otherBody, Frame otherFrame) {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_calculateFramesFromBody__SWIG_1(swigCPtr, bodyPoint, bodyAxis, secondBodyAxis, RigidBody.getCPtr(body), Frame.getCPtr(bodyFrame), RigidBody.getCPtr(otherBody), Frame.getCPtr(otherFrame));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_calculateFramesFromBody__SWIG_1(swigCPtr, bodyPoint, bodyAxis, secondBodyAxis, RigidBody.getCPtr(body), Frame.getCPtr(bodyFrame), RigidBody.getCPtr(otherBody), Frame.getCPtr(otherFrame));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void storeLightData(agxStream.StorageStream str) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_storeLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_storeLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void restoreLightData(agxStream.StorageStream str) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_restoreLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_restoreLightData(swigCPtr, agxStream.StorageStream.getCPtr(str));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Constraint1DOF asConstraint1DOF() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asConstraint1DOF(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asConstraint1DOF(swigCPtr);
     Constraint1DOF ret = (cPtr == IntPtr.Zero) ? null : new Constraint1DOF(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Constraint2DOF asConstraint2DOF() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asConstraint2DOF(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asConstraint2DOF(swigCPtr);
     Constraint2DOF ret = (cPtr == IntPtr.Zero) ? null : new Constraint2DOF(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -656,80 +656,80 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// check for a pending exception before taking an item from the pool.
   /// </summary>
   public Constraint asConstraint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asConstraint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asConstraint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : Constraint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public Hinge asHinge() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asHinge(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asHinge(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : Hinge.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public Prismatic asPrismatic() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asPrismatic(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asPrismatic(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : Prismatic.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public LockJoint asLockJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asLockJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asLockJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : LockJoint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public CylindricalJoint asCylindricalJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asCylindricalJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asCylindricalJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : CylindricalJoint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public SplineJoint asSplineJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asSplineJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asSplineJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : SplineJoint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public BallJoint asBallJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asBallJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asBallJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : BallJoint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public DistanceJoint asDistanceJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asDistanceJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asDistanceJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : DistanceJoint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public AngularLockJoint asAngularLockJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asAngularLockJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asAngularLockJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : AngularLockJoint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
   }
 
   public PlaneJoint asPlaneJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asPlaneJoint(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asPlaneJoint(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : PlaneJoint.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, false);
     return ret;
@@ -739,79 +739,79 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// The Slack* casts build fresh non-owning wrappers instead of drawing from a pool.
   /// </summary>
   public SlackLockJoint asSlackLockJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asSlackLockJoint(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asSlackLockJoint(swigCPtr);
     SlackLockJoint ret = (cPtr == IntPtr.Zero) ? null : new SlackLockJoint(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public SlackHingeJoint asSlackHingeJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asSlackHingeJoint(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asSlackHingeJoint(swigCPtr);
     SlackHingeJoint ret = (cPtr == IntPtr.Zero) ? null : new SlackHingeJoint(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public SlackCylindricalJoint asSlackCylindricalJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asSlackCylindricalJoint(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asSlackCylindricalJoint(swigCPtr);
     SlackCylindricalJoint ret = (cPtr == IntPtr.Zero) ? null : new SlackCylindricalJoint(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public SlackPrismaticJoint asSlackPrismaticJoint() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asSlackPrismaticJoint(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asSlackPrismaticJoint(swigCPtr);
     SlackPrismaticJoint ret = (cPtr == IntPtr.Zero) ? null : new SlackPrismaticJoint(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setName(string name) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setName(swigCPtr, agxSWIG.StringToUtf8Bytes(name));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public string getName() {
     // The native name arrives as UTF-8 bytes and is decoded here, mirroring setName.
-    string ret = agxSWIG.Utf8BytesToString(ixdedorSWIGPINVOKE.SwingTwistLockRef_getName(swigCPtr));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    string ret = agxSWIG.Utf8BytesToString(agxSWIGPINVOKE.SwingTwistLockRef_getName(swigCPtr));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setPropertyContainer(PropertyContainer propertyContainer) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setPropertyContainer(swigCPtr, PropertyContainer.getCPtr(propertyContainer));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setPropertyContainer(swigCPtr, PropertyContainer.getCPtr(propertyContainer));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public PropertyContainer getPropertyContainer() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getPropertyContainer__SWIG_0(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getPropertyContainer__SWIG_0(swigCPtr);
     PropertyContainer ret = (cPtr == IntPtr.Zero) ? null : new PropertyContainer(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool hasPropertyContainer() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_hasPropertyContainer(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_hasPropertyContainer(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void updateForce(DynamicsSystem dynamicsSystem) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_updateForce(swigCPtr, DynamicsSystem.getCPtr(dynamicsSystem));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_updateForce(swigCPtr, DynamicsSystem.getCPtr(dynamicsSystem));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Interaction fromSerializable(Serializable obj) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_fromSerializable(swigCPtr, Serializable.getCPtr(obj));
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_fromSerializable(swigCPtr, Serializable.getCPtr(obj));
     Interaction ret = (cPtr == IntPtr.Zero) ? null : new Interaction(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Serializable asSerializable() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_asSerializable(swigCPtr);
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_asSerializable(swigCPtr);
     Serializable ret = (cPtr == IntPtr.Zero) ? null : new Serializable(cPtr, false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -820,38 +820,38 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// it releases the native Uuid.
   /// </summary>
   public Uuid getUuid() {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.SwingTwistLockRef_getUuid(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    IntPtr cPtr = agxSWIGPINVOKE.SwingTwistLockRef_getUuid(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     var ret = (cPtr == IntPtr.Zero) ? null : Uuid.GetObjectPool().GetItem();
     ret?.ReconfigurePooledObject(cPtr, true);
     return ret;
   }
 
   public uint getIndex() {
-    uint ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getIndex(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.SwingTwistLockRef_getIndex(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public string getClassName() {
-    string ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getClassName(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    string ret = agxSWIGPINVOKE.SwingTwistLockRef_getClassName(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableSerialization(bool flag) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setEnableSerialization(swigCPtr, flag);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setEnableSerialization(swigCPtr, flag);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setUuid(Uuid uuid) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setUuid(swigCPtr, Uuid.getCPtr(uuid));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setUuid(swigCPtr, Uuid.getCPtr(uuid));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableSerialization() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getEnableSerialization(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getEnableSerialization(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -860,18 +860,18 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// matching unreference, or the object leaks or is freed while still in use.
   /// </summary>
   public void reference(IntPtr ptr) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_reference__SWIG_0(swigCPtr, ptr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_reference__SWIG_0(swigCPtr, ptr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void reference() {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_reference__SWIG_1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_reference__SWIG_1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void unreference(IntPtr ptr) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_unreference__SWIG_0(swigCPtr, ptr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_unreference__SWIG_0(swigCPtr, ptr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
@@ -879,35 +879,35 @@ public class SwingTwistLockRef : CSBase, IDisposable {
   /// reference more than expected.
   /// </summary>
   public void unreference() {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_unreference__SWIG_1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_unreference__SWIG_1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public int getReferenceCount() {
-    int ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getReferenceCount(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.SwingTwistLockRef_getReferenceCount(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setFinished() {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setFinished(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setFinished(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool isFinished() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_isFinished(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_isFinished(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void setEnableUuidGeneration(bool flag) {
-    ixdedorSWIGPINVOKE.SwingTwistLockRef_setEnableUuidGeneration(swigCPtr, flag);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.SwingTwistLockRef_setEnableUuidGeneration(swigCPtr, flag);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool getEnableUuidGeneration() {
-    bool ret = ixdedorSWIGPINVOKE.SwingTwistLockRef_getEnableUuidGeneration(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.SwingTwistLockRef_getEnableUuidGeneration(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

@@ -82,76 +82,76 @@ public class Timer : CSBase, IDisposable {
       {
         if (swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
           swigCMemOwn = false;
-          ixdedorSWIGPINVOKE.delete_Timer(swigCPtr);
+          agxSWIGPINVOKE.delete_Timer(swigCPtr);
         }
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
     }
   }
 
-  public Timer(bool startImmediately) : this(ixdedorSWIGPINVOKE.new_Timer__SWIG_0(startImmediately), true) {
+  public Timer(bool startImmediately) : this(agxSWIGPINVOKE.new_Timer__SWIG_0(startImmediately), true) {
     // Native errors are queued during the call and rethrown here as managed exceptions; every
     // wrapped call below repeats this check.
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Timer() : this(ixdedorSWIGPINVOKE.new_Timer__SWIG_1(), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public Timer() : this(agxSWIGPINVOKE.new_Timer__SWIG_1(), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void start() {
-    ixdedorSWIGPINVOKE.Timer_start(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Timer_start(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void stop() {
-    ixdedorSWIGPINVOKE.Timer_stop(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Timer_stop(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void reset(bool startAfterReset) {
-    ixdedorSWIGPINVOKE.Timer_reset__SWIG_0(swigCPtr, startAfterReset);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Timer_reset__SWIG_0(swigCPtr, startAfterReset);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void reset() {
-    ixdedorSWIGPINVOKE.Timer_reset__SWIG_1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Timer_reset__SWIG_1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public double getTime() {
-    double ret = ixdedorSWIGPINVOKE.Timer_getTime(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.Timer_getTime(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ulong getNumTicks() {
-    ulong ret = ixdedorSWIGPINVOKE.Timer_getNumTicks(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.Timer_getNumTicks(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ulong getStartTick() {
-    ulong ret = ixdedorSWIGPINVOKE.Timer_getStartTick(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.Timer_getStartTick(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool isRunning() {
-    bool ret = ixdedorSWIGPINVOKE.Timer_isRunning(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Timer_isRunning(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public static ulong getCurrentTick() {
-    ulong ret = ixdedorSWIGPINVOKE.Timer_getCurrentTick();
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    ulong ret = agxSWIGPINVOKE.Timer_getCurrentTick();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public static double convertToMs(ulong ticks) {
-    double ret = ixdedorSWIGPINVOKE.Timer_convertToMs(ticks);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.Timer_convertToMs(ticks);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -159,8 +159,8 @@ public class Timer : CSBase, IDisposable {
   /// Static; acts on process-wide clock state rather than on any single timer instance.
   /// </summary>
   public static void initClockSpeed() {
-    ixdedorSWIGPINVOKE.Timer_initClockSpeed();
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Timer_initClockSpeed();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

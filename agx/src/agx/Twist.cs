@@ -14,7 +14,7 @@ public class Twist : TwistTwistData {
   /// The base class receives the upcast pointer, which may differ from cPtr, so each class must use
   /// only its own swigCPtr.
   /// </summary>
-  public Twist(IntPtr cPtr, bool cMemoryOwn) : base(ixdedorSWIGPINVOKE.Twist_SWIGUpcast(cPtr), cMemoryOwn) {
+  public Twist(IntPtr cPtr, bool cMemoryOwn) : base(agxSWIGPINVOKE.Twist_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -26,7 +26,7 @@ public class Twist : TwistTwistData {
     swigCPtr = new HandleRef(this, cPtr);
     // Both this level and every base level must be repointed together, or they would refer to
     // different native objects.
-    base.ReconfigureSwigPointer(ixdedorSWIGPINVOKE.Twist_SWIGUpcast(cPtr));
+    base.ReconfigureSwigPointer(agxSWIGPINVOKE.Twist_SWIGUpcast(cPtr));
   }
 
   protected override void Dispose(bool disposing) {
@@ -56,8 +56,8 @@ public class Twist : TwistTwistData {
     }
   }
 
-  public Twist(TwistData data) : this(ixdedorSWIGPINVOKE.new_Twist(TwistData.getCPtr(data)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public Twist(TwistData data) : this(agxSWIGPINVOKE.new_Twist(TwistData.getCPtr(data)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

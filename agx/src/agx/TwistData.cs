@@ -14,7 +14,7 @@ public class TwistData : QuatLockData {
   /// The upcast pointer goes to the base while cPtr is kept here; the two may differ in value for
   /// the same object.
   /// </summary>
-  public TwistData(IntPtr cPtr, bool cMemoryOwn) : base(ixdedorSWIGPINVOKE.TwistData_SWIGUpcast(cPtr), cMemoryOwn) {
+  public TwistData(IntPtr cPtr, bool cMemoryOwn) : base(agxSWIGPINVOKE.TwistData_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -24,7 +24,7 @@ public class TwistData : QuatLockData {
 
   protected new void ReconfigureSwigPointer(IntPtr cPtr) {
     swigCPtr = new HandleRef(this, cPtr);
-    base.ReconfigureSwigPointer(ixdedorSWIGPINVOKE.TwistData_SWIGUpcast(cPtr));
+    base.ReconfigureSwigPointer(agxSWIGPINVOKE.TwistData_SWIGUpcast(cPtr));
   }
 
   protected override void Dispose(bool disposing) {
@@ -43,7 +43,7 @@ public class TwistData : QuatLockData {
       {
         if (swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
           swigCMemOwn = false;
-          ixdedorSWIGPINVOKE.delete_TwistData(swigCPtr);
+          agxSWIGPINVOKE.delete_TwistData(swigCPtr);
         }
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
@@ -53,28 +53,28 @@ public class TwistData : QuatLockData {
     }
   }
 
-  public TwistData() : this(ixdedorSWIGPINVOKE.new_TwistData__SWIG_0(), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public TwistData() : this(agxSWIGPINVOKE.new_TwistData__SWIG_0(), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// The Transformed enum values are passed to native code as plain ints, so their numeric values
   /// must match the native enum.
   /// </summary>
-  public TwistData(AttachmentPair ap, Attachment.Transformed dir1, Attachment.Transformed dir2) : this(ixdedorSWIGPINVOKE.new_TwistData__SWIG_1(AttachmentPair.getCPtr(ap), (int)dir1, (int)dir2), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public TwistData(AttachmentPair ap, Attachment.Transformed dir1, Attachment.Transformed dir2) : this(agxSWIGPINVOKE.new_TwistData__SWIG_1(AttachmentPair.getCPtr(ap), (int)dir1, (int)dir2), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Vec3 getDir1() {
     // Vec3 is returned by value, so changing it does not change the stored direction.
-    Vec3 ret = ixdedorSWIGPINVOKE.TwistData_getDir1(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Vec3 ret = agxSWIGPINVOKE.TwistData_getDir1(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public Vec3 getDir2() {
-    Vec3 ret = ixdedorSWIGPINVOKE.TwistData_getDir2(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Vec3 ret = agxSWIGPINVOKE.TwistData_getDir2(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

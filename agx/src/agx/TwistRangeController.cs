@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 public class TwistRangeController : Twist {
   private HandleRef swigCPtr;
 
-  public TwistRangeController(IntPtr cPtr, bool cMemoryOwn) : base(ixdedorSWIGPINVOKE.TwistRangeController_SWIGUpcast(cPtr), cMemoryOwn) {
+  public TwistRangeController(IntPtr cPtr, bool cMemoryOwn) : base(agxSWIGPINVOKE.TwistRangeController_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -22,7 +22,7 @@ public class TwistRangeController : Twist {
   /// </summary>
   protected new void ReconfigureSwigPointer(IntPtr cPtr) {
     swigCPtr = new HandleRef(this, cPtr);
-    base.ReconfigureSwigPointer(ixdedorSWIGPINVOKE.TwistRangeController_SWIGUpcast(cPtr));
+    base.ReconfigureSwigPointer(agxSWIGPINVOKE.TwistRangeController_SWIGUpcast(cPtr));
   }
 
   protected override void Dispose(bool disposing) {
@@ -51,32 +51,32 @@ public class TwistRangeController : Twist {
     }
   }
 
-  public TwistRangeController(TwistData data) : this(ixdedorSWIGPINVOKE.new_TwistRangeController(TwistData.getCPtr(data)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public TwistRangeController(TwistData data) : this(agxSWIGPINVOKE.new_TwistRangeController(TwistData.getCPtr(data)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setRange(RangeReal range) {
-    ixdedorSWIGPINVOKE.TwistRangeController_setRange__SWIG_0(swigCPtr, RangeReal.getCPtr(range));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.TwistRangeController_setRange__SWIG_0(swigCPtr, RangeReal.getCPtr(range));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setRange(double min, double max) {
     // Passes min and max straight to native code; no order check is made here.
-    ixdedorSWIGPINVOKE.TwistRangeController_setRange__SWIG_1(swigCPtr, min, max);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.TwistRangeController_setRange__SWIG_1(swigCPtr, min, max);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public RangeReal getRange() {
     // The returned wrapper does not own its native range, so it must not be used after this
     // controller is gone.
-    RangeReal ret = new RangeReal(ixdedorSWIGPINVOKE.TwistRangeController_getRange__SWIG_0(swigCPtr), false);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    RangeReal ret = new RangeReal(agxSWIGPINVOKE.TwistRangeController_getRange__SWIG_0(swigCPtr), false);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public double getCurrentAngle() {
-    double ret = ixdedorSWIGPINVOKE.TwistRangeController_getCurrentAngle(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    double ret = agxSWIGPINVOKE.TwistRangeController_getCurrentAngle(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -84,8 +84,8 @@ public class TwistRangeController : Twist {
   /// Overrides the base check so activity is decided by this controller's own native state.
   /// </summary>
   public override bool isActive() {
-    bool ret = ixdedorSWIGPINVOKE.TwistRangeController_isActive(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.TwistRangeController_isActive(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

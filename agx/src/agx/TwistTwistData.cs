@@ -13,7 +13,7 @@ public class TwistTwistData : ElementaryConstraint1 {
   /// <summary>
   /// The upcast pointer goes to ElementaryConstraint1 while cPtr stays here for this level's calls.
   /// </summary>
-  public TwistTwistData(IntPtr cPtr, bool cMemoryOwn) : base(ixdedorSWIGPINVOKE.TwistTwistData_SWIGUpcast(cPtr), cMemoryOwn) {
+  public TwistTwistData(IntPtr cPtr, bool cMemoryOwn) : base(agxSWIGPINVOKE.TwistTwistData_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -23,7 +23,7 @@ public class TwistTwistData : ElementaryConstraint1 {
 
   protected new void ReconfigureSwigPointer(IntPtr cPtr) {
     swigCPtr = new HandleRef(this, cPtr);
-    base.ReconfigureSwigPointer(ixdedorSWIGPINVOKE.TwistTwistData_SWIGUpcast(cPtr));
+    base.ReconfigureSwigPointer(agxSWIGPINVOKE.TwistTwistData_SWIGUpcast(cPtr));
   }
 
   protected override void Dispose(bool disposing) {
@@ -42,7 +42,7 @@ public class TwistTwistData : ElementaryConstraint1 {
       {
         if (swigCMemOwn && (swigCPtr.Handle != IntPtr.Zero)) {
           swigCMemOwn = false;
-          ixdedorSWIGPINVOKE.delete_TwistTwistData(swigCPtr);
+          agxSWIGPINVOKE.delete_TwistTwistData(swigCPtr);
         }
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
@@ -53,16 +53,16 @@ public class TwistTwistData : ElementaryConstraint1 {
   /// <summary>
   /// The enable flag sets the constraint's starting state when it is created.
   /// </summary>
-  public TwistTwistData(TwistData data, bool enable) : this(ixdedorSWIGPINVOKE.new_TwistTwistData(TwistData.getCPtr(data), enable), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public TwistTwistData(TwistData data, bool enable) : this(agxSWIGPINVOKE.new_TwistTwistData(TwistData.getCPtr(data), enable), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   /// <summary>
   /// Overrides the base so the attachment pair is set through this native type.
   /// </summary>
   public override void setAttachmentPair(AttachmentPair ap) {
-    ixdedorSWIGPINVOKE.TwistTwistData_setAttachmentPair(swigCPtr, AttachmentPair.getCPtr(ap));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.TwistTwistData_setAttachmentPair(swigCPtr, AttachmentPair.getCPtr(ap));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
 }

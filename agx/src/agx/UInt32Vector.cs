@@ -77,7 +77,7 @@ public class UInt32Vector : CSBase, IDisposable, ICollection, IEnumerable, IList
           swigCMemOwn = false;
           // Owned vectors are deleted exactly once; ownership is cleared first so a second Dispose
           // does nothing.
-          ixdedorSWIGPINVOKE.delete_UInt32Vector(swigCPtr);
+          agxSWIGPINVOKE.delete_UInt32Vector(swigCPtr);
         }
       }
       swigCPtr = new HandleRef(null, IntPtr.Zero);
@@ -326,8 +326,8 @@ public class UInt32Vector : CSBase, IDisposable, ICollection, IEnumerable, IList
 /// Removes all elements from the UInt32Vector.
 /// </summary>
   public void Clear() {
-    ixdedorSWIGPINVOKE.UInt32Vector_Clear(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_Clear(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
 /// <summary>
@@ -335,146 +335,146 @@ public class UInt32Vector : CSBase, IDisposable, ICollection, IEnumerable, IList
 /// </summary>
 /// <param name="x">The element to be added to the end of the UInt32Vector.</param>
   public void Add(uint x) {
-    ixdedorSWIGPINVOKE.UInt32Vector_Add(swigCPtr, x);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_Add(swigCPtr, x);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   private uint size() {
-    uint ret = ixdedorSWIGPINVOKE.UInt32Vector_size(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.UInt32Vector_size(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private uint capacity() {
-    uint ret = ixdedorSWIGPINVOKE.UInt32Vector_capacity(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.UInt32Vector_capacity(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private void reserve(uint n) {
-    ixdedorSWIGPINVOKE.UInt32Vector_reserve(swigCPtr, n);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_reserve(swigCPtr, n);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public UInt32Vector() : this(ixdedorSWIGPINVOKE.new_UInt32Vector__SWIG_0(), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public UInt32Vector() : this(agxSWIGPINVOKE.new_UInt32Vector__SWIG_0(), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public UInt32Vector(UInt32Vector other) : this(ixdedorSWIGPINVOKE.new_UInt32Vector__SWIG_1(UInt32Vector.getCPtr(other)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public UInt32Vector(UInt32Vector other) : this(agxSWIGPINVOKE.new_UInt32Vector__SWIG_1(UInt32Vector.getCPtr(other)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public UInt32Vector(int capacity) : this(ixdedorSWIGPINVOKE.new_UInt32Vector__SWIG_2(capacity), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public UInt32Vector(int capacity) : this(agxSWIGPINVOKE.new_UInt32Vector__SWIG_2(capacity), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   private uint getitemcopy(int index) {
-    uint ret = ixdedorSWIGPINVOKE.UInt32Vector_getitemcopy(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.UInt32Vector_getitemcopy(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private uint getitem(int index) {
-    uint ret = ixdedorSWIGPINVOKE.UInt32Vector_getitem(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.UInt32Vector_getitem(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private void setitem(int index, uint val) {
-    ixdedorSWIGPINVOKE.UInt32Vector_setitem(swigCPtr, index, val);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_setitem(swigCPtr, index, val);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void AddRange(UInt32Vector values) {
-    ixdedorSWIGPINVOKE.UInt32Vector_AddRange(swigCPtr, UInt32Vector.getCPtr(values));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_AddRange(swigCPtr, UInt32Vector.getCPtr(values));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public UInt32Vector GetRange(int index, int count) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.UInt32Vector_GetRange(swigCPtr, index, count);
+    IntPtr cPtr = agxSWIGPINVOKE.UInt32Vector_GetRange(swigCPtr, index, count);
     // A null native result becomes a null wrapper; otherwise the new vector is owned and freed by
     // the caller.
     UInt32Vector ret = (cPtr == IntPtr.Zero) ? null : new UInt32Vector(cPtr, true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void Insert(int index, uint x) {
-    ixdedorSWIGPINVOKE.UInt32Vector_Insert(swigCPtr, index, x);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_Insert(swigCPtr, index, x);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void InsertRange(int index, UInt32Vector values) {
-    ixdedorSWIGPINVOKE.UInt32Vector_InsertRange(swigCPtr, index, UInt32Vector.getCPtr(values));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_InsertRange(swigCPtr, index, UInt32Vector.getCPtr(values));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void RemoveAt(int index) {
-    ixdedorSWIGPINVOKE.UInt32Vector_RemoveAt(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_RemoveAt(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void RemoveRange(int index, int count) {
-    ixdedorSWIGPINVOKE.UInt32Vector_RemoveRange(swigCPtr, index, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_RemoveRange(swigCPtr, index, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public static UInt32Vector Repeat(uint value, int count) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.UInt32Vector_Repeat(value, count);
+    IntPtr cPtr = agxSWIGPINVOKE.UInt32Vector_Repeat(value, count);
     // The returned vector owns its native storage like GetRange's.
     UInt32Vector ret = (cPtr == IntPtr.Zero) ? null : new UInt32Vector(cPtr, true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void Reverse() {
-    ixdedorSWIGPINVOKE.UInt32Vector_Reverse__SWIG_0(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_Reverse__SWIG_0(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void Reverse(int index, int count) {
-    ixdedorSWIGPINVOKE.UInt32Vector_Reverse__SWIG_1(swigCPtr, index, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_Reverse__SWIG_1(swigCPtr, index, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void SetRange(int index, UInt32Vector values) {
-    ixdedorSWIGPINVOKE.UInt32Vector_SetRange(swigCPtr, index, UInt32Vector.getCPtr(values));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.UInt32Vector_SetRange(swigCPtr, index, UInt32Vector.getCPtr(values));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool Contains(uint value) {
-    bool ret = ixdedorSWIGPINVOKE.UInt32Vector_Contains(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.UInt32Vector_Contains(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public int IndexOf(uint value) {
-    int ret = ixdedorSWIGPINVOKE.UInt32Vector_IndexOf(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.UInt32Vector_IndexOf(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public int LastIndexOf(uint value) {
-    int ret = ixdedorSWIGPINVOKE.UInt32Vector_LastIndexOf(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.UInt32Vector_LastIndexOf(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool Remove(uint value) {
-    bool ret = ixdedorSWIGPINVOKE.UInt32Vector_Remove(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.UInt32Vector_Remove(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private bool SetVector(uint[] vector_input_ptr, int count) {
-    bool ret = ixdedorSWIGPINVOKE.UInt32Vector_SetVector(swigCPtr, vector_input_ptr, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.UInt32Vector_SetVector(swigCPtr, vector_input_ptr, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private bool GetVector(uint[] vector_output_ptr, int count) {
-    bool ret = ixdedorSWIGPINVOKE.UInt32Vector_GetVector(swigCPtr, vector_output_ptr, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.UInt32Vector_GetVector(swigCPtr, vector_output_ptr, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

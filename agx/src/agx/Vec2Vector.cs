@@ -107,7 +107,7 @@ public class Vec2Vector : CSBase, IDisposable, IList<Vec2>, ICollection {
     {
       if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
         swigCMemOwn = false;
-        ixdedorSWIGPINVOKE.delete_Vec2Vector(swigCPtr);
+        agxSWIGPINVOKE.delete_Vec2Vector(swigCPtr);
       }
     };
     swigCPtr = new HandleRef(null, IntPtr.Zero);
@@ -308,138 +308,138 @@ public class Vec2Vector : CSBase, IDisposable, IList<Vec2>, ICollection {
   }
 
   public void Clear() {
-    ixdedorSWIGPINVOKE.Vec2Vector_Clear(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_Clear(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void Add(Vec2 x) {
-    ixdedorSWIGPINVOKE.Vec2Vector_Add(swigCPtr, x);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_Add(swigCPtr, x);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   private uint size() {
-    uint ret = ixdedorSWIGPINVOKE.Vec2Vector_size(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.Vec2Vector_size(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private uint capacity() {
-    uint ret = ixdedorSWIGPINVOKE.Vec2Vector_capacity(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.Vec2Vector_capacity(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private void reserve(uint n) {
-    ixdedorSWIGPINVOKE.Vec2Vector_reserve(swigCPtr, n);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_reserve(swigCPtr, n);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Vec2Vector() : this(ixdedorSWIGPINVOKE.new_Vec2Vector__SWIG_0(), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public Vec2Vector() : this(agxSWIGPINVOKE.new_Vec2Vector__SWIG_0(), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Vec2Vector(Vec2Vector other) : this(ixdedorSWIGPINVOKE.new_Vec2Vector__SWIG_1(Vec2Vector.getCPtr(other)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public Vec2Vector(Vec2Vector other) : this(agxSWIGPINVOKE.new_Vec2Vector__SWIG_1(Vec2Vector.getCPtr(other)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Vec2Vector(int capacity) : this(ixdedorSWIGPINVOKE.new_Vec2Vector__SWIG_2(capacity), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public Vec2Vector(int capacity) : this(agxSWIGPINVOKE.new_Vec2Vector__SWIG_2(capacity), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   private Vec2 getitemcopy(int index) {
-    Vec2 ret = ixdedorSWIGPINVOKE.Vec2Vector_getitemcopy(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Vec2 ret = agxSWIGPINVOKE.Vec2Vector_getitemcopy(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private Vec2 getitem(int index) {
-    Vec2 ret = ixdedorSWIGPINVOKE.Vec2Vector_getitem(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Vec2 ret = agxSWIGPINVOKE.Vec2Vector_getitem(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private void setitem(int index, Vec2 val) {
-    ixdedorSWIGPINVOKE.Vec2Vector_setitem(swigCPtr, index, val);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_setitem(swigCPtr, index, val);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void AddRange(Vec2Vector values) {
-    ixdedorSWIGPINVOKE.Vec2Vector_AddRange(swigCPtr, Vec2Vector.getCPtr(values));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_AddRange(swigCPtr, Vec2Vector.getCPtr(values));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Vec2Vector GetRange(int index, int count) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.Vec2Vector_GetRange(swigCPtr, index, count);
+    IntPtr cPtr = agxSWIGPINVOKE.Vec2Vector_GetRange(swigCPtr, index, count);
     // A zero pointer from native code yields null instead of a wrapper; a returned wrapper owns
     // the new native copy and frees it on dispose.
     Vec2Vector ret = (cPtr == IntPtr.Zero) ? null : new Vec2Vector(cPtr, true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void Insert(int index, Vec2 x) {
-    ixdedorSWIGPINVOKE.Vec2Vector_Insert(swigCPtr, index, x);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_Insert(swigCPtr, index, x);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void InsertRange(int index, Vec2Vector values) {
-    ixdedorSWIGPINVOKE.Vec2Vector_InsertRange(swigCPtr, index, Vec2Vector.getCPtr(values));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_InsertRange(swigCPtr, index, Vec2Vector.getCPtr(values));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void RemoveAt(int index) {
-    ixdedorSWIGPINVOKE.Vec2Vector_RemoveAt(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_RemoveAt(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void RemoveRange(int index, int count) {
-    ixdedorSWIGPINVOKE.Vec2Vector_RemoveRange(swigCPtr, index, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_RemoveRange(swigCPtr, index, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public static Vec2Vector Repeat(Vec2 value, int count) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.Vec2Vector_Repeat(value, count);
+    IntPtr cPtr = agxSWIGPINVOKE.Vec2Vector_Repeat(value, count);
     Vec2Vector ret = (cPtr == IntPtr.Zero) ? null : new Vec2Vector(cPtr, true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void Reverse() {
-    ixdedorSWIGPINVOKE.Vec2Vector_Reverse__SWIG_0(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_Reverse__SWIG_0(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void Reverse(int index, int count) {
-    ixdedorSWIGPINVOKE.Vec2Vector_Reverse__SWIG_1(swigCPtr, index, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_Reverse__SWIG_1(swigCPtr, index, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void SetRange(int index, Vec2Vector values) {
-    ixdedorSWIGPINVOKE.Vec2Vector_SetRange(swigCPtr, index, Vec2Vector.getCPtr(values));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec2Vector_SetRange(swigCPtr, index, Vec2Vector.getCPtr(values));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool Contains(Vec2 value) {
-    bool ret = ixdedorSWIGPINVOKE.Vec2Vector_Contains(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Vec2Vector_Contains(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public int IndexOf(Vec2 value) {
-    int ret = ixdedorSWIGPINVOKE.Vec2Vector_IndexOf(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.Vec2Vector_IndexOf(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public int LastIndexOf(Vec2 value) {
-    int ret = ixdedorSWIGPINVOKE.Vec2Vector_LastIndexOf(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.Vec2Vector_LastIndexOf(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool Remove(Vec2 value) {
-    bool ret = ixdedorSWIGPINVOKE.Vec2Vector_Remove(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Vec2Vector_Remove(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -448,14 +448,14 @@ public class Vec2Vector : CSBase, IDisposable, IList<Vec2>, ICollection {
   /// whether native code accepted the length.
   /// </summary>
   private bool SetVector(Vec2[] vector_input_ptr, int count) {
-    bool ret = ixdedorSWIGPINVOKE.Vec2Vector_SetVector(swigCPtr, vector_input_ptr, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Vec2Vector_SetVector(swigCPtr, vector_input_ptr, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private bool GetVector(Vec2[] vector_output_ptr, int count) {
-    bool ret = ixdedorSWIGPINVOKE.Vec2Vector_GetVector(swigCPtr, vector_output_ptr, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Vec2Vector_GetVector(swigCPtr, vector_output_ptr, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 

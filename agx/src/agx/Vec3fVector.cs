@@ -107,7 +107,7 @@ public class Vec3fVector : CSBase, IDisposable, IList<Vec3f>, ICollection {
     {
       if(swigCMemOwn && swigCPtr.Handle != IntPtr.Zero) {
         swigCMemOwn = false;
-        ixdedorSWIGPINVOKE.delete_Vec3fVector(swigCPtr);
+        agxSWIGPINVOKE.delete_Vec3fVector(swigCPtr);
       }
     };
     swigCPtr = new HandleRef(null, IntPtr.Zero);
@@ -308,138 +308,138 @@ public class Vec3fVector : CSBase, IDisposable, IList<Vec3f>, ICollection {
   }
 
   public void Clear() {
-    ixdedorSWIGPINVOKE.Vec3fVector_Clear(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_Clear(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void Add(Vec3f x) {
-    ixdedorSWIGPINVOKE.Vec3fVector_Add(swigCPtr, x);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_Add(swigCPtr, x);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   private uint size() {
-    uint ret = ixdedorSWIGPINVOKE.Vec3fVector_size(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.Vec3fVector_size(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private uint capacity() {
-    uint ret = ixdedorSWIGPINVOKE.Vec3fVector_capacity(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    uint ret = agxSWIGPINVOKE.Vec3fVector_capacity(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private void reserve(uint n) {
-    ixdedorSWIGPINVOKE.Vec3fVector_reserve(swigCPtr, n);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_reserve(swigCPtr, n);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Vec3fVector() : this(ixdedorSWIGPINVOKE.new_Vec3fVector__SWIG_0(), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public Vec3fVector() : this(agxSWIGPINVOKE.new_Vec3fVector__SWIG_0(), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Vec3fVector(Vec3fVector other) : this(ixdedorSWIGPINVOKE.new_Vec3fVector__SWIG_1(Vec3fVector.getCPtr(other)), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public Vec3fVector(Vec3fVector other) : this(agxSWIGPINVOKE.new_Vec3fVector__SWIG_1(Vec3fVector.getCPtr(other)), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Vec3fVector(int capacity) : this(ixdedorSWIGPINVOKE.new_Vec3fVector__SWIG_2(capacity), true) {
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+  public Vec3fVector(int capacity) : this(agxSWIGPINVOKE.new_Vec3fVector__SWIG_2(capacity), true) {
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   private Vec3f getitemcopy(int index) {
-    Vec3f ret = ixdedorSWIGPINVOKE.Vec3fVector_getitemcopy(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Vec3f ret = agxSWIGPINVOKE.Vec3fVector_getitemcopy(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private Vec3f getitem(int index) {
-    Vec3f ret = ixdedorSWIGPINVOKE.Vec3fVector_getitem(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    Vec3f ret = agxSWIGPINVOKE.Vec3fVector_getitem(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private void setitem(int index, Vec3f val) {
-    ixdedorSWIGPINVOKE.Vec3fVector_setitem(swigCPtr, index, val);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_setitem(swigCPtr, index, val);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void AddRange(Vec3fVector values) {
-    ixdedorSWIGPINVOKE.Vec3fVector_AddRange(swigCPtr, Vec3fVector.getCPtr(values));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_AddRange(swigCPtr, Vec3fVector.getCPtr(values));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public Vec3fVector GetRange(int index, int count) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.Vec3fVector_GetRange(swigCPtr, index, count);
+    IntPtr cPtr = agxSWIGPINVOKE.Vec3fVector_GetRange(swigCPtr, index, count);
     // A zero pointer from native code yields null instead of a wrapper; a returned wrapper owns
     // the new native copy and frees it on dispose.
     Vec3fVector ret = (cPtr == IntPtr.Zero) ? null : new Vec3fVector(cPtr, true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void Insert(int index, Vec3f x) {
-    ixdedorSWIGPINVOKE.Vec3fVector_Insert(swigCPtr, index, x);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_Insert(swigCPtr, index, x);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void InsertRange(int index, Vec3fVector values) {
-    ixdedorSWIGPINVOKE.Vec3fVector_InsertRange(swigCPtr, index, Vec3fVector.getCPtr(values));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_InsertRange(swigCPtr, index, Vec3fVector.getCPtr(values));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void RemoveAt(int index) {
-    ixdedorSWIGPINVOKE.Vec3fVector_RemoveAt(swigCPtr, index);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_RemoveAt(swigCPtr, index);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void RemoveRange(int index, int count) {
-    ixdedorSWIGPINVOKE.Vec3fVector_RemoveRange(swigCPtr, index, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_RemoveRange(swigCPtr, index, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public static Vec3fVector Repeat(Vec3f value, int count) {
-    IntPtr cPtr = ixdedorSWIGPINVOKE.Vec3fVector_Repeat(value, count);
+    IntPtr cPtr = agxSWIGPINVOKE.Vec3fVector_Repeat(value, count);
     Vec3fVector ret = (cPtr == IntPtr.Zero) ? null : new Vec3fVector(cPtr, true);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public void Reverse() {
-    ixdedorSWIGPINVOKE.Vec3fVector_Reverse__SWIG_0(swigCPtr);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_Reverse__SWIG_0(swigCPtr);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void Reverse(int index, int count) {
-    ixdedorSWIGPINVOKE.Vec3fVector_Reverse__SWIG_1(swigCPtr, index, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_Reverse__SWIG_1(swigCPtr, index, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void SetRange(int index, Vec3fVector values) {
-    ixdedorSWIGPINVOKE.Vec3fVector_SetRange(swigCPtr, index, Vec3fVector.getCPtr(values));
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    agxSWIGPINVOKE.Vec3fVector_SetRange(swigCPtr, index, Vec3fVector.getCPtr(values));
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool Contains(Vec3f value) {
-    bool ret = ixdedorSWIGPINVOKE.Vec3fVector_Contains(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Vec3fVector_Contains(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public int IndexOf(Vec3f value) {
-    int ret = ixdedorSWIGPINVOKE.Vec3fVector_IndexOf(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.Vec3fVector_IndexOf(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public int LastIndexOf(Vec3f value) {
-    int ret = ixdedorSWIGPINVOKE.Vec3fVector_LastIndexOf(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    int ret = agxSWIGPINVOKE.Vec3fVector_LastIndexOf(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool Remove(Vec3f value) {
-    bool ret = ixdedorSWIGPINVOKE.Vec3fVector_Remove(swigCPtr, value);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Vec3fVector_Remove(swigCPtr, value);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
@@ -448,14 +448,14 @@ public class Vec3fVector : CSBase, IDisposable, IList<Vec3f>, ICollection {
   /// whether native code accepted the length.
   /// </summary>
   private bool SetVector(Vec3f[] vector_input_ptr, int count) {
-    bool ret = ixdedorSWIGPINVOKE.Vec3fVector_SetVector(swigCPtr, vector_input_ptr, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Vec3fVector_SetVector(swigCPtr, vector_input_ptr, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private bool GetVector(Vec3f[] vector_output_ptr, int count) {
-    bool ret = ixdedorSWIGPINVOKE.Vec3fVector_GetVector(swigCPtr, vector_output_ptr, count);
-    if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
+    bool ret = agxSWIGPINVOKE.Vec3fVector_GetVector(swigCPtr, vector_output_ptr, count);
+    if (agxSWIGPINVOKE.SWIGPendingException.Pending) throw agxSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
