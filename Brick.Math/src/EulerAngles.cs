@@ -237,7 +237,7 @@ public partial class EulerAngles : IEulerAngles
 			_x = value;
 			// ModelAttributes entries are null until ModelType has loaded the model, so the event
 			// can be raised with a null attribute.
-			_triggerUpdateEvent((EulerAngles._ModelAttributes as ModelAttributes)?.x);
+			_triggerUpdateEvent(EulerAngles._ModelAttributes?.x);
 		}
 	}
 	[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]
@@ -280,7 +280,7 @@ public partial class EulerAngles : IEulerAngles
 		{
 			_yFn = null;
 			_y = value;
-			_triggerUpdateEvent((EulerAngles._ModelAttributes as ModelAttributes)?.y);
+			_triggerUpdateEvent(EulerAngles._ModelAttributes?.y);
 		}
 	}
 	[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]
@@ -322,7 +322,7 @@ public partial class EulerAngles : IEulerAngles
 		{
 			_zFn = null;
 			_z = value;
-			_triggerUpdateEvent((EulerAngles._ModelAttributes as ModelAttributes)?.z);
+			_triggerUpdateEvent(EulerAngles._ModelAttributes?.z);
 		}
 	}
 	[System.Diagnostics.DebuggerBrowsable( System.Diagnostics.DebuggerBrowsableState.Never )]

@@ -106,7 +106,7 @@ namespace Brick.Math
 
         public static Quat rotate(double angle, double x, double y, double z)
         {
-            return (Quat)agx.Quat.rotate(angle, (double)x, (double)y, (double)z);
+            return (Quat)agx.Quat.rotate(angle, x, y, z);
         }
 
 
@@ -558,7 +558,7 @@ namespace Brick.Math
         // Property x Path:Math.Quat
         public double X { get { if (_xFn != null) { var _xFn_ = _xFn; _xFn = Object._circularEvaluationSentinel<double>; try { _x = _xFn_(); } catch (CircularEvaluationException ex) when (ex.Value != null) { throw new CircularEvaluationException(_xModel, ex); } finally { _xFn = _xFn_; } } return _x; } set { _xFn = null; _x = value; _triggerUpdateEvent(_ModelAttributes?.x); } }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Value _xModel { get { return (Value)_ModelValue?.LocateElement(Name.Unsafe("x")); } }
+        public Value _xModel { get { return _ModelValue?.LocateElement(Name.Unsafe("x")); } }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _xIsDefault { get { return _xModel == null || _xModel.IsDefault; } }
@@ -568,7 +568,7 @@ namespace Brick.Math
         // Property y Path:Math.Quat
         public double Y { get { if (_yFn != null) { var _yFn_ = _yFn; _yFn = Object._circularEvaluationSentinel<double>; try { _y = _yFn_(); } catch (CircularEvaluationException ex) when (ex.Value != null) { throw new CircularEvaluationException(_yModel, ex); } finally { _yFn = _yFn_; } } return _y; } set { _yFn = null; _y = value; _triggerUpdateEvent(_ModelAttributes?.y); } }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Value _yModel { get { return (Value)_ModelValue?.LocateElement(Name.Unsafe("y")); } }
+        public Value _yModel { get { return _ModelValue?.LocateElement(Name.Unsafe("y")); } }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _yIsDefault { get { return _yModel == null || _yModel.IsDefault; } }
@@ -578,7 +578,7 @@ namespace Brick.Math
         // Property z Path:Math.Quat
         public double Z { get { if (_zFn != null) { var _zFn_ = _zFn; _zFn = Object._circularEvaluationSentinel<double>; try { _z = _zFn_(); } catch (CircularEvaluationException ex) when (ex.Value != null) { throw new CircularEvaluationException(_zModel, ex); } finally { _zFn = _zFn_; } } return _z; } set { _zFn = null; _z = value; _triggerUpdateEvent(_ModelAttributes?.z); } }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Value _zModel { get { return (Value)_ModelValue?.LocateElement(Name.Unsafe("z")); } }
+        public Value _zModel { get { return _ModelValue?.LocateElement(Name.Unsafe("z")); } }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _zIsDefault { get { return _zModel == null || _zModel.IsDefault; } }
@@ -588,7 +588,7 @@ namespace Brick.Math
         // Property w Path:Math.Quat
         public double W { get { if (_wFn != null) { var _wFn_ = _wFn; _wFn = Object._circularEvaluationSentinel<double>; try { _w = _wFn_(); } catch (CircularEvaluationException ex) when (ex.Value != null) { throw new CircularEvaluationException(_wModel, ex); } finally { _wFn = _wFn_; } } return _w; } set { _wFn = null; _w = value; _triggerUpdateEvent(_ModelAttributes?.w); } }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Value _wModel { get { return (Value)_ModelValue?.LocateElement(Name.Unsafe("w")); } }
+        public Value _wModel { get { return _ModelValue?.LocateElement(Name.Unsafe("w")); } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
