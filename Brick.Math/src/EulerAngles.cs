@@ -153,8 +153,7 @@ public partial class EulerAngles : IObject
 		// Registers a transformer for Quat, matching the implicit conversion from Quat below.
 		t.AddTransformer( Quat.ModelType );
 		{
-			var member = new Brick.Attribute() { Name = Name.Unsafe( "x" ), Type = _Real.ModelType };
-			var a = member;
+			var a = new Brick.Attribute() { Name = Name.Unsafe( "x" ), Type = _Real.ModelType };
 			_ModelAttributes.x = a;
 			a.Value = _Real.ModelType.CreateValue();
 			// Each component defaults to 0, matching _preInitialize.
@@ -163,8 +162,7 @@ public partial class EulerAngles : IObject
 			t.AddAttribute( a );
 		}
 		{
-			var member = new Brick.Attribute() { Name = Name.Unsafe( "y" ), Type = _Real.ModelType };
-			var a = member;
+			var a = new Brick.Attribute() { Name = Name.Unsafe( "y" ), Type = _Real.ModelType };
 			_ModelAttributes.y = a;
 			a.Value = _Real.ModelType.CreateValue();
 			a.Value.Val = 0;
@@ -172,8 +170,7 @@ public partial class EulerAngles : IObject
 			t.AddAttribute( a );
 		}
 		{
-			var member = new Brick.Attribute() { Name = Name.Unsafe( "z" ), Type = _Real.ModelType };
-			var a = member;
+			var a = new Brick.Attribute() { Name = Name.Unsafe( "z" ), Type = _Real.ModelType };
 			_ModelAttributes.z = a;
 			a.Value = _Real.ModelType.CreateValue();
 			a.Value.Val = 0;

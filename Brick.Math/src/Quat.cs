@@ -486,44 +486,40 @@ namespace Brick.Math
             var x = new Attribute();
             x.Name = Name.Unsafe("x");
             x.Type = _Real.ModelType;
-            var _x = x;
-            _ModelAttributes.x = _x;
-            _x.Value = _Real.ModelType.CreateValue();
-            _x.Value.Val = 0;
-            _x.Value.Name = Name.Unsafe("x");
-            t.AddAttribute(_x);
+            _ModelAttributes.x = x;
+            x.Value = _Real.ModelType.CreateValue();
+            x.Value.Val = 0;
+            x.Value.Name = Name.Unsafe("x");
+            t.AddAttribute(x);
 
             var y = new Attribute();
             y.Name = Name.Unsafe("y");
             y.Type = _Real.ModelType;
-            var _y = y;
-            _ModelAttributes.y = _y;
-            _y.Value = _Real.ModelType.CreateValue();
-            _y.Value.Val = 0;
-            _y.Value.Name = Name.Unsafe("y");
-            t.AddAttribute(_y);
+            _ModelAttributes.y = y;
+            y.Value = _Real.ModelType.CreateValue();
+            y.Value.Val = 0;
+            y.Value.Name = Name.Unsafe("y");
+            t.AddAttribute(y);
 
             var z = new Attribute();
             z.Name = Name.Unsafe("z");
             z.Type = _Real.ModelType;
-            var _z = z;
-            _ModelAttributes.z = _z;
-            _z.Value = _Real.ModelType.CreateValue();
-            _z.Value.Val = 0;
-            _z.Value.Name = Name.Unsafe("z");
-            t.AddAttribute(_z);
+            _ModelAttributes.z = z;
+            z.Value = _Real.ModelType.CreateValue();
+            z.Value.Val = 0;
+            z.Value.Name = Name.Unsafe("z");
+            t.AddAttribute(z);
 
             var w = new Attribute();
             w.Name = Name.Unsafe("w");
             w.Type = _Real.ModelType;
-            var _w = w;
-            _ModelAttributes.w = _w;
-            _w.Value = _Real.ModelType.CreateValue();
+            _ModelAttributes.w = w;
+            w.Value = _Real.ModelType.CreateValue();
             // w defaults to 1, so the default value is the identity rotation, matching
             // _preInitialize.
-            _w.Value.Val = 1;
-            _w.Value.Name = Name.Unsafe("w");
-            t.AddAttribute(_w);
+            w.Value.Val = 1;
+            w.Value.Name = Name.Unsafe("w");
+            t.AddAttribute(w);
 
             var angleAxisMethod = new Method(Name.Unsafe("AngleAxis"));
             angleAxisMethod.Doc = "Create using angle in degrees rotated around axis";
