@@ -20,7 +20,7 @@ namespace Brick.Math
 
     public Double this[int index] { get; set; }
 
-    public Vec3 Foo(double lol);
+    public Vec3 Foo(double val);
 
     public Vec3 Bar();
   }
