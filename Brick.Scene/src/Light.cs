@@ -180,7 +180,7 @@ namespace Brick.Scene {
     /// an unset binding is recognised without storing a flag.
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _generateShadowIsUndefined { get => _generateShadowFn == (System.Delegate)new System.Func<bool>(_undefinedFn_generateShadow); }
+    public bool _generateShadowIsUndefined { get => _generateShadowFn == new System.Func<bool>(_undefinedFn_generateShadow); }
 
     /// <summary>
     /// The position of this `Light`.
@@ -211,7 +211,7 @@ namespace Brick.Scene {
     public bool _positionIsDefault { get => _positionModel == null || _positionModel.IsDefault; }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _positionIsUndefined { get => _positionFn == (System.Delegate)new System.Func<Vec3>(_undefinedFn_position); }
+    public bool _positionIsUndefined { get => _positionFn == new System.Func<Vec3>(_undefinedFn_position); }
 
     /// <summary>
     /// The ambient color of this `Light`.
@@ -242,7 +242,7 @@ namespace Brick.Scene {
     public bool _ambientIsDefault { get => _ambientModel == null || _ambientModel.IsDefault; }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _ambientIsUndefined { get => _ambientFn == (System.Delegate)new System.Func<Vec3>(_undefinedFn_ambient); }
+    public bool _ambientIsUndefined { get => _ambientFn == new System.Func<Vec3>(_undefinedFn_ambient); }
 
     /// <summary>
     /// The specular color of this `Light`.
@@ -273,7 +273,7 @@ namespace Brick.Scene {
     public bool _specularIsDefault { get => _specularModel == null || _specularModel.IsDefault; }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _specularIsUndefined { get => _specularFn == (System.Delegate)new System.Func<Vec3>(_undefinedFn_specular); }
+    public bool _specularIsUndefined { get => _specularFn == new System.Func<Vec3>(_undefinedFn_specular); }
 
     /// <summary>
     /// The diffuse color of this `Light`.
@@ -304,7 +304,7 @@ namespace Brick.Scene {
     public bool _diffuseIsDefault { get => _diffuseModel == null || _diffuseModel.IsDefault; }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _diffuseIsUndefined { get => _diffuseFn == (System.Delegate)new System.Func<Vec3>(_undefinedFn_diffuse); }
+    public bool _diffuseIsUndefined { get => _diffuseFn == new System.Func<Vec3>(_undefinedFn_diffuse); }
 
     /// <summary>
     /// The quadratic attenuation of this `Light`.
@@ -335,7 +335,7 @@ namespace Brick.Scene {
     public bool _quadraticAttenuationIsDefault { get => _quadraticAttenuationModel == null || _quadraticAttenuationModel.IsDefault; }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _quadraticAttenuationIsUndefined { get => _quadraticAttenuationFn == (System.Delegate)new System.Func<double>(_undefinedFn_quadraticAttenuation); }
+    public bool _quadraticAttenuationIsUndefined { get => _quadraticAttenuationFn == new System.Func<double>(_undefinedFn_quadraticAttenuation); }
 
     /// <summary>
     /// The linear attenuation of this `Light`.
@@ -366,7 +366,7 @@ namespace Brick.Scene {
     public bool _linearAttenuationIsDefault { get => _linearAttenuationModel == null || _linearAttenuationModel.IsDefault; }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _linearAttenuationIsUndefined { get => _linearAttenuationFn == (System.Delegate)new System.Func<double>(_undefinedFn_linearAttenuation); }
+    public bool _linearAttenuationIsUndefined { get => _linearAttenuationFn == new System.Func<double>(_undefinedFn_linearAttenuation); }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _generateShadow;
@@ -462,9 +462,9 @@ namespace Brick.Scene {
       // Only colours still bound to the undefined function get the white default; a value or
       // binding set between pre-initialisation and this call is kept. Position gets no default and
       // still throws until set.
-      if (_ambientFn == (System.Delegate)new System.Func<Vec3>(_undefinedFn_ambient)) _ambientFn = () => new Vec3(1,1,1);
-      if (_specularFn == (System.Delegate)new System.Func<Vec3>(_undefinedFn_specular)) _specularFn = () => new Vec3(1,1,1);
-      if (_diffuseFn == (System.Delegate)new System.Func<Vec3>(_undefinedFn_diffuse)) _diffuseFn = () => new Vec3(1,1,1);
+      if (_ambientFn == new System.Func<Vec3>(_undefinedFn_ambient)) _ambientFn = () => new Vec3(1,1,1);
+      if (_specularFn == new System.Func<Vec3>(_undefinedFn_specular)) _specularFn = () => new Vec3(1,1,1);
+      if (_diffuseFn == new System.Func<Vec3>(_undefinedFn_diffuse)) _diffuseFn = () => new Vec3(1,1,1);
       // Defaults are filled in before the base initialisation runs, so the base never sees the
       // undefined functions for the colours.
       base._initialize();
