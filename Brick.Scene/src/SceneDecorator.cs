@@ -262,8 +262,7 @@ namespace Brick.Scene
         // initialized type.
         if (_modelType.LoadState == LoadState.Uninitialized)
         {
-          var t = _modelType;
-          _initModel((EntityType)t);
+          _initModel((EntityType)_modelType);
         }
         return _modelType;} }
 

@@ -48,8 +48,7 @@ namespace Brick.Scene
                 // runs only while the type is still Uninitialized, so later reads skip it.
                 if (_modelType!.LoadState == LoadState.Uninitialized)
                 {
-                    EntityType t = (EntityType)_modelType;
-                    _initModel(t);
+                    _initModel((EntityType)_modelType);
                 }
                 return _modelType;
             }
