@@ -87,11 +87,11 @@ namespace Brick.Geometry
                 }
                 else
                 {
-                    System.Func<double> _evaluationOffset = _radiusFn;
+                    System.Func<double> oldFn = _radiusFn;
                     _radiusFn = _circularEvaluationSentinel<double>;
                     try
                     {
-                        this._radius = _evaluationOffset();
+                        this._radius = oldFn();
                         return this._radius;
                     }
                     catch (CircularEvaluationException ex)
@@ -100,7 +100,7 @@ namespace Brick.Geometry
                     }
                     finally
                     {
-                        _radiusFn = _evaluationOffset;
+                        _radiusFn = oldFn;
                     }
                 }
             }
