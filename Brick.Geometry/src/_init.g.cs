@@ -25,7 +25,7 @@ public static partial class _BrickModule
             if (Instance != null)
             { return; }
 
-            var t0 = Stopwatch.StartNew();
+            var initWatch = Stopwatch.StartNew();
 
             Instance = Module.RegisterRuntimeModule(Name.Unsafe("Geometry"), System.Reflection.Assembly.GetExecutingAssembly());
             Instance.RootNamespace = "brick";
@@ -43,7 +43,7 @@ public static partial class _BrickModule
             if (!alreadyImported)
             { Instance.AddImport(new Module.Import { Name="Scene", Filepath="../Scene", AutoImport=false, ExternalBuild=false, ResolvedModule = Brick.Scene._BrickModule.Instance, }); }
             
-            var t4 = Stopwatch.StartNew();
+            var regWatch = Stopwatch.StartNew();
             
             // All user and automatic module classes are registered here.
             Geometry.registerModel();
@@ -51,9 +51,9 @@ public static partial class _BrickModule
             Frame.registerModel();
             Sphere.registerModel();
             
-            Instance.RegTime = new TimeMetric("reg", t4.Elapsed);
+            Instance.RegTime = new TimeMetric("reg", regWatch.Elapsed);
             Instance.AddMetric(Instance.RegTime);
-            Instance.InitTime = new TimeMetric("init", t0.Elapsed);
+            Instance.InitTime = new TimeMetric("init", initWatch.Elapsed);
             Instance.AddMetric(Instance.InitTime);
 
             Instance.InitState = Module.InitializationState.Initialized;
