@@ -24,7 +24,7 @@ namespace Brick.Visual
                 // The lock plus this check make Init run its body once per process, even with
                 // concurrent callers.
                 if (Instance != null) return;
-                var waitingtime = Stopwatch.StartNew();
+                var inittime = Stopwatch.StartNew();
                 Instance = Module.RegisterRuntimeModule(Name.Unsafe("Visual"), Assembly.GetExecutingAssembly());
                 Instance.RootNamespace = "brick";
                 Instance.FileExcludePatterns = new List<string>();Instance.FileExcludePatterns.Add("Test");
@@ -48,7 +48,7 @@ namespace Brick.Visual
                     Visual.Shape.registerModel();
                     Visual.Sphere.registerModel();
                 Instance.RegTime = new TimeMetric("reg", regtime.Elapsed);Instance.AddMetric(Instance.RegTime);
-                Instance.InitTime = new TimeMetric("init", waitingtime.Elapsed);Instance.AddMetric(Instance.InitTime);
+                Instance.InitTime = new TimeMetric("init", inittime.Elapsed);Instance.AddMetric(Instance.InitTime);
                 // Initialized is set only after all shape models are registered and metrics
                 // recorded.
                 Instance.InitState = Module.InitializationState.Initialized;
