@@ -48,7 +48,7 @@ namespace Brick.Visual
                 registerModel();
                 // Registration runs once per load: after _initModel sets LoadState to Loaded,
                 // later reads skip straight to the cached type.
-                if ((_modelType as Brick.Model).LoadState == LoadState.Uninitialized)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }

@@ -53,7 +53,7 @@ namespace Brick.Visual
                 registerModel();
                 // The type is built once: an Uninitialized state triggers setup, and setup ends by marking
                 // the type Loaded.
-                if ((_modelType as Brick.Model).LoadState == LoadState.Uninitialized)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }

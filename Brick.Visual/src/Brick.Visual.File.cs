@@ -62,7 +62,7 @@ namespace Brick.Visual
             get
             {
                 registerModel();
-                if ((_modelType as Brick.Model).LoadState == LoadState.Uninitialized)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
