@@ -10,7 +10,7 @@ using Xunit;
 namespace Brick.Tests
 {
     /// <summary>
-    /// The program's start (011 Program.Main): the built agxBrickViewer, which the test project's
+    /// The program's start (agxBrickViewer's Program.Main): the built agxBrickViewer, which the test project's
     /// reference copies beside the test assembly, is started as a child process, so pythonnet,
     /// Serilog and SimulationApp's statics live in a process of its own. What a child process can't
     /// show (the engine's simulation) is checked in process through the classes Main hands the
