@@ -48,19 +48,19 @@ public static partial class R {
     double t = Num(sim, "timestamp"), dt = Num(sim, "timestep");
     void fire(string method, int bit, double time) {
       foreach (var l in listeners)
-        if (Enabled(l) && (Mask(l, 6) & bit) != 0) Invoke(l, method, time);
+        if (Enabled(l) && (Mask(l, (int)agxSDK.StepEventListener.ActivationMask.DEFAULT) & bit) != 0) Invoke(l, method, time);
     }
-    fire("preCollide", 1, t);
-    fire("pre", 2, t);
+    fire("preCollide", (int)agxSDK.StepEventListener.ActivationMask.PRE_COLLIDE, t);
+    fire("pre", (int)agxSDK.StepEventListener.ActivationMask.PRE_STEP, t);
     lock (Gate) sim.P["timestamp"] = t + dt;
-    fire("post", 4, t + dt);
-    fire("last", 8, t + dt);
+    fire("post", (int)agxSDK.StepEventListener.ActivationMask.POST_STEP, t + dt);
+    fire("last", (int)agxSDK.StepEventListener.ActivationMask.LAST_STEP, t + dt);
   }
 
   /// <summary>What the viewer does each frame: the GUI listeners' update.</summary>
   static void GuiUpdate(Obj sim) {
     foreach (var l in Listeners(sim, T_GuiListener))
-      if (Enabled(l) && (Mask(l, 1 | 8 | 16) & 16) != 0) Invoke(l, "update", 0f, 0f);
+      if (Enabled(l) && (Mask(l, (int)agxSDK.GuiEventListener.ActivationMask.DEFAULT) & (int)agxSDK.GuiEventListener.ActivationMask.UPDATE) != 0) Invoke(l, "update", 0f, 0f);
   }
 
   static Obj AppSimulation(Obj app, bool create) {
