@@ -2,6 +2,7 @@
 // line entry. Usage: RosBridge [port] (default 9090, the ROS bridge's usual port); it serves
 // ws://127.0.0.1:<port> until Ctrl+C or SIGTERM.
 using System;
+using System.Net;
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -12,7 +13,7 @@ namespace RosBridge
         public static int Main(string[] args)
         {
             int port = 9090;
-            if (args.Length > 1 || (args.Length == 1 && (!int.TryParse(args[0], out port) || port < 0 || port > 65535)))
+            if (args.Length > 1 || (args.Length == 1 && (!int.TryParse(args[0], out port) || port < IPEndPoint.MinPort || port > IPEndPoint.MaxPort)))
             {
                 Console.Error.WriteLine("usage: RosBridge [port]");
                 return 2;
