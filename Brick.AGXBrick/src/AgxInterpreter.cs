@@ -423,8 +423,8 @@ namespace Brick.AGXBrick
 
                 // setAdhesion takes force and overlap together, so the value that was not given is
                 // read back from the material to keep it.
-                var adhesiveForce = (bMaterial.Surface._adhesiveForceIsDefault) ? agxMaterial.getSurfaceMaterial().getAdhesion() : (double)bMaterial.Surface.AdhesiveForce;
-                var adhesiveOverlap = (bMaterial.Surface._adhesiveOverlapIsDefault) ? agxMaterial.getSurfaceMaterial().getAdhesiveOverlap() : (double)bMaterial.Surface.AdhesiveOverlap;
+                var adhesiveForce = (bMaterial.Surface._adhesiveForceIsDefault) ? agxMaterial.getSurfaceMaterial().getAdhesion() : bMaterial.Surface.AdhesiveForce;
+                var adhesiveOverlap = (bMaterial.Surface._adhesiveOverlapIsDefault) ? agxMaterial.getSurfaceMaterial().getAdhesiveOverlap() : bMaterial.Surface.AdhesiveOverlap;
                 agxMaterial.getSurfaceMaterial().setAdhesion(adhesiveForce, adhesiveOverlap);
             }
         }
@@ -461,7 +461,7 @@ namespace Brick.AGXBrick
             // The adhesion call is only made when at least one of the two values was given.
             if (!bContactMaterial._adhesiveForceIsDefault || !bContactMaterial._adhesiveOverlapIsDefault)
             {
-                var adhesiveForce = (bContactMaterial._adhesiveForceIsDefault) ? agxContactMaterial.getAdhesion() : (double)bContactMaterial.AdhesiveForce;
+                var adhesiveForce = (bContactMaterial._adhesiveForceIsDefault) ? agxContactMaterial.getAdhesion() : bContactMaterial.AdhesiveForce;
                 var adhesiveOverlap = (bContactMaterial._adhesiveOverlapIsDefault) ? agxContactMaterial.getAdhesiveOverlap() : bContactMaterial.AdhesiveOverlap;
                 agxContactMaterial.setAdhesion(adhesiveForce, adhesiveOverlap);
             }
@@ -1761,7 +1761,7 @@ namespace Brick.AGXBrick
                         // Create a shaft interaction
                         var shaftInteraction = new BPDT.ShaftActuatorConnector();
                         shaftInteraction.Shaft = gi1d.InputShaft;
-                        shaftInteraction.Body1D = (BPDT.Body1D)gi1d.InputShaft;
+                        shaftInteraction.Body1D = gi1d.InputShaft;
                         shaftInteraction.InternalInertia = gi1d.InternalInertia;
                         // The actuator connector is only added when ActuatorConnectors has no
                         // equal entry, so running this more than once does not pile up duplicates.
@@ -2004,7 +2004,7 @@ namespace Brick.AGXBrick
             }
             else if (c2Dof != null)
             {
-                SetComplianceAndDamping(apInteraction, (Constraint2DOF)c2Dof);
+                SetComplianceAndDamping(apInteraction, c2Dof);
                 return;
             }
 

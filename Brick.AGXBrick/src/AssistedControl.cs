@@ -109,7 +109,7 @@ namespace Brick.AGXBrick
                         targetPosition.Insert(i, pos);
                         // Stiffness is inverted into a compliance, e.g. a stiffness of 1000 gives
                         // 0.001; a stiffness of zero gives infinity.
-                        var operation = new agxModel.InverseDynamics.MoveOperation(bodyMap[_positionInputSignals[i].Body], pos, 1.0f / (double)(_positionInputSignals[i].TranslationalStiffness), 1.0f / (double)(_positionInputSignals[i].RotationalStiffness), _positionInputSignals[i].PositionLimit, _positionInputSignals[i].RotationLimit, _positionInputSignals[i].UseLock);
+                        var operation = new agxModel.InverseDynamics.MoveOperation(bodyMap[_positionInputSignals[i].Body], pos, 1.0f / _positionInputSignals[i].TranslationalStiffness, 1.0f / _positionInputSignals[i].RotationalStiffness, _positionInputSignals[i].PositionLimit, _positionInputSignals[i].RotationLimit, _positionInputSignals[i].UseLock);
                         operations.Add(operation);
                         updatePositions = true;
                     }
@@ -133,12 +133,12 @@ namespace Brick.AGXBrick
                     {
                         if (!_adaptiveInitialized)
                         {
-                            _ids.initializeAdaptiveSolveN(operations, (double)dt);
+                            _ids.initializeAdaptiveSolveN(operations, dt);
                             _adaptiveInitialized = true;
                         }
                         else
                         {
-                            _ids.updateAdaptiveSolveN(operations, (double)dt);
+                            _ids.updateAdaptiveSolveN(operations, dt);
                         }
                     }
                     else
@@ -146,7 +146,7 @@ namespace Brick.AGXBrick
                         // The linear solver works from the current state, so transforms and model
                         // data are synced first; the adaptive path skips this.
                         _ids.sync(agxModel.InverseDynamics.SyncLevel.FULL);
-                        _ids.solveLinearN(operations, (double)dt);
+                        _ids.solveLinearN(operations, dt);
                     }
                     // Restarts playback at the first solved frame.
                     _frameNr = 0;

@@ -309,8 +309,8 @@ public abstract class BrickAssemblyBase
         trimesh.Scale = file.Scaling.X;
         var renderData = AgxInterpreter.CreateTrimeshRenderData(trimesh);
         var localTransform = agx.AffineMatrix4x4.identity();
-        localTransform.setTranslate((agx.Vec3)((Node)file).LocalTransform.Position);
-        localTransform.setRotate((agx.Quat)((Node)file).LocalTransform.Rotation);
+        localTransform.setTranslate((agx.Vec3)file.LocalTransform.Position);
+        localTransform.setRotate((agx.Quat)file.LocalTransform.Rotation);
         var visualGeometry = new agxCollide.Geometry();
         visualGeometry.setEnableCollisions(false);
         visualGeometry.setLocalTransform(localTransform);
@@ -762,11 +762,11 @@ public abstract class BrickAssemblyBase
                             }
                         }
 
-                        if (dof.RelativeAttachment != null && (dof.RelativeAttachment as Charge).Body != null)
+                        if (dof.RelativeAttachment != null && dof.RelativeAttachment.Body != null)
                         {
-                            RigidBody? relativeBody = ((dof.Attachment as Charge).Body == brickBody
-                                ? (dof.RelativeAttachment as Charge).Body as RigidBody
-                                : (dof.Attachment as Charge).Body as RigidBody);
+                            RigidBody? relativeBody = (dof.Attachment.Body == brickBody
+                                ? dof.RelativeAttachment.Body as RigidBody
+                                : dof.Attachment.Body as RigidBody);
                             if (relativeBody != null && (nodeTranslate || nodeRotate))
                             {
                                 Log.Information(body.Name + " is free to " + usedString + " relative " +

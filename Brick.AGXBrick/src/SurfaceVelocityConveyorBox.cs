@@ -104,7 +104,7 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 			// speed gets a default value of 0, while points gets none and stays undefined until
 			// assigned.
 			attribute.Value = Brick._Real.ModelType.CreateValue();
-			attribute.Value.Val = (System.Object)0;
+			attribute.Value.Val = 0;
 			attribute.Value.Name = Brick.Name.Unsafe("speed");
                               
 			t.AddAttribute(attribute);
@@ -124,7 +124,7 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 				// The function runs on every read while _pointsFn is set, so the cached _points
 				// only holds the last result.
 				try { _points = fn(); }
-				catch (CircularEvaluationException ex) { throw new CircularEvaluationException(_pointsModel, ex as CircularEvaluationException); }
+				catch (CircularEvaluationException ex) { throw new CircularEvaluationException(_pointsModel, ex); }
 				finally { _pointsFn = fn; }
 			}
 			return _points;
@@ -133,7 +133,7 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 			// Clearing the function first makes the assigned list win over any bound expression;
 			// otherwise the next read would overwrite it.
 			_pointsFn = null;
-			_points = (ObjList<Vec3>)value;
+			_points = value;
 			// The null-conditional guards reads before _ModelAttributes is set up during static
 			// initialisation.
 			_triggerUpdateEvent(_ModelAttributes?.points);
@@ -159,7 +159,7 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 				// for context.
 				_speedFn = _circularEvaluationSentinel<System.Double>; 
 				try { _speed = fn(); }
-				catch (CircularEvaluationException ex) { throw new CircularEvaluationException(_speedModel, ex as CircularEvaluationException); }
+				catch (CircularEvaluationException ex) { throw new CircularEvaluationException(_speedModel, ex); }
 				finally { _speedFn = fn; }
 			}
 			return _speed;
@@ -168,7 +168,7 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 			// Dropping _speedFn makes the assigned number stick; a bound expression would
 			// otherwise replace it on the next read.
 			_speedFn = null;
-			_speed = (System.Double)value;
+			_speed = value;
 			_triggerUpdateEvent(_ModelAttributes?.speed);
 		}
 	}
@@ -203,7 +203,7 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 	     // points starts bound to a throwing function, so reading Points before assigning it
 	     // raises "points is undefined"; speed starts at 0 with no function.
 	     _pointsFn = _undefinedFn_points; 
-		 _speed = (System.Double)0.0;
+		 _speed = 0.0;
 		 _speedFn = null;
 		}
 	public new void _initialize() { base._initialize(); }
