@@ -195,25 +195,25 @@ namespace Brick.Robotics
             var _motorDamping = new Attribute() { Name = "motorDamping", Type = _Real.ModelType };
             _ModelAttributes.motorDamping = _motorDamping;
             _motorDamping.Value = _Real.ModelType.CreateValue();
-            _motorDamping.Value.Val = (double)100000000.0;
+            _motorDamping.Value.Val = 100000000.0;
             _motorDamping.Value.Name = "motorDamping";
             t.AddAttribute(_motorDamping);
             var _motorFriction = new Attribute() { Name = "motorFriction", Type = _Real.ModelType };
             _ModelAttributes.motorFriction = _motorFriction;
             _motorFriction.Value = _Real.ModelType.CreateValue();
-            _motorFriction.Value.Val = (double)0.0;
+            _motorFriction.Value.Val = 0.0;
             _motorFriction.Value.Name = "motorFriction";
             t.AddAttribute(_motorFriction);
             var _staticJointFriction = new Attribute() { Name = "staticJointFriction", Type = _Real.ModelType };
             _ModelAttributes.staticJointFriction = _staticJointFriction;
             _staticJointFriction.Value = _Real.ModelType.CreateValue();
-            _staticJointFriction.Value.Val = (double)0.0;
+            _staticJointFriction.Value.Val = 0.0;
             _staticJointFriction.Value.Name = "staticJointFriction";
             t.AddAttribute(_staticJointFriction);
             var _maxMotorForce = new Attribute() { Name = "maxMotorForce", Type = _Real.ModelType };
             _ModelAttributes.maxMotorForce = _maxMotorForce;
             _maxMotorForce.Value = _Real.ModelType.CreateValue();
-            _maxMotorForce.Value.Val = (double)Double.PositiveInfinity;
+            _maxMotorForce.Value.Val = Double.PositiveInfinity;
             _maxMotorForce.Value.Name = "maxMotorForce";
             t.AddAttribute(_maxMotorForce);
             var _attachmentStiffness = new Attribute() { Name = "attachmentStiffness", Type = Brick.Physics.Mechanics.InteractionData6D.Stiffness6D.ModelType };
@@ -242,7 +242,7 @@ namespace Brick.Robotics
             var _createJointSensorsOfExternals = new Attribute() { Name = "createJointSensorsOfExternals", Type = _Bool.ModelType };
             _ModelAttributes.createJointSensorsOfExternals = _createJointSensorsOfExternals;
             _createJointSensorsOfExternals.Value = _Bool.ModelType.CreateValue();
-            _createJointSensorsOfExternals.Value.Val = (bool)true;
+            _createJointSensorsOfExternals.Value.Val = true;
             _createJointSensorsOfExternals.Value.Name = "createJointSensorsOfExternals";
             t.AddAttribute(_createJointSensorsOfExternals);
             var _communicationProtocol = new Attribute() { Name = "communicationProtocol", Type = Brick.Robotics.CommunicationProtocol.ModelType };
@@ -1288,13 +1288,13 @@ namespace Brick.Robotics
             // changed together with them.
             _motorStiffness = 2000000000.0;
             _motorStiffnessFn = null;
-            _motorDamping = (double)100000000.0;
+            _motorDamping = 100000000.0;
             _motorDampingFn = null;
-            _motorFriction = (double)0.0;
+            _motorFriction = 0.0;
             _motorFrictionFn = null;
-            _staticJointFriction = (double)0.0;
+            _staticJointFriction = 0.0;
             _staticJointFrictionFn = null;
-            _maxMotorForce = (double)Double.PositiveInfinity;
+            _maxMotorForce = Double.PositiveInfinity;
             _maxMotorForceFn = null;
             // The stiffness is marked undefined here so that initialization can tell it was never
             // set and supply the derived default.
@@ -1303,7 +1303,7 @@ namespace Brick.Robotics
             _attachmentDampingFn = null;
             _inputSignalType = null;
             _inputSignalTypeFn = null;
-            _createJointSensorsOfExternals = (bool)true;
+            _createJointSensorsOfExternals = true;
             _createJointSensorsOfExternalsFn = null;
             _communicationProtocol = null;
             _communicationProtocolFn = null;

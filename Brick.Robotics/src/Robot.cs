@@ -1038,7 +1038,7 @@ namespace Brick.Robotics
 			}
 			if (joint.Connector != null && !Connectors.Contains(joint.Connector))
 			{
-				Add((Brick.Physics.Connector)joint.Connector);
+				Add(joint.Connector);
 			}
 			foreach (Brick.Physics.Connector connector in joint.GetInternalConnectors())
 			{
@@ -1079,7 +1079,7 @@ namespace Brick.Robotics
 				{
 					if (!Bodies.Contains(segment.Body))
 					{
-						Add((Brick.Physics.Body)segment.Body);
+						Add(segment.Body);
 					}
 					CollectMaterials(this, segment.Body);
 					if (defaultArm != null)
@@ -1122,14 +1122,14 @@ namespace Brick.Robotics
 				{
 					if (joint.Connector != null && !Connectors.Contains(joint.Connector))
 					{
-						Add((Brick.Physics.Connector)joint.Connector);
+						Add(joint.Connector);
 					}
 				}
 				foreach (Segment segment in arm.Segments)
 				{
 					if (segment.Body != null && !Bodies.Contains(segment.Body))
 					{
-						Add((Brick.Physics.Body)segment.Body);
+						Add(segment.Body);
 						CollectMaterials(this, segment.Body);
 					}
 				}

@@ -170,12 +170,12 @@ namespace Brick.Robotics
          _v2 = _Bool.ModelType.CreateValue();
          // wantInternalPositioning defaults to false and positionAsBlock to true, the same values
          // _preInitialize writes to the instance fields.
-         _v2.Val = (bool)false;
+         _v2.Val = false;
          _v2.Name = Brick.Name.Unsafe(@"wantInternalPositioning");
          t.DefaultValue.Set(Brick.Name.Unsafe(@"wantInternalPositioning"), _v2);
          Value _v3; // positionAsBlock
          _v3 = _Bool.ModelType.CreateValue();
-         _v3.Val = (bool)true;
+         _v3.Val = true;
          _v3.Name = Brick.Name.Unsafe(@"positionAsBlock");
          t.DefaultValue.Set(Brick.Name.Unsafe(@"positionAsBlock"), _v3);
          // Loaded is set only at the very end, so a throw during setup leaves the type in Loading
