@@ -24,7 +24,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the scene model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _sceneModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("scene"));
+    public global::Brick.Value _sceneModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("scene"));
     /// <summary>
     /// Check if scene is default value
     /// </summary>
@@ -91,7 +91,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the timestep model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _timestepModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("timestep"));
+    public global::Brick.Value _timestepModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("timestep"));
     /// <summary>
     /// Check if timestep is default value
     /// </summary>
@@ -147,7 +147,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the realtimeThrottle model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _realtimeThrottleModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("realtimeThrottle"));
+    public global::Brick.Value _realtimeThrottleModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("realtimeThrottle"));
     /// <summary>
     /// Check if realtimeThrottle is default value
     /// </summary>
@@ -203,7 +203,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the playbackSpeed model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _playbackSpeedModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("playbackSpeed"));
+    public global::Brick.Value _playbackSpeedModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("playbackSpeed"));
     /// <summary>
     /// Check if playbackSpeed is default value
     /// </summary>
@@ -259,7 +259,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the relaxationDuration model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _relaxationDurationModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("relaxationDuration"));
+    public global::Brick.Value _relaxationDurationModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("relaxationDuration"));
     /// <summary>
     /// Check if relaxationDuration is default value
     /// </summary>
@@ -325,7 +325,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the duration model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _durationModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("duration"));
+    public global::Brick.Value _durationModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("duration"));
     /// <summary>
     /// Check if duration is default value
     /// </summary>
@@ -383,7 +383,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the startPaused model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _startPausedModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("startPaused"));
+    public global::Brick.Value _startPausedModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("startPaused"));
     /// <summary>
     /// Check if startPaused is default value
     /// </summary>
@@ -439,7 +439,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the numThreads model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _numThreadsModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("numThreads"));
+    public global::Brick.Value _numThreadsModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("numThreads"));
     /// <summary>
     /// Check if numThreads is default value
     /// </summary>
@@ -497,7 +497,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the agxViewerCliArguments model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _agxViewerCliArgumentsModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("agxViewerCliArguments"));
+    public global::Brick.Value _agxViewerCliArgumentsModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("agxViewerCliArguments"));
     /// <summary>
     /// Check if agxViewerCliArguments is default value
     /// </summary>
@@ -553,7 +553,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the rcs model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _rcsModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("rcs"));
+    public global::Brick.Value _rcsModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("rcs"));
     /// <summary>
     /// Check if rcs is default value
     /// </summary>
@@ -609,7 +609,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the interactiveRemoteClient model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _interactiveRemoteClientModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("interactiveRemoteClient"));
+    public global::Brick.Value _interactiveRemoteClientModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("interactiveRemoteClient"));
     /// <summary>
     /// Check if interactiveRemoteClient is default value
     /// </summary>
@@ -669,7 +669,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     /// Locate the osgViewer model attribute
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public global::Brick.Value _osgViewerModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("osgViewer"));
+    public global::Brick.Value _osgViewerModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("osgViewer"));
     /// <summary>
     /// Check if osgViewer is default value
     /// </summary>
@@ -1293,7 +1293,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
             t.LoadState = global::Brick.LoadState.Loaded;
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public global::Brick.Value _enableModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("enable"));
+        public global::Brick.Value _enableModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("enable"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _enableIsDefault => _enableModel == null || _enableModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -1336,7 +1336,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _enableIsUndefined => _enableFn == _undefinedFn_enable;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public global::Brick.Value _portModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("port"));
+        public global::Brick.Value _portModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("port"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _portIsDefault => _portModel == null || _portModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -1379,7 +1379,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _portIsUndefined => _portFn == _undefinedFn_port;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public global::Brick.Value _allowExternalModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("allowExternal"));
+        public global::Brick.Value _allowExternalModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("allowExternal"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _allowExternalIsDefault => _allowExternalModel == null || _allowExternalModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -1422,7 +1422,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _allowExternalIsUndefined => _allowExternalFn == _undefinedFn_allowExternal;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public global::Brick.Value _authTokenModel => ((global::Brick.EntityValue)_ModelValue)?.LocateElement(global::Brick.Name.Unsafe("authToken"));
+        public global::Brick.Value _authTokenModel => _ModelValue?.LocateElement(global::Brick.Name.Unsafe("authToken"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _authTokenIsDefault => _authTokenModel == null || _authTokenModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
