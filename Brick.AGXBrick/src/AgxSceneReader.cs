@@ -1296,7 +1296,7 @@ namespace Brick.AGXBrick
             agxAssembly = agxAssembly ?? new agxSDK.Assembly();
             agxSimulation = agxSimulation ?? new agxSDK.Simulation(); // temporary context
             // Read the agx file
-            agxSimulation.read(agxFilepath, agxAssembly, 8);
+            agxSimulation.read(agxFilepath, agxAssembly, (ulong)agxSDK.Simulation.ReadSelectionMask.READ_SOLVER);
             InstantiateBrickComponentFromAssembly(agxAssembly, agxSimulation, component);
             if (removeFromSim)
             {
