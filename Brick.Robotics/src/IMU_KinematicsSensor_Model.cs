@@ -56,12 +56,12 @@ public new static Brick.Type ModelType{get{
       t.DefaultValue.Scope=t.Scope;
       t.DefaultValue.Origin=t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer=Expression.Call(t.CompiledConstructor);
-      var _Anon1 = new Attribute(){Name=Brick.Name.Unsafe("frame"),Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType};
-          _ModelAttributes.frame=_Anon1;t.AddAttribute(_Anon1);
+      var frameAttribute = new Attribute(){Name=Brick.Name.Unsafe("frame"),Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType};
+          _ModelAttributes.frame=frameAttribute;t.AddAttribute(frameAttribute);
       // The signal type is the generic Output specialised for Vec3, matching the KinematicsSignal
       // field's type.
-      var _Anon3 = new Attribute(){Name=Brick.Name.Unsafe("kinematicsSignal"),Type=Brick.Signal._Output.ModelType.GetGenericInstance(new Type[]{Brick.Math.Vec3.ModelType})};
-          _ModelAttributes.kinematicsSignal=_Anon3;t.AddAttribute(_Anon3);
+      var kinematicsSignalAttribute = new Attribute(){Name=Brick.Name.Unsafe("kinematicsSignal"),Type=Brick.Signal._Output.ModelType.GetGenericInstance(new Type[]{Brick.Math.Vec3.ModelType})};
+          _ModelAttributes.kinematicsSignal=kinematicsSignalAttribute;t.AddAttribute(kinematicsSignalAttribute);
       t.LoadState=LoadState.Loaded;
     }
     /** Attributes for KinematicsSensor */

@@ -49,45 +49,45 @@ public new static Brick.Type ModelType{get{
       t.DefaultValue.Origin=t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer=Expression.Call(t.CompiledConstructor);
       // No Value is set, so a model that omits attachment leaves it undefined.
-      var _Anon5 = new Attribute(){Name=Brick.Name.Unsafe("attachment"),Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType};
-          _ModelAttributes.attachment=_Anon5;t.AddAttribute(_Anon5);
-      var _Anon7 = new Attribute(){Name=Brick.Name.Unsafe("linearAcceleration"),Type=Brick.Robotics.Sensor.LinearAccelerationSensor.ModelType};
+      var attachmentAttribute = new Attribute(){Name=Brick.Name.Unsafe("attachment"),Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType};
+          _ModelAttributes.attachment=attachmentAttribute;t.AddAttribute(attachmentAttribute);
+      var linearAccelerationAttribute = new Attribute(){Name=Brick.Name.Unsafe("linearAcceleration"),Type=Brick.Robotics.Sensor.LinearAccelerationSensor.ModelType};
           // Unlike attachment, this attribute is added only after its default value is fully
           // built, so it never appears without one.
-          _ModelAttributes.linearAcceleration=_Anon7;
-          _Anon7.Value=Brick.Robotics.Sensor.LinearAccelerationSensor.ModelType.CreateValue();
-          _Anon7.Value.Name=Brick.Name.Unsafe("linearAcceleration");
-          _Anon7.Value.Origin=Brick.Robotics.Sensor.LinearAccelerationSensor.ModelType.DefaultValue;
+          _ModelAttributes.linearAcceleration=linearAccelerationAttribute;
+          linearAccelerationAttribute.Value=Brick.Robotics.Sensor.LinearAccelerationSensor.ModelType.CreateValue();
+          linearAccelerationAttribute.Value.Name=Brick.Name.Unsafe("linearAcceleration");
+          linearAccelerationAttribute.Value.Origin=Brick.Robotics.Sensor.LinearAccelerationSensor.ModelType.DefaultValue;
           // Instances made from this default run the sensor's full constructor, including its init
           // event.
-          _Anon7.Value.LinqCompiledInitializer=Brick.Robotics.Sensor.LinearAccelerationSensor._constructor;
-          ((EntityValue)_Anon7.Value).Set((string)Brick.Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
+          linearAccelerationAttribute.Value.LinqCompiledInitializer=Brick.Robotics.Sensor.LinearAccelerationSensor._constructor;
+          ((EntityValue)linearAccelerationAttribute.Value).Set((string)Brick.Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
             Declaration="this.attachment",Name=Brick.Name.Unsafe("attachment"),
           });
           // The name must match the string set in _default_linearAcceleration so compiled and
           // model defaults agree.
-          var _Anon11=_String.ModelType.CreateValue();
-          _Anon11.Val="linearAcceleration";
-          _Anon11.Name=Brick.Name.Unsafe("name");
-          ((EntityValue)_Anon7.Value).Set((string)Brick.Name.Unsafe("name"),_Anon11);
-          t.AddAttribute(_Anon7);
-      var _Anon9 = new Attribute(){Name=Brick.Name.Unsafe("angularVelocity"),Type=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType};
-          _ModelAttributes.angularVelocity=_Anon9;
+          var linearAccelerationName=_String.ModelType.CreateValue();
+          linearAccelerationName.Val="linearAcceleration";
+          linearAccelerationName.Name=Brick.Name.Unsafe("name");
+          ((EntityValue)linearAccelerationAttribute.Value).Set((string)Brick.Name.Unsafe("name"),linearAccelerationName);
+          t.AddAttribute(linearAccelerationAttribute);
+      var angularVelocityAttribute = new Attribute(){Name=Brick.Name.Unsafe("angularVelocity"),Type=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType};
+          _ModelAttributes.angularVelocity=angularVelocityAttribute;
           // Same layout as linearAcceleration: default sub-value with a reference to the shared
           // attachment and a fixed name.
-          _Anon9.Value=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType.CreateValue();
-          _Anon9.Value.Name=Brick.Name.Unsafe("angularVelocity");
-          _Anon9.Value.Origin=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType.DefaultValue;
-          _Anon9.Value.LinqCompiledInitializer=Brick.Robotics.Sensor.AngularVelocitySensor._constructor;
-          ((EntityValue)_Anon9.Value).Set((string)Brick.Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
+          angularVelocityAttribute.Value=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType.CreateValue();
+          angularVelocityAttribute.Value.Name=Brick.Name.Unsafe("angularVelocity");
+          angularVelocityAttribute.Value.Origin=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType.DefaultValue;
+          angularVelocityAttribute.Value.LinqCompiledInitializer=Brick.Robotics.Sensor.AngularVelocitySensor._constructor;
+          ((EntityValue)angularVelocityAttribute.Value).Set((string)Brick.Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
             Declaration="this.attachment",Name=Brick.Name.Unsafe("attachment"),
           });
           // The name must match the string set in _default_angularVelocity.
-          var _Anon12=_String.ModelType.CreateValue();
-          _Anon12.Val="angularVelocity";
-          _Anon12.Name=Brick.Name.Unsafe("name");
-          ((EntityValue)_Anon9.Value).Set((string)Brick.Name.Unsafe("name"),_Anon12);
-          t.AddAttribute(_Anon9);
+          var angularVelocityName=_String.ModelType.CreateValue();
+          angularVelocityName.Val="angularVelocity";
+          angularVelocityName.Name=Brick.Name.Unsafe("name");
+          ((EntityValue)angularVelocityAttribute.Value).Set((string)Brick.Name.Unsafe("name"),angularVelocityName);
+          t.AddAttribute(angularVelocityAttribute);
       t.LoadState=LoadState.Loaded;
     }
   /** Attributes for IMU */
