@@ -274,7 +274,7 @@ namespace Brick.AGXBrick
                     if (dim != null && dim.get() != null)
                     {
                         var reserveredBody = dim.get().getReservedBody();
-                        if (reserveredBody != null && !agxBodies.Any(bZ => reserveredBody == bZ.get()))
+                        if (reserveredBody != null && !agxBodies.Any(bodyRef => reserveredBody == bodyRef.get()))
                         {
                             agxBodies.Add(new agx.RigidBodyRef(reserveredBody));
                         }
@@ -350,16 +350,16 @@ namespace Brick.AGXBrick
                         {
                             if (!torqueControlledConnectors.Contains(bConnector))
                             {
-                                var des = constraintConnectorMap[bConnector];
+                                var agxConstraint = constraintConnectorMap[bConnector];
                                 // Checks the mapped constraint for null; a connector missing from
                                 // the map makes the lookup above throw instead.
-                                if (des != null)
+                                if (agxConstraint != null)
                                 {
                                     torqueControlledConnectors.Add(bConnector);
-                                    torqueControlledConstraints.Add(new agx.ConstraintRef(des));
+                                    torqueControlledConstraints.Add(new agx.ConstraintRef(agxConstraint));
 
-                                    var hinge = des.asHinge();
-                                    var prism = des.asPrismatic();
+                                    var hinge = agxConstraint.asHinge();
+                                    var prism = agxConstraint.asPrismatic();
                                     agx.TargetSpeedController speedController = null;
                                     agx.LockController lockController = null;
 

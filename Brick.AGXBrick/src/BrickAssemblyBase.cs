@@ -1064,8 +1064,8 @@ public abstract class BrickAssemblyBase
 
         if (Path.GetExtension(assertedAbsoluteFilepath) == ".urdf")
         {
-            var fbUrdfMdl = externalComponent as UrdfModel;
-            if (fbUrdfMdl != null) return fbUrdfMdl.InstantiateBrickComponent(AgxSimulation, AgxAssembly);
+            var urdfModel = externalComponent as UrdfModel;
+            if (urdfModel != null) return urdfModel.InstantiateBrickComponent(AgxSimulation, AgxAssembly);
         }
 
         throw new Exception("Failed to load external: " + externalComponent.ExternalFilepath);
@@ -1254,12 +1254,12 @@ public abstract class BrickAssemblyBase
         bBody.SetParent(parentComponent);
         parentComponent.Add(bBody);
 
-        Physics.Component? pirIter = parentComponent.Parent as Physics.Component;
+        Physics.Component? parentIter = parentComponent.Parent as Physics.Component;
         // The body is added to every ancestor component that lacks it.
-        while (pirIter != null)
+        while (parentIter != null)
         {
-            if (!pirIter.Bodies.Contains(bBody)) pirIter.Add(bBody);
-            pirIter = pirIter.Parent as Physics.Component;
+            if (!parentIter.Bodies.Contains(bBody)) parentIter.Add(bBody);
+            parentIter = parentIter.Parent as Physics.Component;
         }
 
         RigidBody? bRigidBody = bBody as RigidBody;
@@ -1362,11 +1362,11 @@ public abstract class BrickAssemblyBase
         tmpComponent.Connectors.Remove(apConnector);
         component.Add(apConnector);
         // The connector is added to every ancestor component that lacks it.
-        Physics.Component? pirIter = component.Parent as Physics.Component;
-        while (pirIter != null)
+        Physics.Component? parentIter = component.Parent as Physics.Component;
+        while (parentIter != null)
         {
-            if (!pirIter.Connectors.Contains(apConnector)) pirIter.Add(apConnector);
-            pirIter = pirIter.Parent as Physics.Component;
+            if (!parentIter.Connectors.Contains(apConnector)) parentIter.Add(apConnector);
+            parentIter = parentIter.Parent as Physics.Component;
         }
 
         ExternalConnectorUtils.ExtendAgxConstraint(agxConstraint, apConnector, _bodyMap);
@@ -2484,8 +2484,8 @@ public abstract class BrickAssemblyBase
 
         agx.Vec3 relativeData = new agx.Vec3();
 
-        var pirParent = bRBAO.Attachment.Parent as Brick.Physics.Mechanics.RigidBody;
-        var agxParent = GetAgxBody(pirParent);
+        var bParent = bRBAO.Attachment.Parent as Brick.Physics.Mechanics.RigidBody;
+        var agxParent = GetAgxBody(bParent);
 
         // Update signals
         if (bRBAO is AttachmentLinearAccelerationOutput lAccelOut)

@@ -46,9 +46,9 @@ namespace Brick.Robotics
                 Joints.Add(j);
             }
 
-            var joinsndrs = this.CollectJointSensors();
+            var jointSensors = this.CollectJointSensors();
             // Joint sensors merge into the equipment's own list without duplicates.
-            Sensor.AppendUniqueSensors(joinsndrs, Sensors);
+            Sensor.AppendUniqueSensors(jointSensors, Sensors);
             
         }
     }
