@@ -804,8 +804,8 @@ public abstract class BrickAssemblyBase
                 var isContained = false;
                 foreach (var bodyInComponent in component.Bodies)
                 {
-                    if (bodyInComponent is not Brick.Physics.DriveTrain.Body1D body2D ||
-                        !_1DBodyMap.Contains(body2D) || _1DBodyMap[body2D] != _1DBodyMap[body1D]) continue;
+                    if (bodyInComponent is not Brick.Physics.DriveTrain.Body1D otherBody1D ||
+                        !_1DBodyMap.Contains(otherBody1D) || _1DBodyMap[otherBody1D] != _1DBodyMap[body1D]) continue;
                     isContained = true;
                     break;
                 }
@@ -1487,9 +1487,9 @@ public abstract class BrickAssemblyBase
             }
         }
 
-        foreach (var (b1D, body1D) in _1DGearMap)
+        foreach (var (iact1D, agxGear) in _1DGearMap)
         {
-            if (body1D is agxDriveTrain.HolonomicGear gear)
+            if (agxGear is agxDriveTrain.HolonomicGear gear)
             {
                 // Holonomic gears are rebound after bodies move so they do not pull back to old
                 // relative angles.
@@ -1497,9 +1497,9 @@ public abstract class BrickAssemblyBase
             }
         }
 
-        foreach (var (rb, body1D) in _1DBodyMap)
+        foreach (var (bBody1D, agxUnit) in _1DBodyMap)
         {
-            if (body1D is agxDriveTrain.Shaft shaft)
+            if (agxUnit is agxDriveTrain.Shaft shaft)
             {
                 // Shaft angles restart at zero after repositioning.
                 shaft.setAccumulatedAngle(0);
@@ -2392,7 +2392,7 @@ public abstract class BrickAssemblyBase
         // Drivetrain inputs are set in a second critical section after all constraint inputs.
         lock (SyncLockSingleton.Instance.SyncLock)
         {
-            foreach (var (iact1D, body1D) in _1DBodyMap)
+            foreach (var (bBody1D, agxUnit) in _1DBodyMap)
             {
                 var motorTorque = 0.0;
                 foreach (var assistedController in _assistedControllers)
@@ -2401,7 +2401,7 @@ public abstract class BrickAssemblyBase
                     var foundUnit = false;
                     foreach (var (unit, np) in assistedController.MotorTorqueMap)
                     {
-                        if (body1D == unit)
+                        if (agxUnit == unit)
                         {
                             motorTorque = np;
                             foundUnit = true;
@@ -2415,37 +2415,37 @@ public abstract class BrickAssemblyBase
                         break;
                 }
 
-                if (iact1D is Brick.Physics.DriveTrain.FixedVelocityEngine fve1D)
+                if (bBody1D is Brick.Physics.DriveTrain.FixedVelocityEngine fve1D)
                 {
-                    if (body1D is agxDriveTrain.FixedVelocityEngine agxEngine)
+                    if (agxUnit is agxDriveTrain.FixedVelocityEngine agxEngine)
                     {
                         agxEngine.setTargetRpm(fve1D.TargetRPM);
                         agxEngine.setTorqueRange(new RangeReal(-fve1D.MaxTorque, fve1D.MaxTorque));
                     }
                 }
-                else if (iact1D is Brick.Physics.DriveTrain.Engine eng1D)
+                else if (bBody1D is Brick.Physics.DriveTrain.Engine eng1D)
                 {
-                    if (body1D is agxDriveTrain.Engine agxEngine)
+                    if (agxUnit is agxDriveTrain.Engine agxEngine)
                     {
                         agxEngine.setIdleRPM(eng1D.IdleRPM);
                         agxEngine.setThrottle(eng1D.Throttle);
                     }
                 }
-                else if (iact1D is LowLevelTorqueMotor tqMot)
+                else if (bBody1D is LowLevelTorqueMotor tqMot)
                 {
                     // The low-level motor runs its inner torque loop each step with the timestep
                     // and assisted torque, and adds the result as a load on the engine shaft.
-                    if (body1D is agxDriveTrain.Engine engine)
+                    if (agxUnit is agxDriveTrain.Engine engine)
                     {
                         // Run low level PID-controller and add effect to shaft
                         var retVal = tqMot.InnerTorqueLoop(simulationTimestep, motorTorque);
                         engine.getRotationalDimension().addLoad(retVal);
                     }
                 }
-                else if (iact1D is TorqueDrivenEngine tdEngine)
+                else if (bBody1D is TorqueDrivenEngine tdEngine)
                 {
                     // Set torque as rhs. torqueload
-                    if (body1D is agxDriveTrain.Engine engine)
+                    if (agxUnit is agxDriveTrain.Engine engine)
                     {
                         // The engine's torque plus any assisted torque is applied as a load each
                         // step.
@@ -2521,20 +2521,20 @@ public abstract class BrickAssemblyBase
         var agxConstraint = GetAgxConstraint(bCVO.Connector);
         if (agxConstraint == null) return;
 
-        var torqueData1 = new agx.Vec3();
-        var forceData1 = new agx.Vec3();
-        agxConstraint.getLastForce(0, ref torqueData1, ref forceData1);
+        var forceData = new agx.Vec3();
+        var torqueData = new agx.Vec3();
+        agxConstraint.getLastForce(0, ref forceData, ref torqueData);
 
         var relevantData = new agx.Vec3();
         if (bCVO is ForceVectorOutput)
         {
             // ForceVectorOutput takes the first vector from getLastForce and the other outputs the
             // second.
-            relevantData = torqueData1;
+            relevantData = forceData;
         }
         else
         {
-            relevantData = forceData1;
+            relevantData = torqueData;
         }
 
         UpdateVectorOutputSignal(bCVO.ReferenceRigidBody, bCVO, relevantData);
@@ -2669,7 +2669,7 @@ public abstract class BrickAssemblyBase
                         // Starting at -1 means the first contact point always replaces it, and the
                         // measurement is valid only if some depth is 0 or more.
                         var maxDepth = -1.0;
-                        var depthNormal = new Vec3();
+                        var contactPosition = new Vec3();
                         foreach (var agxGeomContact in agxGeomContactPtrVector)
                         {
                             if (agxGeomContact.points().size() == 0) continue;
@@ -2686,22 +2686,22 @@ public abstract class BrickAssemblyBase
                                 // The reported position is moved half the depth along the normal
                                 // from the contact point, between the two surfaces.
                                 var avgContactPos = cPoints.at(idx).getPoint() + nv * cPoints.at(idx).getDepth() * 0.5;
-                                depthNormal = new Vec3(avgContactPos[0], avgContactPos[1], avgContactPos[2]);
+                                contactPosition = new Vec3(avgContactPos[0], avgContactPos[1], avgContactPos[2]);
                             }
                         }
 
                         cdOut.SetMeasurement(maxDepth, maxDepth >= 0);
                         if (cdOut is ContactDistanceOutput cDistOut)
                         {
-                            cDistOut.SetContactPosition(depthNormal);
+                            cDistOut.SetContactPosition(contactPosition);
                         }
                     }
                 }
             }
 
-            foreach (var (connector, agxConstraint) in _brickInteractionAgxConstraintMap)
+            foreach (var (iact, agxConstraint) in _brickInteractionAgxConstraintMap)
             {
-                if (connector is AttachmentPairInteraction.Interaction1D cast1D)
+                if (iact is AttachmentPairInteraction.Interaction1D cast1D)
                 {
                     var agxHinge = agxConstraint.asHinge();
                     var agxPrismatic = agxConstraint.asPrismatic();
@@ -2741,7 +2741,7 @@ public abstract class BrickAssemblyBase
                         }
                         else
                         {
-                            throw new BrickException($"[{connector}] Cannot get angle of unknown AGX constraint {agxConstraint}");
+                            throw new BrickException($"[{iact}] Cannot get angle of unknown AGX constraint {agxConstraint}");
                         }
                     }
                     else if (cast1D is AttachmentPairInteraction.LockInteraction1D lock1D)
@@ -2788,11 +2788,11 @@ public abstract class BrickAssemblyBase
                 }
             }
 
-            foreach (var (iact1D, body1D) in _1DBodyMap)
+            foreach (var (bBody1D, agxUnit) in _1DBodyMap)
             {
-                if (iact1D is RotatingBody1D rotFvt)
+                if (bBody1D is RotatingBody1D rotFvt)
                 {
-                    if (body1D is cylaRia.RotationalUnit rotUnit)
+                    if (agxUnit is cylaRia.RotationalUnit rotUnit)
                     {
                         rotFvt.RPM = rotUnit.getRPM();
                     }
@@ -2800,7 +2800,7 @@ public abstract class BrickAssemblyBase
 
                 // The torque motor's callback gets the current force of the holonomic gear its
                 // reference points at; this assumes that gear interaction is in the gear map.
-                if (iact1D is LowLevelTorqueMotor torMotIntFvt)
+                if (bBody1D is LowLevelTorqueMotor torMotIntFvt)
                 {
                     if (_1DGearMap[torMotIntFvt.GearReference.Interaction] is HolonomicGear gear)
                     {
@@ -2896,8 +2896,8 @@ public abstract class BrickAssemblyBase
 
     public List<Vec3> CollectForcesAndTorques(AttachmentPairConnector attachmentPairConnector, RigidBody rb)
     {
-        var t = new agx.Vec3(0, 0, 0);
-        var f = new agx.Vec3(0, 0, 0);
+        var force = new agx.Vec3(0, 0, 0);
+        var torque = new agx.Vec3(0, 0, 0);
         List<Vec3> data;
         if (!_brickInteractionAgxConstraintMap.ContainsKey(attachmentPairConnector.MainInteraction))
             return null; //Jacobians are hosted by the secondary constriant. They have references to which main constraints they affect.
@@ -2911,14 +2911,14 @@ public abstract class BrickAssemblyBase
                 // forces.
                 if (body.getName() == rb.Name)
                 {
-                    agxConstraint.getLastForce(body, ref t, ref f);
-                    // The list holds torque and force in world frame, then both in the body's
+                    agxConstraint.getLastForce(body, ref force, ref torque);
+                    // The list holds force and torque in world frame, then both in the body's
                     // frame.
                     data = new List<Vec3>();
-                    data.Add(new Vec3(t));
-                    data.Add(new Vec3(f));
-                    data.Add(new Vec3(body.getFrame().transformVectorToLocal(t)));
-                    data.Add(new Vec3(body.getFrame().transformVectorToLocal(f)));
+                    data.Add(new Vec3(force));
+                    data.Add(new Vec3(torque));
+                    data.Add(new Vec3(body.getFrame().transformVectorToLocal(force)));
+                    data.Add(new Vec3(body.getFrame().transformVectorToLocal(torque)));
                     return data;
                 }
             }
