@@ -98,10 +98,10 @@ namespace Brick.AGXBrick
                     massIsDefault |= (bRigidBody.AutoGenerateMass && bMassProperties3DOffDiag._effectiveMassIsDefault);
 
                     // Are all off diagonal definitions set to default
-                    bool inertiaOffDiagonalIsSet = bMassProperties3DOffDiag._inertia12_21IsDefault &&
+                    bool inertiaOffDiagonalIsDefault = bMassProperties3DOffDiag._inertia12_21IsDefault &&
                                                bMassProperties3DOffDiag._inertia13_31IsDefault &&
                                                bMassProperties3DOffDiag._inertia23_32IsDefault;
-                    inertiaIsDefault |= (bRigidBody.AutoGenerateMass && inertiaOffDiagonalIsSet);
+                    inertiaIsDefault |= (bRigidBody.AutoGenerateMass && inertiaOffDiagonalIsDefault);
                 }
 
                 if (!bRigidBody.AutoGenerateMass)
@@ -838,34 +838,33 @@ namespace Brick.AGXBrick
         }
 
         /// <summary>
-        /// The vertex x and y span sets planar texture coordinates: minVal holds min/max of x and
-        /// maxVal holds min/max of y.
+        /// The vertex x and y span sets planar texture coordinates: xRange holds min/max of x and
+        /// yRange holds min/max of y.
         /// </summary>
         private static void CalculateTextureCoordinates(agxCollide.RenderData garriTixData)
         {
-            // minVal holds the x range and maxVal holds the y range of the vertices
-            var minVal = new Brick.Math.Vec2();
-            minVal.X = double.MaxValue;
-            minVal.Y = double.MinValue;
-            var maxVal = new Brick.Math.Vec2();
+            var xRange = new Brick.Math.Vec2();
+            xRange.X = double.MaxValue;
+            xRange.Y = double.MinValue;
+            var yRange = new Brick.Math.Vec2();
             // The y minimum starts at MaxValue and the maximum at MinValue, so the first vertex
             // sets both.
-            maxVal.X = double.MaxValue;
-            maxVal.Y = double.MinValue;
+            yRange.X = double.MaxValue;
+            yRange.Y = double.MinValue;
 
             foreach (Vec3 v in garriTixData.getVertexArray())
             {
                 // Only two texture coordinates
-                minVal.X = System.Math.Min(minVal.X, v.x);
-                minVal.Y = System.Math.Max(minVal.Y, v.x);
-                maxVal.X = System.Math.Min(maxVal.X, v.y);
-                maxVal.Y = System.Math.Max(maxVal.Y, v.y);
+                xRange.X = System.Math.Min(xRange.X, v.x);
+                xRange.Y = System.Math.Max(xRange.Y, v.x);
+                yRange.X = System.Math.Min(yRange.X, v.y);
+                yRange.Y = System.Math.Max(yRange.Y, v.y);
 
             }
 
             Vec2 denom = new Vec2();
-            denom.x = minVal.Y - minVal.X;
-            denom.y = maxVal.Y - maxVal.X;
+            denom.x = xRange.Y - xRange.X;
+            denom.y = yRange.Y - yRange.X;
 
             // Avoid division by zero
             Vec2 scale = new Vec2();
@@ -886,8 +885,8 @@ namespace Brick.AGXBrick
 
 
             Vec2 off = new Vec2();
-            off.x = minVal.X;
-            off.y = maxVal.X;
+            off.x = xRange.X;
+            off.y = yRange.X;
 
             Vec2Vector v2v = new Vec2Vector();
             foreach (Vec3 v in garriTixData.getVertexArray())

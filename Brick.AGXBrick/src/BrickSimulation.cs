@@ -472,20 +472,20 @@ namespace Brick.AGXBrick {
 
       // Each removal is attempted independently, and a field is cleared only when its removal
       // succeeded, so a failed removal can be retried.
-      var success = AgxSimulation.remove(_preCollideCallback);
-      if (success)
+      var preCollideRemoved = AgxSimulation.remove(_preCollideCallback);
+      if (preCollideRemoved)
         _preCollideCallback = null;
       else
         Log.Warning("Could not remove sync-input callback from BrickSimulation");
       
-      var success_1 = AgxSimulation.remove(_postStepCallback);
-      if (success_1)
+      var postStepRemoved = AgxSimulation.remove(_postStepCallback);
+      if (postStepRemoved)
         _postStepCallback = null;
       else
         Log.Warning("Could not remove sync-output callback from BrickSimulation");
 
       // True only when both callbacks were removed.
-      return success && success_1;
+      return preCollideRemoved && postStepRemoved;
     }
 
     protected override void AddAgxGeometry(agxCollide.Geometry geometry) {
