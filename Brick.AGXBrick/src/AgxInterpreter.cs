@@ -1496,9 +1496,7 @@ namespace Brick.AGXBrick
 
             if (bCm is IterativeProjectedConeFrictionContactMaterial)
             {
-                var agxIterativeProjectedConeFriction = new agx.IterativeProjectedConeFriction(agx.FrictionModel.SolveType.SPLIT);
-
-                fm = agxIterativeProjectedConeFriction;
+                fm = new agx.IterativeProjectedConeFriction(agx.FrictionModel.SolveType.SPLIT);
             }
             else
             {

@@ -393,8 +393,7 @@ namespace Brick.AGXBrick {
     /// </summary>
     public Brick.Physics.Component LoadExternalAgxScene(string fileName) {
       // The component is returned without being added to this simulation. The caller must add it.
-      var component = AgxSceneReader.InstantiateBrickComponent(fileName, null, null, null);
-      return component;
+      return AgxSceneReader.InstantiateBrickComponent(fileName, null, null, null);
     }
 
     public void SetTimeStep(double timeStep) {
