@@ -1309,7 +1309,7 @@ namespace Brick.AGXBrick
                 {
                     // With no decomposition the trimesh warnings stay quiet unless a decomposed
                     // trimesh asks to see them; then the level is set to zero.
-                    var debugLoggingLevel = 16u;
+                    var debugLoggingLevel = (uint)agxCollide.Trimesh.TrimeshOptionsFlags.NO_WARNINGS;
                     if (decomposedTrimesh != null && decomposedTrimesh.ShowWarnings)
                     {
                         debugLoggingLevel = 0u;
