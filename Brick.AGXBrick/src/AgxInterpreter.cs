@@ -1308,13 +1308,13 @@ namespace Brick.AGXBrick
                 else
                 {
                     // With no decomposition the trimesh warnings stay quiet unless a decomposed
-                    // trimesh asks to see them; then the level is set to zero.
-                    var debugLoggingLevel = (uint)agxCollide.Trimesh.TrimeshOptionsFlags.NO_WARNINGS;
+                    // trimesh asks to see them; then the options are set to zero.
+                    var trimeshOptions = (uint)agxCollide.Trimesh.TrimeshOptionsFlags.NO_WARNINGS;
                     if (decomposedTrimesh != null && decomposedTrimesh.ShowWarnings)
                     {
-                        debugLoggingLevel = 0u;
+                        trimeshOptions = 0u;
                     }
-                    agxGeometry = new Geometry(new Trimesh(agxVertices, agxIndices, "trimesh", debugLoggingLevel));
+                    agxGeometry = new Geometry(new Trimesh(agxVertices, agxIndices, "trimesh", trimeshOptions));
                 }
             }
             else if (bGeom is BPGeo.Plane plane)
