@@ -1968,10 +1968,10 @@ public abstract class BrickAssemblyBase
         
         foreach (var oneBodyTire in recs.OfType<OneBodyTire>())
         {
-            var tbt = AgxInterpreter.CreateAgxOneBodyTire(oneBodyTire, _bodyMap);
-            if (tbt != null)
+            var obt = AgxInterpreter.CreateAgxOneBodyTire(oneBodyTire, _bodyMap);
+            if (obt != null)
             {
-                AddAgxOneBodyTire(tbt);
+                AddAgxOneBodyTire(obt);
             }
         }
     }
