@@ -277,7 +277,7 @@ namespace Brick.AGXBrick
             // The default value is built through the compiled constructor.
             t.DefaultValue.ValFn = _constructor;
             t.DefaultValue.Scope = t.Scope;
-            t.DefaultValue.Origin = ((Value)t.Origin.DefaultValue);
+            t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = Expression.Call((t.CompiledConstructor));
             // Init attributes
             {

@@ -44,7 +44,7 @@ public partial class HingeJoint : Joint, IHingeJoint
 	public override void SetPosition(double newPosition)
 	{
 		base.SetPosition(newPosition);
-		((RotationalPairConnector)HingeConnector).Angle = newPosition;
+		HingeConnector.Angle = newPosition;
 	}
 
 	public HingeJoint(_OnlyAllocate c) : base(c) { }

@@ -122,9 +122,9 @@ public partial class IMU: Equipment,IIMU
   {
     if(_initialized)return;
     _initialized=true;
-    if(_transform!=null){((Brick.Object)_transform)._TriggerOnInit();}
-    if(_localTransform!=null){((Brick.Object)_localTransform)._TriggerOnInit();}
-    if(_attachment!=null){((Brick.Object)_attachment)._TriggerOnInit();}
+    if(_transform!=null){_transform._TriggerOnInit();}
+    if(_localTransform!=null){_localTransform._TriggerOnInit();}
+    if(_attachment!=null){_attachment._TriggerOnInit();}
     if(_linearAcceleration!=null){_linearAcceleration._TriggerOnInit();}
     if(_angularVelocity!=null){_angularVelocity._TriggerOnInit();}
     _TriggerDynamicChildrenOnInit();
@@ -195,8 +195,8 @@ public partial class IMU: Equipment,IIMU
     {
       if(_initialized)return;
       _initialized=true;
-      if(_frame!=null){((Brick.Object)_frame)._TriggerOnInit();}
-      if(_kinematicsSignal!=null){((Brick.Object)_kinematicsSignal)._TriggerOnInit();}
+      if(_frame!=null){_frame._TriggerOnInit();}
+      if(_kinematicsSignal!=null){_kinematicsSignal._TriggerOnInit();}
       _TriggerDynamicChildrenOnInit();
       OnInit();
     }

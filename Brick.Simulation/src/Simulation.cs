@@ -758,7 +758,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
     {
         t.lDebug("Register compiled model");
         t.LoadState = global::Brick.LoadState.Loading;
-        ((global::Brick.Node)t).Doc = "";
+        t.Doc = "";
         t.CompiledConstructor = typeof(global::Brick.Simulation.Simulation).GetMethod("_constructor", global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
         t.CompiledPreConstructor = typeof(global::Brick.Simulation.Simulation).GetMethod("_preConstructor", global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
         t.CompiledPreInitializer = typeof(global::Brick.Simulation.Simulation).GetMethod("_preInitialize", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
@@ -1228,7 +1228,7 @@ public partial class Simulation : global::Brick.Object, ISimulation, global::Bri
         {
             t.lDebug("Register compiled model");
             t.LoadState = global::Brick.LoadState.Loading;
-            ((global::Brick.Node)t).Doc = "";
+            t.Doc = "";
             t.CompiledConstructor = typeof(global::Brick.Simulation.Simulation.RemoteCommandServer).GetMethod("_constructor", global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
             t.CompiledPreConstructor = typeof(global::Brick.Simulation.Simulation.RemoteCommandServer).GetMethod("_preConstructor", global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
             t.CompiledPreInitializer = typeof(global::Brick.Simulation.Simulation.RemoteCommandServer).GetMethod("_preInitialize", global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic);
