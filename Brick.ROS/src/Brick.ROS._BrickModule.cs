@@ -24,15 +24,15 @@ namespace Brick.ROS
 				// Imports are added only when none were loaded yet, so a second path here does not
 				// list them twice.
 				Module.Init();
-				var _initImports = !Instance.Imports.IsEmpty();
+				var hasImports = !Instance.Imports.IsEmpty();
 				// Each dependency module is initialized before its import entry is added, so
 				// ResolvedModule is never null.
 				Brick.Math._BrickModule.Init();
-				if(!_initImports) Instance.AddImport(new bC.Module.Import {Name = "Math", Filepath = "../Math", AutoImport = true, ExternalBuild = false, ResolvedModule = Brick.Math._BrickModule.Instance});
+				if(!hasImports) Instance.AddImport(new bC.Module.Import {Name = "Math", Filepath = "../Math", AutoImport = true, ExternalBuild = false, ResolvedModule = Brick.Math._BrickModule.Instance});
 				Brick.Scene._BrickModule.Init();
-				if(!_initImports) Instance.AddImport(new bC.Module.Import {Name = "Scene", Filepath = "../Scene", AutoImport = false, ExternalBuild = false, ResolvedModule = Brick.Scene._BrickModule.Instance});
+				if(!hasImports) Instance.AddImport(new bC.Module.Import {Name = "Scene", Filepath = "../Scene", AutoImport = false, ExternalBuild = false, ResolvedModule = Brick.Scene._BrickModule.Instance});
 				Brick.Signal._BrickModule.Init();
-				if(!_initImports) Instance.AddImport(new bC.Module.Import {Name = "Signal", Filepath = "../Signal", AutoImport = false, ExternalBuild = false, ResolvedModule = Brick.Signal._BrickModule.Instance});
+				if(!hasImports) Instance.AddImport(new bC.Module.Import {Name = "Signal", Filepath = "../Signal", AutoImport = false, ExternalBuild = false, ResolvedModule = Brick.Signal._BrickModule.Instance});
 				
 				var stopwatchRegister = System.Diagnostics.Stopwatch.StartNew();
 				

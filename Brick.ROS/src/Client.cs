@@ -157,11 +157,11 @@ namespace Brick.ROS
 
 		public void Advertise(string topic, string type)
 		{
-			var unadv = new Hashtable();
-			unadv.Add("op", "advertise");
-			unadv.Add("topic", topic);
-			unadv.Add("type", type);
-			Send(unadv);
+			var advertise = new Hashtable();
+			advertise.Add("op", "advertise");
+			advertise.Add("topic", topic);
+			advertise.Add("type", type);
+			Send(advertise);
 			advertisedTopics.Add(topic);
 			Log.Information("ROS topic advertised: " + topic);
 		}
@@ -189,21 +189,21 @@ namespace Brick.ROS
 
 		public void Subscribe(string topic, string type)
 		{
-			var unadv = new Hashtable();
-			unadv.Add("op", "subscribe");
-			unadv.Add("topic", topic);
-			unadv.Add("type", type);
-			Send(unadv);
+			var subscribe = new Hashtable();
+			subscribe.Add("op", "subscribe");
+			subscribe.Add("topic", topic);
+			subscribe.Add("type", type);
+			Send(subscribe);
 			subscribedTopics.Add(topic);
 			Log.Information("ROS topic subscribed: " + topic);
 		}
 
 		public void Unsubscribe(string topic)
 		{
-			var unadv = new Hashtable();
-			unadv.Add("op", "unsubscribe");
-			unadv.Add("topic", topic);
-			Send(unadv);
+			var unsubscribe = new Hashtable();
+			unsubscribe.Add("op", "unsubscribe");
+			unsubscribe.Add("topic", topic);
+			Send(unsubscribe);
 			Log.Information("ROS topic unsubscribed: " + topic);
 		}
 

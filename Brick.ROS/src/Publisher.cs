@@ -188,11 +188,11 @@ namespace Brick.ROS
             
                 // Only stamped results get a header; the header type follows RosVersion, and any
                 // other version leaves it unset.
-                if (message is StampedMessage std_msg) {
+                if (message is StampedMessage stampedMessage) {
                     if (RosVersion is ROSVersion.ROS2) {
-                        std_msg.header = new ROS2Header(timeStamp);
+                        stampedMessage.header = new ROS2Header(timeStamp);
                     } else if (RosVersion is ROSVersion.ROS) {
-                        std_msg.header = new ROSHeader(timeStamp, seq);
+                        stampedMessage.header = new ROSHeader(timeStamp, seq);
                     }
                     // The sequence number advances on every stamped message for either version,
                     // though only the ROS header takes it.

@@ -176,15 +176,15 @@ namespace Brick.ROS
                 return;
             }
             else if (signal is Input<Quat>) {
-                Input<Quat> vec3 = (Input<Quat>)signal;
+                Input<Quat> quat = (Input<Quat>)signal;
                 Quaternion q = jMessage.ToObject<Quaternion>();
-                vec3.SetData(q.ToBrickQuat());
+                quat.SetData(q.ToBrickQuat());
                 return;
             }
             else if (signal is Input<Transform>) {
-                Input<Transform> vec3 = (Input<Transform>)signal;
+                Input<Transform> transform = (Input<Transform>)signal;
                 Pose frame = jMessage.ToObject<Pose>();
-                vec3.SetData(frame.ToBrickTransform());
+                transform.SetData(frame.ToBrickTransform());
                 return;
             }
             else {
