@@ -302,21 +302,21 @@ namespace Brick.Signal
 		#region SetData (double data)
 		public override void SetData(double data)
 		{
-			var args = data;
+			var normalizedAngle = data;
 			// Out-of-range input is clamped with a warning instead of rejected, so the desired
 			// angle never leaves [MinAngle, MaxAngle] for such input.
 			if(data > 1d)
 			{
 				Serilog.Log.Warning($"{this} Steering input is {data} but should be lower than 1. Clamping to 1.");
-				args = 1d;
+				normalizedAngle = 1d;
 			}
 			else if(data < -1d)
 			{
 				Serilog.Log.Warning($"{this} Steering input is {data} but should be higher than -1. Clamping to -1.");
-				args = -1d;
+				normalizedAngle = -1d;
 			}
 			// Reading Motor, MaxAngle and MinAngle here throws if any of them is still undefined.
-			Motor.DesiredAngle = GetAngle(args);
+			Motor.DesiredAngle = GetAngle(normalizedAngle);
 		}
 		#endregion // SetData (double data)
 

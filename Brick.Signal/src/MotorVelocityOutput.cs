@@ -54,14 +54,14 @@ namespace Brick.Signal {
 			t.DefaultValue.Scope = t.Scope ;
 			t.DefaultValue.Origin = t.Origin.DefaultValue;
 			t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor) ;
-			Attribute _Value;
-			_Value = new Attribute();
-			_Value.Name = Brick.Name.Unsafe("motor");
+			Attribute attribute;
+			attribute = new Attribute();
+			attribute.Name = Brick.Name.Unsafe("motor");
 			// The motor attribute is declared with no default value, which matches _preInitialize
 			// leaving it undefined until a model assigns it.
-			_Value.Type = Brick.Physics.Mechanics.AttachmentPairInteraction.MotorInteraction1D.ModelType;
-			_ModelAttributes.motor = _Value;
-			t.AddAttribute(_Value);
+			attribute.Type = Brick.Physics.Mechanics.AttachmentPairInteraction.MotorInteraction1D.ModelType;
+			_ModelAttributes.motor = attribute;
+			t.AddAttribute(attribute);
 			// Loaded marks the compiled part as registered; attributes added after this point
 			// would be missed by Loading checks.
 			t.LoadState = LoadState.Loaded;

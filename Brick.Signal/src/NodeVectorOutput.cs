@@ -46,26 +46,26 @@ namespace Brick.Signal {
 			t.DefaultValue.Scope = t.Scope ;
 			t.DefaultValue.Origin = t.Origin.DefaultValue;
 			t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor) ;
-			Attribute _Value;
-			_Value = new Attribute();
-			_Value.Name = Brick.Name.Unsafe("node");
-			_Value.Type = Brick.Scene.Node.ModelType;
-			_ModelAttributes.node = _Value;
+			Attribute attribute;
+			attribute = new Attribute();
+			attribute.Name = Brick.Name.Unsafe("node");
+			attribute.Type = Brick.Scene.Node.ModelType;
+			_ModelAttributes.node = attribute;
 			// node defaults to an explicit null value, unlike referenceNode, which defaults to a
 			// reference to this.node.
-			_Value.Value = new Brick.Null(Brick.Scene.Node.ModelType);
-			_Value.Value.Name = Brick.Name.Unsafe("node");
-			t.AddAttribute(_Value);
-			_Value = new Attribute();
-			_Value.Name = Brick.Name.Unsafe("referenceNode");
-			_Value.Type = Brick.Scene.Node.ModelType;
-			_ModelAttributes.referenceNode = _Value;
+			attribute.Value = new Brick.Null(Brick.Scene.Node.ModelType);
+			attribute.Value.Name = Brick.Name.Unsafe("node");
+			t.AddAttribute(attribute);
+			attribute = new Attribute();
+			attribute.Name = Brick.Name.Unsafe("referenceNode");
+			attribute.Type = Brick.Scene.Node.ModelType;
+			_ModelAttributes.referenceNode = attribute;
 			// The declared default "this.node" makes the reference frame follow the node unless
 			// overridden.
-			_Value.Value = new Brick.ValueRef{Target=(TypePath)"this.node", Type = Brick.Scene.Node.ModelType};
-			_Value.Value.Declaration = "this.node";
-			_Value.Value.Name = Brick.Name.Unsafe("referenceNode");
-			t.AddAttribute(_Value);
+			attribute.Value = new Brick.ValueRef{Target=(TypePath)"this.node", Type = Brick.Scene.Node.ModelType};
+			attribute.Value.Declaration = "this.node";
+			attribute.Value.Name = Brick.Name.Unsafe("referenceNode");
+			t.AddAttribute(attribute);
 			// Resolving here, after both attributes are added, lets the reference find the node
 			// attribute it targets.
 			_ModelAttributes.referenceNode.Value.InitResolve();

@@ -48,13 +48,13 @@ namespace Brick.Signal {
 			t.DefaultValue.Scope = t.Scope ;
 			t.DefaultValue.Origin = t.Origin.DefaultValue;
 			t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor) ;
-			Attribute _Value;
-			_Value = new Attribute();
-			_Value.Name = Brick.Name.Unsafe("node");
-			_Value.Type = Brick.Scene.Node.ModelType;
+			Attribute attribute;
+			attribute = new Attribute();
+			attribute.Name = Brick.Name.Unsafe("node");
+			attribute.Type = Brick.Scene.Node.ModelType;
 			// node has no default value, so each instance must assign it before GetData is used.
-			_ModelAttributes.node = _Value;
-			t.AddAttribute(_Value);
+			_ModelAttributes.node = attribute;
+			t.AddAttribute(attribute);
 			t.LoadState = LoadState.Loaded;
 
 		}
