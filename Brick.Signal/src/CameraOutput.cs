@@ -170,7 +170,7 @@ namespace Brick.Signal
     {
       get
       {
-        return ((_ModelValue) as global::Brick.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("camera"));
+        return _ModelValue?.LocateElement(global::Brick.Name.Unsafe("camera"));
       }
     }
 
@@ -247,7 +247,7 @@ namespace Brick.Signal
     {
       get
       {
-        return ((_ModelValue) as global::Brick.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("width"));
+        return _ModelValue?.LocateElement(global::Brick.Name.Unsafe("width"));
       }
     }
 
@@ -319,7 +319,7 @@ namespace Brick.Signal
     {
       get
       {
-        return ((_ModelValue) as global::Brick.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("height"));
+        return _ModelValue?.LocateElement(global::Brick.Name.Unsafe("height"));
       }
     }
 

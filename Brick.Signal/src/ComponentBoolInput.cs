@@ -152,7 +152,7 @@ namespace Brick.Signal
     {
       get
       {
-        return ((_ModelValue) as global::Brick.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("component"));
+        return _ModelValue?.LocateElement(global::Brick.Name.Unsafe("component"));
       }
     }
 
@@ -223,7 +223,7 @@ namespace Brick.Signal
     {
       get
       {
-        return ((_ModelValue) as global::Brick.EntityValue)?.LocateElement(global::Brick.Name.Unsafe("pathToBool"));
+        return _ModelValue?.LocateElement(global::Brick.Name.Unsafe("pathToBool"));
       }
     }
 

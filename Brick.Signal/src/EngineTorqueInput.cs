@@ -45,7 +45,7 @@ namespace Brick.Signal
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public override TypePath _ModelPath { get => ModelPath; }
 
-    public static new EngineTorqueInput Create() => (EngineTorqueInput) (ModelType.CreateInstance() as EngineTorqueInput);
+    public static new EngineTorqueInput Create() => ModelType.CreateInstance() as EngineTorqueInput;
 
     #endregion
 

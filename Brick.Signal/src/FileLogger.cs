@@ -62,7 +62,7 @@ namespace Brick.Signal
      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
      public override TypePath _ModelPath { get => ModelPath; }
 
-     public static FileLogger Create() => (FileLogger) (ModelType.CreateInstance() as FileLogger);
+     public static FileLogger Create() => ModelType.CreateInstance() as FileLogger;
 
      #endregion
 

@@ -45,7 +45,7 @@ namespace Brick.Signal
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public override TypePath _ModelPath { get => ModelPath; }
 
-    public static new FixedVelocityEngineInput Create() => (FixedVelocityEngineInput) (ModelType.CreateInstance() as FixedVelocityEngineInput);
+    public static new FixedVelocityEngineInput Create() => ModelType.CreateInstance() as FixedVelocityEngineInput;
 
     #endregion
 

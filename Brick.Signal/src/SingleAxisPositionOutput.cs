@@ -83,19 +83,19 @@ namespace Brick.Signal
             // produced from compiled expressions rather than by invoking ValFn directly.
             t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
             var t__node = new Brick.Attribute() {
-                Name = (Name)Brick.Name.Unsafe("node"),
+                Name = Brick.Name.Unsafe("node"),
                 Type = Brick.Scene.Node.ModelType,
             };
             _ModelAttributes.node = t__node;
             t.AddAttribute(t__node);
             var t__referenceNode = new Brick.Attribute() {
-                Name = (Name)Brick.Name.Unsafe("referenceNode"),
+                Name = Brick.Name.Unsafe("referenceNode"),
                 Type = Brick.Scene.Node.ModelType,
             };
             _ModelAttributes.referenceNode = t__referenceNode;
             t.AddAttribute(t__referenceNode);
             var t__outputAxis = new Brick.Attribute() {
-                Name = (Name)Brick.Name.Unsafe("outputAxis"),
+                Name = Brick.Name.Unsafe("outputAxis"),
                 Type = _Axis.ModelType,
             };
             _ModelAttributes.outputAxis = t__outputAxis;
@@ -170,7 +170,7 @@ namespace Brick.Signal
         {
             get
             {
-                return base._ModelValue?.LocateElement((Name)Brick.Name.Unsafe("node"));
+                return base._ModelValue?.LocateElement(Brick.Name.Unsafe("node"));
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -233,7 +233,7 @@ namespace Brick.Signal
         {
             get
             {
-                return base._ModelValue?.LocateElement((Name)Brick.Name.Unsafe("referenceNode"));
+                return base._ModelValue?.LocateElement(Brick.Name.Unsafe("referenceNode"));
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -291,7 +291,7 @@ namespace Brick.Signal
         {
             get
             {
-                return base._ModelValue?.LocateElement((Name)Brick.Name.Unsafe("outputAxis"));
+                return base._ModelValue?.LocateElement(Brick.Name.Unsafe("outputAxis"));
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

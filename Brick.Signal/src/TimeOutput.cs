@@ -72,12 +72,12 @@ namespace Brick.Signal
             // Unlike reference attributes, time carries a default value of 0 in the model, so it
             // is never undefined.
             var t__time = new Brick.Attribute() {
-                Name = (Name)Brick.Name.Unsafe("time"),
+                Name = Brick.Name.Unsafe("time"),
                 Type = _Real.ModelType,
                 Value = _Real.ModelType.CreateValue()
             };
             t__time.Value.Val = 0;
-            t__time.Value.Name = (Name)Brick.Name.Unsafe("time");
+            t__time.Value.Name = Brick.Name.Unsafe("time");
             _ModelAttributes.time = t__time;
             t.AddAttribute(t__time);
             t.LoadState = LoadState.Loaded;
@@ -140,7 +140,7 @@ namespace Brick.Signal
         {
             get
             {
-                return base._ModelValue?.LocateElement((Name)Brick.Name.Unsafe("time"));
+                return base._ModelValue?.LocateElement(Brick.Name.Unsafe("time"));
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

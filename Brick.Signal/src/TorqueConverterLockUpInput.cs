@@ -70,7 +70,7 @@ namespace Brick.Signal
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
             var t__torqueConverter = new Brick.Attribute() {
-                Name = (Name)Brick.Name.Unsafe("torqueConverter"),
+                Name = Brick.Name.Unsafe("torqueConverter"),
                 Type = Brick.Physics.DriveTrain.TorqueConverterConnector.ModelType,
             };
             _ModelAttributes.torqueConverter = t__torqueConverter;
@@ -135,7 +135,7 @@ namespace Brick.Signal
         {
             get
             {
-                return base._ModelValue?.LocateElement((Name)Brick.Name.Unsafe("torqueConverter"));
+                return base._ModelValue?.LocateElement(Brick.Name.Unsafe("torqueConverter"));
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
