@@ -501,7 +501,7 @@ namespace Brick.ROS
                 }
                 if (!(_signal is null))
                 {
-                    ((Object)_signal)._TriggerOnInit();
+                    _signal._TriggerOnInit();
                 }
                 _TriggerDynamicChildrenOnInit();
                 OnInit();

@@ -321,7 +321,7 @@ namespace Brick.ROS
                 // not evaluated for this.
                 if (!(_signal is null))
                 {
-                    ((Object)_signal)._TriggerOnInit();
+                    _signal._TriggerOnInit();
                 }
                 _TriggerDynamicChildrenOnInit();
                 OnInit();

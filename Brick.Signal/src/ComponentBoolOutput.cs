@@ -20,7 +20,7 @@ public partial class @ComponentBoolOutput: @Output<System.Boolean>, IComponentBo
       get
       {
          registerModel();
-         if(((@Model)_modelType).LoadState == @LoadState.@Uninitialized)
+         if(_modelType.LoadState == @LoadState.@Uninitialized)
          {
             _initModel((EntityType)_modelType);
          }
@@ -50,36 +50,36 @@ public partial class @ComponentBoolOutput: @Output<System.Boolean>, IComponentBo
 #pragma warning disable
    private static void _initModel(EntityType t)
    {
-      ((@Node)t).lDebug("Register compiled model");
-      ((@Model)t).LoadState = @LoadState.@Loading;
-      ((@Node)t).Doc = "Get bool attribute of component. The pathToBool has to correctly have the local path to the attribute.";
+      t.lDebug("Register compiled model");
+      t.LoadState = @LoadState.@Loading;
+      t.Doc = "Get bool attribute of component. The pathToBool has to correctly have the local path to the attribute.";
       // The model type derives from the generic Output instantiated with Bool, which matches the
       // System.Boolean that GetData returns.
       t.Origin = (EntityType)_Output.ModelType.GetGenericInstance(new Type[] { _Bool.ModelType });
-      ((@Type)t).CompiledConstructor = typeof(ComponentBoolOutput).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
-      ((@Type)t).CompiledPreConstructor = typeof(ComponentBoolOutput).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
-      ((@Type)t).CompiledPreInitializer = typeof(ComponentBoolOutput).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
-      ((@Type)t).CompiledInitializer = typeof(ComponentBoolOutput).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
-      ((@Value)t.DefaultValue).ValFn = ComponentBoolOutput._constructor;
-      ((@Node)t.DefaultValue).Scope = ((@Node)t).Scope;
-      ((@Value)t.DefaultValue).Origin = (@Value)t.Origin.DefaultValue;
-      ((@Value)t.DefaultValue).LinqDataInitializer = Expression.Call(((@Type)t).CompiledConstructor);
+      t.CompiledConstructor = typeof(ComponentBoolOutput).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
+      t.CompiledPreConstructor = typeof(ComponentBoolOutput).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
+      t.CompiledPreInitializer = typeof(ComponentBoolOutput).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
+      t.CompiledInitializer = typeof(ComponentBoolOutput).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
+      t.DefaultValue.ValFn = ComponentBoolOutput._constructor;
+      t.DefaultValue.Scope = t.Scope;
+      t.DefaultValue.Origin = t.Origin.DefaultValue;
+      t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
       // Each attribute is stored in _ModelAttributes before it is added to the type. The setters
       // pass these same objects to _triggerUpdateEvent, so a renamed attribute must keep both
       // places in step.
       var __attribute = new @Attribute();
-      ((@Node)__attribute).Name = Brick.Name.Unsafe("component");
+      __attribute.Name = Brick.Name.Unsafe("component");
       __attribute.Type = Brick.Physics.Component.ModelType;
       _ModelAttributes.component = __attribute;
       t.AddAttribute(_ModelAttributes.component);
       var __attribute2 = new @Attribute();
-      ((@Node)__attribute2).Name = Brick.Name.Unsafe("pathToBool");
+      __attribute2.Name = Brick.Name.Unsafe("pathToBool");
       // PathToBool is typed as a path and is resolved against Component by Helper.GetObjectValue.
       // Per the type doc, it must be the local path to the attribute.
       __attribute2.Type = _Path.ModelType;
       _ModelAttributes.pathToBool = __attribute2;
       t.AddAttribute(_ModelAttributes.pathToBool);
-      ((@Model)t).LoadState = @LoadState.@Loaded;
+      t.LoadState = @LoadState.@Loaded;
    }
 #pragma warning restore
    public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.ComponentBoolOutput"));

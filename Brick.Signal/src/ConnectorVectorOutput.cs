@@ -16,7 +16,7 @@ public partial class @ConnectorVectorOutput: @VectorOutput, IConnectorVectorOutp
          // registerModel runs on every access. _initModel runs only while the type is still at
          // LoadState Uninitialized.
          registerModel();
-         if(((@Model)_modelType).LoadState == @LoadState.@Uninitialized)
+         if(_modelType.LoadState == @LoadState.@Uninitialized)
          {
             _initModel((EntityType)_modelType);
          }
@@ -46,36 +46,36 @@ public partial class @ConnectorVectorOutput: @VectorOutput, IConnectorVectorOutp
 #pragma warning disable
    private static void _initModel(EntityType t)
    {
-      ((@Node)t).lDebug("Register compiled model");
-      ((@Model)t).LoadState = @LoadState.@Loading;
-      ((@Node)t).Doc = "Outputs the force/torque vector from an AttachmentPairConnector. onlyMainInteraction as true, will ignore the other interactions. onlyMainInteraction as false, will include the other interactions.";
+      t.lDebug("Register compiled model");
+      t.LoadState = @LoadState.@Loading;
+      t.Doc = "Outputs the force/torque vector from an AttachmentPairConnector. onlyMainInteraction as true, will ignore the other interactions. onlyMainInteraction as false, will include the other interactions.";
       // The model type derives directly from VectorOutput, not from a generic Output
       // instantiation.
       t.Origin = (EntityType)@VectorOutput.ModelType;
-      ((@Type)t).CompiledConstructor = typeof(ConnectorVectorOutput).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
-      ((@Type)t).CompiledPreConstructor = typeof(ConnectorVectorOutput).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
-      ((@Type)t).CompiledPreInitializer = typeof(ConnectorVectorOutput).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
-      ((@Type)t).CompiledInitializer = typeof(ConnectorVectorOutput).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
-      ((@Value)t.DefaultValue).ValFn = ConnectorVectorOutput._constructor;
-      ((@Node)t.DefaultValue).Scope = ((@Node)t).Scope;
-      ((@Value)t.DefaultValue).Origin = (@Value)t.Origin.DefaultValue;
-      ((@Value)t.DefaultValue).LinqDataInitializer = Expression.Call(((@Type)t).CompiledConstructor);
+      t.CompiledConstructor = typeof(ConnectorVectorOutput).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
+      t.CompiledPreConstructor = typeof(ConnectorVectorOutput).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
+      t.CompiledPreInitializer = typeof(ConnectorVectorOutput).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
+      t.CompiledInitializer = typeof(ConnectorVectorOutput).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
+      t.DefaultValue.ValFn = ConnectorVectorOutput._constructor;
+      t.DefaultValue.Scope = t.Scope;
+      t.DefaultValue.Origin = t.Origin.DefaultValue;
+      t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
       var __attribute = new @Attribute();
-      ((@Node)__attribute).Name = Brick.Name.Unsafe("connector");
+      __attribute.Name = Brick.Name.Unsafe("connector");
       __attribute.Type = @AttachmentPairConnector.ModelType;
       _ModelAttributes.connector = __attribute;
       t.AddAttribute(_ModelAttributes.connector);
       var __attribute2 = new @Attribute();
-      ((@Node)__attribute2).Name = Brick.Name.Unsafe("referenceRigidBody");
+      __attribute2.Name = Brick.Name.Unsafe("referenceRigidBody");
       __attribute2.Type = @RigidBody.ModelType;
       // referenceRigidBody gets a typed Null as its model default, which makes it optional, unlike
       // connector.
       var __value = new @Null(@RigidBody.ModelType);
-      ((@Node)__value).Name = Brick.Name.Unsafe("referenceRigidBody");
+      __value.Name = Brick.Name.Unsafe("referenceRigidBody");
       __attribute2.Value = __value;
       _ModelAttributes.referenceRigidBody = __attribute2;
       t.AddAttribute(_ModelAttributes.referenceRigidBody);
-      ((@Model)t).LoadState = @LoadState.@Loaded;
+      t.LoadState = @LoadState.@Loaded;
    }
 #pragma warning restore
    public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.ConnectorVectorOutput"));

@@ -39,26 +39,26 @@ public partial class @ContactDepthOutput: @Output<System.Double>, IContactDepthO
 #pragma warning disable
    private static void _initModel(EntityType t)
    {
-      ((@Node)t).lDebug("Register compiled model");
-      ((@Model)t).LoadState = @LoadState.@Loading;
-      ((@Node)t).Doc = "Outputs the maximum depth registred at the time for anything the geometry collides with. If it does not collide, the value will be 0.";
+      t.lDebug("Register compiled model");
+      t.LoadState = @LoadState.@Loading;
+      t.Doc = "Outputs the maximum depth registred at the time for anything the geometry collides with. If it does not collide, the value will be 0.";
       // The model type derives from the generic Output instantiated with Real, which matches the
       // System.Double that GetData returns.
       t.Origin = (EntityType)_Output.ModelType.GetGenericInstance(new Type[] { _Real.ModelType });
-      ((@Type)t).CompiledConstructor = typeof(ContactDepthOutput).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
-      ((@Type)t).CompiledPreConstructor = typeof(ContactDepthOutput).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
-      ((@Type)t).CompiledPreInitializer = typeof(ContactDepthOutput).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
-      ((@Type)t).CompiledInitializer = typeof(ContactDepthOutput).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
-      ((@Value)t.DefaultValue).ValFn = ContactDepthOutput._constructor;
-      ((@Node)t.DefaultValue).Scope = ((@Node)t).Scope;
-      ((@Value)t.DefaultValue).Origin = (@Value)t.Origin.DefaultValue;
-      ((@Value)t.DefaultValue).LinqDataInitializer = Expression.Call(((@Type)t).CompiledConstructor);
+      t.CompiledConstructor = typeof(ContactDepthOutput).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
+      t.CompiledPreConstructor = typeof(ContactDepthOutput).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Static);
+      t.CompiledPreInitializer = typeof(ContactDepthOutput).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
+      t.CompiledInitializer = typeof(ContactDepthOutput).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic| System.Reflection.BindingFlags.Public| System.Reflection.BindingFlags.Instance);
+      t.DefaultValue.ValFn = ContactDepthOutput._constructor;
+      t.DefaultValue.Scope = t.Scope;
+      t.DefaultValue.Origin = t.Origin.DefaultValue;
+      t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
       var __attribute = new @Attribute();
-      ((@Node)__attribute).Name = Brick.Name.Unsafe("geometry");
+      __attribute.Name = Brick.Name.Unsafe("geometry");
       __attribute.Type = Brick.Physics.Geometry.ModelType;
       _ModelAttributes.geometry = __attribute;
       t.AddAttribute(_ModelAttributes.geometry);
-      ((@Model)t).LoadState = @LoadState.@Loaded;
+      t.LoadState = @LoadState.@Loaded;
    }
 #pragma warning restore
    [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -69,7 +69,7 @@ public partial class @ContactDepthOutput: @Output<System.Double>, IContactDepthO
          // registerModel runs on every access. _initModel runs only while the type is still at
          // LoadState Uninitialized.
          registerModel();
-         if(((@Model)_modelType).LoadState == @LoadState.@Uninitialized)
+         if(_modelType.LoadState == @LoadState.@Uninitialized)
          {
             _initModel((EntityType)_modelType);
          }

@@ -111,19 +111,19 @@ namespace Brick.Signal
        t.CompiledPreInitializer = typeof(FileLogger).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
        t.CompiledInitializer = typeof(FileLogger).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
 
-       ((Value)t.DefaultValue).ValFn = (System.Func<object>) _constructor;
-       ((Node)t.DefaultValue).Scope = ((Node)t).Scope;
+       t.DefaultValue.ValFn = (System.Func<object>) _constructor;
+       t.DefaultValue.Scope = t.Scope;
        
-       ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
+       t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
 
 
        {var y =  new Brick.Attribute();
-       ((Node)y).Name = Name.Unsafe("filepath");
+       y.Name = Name.Unsafe("filepath");
        // The path attribute takes the model string type, read into the string Filepath.
        y.Type = _String.ModelType;
        t.AddAttribute(_ModelAttributes.filepath = y); }
        {var y =  new Brick.Attribute();
-       ((Node)y).Name = Name.Unsafe("signal");
+       y.Name = Name.Unsafe("signal");
        y.Type = SignalBase.ModelType;
        t.AddAttribute(_ModelAttributes.signal = y); }
        t.LoadState = LoadState.Loaded;

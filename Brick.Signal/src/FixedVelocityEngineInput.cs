@@ -92,14 +92,14 @@ namespace Brick.Signal
       t.CompiledPreInitializer = typeof(FixedVelocityEngineInput).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
       t.CompiledInitializer = typeof(FixedVelocityEngineInput).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
 
-      ((Value)t.DefaultValue).ValFn = (System.Func<object>) _constructor;
-      ((Node)t.DefaultValue).Scope = ((Node)t).Scope;
-      ((Value)t.DefaultValue).Origin = (Value) t.Origin.DefaultValue;
-      ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
+      t.DefaultValue.ValFn = (System.Func<object>) _constructor;
+      t.DefaultValue.Scope = t.Scope;
+      t.DefaultValue.Origin = t.Origin.DefaultValue;
+      t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
 
 
       {var y =  new Brick.Attribute();
-      ((Node)y).Name = Brick.Name.Unsafe("engine");
+      y.Name = Brick.Name.Unsafe("engine");
       // Restricts the engine attribute to fixed-velocity engines, matching the Engine property
       // type.
       y.Type = Brick.Physics.DriveTrain.FixedVelocityEngine.ModelType;

@@ -92,7 +92,7 @@ namespace Brick.Signal{
       // calls the same method.
       t.DefaultValue.ValFn = new Func<object>(_constructor);
       t.DefaultValue.Scope = t.Scope;
-      ((Value)t.DefaultValue).Origin = t.Origin.DefaultValue;
+      t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
       Attribute engineAttribute = new Attribute();
       engineAttribute.Name = Brick.Name.Unsafe("engine");

@@ -70,7 +70,7 @@ namespace Brick.Signal{
       // unlike its abstract siblings.
       t.DefaultValue.ValFn = new Func<object>(_constructor);
       t.DefaultValue.Scope = t.Scope;
-      ((Value)t.DefaultValue).Origin = t.Origin.DefaultValue;
+      t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
       t.LoadState = LoadState.Loaded;
     }

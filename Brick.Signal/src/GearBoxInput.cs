@@ -90,7 +90,7 @@ namespace Brick.Signal{
       // calls the same method.
       t.DefaultValue.ValFn = new Func<object>(_constructor);
       t.DefaultValue.Scope = t.Scope;
-      ((Value)t.DefaultValue).Origin = t.Origin.DefaultValue;
+      t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
       Attribute gearBoxAttribute = new Attribute();
       gearBoxAttribute.Name = Brick.Name.Unsafe("gearBox");

@@ -82,7 +82,7 @@ namespace Brick.Signal
       t.DefaultValue.ValFn = _constructor;
       t.DefaultValue.Scope = t.Scope;
       // The default value links to the default of that generic origin.
-      t.DefaultValue.Origin = (Value) t.Origin.DefaultValue;
+      t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
       
 

@@ -127,10 +127,10 @@ public InverseDynamicsTransformInput (  )
     t.CompiledPreConstructor = typeof(InverseDynamicsTransformInput).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
     t.CompiledPreInitializer = typeof(InverseDynamicsTransformInput).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
     t.CompiledInitializer = typeof(InverseDynamicsTransformInput).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-    ((Value)t.DefaultValue).ValFn = new Func<object>(_constructor);
+    t.DefaultValue.ValFn = new Func<object>(_constructor);
     t.DefaultValue.Scope = t.Scope;
-    ((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
-    ((Value)t.DefaultValue).LinqDataInitializer = Expression.Call(t.CompiledConstructor);
+    t.DefaultValue.Origin = t.Origin.DefaultValue;
+    t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
     // body has no default Value, so a model that does not assign it leaves the attribute
     // undefined; see _preInitialize.
     var bodyAttribute = new Brick.Attribute

@@ -109,10 +109,10 @@ public LockForceOutput (  )
     t.CompiledPreConstructor = typeof(LockForceOutput).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
     t.CompiledPreInitializer = typeof(LockForceOutput).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
     t.CompiledInitializer = typeof(LockForceOutput).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-    ((Value)t.DefaultValue).ValFn = new Func<object>(_constructor);
+    t.DefaultValue.ValFn = new Func<object>(_constructor);
     t.DefaultValue.Scope = t.Scope;
-    ((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
-    ((Value)t.DefaultValue).LinqDataInitializer = Expression.Call(t.CompiledConstructor);
+    t.DefaultValue.Origin = t.Origin.DefaultValue;
+    t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
     var lockAttribute = new Brick.Attribute
     {
       Name = Brick.Name.Unsafe("lock"),

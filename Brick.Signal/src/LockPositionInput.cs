@@ -79,7 +79,7 @@ namespace Brick.Signal
                 registerModel();
                 // The Loading state set inside _initModel keeps a re-entrant read during
                 // initialisation from starting a second load.
-                if (((Model)_modelType).LoadState == LoadState.Uninitialized)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -89,30 +89,30 @@ namespace Brick.Signal
 
         private static void _initModel(EntityType type)
         {
-            ((Node)type).lDebug("Register compiled model");
-            ((Model)type).LoadState = LoadState.Loading;
-            ((Node)type).Doc = "Sets the (signed) input position of a lock (angle if rotational lock) Units are meters for linear actuators, and degrees for rotational.";
+            type.lDebug("Register compiled model");
+            type.LoadState = LoadState.Loading;
+            type.Doc = "Sets the (signed) input position of a lock (angle if rotational lock) Units are meters for linear actuators, and degrees for rotational.";
             // The origin is the generic input instantiated over the real type, which fixes this
             // input's value type to a double.
             type.Origin = (EntityType)_Input.ModelType.GetGenericInstance(new Type[] { _Real.ModelType });
-            ((Type)type).CompiledConstructor = typeof(LockPositionInput).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
-            ((Type)type).CompiledPreConstructor = typeof(LockPositionInput).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
-            ((Type)type).CompiledPreInitializer = typeof(LockPositionInput).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            ((Type)type).CompiledInitializer = typeof(LockPositionInput).GetMethod("_initialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            ((Value)type.DefaultValue).ValFn = _constructor;
-            ((Node)type.DefaultValue).Scope = ((Node)type).Scope;
-            ((Value)type.DefaultValue).Origin = type.Origin.DefaultValue;
-            ((Value)type.DefaultValue).LinqDataInitializer = Expression.Call(((Type)type).CompiledConstructor);
+            type.CompiledConstructor = typeof(LockPositionInput).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
+            type.CompiledPreConstructor = typeof(LockPositionInput).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
+            type.CompiledPreInitializer = typeof(LockPositionInput).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            type.CompiledInitializer = typeof(LockPositionInput).GetMethod("_initialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            type.DefaultValue.ValFn = _constructor;
+            type.DefaultValue.Scope = type.Scope;
+            type.DefaultValue.Origin = type.Origin.DefaultValue;
+            type.DefaultValue.LinqDataInitializer = Expression.Call(type.CompiledConstructor);
 
             var lockAttribute = new Attribute();
-            ((Node)lockAttribute).Name = Brick.Name.Unsafe("lock");
+            lockAttribute.Name = Brick.Name.Unsafe("lock");
             lockAttribute.Type = LockInteraction1D.ModelType;
             // The static attribute table must be filled here before the Lock setter can raise an
             // update event for the "lock" attribute.
             _ModelAttributes._lock = lockAttribute;
             type.AddAttribute(lockAttribute);
 
-            ((Model)type).LoadState = LoadState.Loaded;
+            type.LoadState = LoadState.Loaded;
         }
 
         public LockInteraction1D Lock
@@ -240,7 +240,7 @@ namespace Brick.Signal
             // here.
             if (!(_lock is null))
             {
-                ((Object)_lock)._TriggerOnInit();
+                _lock._TriggerOnInit();
             }
             base._TriggerDynamicChildrenOnInit();
             OnInit();

@@ -68,7 +68,7 @@ namespace Brick.Signal
                 registerModel();
                 // The Loading state set inside _initModel keeps a re-entrant read during
                 // initialisation from loading twice.
-                if (((Model)_modelType).LoadState == LoadState.Uninitialized)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -78,28 +78,28 @@ namespace Brick.Signal
 
         private static void _initModel(EntityType type)
         {
-            ((Node)type).lDebug("Register compiled model");
-            ((Model)type).LoadState = LoadState.Loading;
-            ((Node)type).Doc = "Outputs the current angle or position of a motor. The unit is meters for linear motors and degrees for rotational motors";
+            type.lDebug("Register compiled model");
+            type.LoadState = LoadState.Loading;
+            type.Doc = "Outputs the current angle or position of a motor. The unit is meters for linear motors and degrees for rotational motors";
             type.Origin = (EntityType)PositionScalarOutput.ModelType;
-            ((Type)type).CompiledConstructor = typeof(MotorAngleOutput).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
-            ((Type)type).CompiledPreConstructor = typeof(MotorAngleOutput).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
-            ((Type)type).CompiledPreInitializer = typeof(MotorAngleOutput).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            ((Type)type).CompiledInitializer = typeof(MotorAngleOutput).GetMethod("_initialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            ((Value)type.DefaultValue).ValFn = _constructor;
-            ((Node)type.DefaultValue).Scope = ((Node)type).Scope;
-            ((Value)type.DefaultValue).Origin = type.Origin.DefaultValue;
-            ((Value)type.DefaultValue).LinqDataInitializer = Expression.Call(((Type)type).CompiledConstructor);
+            type.CompiledConstructor = typeof(MotorAngleOutput).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
+            type.CompiledPreConstructor = typeof(MotorAngleOutput).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
+            type.CompiledPreInitializer = typeof(MotorAngleOutput).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            type.CompiledInitializer = typeof(MotorAngleOutput).GetMethod("_initialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            type.DefaultValue.ValFn = _constructor;
+            type.DefaultValue.Scope = type.Scope;
+            type.DefaultValue.Origin = type.Origin.DefaultValue;
+            type.DefaultValue.LinqDataInitializer = Expression.Call(type.CompiledConstructor);
 
             var motorAttribute = new Attribute();
-            ((Node)motorAttribute).Name = Brick.Name.Unsafe("motor");
+            motorAttribute.Name = Brick.Name.Unsafe("motor");
             motorAttribute.Type = MotorInteraction1D.ModelType;
             // Filled here so the Motor setter can raise an update event tied to the "motor"
             // attribute.
             _ModelAttributes.motor = motorAttribute;
             type.AddAttribute(motorAttribute);
 
-            ((Model)type).LoadState = LoadState.Loaded;
+            type.LoadState = LoadState.Loaded;
         }
 
         public MotorInteraction1D Motor
@@ -217,7 +217,7 @@ namespace Brick.Signal
             // throwing.
             if (!(_motor is null))
             {
-                ((Object)_motor)._TriggerOnInit();
+                _motor._TriggerOnInit();
             }
             base._TriggerDynamicChildrenOnInit();
             OnInit();

@@ -92,7 +92,7 @@ namespace Brick.Signal
             {
                 // Every read registers the model and loads it on first use.
                 registerModel();
-                if (((Model)_modelType).LoadState == LoadState.Uninitialized)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -102,27 +102,27 @@ namespace Brick.Signal
 
         private static void _initModel(EntityType type)
         {
-            ((Node)type).lDebug("Register compiled model");
-            ((Model)type).LoadState = LoadState.Loading;
-            ((Node)type).Doc = "Sets the (signed) input force of a motor (torque if rotational motor) Units are N for linear actuators, and Nm for rotational motors.";
+            type.lDebug("Register compiled model");
+            type.LoadState = LoadState.Loading;
+            type.Doc = "Sets the (signed) input force of a motor (torque if rotational motor) Units are N for linear actuators, and Nm for rotational motors.";
             type.Origin = (EntityType)ForceInput.ModelType;
-            ((Type)type).CompiledConstructor = typeof(MotorForceInput).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
-            ((Type)type).CompiledPreConstructor = typeof(MotorForceInput).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
-            ((Type)type).CompiledPreInitializer = typeof(MotorForceInput).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            ((Type)type).CompiledInitializer = typeof(MotorForceInput).GetMethod("_initialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            ((Value)type.DefaultValue).ValFn = _constructor;
-            ((Node)type.DefaultValue).Scope = ((Node)type).Scope;
-            ((Value)type.DefaultValue).Origin = type.Origin.DefaultValue;
-            ((Value)type.DefaultValue).LinqDataInitializer = Expression.Call(((Type)type).CompiledConstructor);
+            type.CompiledConstructor = typeof(MotorForceInput).GetMethod("_constructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
+            type.CompiledPreConstructor = typeof(MotorForceInput).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
+            type.CompiledPreInitializer = typeof(MotorForceInput).GetMethod("_preInitialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            type.CompiledInitializer = typeof(MotorForceInput).GetMethod("_initialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            type.DefaultValue.ValFn = _constructor;
+            type.DefaultValue.Scope = type.Scope;
+            type.DefaultValue.Origin = type.Origin.DefaultValue;
+            type.DefaultValue.LinqDataInitializer = Expression.Call(type.CompiledConstructor);
 
             var motorAttribute = new Attribute();
-            ((Node)motorAttribute).Name = Brick.Name.Unsafe("motor");
+            motorAttribute.Name = Brick.Name.Unsafe("motor");
             motorAttribute.Type = MotorInteraction1D.ModelType;
             _ModelAttributes.motor = motorAttribute;
             type.AddAttribute(motorAttribute);
 
             var setRangeAttribute = new Attribute();
-            ((Node)setRangeAttribute).Name = Brick.Name.Unsafe("setRange");
+            setRangeAttribute.Name = Brick.Name.Unsafe("setRange");
             // The setRange attribute defaults to false, matching the field value set in
             // _preInitialize.
             setRangeAttribute.Type = _Bool.ModelType;
@@ -131,10 +131,10 @@ namespace Brick.Signal
             // it.
             setRangeAttribute.Value = _Bool.ModelType.CreateValue();
             setRangeAttribute.Value.Val = false;
-            ((Node)setRangeAttribute.Value).Name = Brick.Name.Unsafe("setRange");
+            setRangeAttribute.Value.Name = Brick.Name.Unsafe("setRange");
             type.AddAttribute(setRangeAttribute);
 
-            ((Model)type).LoadState = LoadState.Loaded;
+            type.LoadState = LoadState.Loaded;
         }
 
         public MotorInteraction1D Motor
@@ -308,7 +308,7 @@ namespace Brick.Signal
             // throwing.
             if (!(_motor is null))
             {
-                ((Object)_motor)._TriggerOnInit();
+                _motor._TriggerOnInit();
             }
             base._TriggerDynamicChildrenOnInit();
             OnInit();

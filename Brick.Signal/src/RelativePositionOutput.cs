@@ -75,7 +75,7 @@ public partial class RelativePositionOutput : Output<Vec3>, IRelativePositionOut
 		t.CompiledInitializer = typeof(RelativePositionOutput).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
 		t.DefaultValue.ValFn = new System.Func<object>(_constructor);
 		t.DefaultValue.Scope = t.Scope;
-		((Value)t.DefaultValue).Origin = t.Origin.DefaultValue;
+		t.DefaultValue.Origin = t.Origin.DefaultValue;
 		t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor, System.Array.Empty<System.Linq.Expressions.Expression>());
 
 		Attribute nodeAttribute = new Attribute();

@@ -87,7 +87,7 @@ namespace Brick.Signal
             // sees a non-Uninitialized state and does not start a second initialization.
             t.LoadState = LoadState.Loading;
 
-            ((Node)t).Doc = "Outputs the torque vector of an AttachmentPairConnector. onlyMainInteraction as true, will ignore the other interactions. onlyMainInteraction as false, will include the other interactions.";
+            t.Doc = "Outputs the torque vector of an AttachmentPairConnector. onlyMainInteraction as true, will ignore the other interactions. onlyMainInteraction as false, will include the other interactions.";
             // The base model type is loaded first, because DefaultValue.Origin below reads its
             // DefaultValue.
             t.Origin = (EntityType)ConnectorVectorOutput.ModelType;

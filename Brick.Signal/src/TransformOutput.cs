@@ -99,7 +99,7 @@ namespace Brick.Signal
             // second time.
             t.LoadState = LoadState.Loading;
 
-            ((Node)t).Doc = "Outputs the complete transform (position and orientation) of a node as a Scene.Transform";
+            t.Doc = "Outputs the complete transform (position and orientation) of a node as a Scene.Transform";
             // The origin is Output made specific to Transform, so this type is registered as an
             // output of Transform data.
             t.Origin = (EntityType)_Output.ModelType.GetGenericInstance(Brick.Scene.Transform.ModelType);

@@ -108,7 +108,7 @@ namespace Brick.Signal
             // second time.
             t.LoadState = LoadState.Loading;
 
-            ((Node)t).Doc = "Outputs a Vec3. Data is expected to be to be computed externally, updated by the UpdateData function and cached in local variable.";
+            t.Doc = "Outputs a Vec3. Data is expected to be to be computed externally, updated by the UpdateData function and cached in local variable.";
             // The origin is Output made specific to Vec3, so this type is registered as a Vec3
             // output.
             t.Origin = (EntityType)_Output.ModelType.GetGenericInstance(Brick.Math.Vec3.ModelType);

@@ -90,7 +90,7 @@ namespace Brick.Signal
             t.lDebug("Register compiled model");
             t.LoadState = LoadState.Loading;
 
-            ((Node)t).Doc = "Sets the (signed) speed Units are m/s for linear actuators, and rad/s for rotational motors.";
+            t.Doc = "Sets the (signed) speed Units are m/s for linear actuators, and rad/s for rotational motors.";
             // The origin is Input made specific to _Real, so the value is carried as a double.
             t.Origin = (EntityType)_Input.ModelType.GetGenericInstance(_Real.ModelType);
             t.CompiledConstructor = typeof(VelocityInput).GetMethod("_constructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);

@@ -95,7 +95,7 @@ namespace Brick.Signal
             // second time.
             t.LoadState = LoadState.Loading;
 
-            ((Node)t).Doc = "Outputs the velocity of a body as a Vec3";
+            t.Doc = "Outputs the velocity of a body as a Vec3";
             t.Origin = (EntityType)_Output.ModelType.GetGenericInstance(Brick.Math.Vec3.ModelType);
             t.CompiledConstructor = typeof(VelocityOutput).GetMethod("_constructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
             t.CompiledPreConstructor = typeof(VelocityOutput).GetMethod("_preConstructor", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
