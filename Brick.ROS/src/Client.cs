@@ -329,9 +329,7 @@ namespace Brick.ROS
 			{
 				// Throws if the payload is not a JSON object, and that exception is logged by the
 				// receive loop.
-				var json = JObject.Parse(Encoding.ASCII.GetString(rawData));
-
-				Data = json;
+				Data = JObject.Parse(Encoding.ASCII.GetString(rawData));
 
 			}
 

@@ -38,8 +38,7 @@ namespace Brick.ROS
             // The fractional second is scaled by 1e9 and truncated. Because it starts from
             // milliseconds in a double, nsecs is only as fine as that precision.
             uint nsecs = (uint)(((timestamp / 1000) - secs)*1e9);
-            var ht = new Hashtable() {{ "secs", secs }, {"nsecs", nsecs }};
-            return ht;
+            return new Hashtable() {{ "secs", secs }, {"nsecs", nsecs }};
         }
 
         /// <summary>
@@ -97,8 +96,7 @@ namespace Brick.ROS
             }
             else if (signal is Signal<Brick.Signal.Image>) {
                 Signal<Brick.Signal.Image> image = (Signal<Brick.Signal.Image>)signal;
-                Message m = new Brick.ROS.Messages.sensor_msgs.Image(image.GetData());
-                return m;
+                return new Brick.ROS.Messages.sensor_msgs.Image(image.GetData());
             }
             else if (signal is Signal<Transform>) {
                 Signal<Transform> frame = (Signal<Transform>)signal;

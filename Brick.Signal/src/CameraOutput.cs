@@ -88,24 +88,21 @@ namespace Brick.Signal
       t.DefaultValue.Scope = t.Scope;
       t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor, new Expression[] {});
-      global::Brick.Attribute newCameraAttribute = new global::Brick.Attribute();
-      newCameraAttribute.Name = global::Brick.Name.Unsafe("camera");
-      newCameraAttribute.Type = global::Brick.Scene.Camera.ModelType;
-      global::Brick.Attribute cameraAttribute = newCameraAttribute;
+      global::Brick.Attribute cameraAttribute = new global::Brick.Attribute();
+      cameraAttribute.Name = global::Brick.Name.Unsafe("camera");
+      cameraAttribute.Type = global::Brick.Scene.Camera.ModelType;
       // The descriptor is also stored in the static _ModelAttributes so that the setters can name
       // the changed attribute when they raise the update event.
       global::Brick.Signal.CameraOutput._ModelAttributes.camera = cameraAttribute;
       t.AddAttribute(cameraAttribute);
-      global::Brick.Attribute newWidthAttribute = new global::Brick.Attribute();
-      newWidthAttribute.Name = global::Brick.Name.Unsafe("width");
-      newWidthAttribute.Type = global::Brick._Int.ModelType;
-      global::Brick.Attribute widthAttribute = newWidthAttribute;
+      global::Brick.Attribute widthAttribute = new global::Brick.Attribute();
+      widthAttribute.Name = global::Brick.Name.Unsafe("width");
+      widthAttribute.Type = global::Brick._Int.ModelType;
       global::Brick.Signal.CameraOutput._ModelAttributes.width = widthAttribute;
       t.AddAttribute(widthAttribute);
-      global::Brick.Attribute newHeightAttribute = new global::Brick.Attribute();
-      newHeightAttribute.Name = global::Brick.Name.Unsafe("height");
-      newHeightAttribute.Type = global::Brick._Int.ModelType;
-      global::Brick.Attribute heightAttribute = newHeightAttribute;
+      global::Brick.Attribute heightAttribute = new global::Brick.Attribute();
+      heightAttribute.Name = global::Brick.Name.Unsafe("height");
+      heightAttribute.Type = global::Brick._Int.ModelType;
       global::Brick.Signal.CameraOutput._ModelAttributes.height = heightAttribute;
       t.AddAttribute(heightAttribute);
       t.LoadState = Brick.LoadState.Loaded;

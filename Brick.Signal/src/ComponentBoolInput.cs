@@ -83,16 +83,14 @@ namespace Brick.Signal
       t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor, new System.Linq.Expressions.Expression[] {});
       // The component attribute is typed as a physics component; pathToBool is typed as a path
       // that is resolved inside it.
-      global::Brick.Attribute newComponentAttribute = new global::Brick.Attribute();
-      newComponentAttribute.Name = global::Brick.Name.Unsafe("component");
-      newComponentAttribute.Type = global::Brick.Physics.Component.ModelType;
-      global::Brick.Attribute componentAttribute = newComponentAttribute;
+      global::Brick.Attribute componentAttribute = new global::Brick.Attribute();
+      componentAttribute.Name = global::Brick.Name.Unsafe("component");
+      componentAttribute.Type = global::Brick.Physics.Component.ModelType;
       global::Brick.Signal.ComponentBoolInput._ModelAttributes.component = componentAttribute;
       t.AddAttribute(componentAttribute);
-      global::Brick.Attribute newPathToBoolAttribute = new global::Brick.Attribute();
-      newPathToBoolAttribute.Name = global::Brick.Name.Unsafe("pathToBool");
-      newPathToBoolAttribute.Type = global::Brick._Path.ModelType;
-      global::Brick.Attribute pathToBoolAttribute = newPathToBoolAttribute;
+      global::Brick.Attribute pathToBoolAttribute = new global::Brick.Attribute();
+      pathToBoolAttribute.Name = global::Brick.Name.Unsafe("pathToBool");
+      pathToBoolAttribute.Type = global::Brick._Path.ModelType;
       global::Brick.Signal.ComponentBoolInput._ModelAttributes.pathToBool = pathToBoolAttribute;
       t.AddAttribute(pathToBoolAttribute);
       t.LoadState = Brick.LoadState.Loaded;
