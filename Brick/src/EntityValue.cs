@@ -136,7 +136,7 @@ namespace Brick
             return OriginOrDefault;
         }
 
-        internal void GatherLinqDataInitializers(CompilationContext2 ctx, List<Expression> blockExpressions)
+        internal void GatherLinqDataInitializers(CompilationContext ctx, List<Expression> blockExpressions)
         {
             EntityType ctxType = ctx.TargetType as EntityType;
             foreach (Value v in NonCompiledElements)
@@ -264,7 +264,7 @@ namespace Brick
             }
         }
 
-        internal override void Rebind(CompilationContext2 ctx)
+        internal override void Rebind(CompilationContext ctx)
         {
             if (Attribute != null && Attribute.Type.IsType(ctx.TargetType))
             {
@@ -312,7 +312,7 @@ namespace Brick
         /// Children are compiled first so that their LinqDataInitializer exists before
         /// GatherLinqDataInitializers reads it.
         /// </summary>
-        internal override void InitCompile(CompilationContext2 ctx)
+        internal override void InitCompile(CompilationContext ctx)
         {
             if (ValFn != null)
             {
@@ -790,7 +790,7 @@ namespace Brick
 
         public override void BuildRuntimeAst()
         {
-            var ctx = new CompilationContext2
+            var ctx = new CompilationContext
             {
                 Root = this,
                 InstanceRoot = this,

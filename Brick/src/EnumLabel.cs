@@ -19,7 +19,7 @@ namespace Brick
 
         public EnumValue CreateValue() => new EnumValue { Type = Type, Val = this };
 
-        internal override void InitCompile(CompilationContext2 ctx)
+        internal override void InitCompile(CompilationContext ctx)
         {
         }
     }

@@ -18,7 +18,7 @@ namespace Brick
 
         public override string ToString() => $"[{GetType().FullName}:{Path}] {Label.Path}";
 
-        internal override void InitCompile(CompilationContext2 ctx)
+        internal override void InitCompile(CompilationContext ctx)
         {
             // Without a native type there is no runtime enum to convert the index to, so no
             // initializer is produced.

@@ -172,7 +172,7 @@ namespace Brick
 		{
 			var linqThis = LinqThis;
 			
-			var ctx = new CompilationContext2
+			var ctx = new CompilationContext
 			{
 				Root = null,
 				InstanceRoot = null,
@@ -184,7 +184,7 @@ namespace Brick
 			InitCompile(ctx);
 		}
 		
-		internal override void InitCompile(CompilationContext2 ctx)
+		internal override void InitCompile(CompilationContext ctx)
 		{
 			// A bare type name compiles to the type's default initializer rather than to the
 			// expression itself.
@@ -224,7 +224,7 @@ namespace Brick
 		
 		
 		
-		private void compileRuntimeExpressionOld(CompilationContext2 ctx2, Expr.Expression _this)
+		private void compileRuntimeExpressionOld(CompilationContext ctx2, Expr.Expression _this)
 		{
 			if (IsLocal)
 			{
@@ -292,7 +292,7 @@ namespace Brick
 			return e;
 		}
 		
-		internal override void Rebind(CompilationContext2 ctx)
+		internal override void Rebind(CompilationContext ctx)
 		{
 			InitResolve();
 			gatherDependencies();

@@ -36,7 +36,7 @@ namespace Brick
             InitCompile(null);
         }
 
-        internal override void InitCompile(CompilationContext2 ctx)
+        internal override void InitCompile(CompilationContext ctx)
         {
             Expression value;
             if (Val != null)

@@ -154,7 +154,7 @@ namespace Brick
             CommitError(resultErrors);  
         }
 
-        internal override void InitCompile(CompilationContext2 ctx)
+        internal override void InitCompile(CompilationContext ctx)
         {
             ValFn = null; // it should already be null, but just in case
             var oldLinqProp = ctx.LinqProp;

@@ -7,7 +7,7 @@ namespace Brick
     {
         public Null(Type type) : base(type) {}
 
-        internal override void InitCompile(CompilationContext2 ctx)
+        internal override void InitCompile(CompilationContext ctx)
         {
 
             // An enum with no runtime limit type cannot be compiled, so it is skipped with a

@@ -773,11 +773,11 @@ namespace Brick
 
         #region Compilation
 
-        internal virtual void InitCompile(CompilationContext2 ctx)
+        internal virtual void InitCompile(CompilationContext ctx)
         {
         }
 
-        internal virtual void Rebind(CompilationContext2 ctx)
+        internal virtual void Rebind(CompilationContext ctx)
         {
         }
 
@@ -797,11 +797,11 @@ namespace Brick
             Console.WriteLine("Wrote linq debug view to file " + outPath);
         }
 
-        internal void compileChildValues(CompilationContext2 ctx, IEnumerable<Value> children)
+        internal void compileChildValues(CompilationContext ctx, IEnumerable<Value> children)
         {
             foreach(var child in children)
             {
-                var ctx2 = new CompilationContext2 {
+                var ctx2 = new CompilationContext {
                     Root = ctx.Root,
                     TargetType = child.Type,
                     InstanceThis = ctx.InstanceThis,

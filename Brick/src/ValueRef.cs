@@ -91,7 +91,7 @@ namespace Brick
             return Binding;
         }
 
-        internal override void Rebind(CompilationContext2 ctx)
+        internal override void Rebind(CompilationContext ctx)
         {
             Rebind(ctx.Root);
         }
@@ -184,7 +184,7 @@ namespace Brick
         /// Assumes Binding is set. Targets in the same model are accessed by path; model refs and
         /// constant targets are inlined as constants.
         /// </summary>
-        internal override void InitCompile(CompilationContext2 ctx)
+        internal override void InitCompile(CompilationContext ctx)
         {   
             if (Root.IsModel(Binding.Root))
                 LinqDataInitializer = Binding.LinqPathAccessorFromLocation(this);

@@ -394,7 +394,7 @@ namespace Brick.Format.v4
                             // which stay Uninitialized.
                             if ((expValue is ExpressionValue) && (expValue.Type is ScalarType))
                             {
-                                expValue.InitCompile(new CompilationContext2());
+                                expValue.InitCompile(new CompilationContext());
                                 val = (expValue.Type as ScalarType).Literal((expValue as ExpressionValue).Val);
                                 val.Name = name;
                                 val.InitResolve();

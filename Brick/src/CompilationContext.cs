@@ -7,7 +7,7 @@ namespace Brick;
 /// <summary>
 /// Holds the target type, the root values and the Linq expressions used while compiling one model.
 /// </summary>
-internal class CompilationContext2
+internal class CompilationContext
 {
   public Type TargetType;
   public EntityValue Root;
