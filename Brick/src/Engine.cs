@@ -168,7 +168,7 @@ namespace Brick {
             portAttribute.Value = _Int.ModelType.CreateValue();
             // Kept equal to the 8282 set in _preInitialize, so the modelled default and the native
             // default agree.
-            portAttribute.Value.Val = (System.Object)8282;
+            portAttribute.Value.Val = 8282;
             portAttribute.Value.Name = Name.Unsafe("port");
             t.AddAttribute(portAttribute);
             // init declarations

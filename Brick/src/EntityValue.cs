@@ -473,7 +473,7 @@ namespace Brick
             // of the path, so elements take precedence over methods.
             if (childElement is null && tail.IsEmpty)
             {
-                Method method = Type.GetMethod((Brick.Name)headElementName);
+                Method method = Type.GetMethod(headElementName);
                 if (method != null)
                 {
                     return method;
@@ -774,7 +774,7 @@ namespace Brick
                         break;
 
                     case EnumValue ea:
-                        _val._Set((string)v.Name, (int)ea.Label.Index);
+                        _val._Set((string)v.Name, ea.Label.Index);
                         break;
 
                     default:

@@ -259,7 +259,7 @@ public class Method: Function, IMethod
   /// Throws if Group is null or empty, and is true only when this method is the single member of
   /// its group.
   /// </summary>
-  public bool IsUnique => Group.Methods.Count == 1 && (object)Group.Methods[0] == this;
+  public bool IsUnique => Group.Methods.Count == 1 && Group.Methods[0] == this;
 
   public string SignatureStr
   {
@@ -350,7 +350,7 @@ public class Method: Function, IMethod
     {
       // Each parameter becomes an attribute with no default value, so every argument must be
       // supplied on a call.
-      var attribute = new Attribute(parameter.Name, parameter.Type, (Value)null);
+      var attribute = new Attribute(parameter.Name, parameter.Type, null);
       RequestType.AddAttribute(attribute);
       if (parameter.Type.IsGenericParameter)
       {
@@ -406,7 +406,7 @@ public class Method: Function, IMethod
         (lhs, rhs) => System.Linq.Expressions.Expression.Call(MethodImplementation, lhs, rhs)));
       return;
     }
-    throw new BrickException((Node)this, "Unexpected operator function: " + SignatureStr);
+    throw new BrickException(this, "Unexpected operator function: " + SignatureStr);
   }
 
   public override Value CreateValue()

@@ -27,7 +27,7 @@ namespace Brick
             this._data = new List<object>(collection.Count());
             foreach (var elem in collection)
             {
-                _data.Add((object)_wrap(elem));
+                _data.Add(_wrap(elem));
             }
         }
 
@@ -74,7 +74,7 @@ namespace Brick
                  dyn.ValFn = () => throw new CircularEvaluationException(_ModelValue);
                  // Here we invoke the old eval function, but we need to wrap in a try catch so that we know the dynamic value of the list itself can not depend on the circular eval
                  // The old function is restored whether or not the evaluation throws.
-                 try { dyn.Val = (object)oldEvalFn(); } catch(CircularEvaluationException e) { var entVal = _ModelValue; throw e.Value == entVal ? e : new CircularEvaluationException(entVal,e); }
+                 try { dyn.Val = oldEvalFn(); } catch(CircularEvaluationException e) { var entVal = _ModelValue; throw e.Value == entVal ? e : new CircularEvaluationException(entVal,e); }
                  finally { dyn.ValFn = oldEvalFn; }
                  // The result is stored in Val, but ValFn is put back, so every unwrap runs the
                  // function again.
@@ -114,13 +114,13 @@ namespace Brick
         {
             // Unlike the indexer setter, this stores the item without wrapping, so a lazy T is
             // kept as a raw Func.
-            _data.Add((object)item);
+            _data.Add(item);
         }
 
         public void Add(Func<object> item)
         {
             // Lazy entries added here are evaluated every time the element is read.
-            _data.Add((object)new DynamicEntry(item));
+            _data.Add(new DynamicEntry(item));
         }
 
         public void AddRange(IEnumerable<T> values)
@@ -167,7 +167,7 @@ namespace Brick
         {
             // This compares against the stored objects without unwrapping them, so it never
             // matches an element held in a DynamicEntry.
-            return _data.IndexOf(((object)item));
+            return _data.IndexOf(item);
         }
 
         public void Insert(int index, T item)

@@ -291,7 +291,7 @@ namespace Brick
             var crt = this as EntityValue;
             var expr = _this;
             foreach(var component in path.Components) {
-                var elem = (Value)crt.LocateElement(component);
+                var elem = crt.LocateElement(component);
                 // A typed property is used only when the attribute belongs to the runtime type and
                 // the expression's static type is that native class or a subclass; otherwise a
                 // by-name lookup is cast to the element's native type.
@@ -331,7 +331,7 @@ namespace Brick
                 // Climbs as many scopes as the root origin lies below its root, so a value with a
                 // root-level origin returns itself.
                 var ll = this.RootOrigin.PathFrom(this.RootOrigin.Root).NumComponents;
-                var crt = (Value)this;
+                var crt = this;
                 for (int i = 0; i < ll; i++)
                     crt = crt.Scope as Value;
                 return crt as EntityValue;

@@ -140,7 +140,7 @@ namespace Brick
 				set { _typeFn = null; _type = value; _triggerUpdateEvent(_ModelAttributes?.type); }
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public Value _typeModel {
-			get { return (Value)this._ModelValue?.LocateElement("type"); }
+			get { return this._ModelValue?.LocateElement("type"); }
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _typeIsDefault {
 			get {

@@ -261,7 +261,7 @@ namespace Brick.Generator {
                 var prefix = "";
                 // A prefix is added only when a self type is given and it lives in another module;
                 // without self the name stays unqualified.
-                if (self != null && (Object)model.Module != self.Module) {
+                if (self != null && model.Module != self.Module) {
                    prefix = $"{moduleNs(model.Module)}.";
                 }
 

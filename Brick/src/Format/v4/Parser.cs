@@ -801,7 +801,7 @@ namespace Brick.Format.v4
             TypePath nodePath = TypePath.Parse(node.Data);
             // A path whose first generic argument is exactly "T", for example "List<T>", resolves
             // to its base path, here List.
-            if (nodePath.GenericParameters != null && (string)nodePath.GenericParameters.First().Str == "T")
+            if (nodePath.GenericParameters != null && nodePath.GenericParameters.First().Str == "T")
             {
                 nodePath = (TypePath)nodePath.Path;
             }
