@@ -138,8 +138,7 @@ namespace Brick
                 return this;
 
             // Fall-through and pass request to type
-            Node? result = Type.FindNode(path);
-            return result;
+            return Type.FindNode(path);
         }
 
         public override T As<T>()

@@ -44,8 +44,7 @@ namespace Brick
 		{
 			// Goes through the registered model type so the type is registered and initialized
 			// before the instance is made.
-			var instance = ModelType.CreateInstance() as DataBinding;
-			return instance;
+			return ModelType.CreateInstance() as DataBinding;
 		}
 		
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -53,8 +53,7 @@ namespace Brick
 		
 		public static Directory Create()
 		{
-			var instance = ModelType.CreateInstance() as Directory;
-			return instance;
+			return ModelType.CreateInstance() as Directory;
 		}
 		
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

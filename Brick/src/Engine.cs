@@ -531,8 +531,7 @@ namespace Brick {
         /// Returns null for an id that is unknown or already destroyed.
         /// </summary>
         public Object GetInstance(ObjectId id) {
-            var res = objects.GetValueOrDefault(id);
-            return res;
+            return objects.GetValueOrDefault(id);
         }
         public void LoadModule() {
         }

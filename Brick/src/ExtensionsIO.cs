@@ -16,8 +16,7 @@ namespace Brick
             var baseUri = new Uri(relativeTo);
             // The relative URI comes back escaped and with forward slashes, so it is unescaped and
             // the separators are turned back into the platform's own.
-            string relativeStr = Uri.UnescapeDataString(baseUri.MakeRelativeUri(new Uri(path)).ToString()).Replace(System.IO.Path.AltDirectorySeparatorChar, System.IO.Path.DirectorySeparatorChar);
-            return relativeStr;
+            return Uri.UnescapeDataString(baseUri.MakeRelativeUri(new Uri(path)).ToString()).Replace(System.IO.Path.AltDirectorySeparatorChar, System.IO.Path.DirectorySeparatorChar);
         }
     }
 }

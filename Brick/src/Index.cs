@@ -116,8 +116,7 @@ public class TypeRegistration : ModelRegistration
     {
         // Class needs a public parameterless constructor; the cast throws if the instance does not
         // derive from Object.
-        object? thing = Activator.CreateInstance(Class);
-        return (Object?)thing;
+        return (Object?)Activator.CreateInstance(Class);
     }
 }
 

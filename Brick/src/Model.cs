@@ -418,8 +418,7 @@ namespace Brick
             var docs = all
                 .Select(m => m.Document).Where(d => d != null).Distinct();
             all = docs.SelectMany(doc => doc.Models.Select(p => p.Value)).Distinct();
-            var orderedModels = all.OrderBy(x => x, new ModelComparer());
-            return orderedModels;
+            return all.OrderBy(x => x, new ModelComparer());
         }
         public static void Build(string filepath)
         {

@@ -64,8 +64,7 @@ namespace Brick
         // Unwrap our given elements to make them appear to be of the right type.
         private T _unwrap(object value)
         {
-             var objValue = (object)value;
-             if (objValue is Object.DynamicEntry dyn)
+             if (value is Object.DynamicEntry dyn)
              {
                  // We update the dyn to be non circular while we are evaluating, so that it can be evaluated safely
                  var oldEvalFn = dyn.ValFn;
@@ -82,7 +81,7 @@ namespace Brick
              }
              else
              {
-                return (T)objValue;
+                return (T)value;
              }
         }
 

@@ -260,10 +260,9 @@ namespace Brick
             // Reads the root's live instance through its Val property and binds it to the root
             // parameter, so the expression in the block can refer to it.
             var accessUnwrappedRoot = Convert(Property(Constant(Root), "Val"), Root.LinqThis.Type);
-            var statBlock = Block(  new ParameterExpression [] {Root.LinqThis}, 
+            return Block(  new ParameterExpression [] {Root.LinqThis}, 
                                     Assign(Root.LinqThis, accessUnwrappedRoot),
                                     ex);
-            return statBlock;
         }
 
         public static string CsPropName(string name)
@@ -732,8 +731,7 @@ namespace Brick
 
         public T Get<T>()
         {
-            var boxed = this.Val;
-            return (T)boxed;
+            return (T)this.Val;
         }
 
         public T AssertGet<T>()

@@ -44,8 +44,7 @@ namespace Brick
         {
             // Evaluated lazily; elements are exported only when the serializer enumerates the
             // result.
-            var result = value.Elements.Select(e => export(e.Value));
-            return result;
+            return value.Elements.Select(e => export(e.Value));
         }
 
         public static object export(SetValue value)

@@ -28,15 +28,13 @@ namespace Brick
 		public static object StreamToYaml(StreamReader reader)
         {
             var serializer = CreateDeserializer();
-            var obj = serializer.Deserialize(reader);
-            return obj;
+            return serializer.Deserialize(reader);
         }
 
         public static object StringToYaml(string ymlString)
         {
             var serializer = CreateDeserializer();
-            var obj = serializer.Deserialize(ymlString);
-            return obj;
+            return serializer.Deserialize(ymlString);
         }
 
         private static SharpYaml.Serialization.Serializer CreateDeserializer()
@@ -50,8 +48,7 @@ namespace Brick
             };
 
             serializerSettings.ObjectFactory = new OrderedYamlFactory();
-            var serializer = new SharpYaml.Serialization.Serializer(serializerSettings);
-            return serializer;
+            return new SharpYaml.Serialization.Serializer(serializerSettings);
         }
         
         public static object ReadFile(string filepath)
@@ -64,8 +61,7 @@ namespace Brick
                     FileAccess.Read))
                 using (var reader = new StreamReader(fs))
                 {
-                    var objYamlData = StreamToYaml(reader);
-                    return objYamlData;
+                    return StreamToYaml(reader);
                 }
             }
             catch (FileNotFoundException)

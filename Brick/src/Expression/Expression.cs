@@ -260,8 +260,7 @@ public class BinaryFunction : Function
   {
     // Both operands are converted to the parameters' native types before the operator body is
     // built.
-    var ex = LinqCompileFn(Lhs.CheckConvert(lhsEx), Rhs.CheckConvert(rhsEx));
-    return ex;
+    return LinqCompileFn(Lhs.CheckConvert(lhsEx), Rhs.CheckConvert(rhsEx));
   }
 
   internal static FunctionGroup InitFnGroup(

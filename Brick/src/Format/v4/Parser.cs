@@ -806,8 +806,7 @@ namespace Brick.Format.v4
                 nodePath = (TypePath)nodePath.Path;
             }
 
-            T refModel = Model.AssertGet<T>(nodePath, node.ModelScope);
-            return refModel;
+            return Model.AssertGet<T>(nodePath, node.ModelScope);
         }
     }
 

@@ -25,8 +25,7 @@ internal class ValueParser : Parser<object, Value>
       node.lInfo($"Using implicit value type {type.TypePath}");
     }
 
-    var value = parse(node, type);
-    return value;
+    return parse(node, type);
   }
 
   private Value parse(AstNode<object> node, Type type)
@@ -75,8 +74,7 @@ internal class ValueParser : Parser<object, Value>
       {
         Type = listType
       };
-      var result = node.Parse(p);
-      return result;
+      return node.Parse(p);
     }
     if (type is MapType mapType)
     {
@@ -84,8 +82,7 @@ internal class ValueParser : Parser<object, Value>
       {
         Type = mapType
       };
-      var result = node.Parse(p);
-      return result;
+      return node.Parse(p);
     }
 
     if (type is EntityType entityType)
@@ -121,8 +118,7 @@ internal class ValueParser : Parser<object, Value>
       }
 
       // Reached for maps and for array-primitive data that is not a list.
-      var result = node.Parse(p);
-      return result;
+      return node.Parse(p);
     }
 
     // No parser is defined for this type, so parsing fails.
