@@ -622,11 +622,11 @@ namespace Brick
                 var rootvThisCtx = Expression.Constant(ctx.ThisMap[val.Root]);
                 var this_Param = val.Root.LinqThis;
                 var thisInterfaceCast = Expression.Assign(this_Param, Expression.Convert(rootvThisCtx, this_Param.Type));
-                var linqDispatchExpr2 = Expression.Lambda(Expression.Block(new[] { this_Param }, thisInterfaceCast, Expression.Convert(val.LinqDataInitializer, targetType)));
+                var linqDispatchExpr = Expression.Lambda(Expression.Block(new[] { this_Param }, thisInterfaceCast, Expression.Convert(val.LinqDataInitializer, targetType)));
                 // With ifFastFailedReturnNull false, a failed fast compile falls back to the
                 // standard compiler, so the null check below only catches a compile that still
                 // produced nothing.
-                val.EvalDispatch = linqDispatchExpr2.CompileFast(ifFastFailedReturnNull: false);
+                val.EvalDispatch = linqDispatchExpr.CompileFast(ifFastFailedReturnNull: false);
 
                 if (val.EvalDispatch == null)
                 {

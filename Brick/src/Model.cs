@@ -523,9 +523,9 @@ namespace Brick
             }
 
             var modules = new HashSet<Module>();
-            foreach (var rdoc in orderedModels)
+            foreach (var model in orderedModels)
             {
-                modules.Add(rdoc.Module);
+                modules.Add(model.Module);
             }
 
             // let documentation generator only generate selected modules

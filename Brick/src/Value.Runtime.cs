@@ -329,9 +329,9 @@ namespace Brick
             {
                 // Climbs as many scopes as the root origin lies below its root, so a value with a
                 // root-level origin returns itself.
-                var ll = this.RootOrigin.PathFrom(this.RootOrigin.Root).NumComponents;
+                var depth = this.RootOrigin.PathFrom(this.RootOrigin.Root).NumComponents;
                 var crt = this;
-                for (int i = 0; i < ll; i++)
+                for (int i = 0; i < depth; i++)
                     crt = crt.Scope as Value;
                 return crt as EntityValue;
             }
