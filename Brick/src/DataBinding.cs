@@ -115,7 +115,7 @@ namespace Brick
 				the_0.LoadState = LoadState.Uninitialized;
 				// Deferred loader, so the type can be initialized on demand rather than at
 				// registration.
-				the_0.Loader = () => _initModel((EntityType)the_0);
+				the_0.Loader = () => _initModel(the_0);
 				nsp_0.AddChildNode(the_0);
 				
 				nsp_0.DefaultModel = the_0;

@@ -106,7 +106,7 @@ namespace Brick
 			{
 				the_0 = new EntityType(){ Name = Brick.Name.Unsafe("Directory"), NativeType = typeof(Directory)};
 				the_0.LoadState = LoadState.Uninitialized;
-				the_0.Loader = () => _initModel((EntityType)the_0);
+				the_0.Loader = () => _initModel(the_0);
 				nsp_0.AddChildNode(the_0);
 				
 				nsp_0.DefaultModel = the_0;

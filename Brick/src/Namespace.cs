@@ -98,7 +98,7 @@ namespace Brick {
                                 modelType.LoadState = global::Brick.LoadState.Uninitialized;
                                 // The loader is kept on the type so it can be filled in on demand
                                 // by whoever loads it, not only through ModelType.
-                                modelType.Loader = () => _initModel(modelType as global::Brick.EntityType);
+                                modelType.Loader = () => _initModel(modelType);
                                 moduleNamespace.AddChildNode(modelType);
                                 moduleNamespace.DefaultModel = modelType;
                         }

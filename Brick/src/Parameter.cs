@@ -81,7 +81,7 @@ namespace Brick {
                                         NativeType = typeof(Parameter)
                                 };
                                 modelType.LoadState = global::Brick.LoadState.Uninitialized;
-                                modelType.Loader = () => _initModel(modelType as global::Brick.EntityType);
+                                modelType.Loader = () => _initModel(modelType);
                                 moduleNamespace.AddChildNode(modelType);
                                 moduleNamespace.DefaultModel = modelType;
                         }
