@@ -12,7 +12,7 @@ namespace Brick
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static Type _modelType;
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Action"), (IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Action"), null);
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -185,7 +185,7 @@ namespace Brick
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Func<long> _countFn;
 
-            public static new TypePath ModelPath = new TypePath(Path.Unsafe("Action.TestAction"), (IEnumerable<TypePath>)null);
+            public static new TypePath ModelPath = new TypePath(Path.Unsafe("Action.TestAction"), null);
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static new ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -339,7 +339,7 @@ namespace Brick
             /// the attribute replaces it.
             /// </summary>
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public bool _countIsUndefined => _countFn == (Func<long>)_undefinedFn_count;
+            public bool _countIsUndefined => _countFn == _undefinedFn_count;
 
             public static new TestAction _preConstructor()
             {
@@ -417,7 +417,7 @@ namespace Brick
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Func<object> _valueFn;
 
-            public static new TypePath ModelPath = new TypePath(Path.Unsafe("Action.SetValue"), (IEnumerable<TypePath>)null);
+            public static new TypePath ModelPath = new TypePath(Path.Unsafe("Action.SetValue"), null);
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static new ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -578,7 +578,7 @@ namespace Brick
             /// assigned.
             /// </summary>
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public bool _targetIsUndefined => _targetFn == (Func<object>)_undefinedFn_target;
+            public bool _targetIsUndefined => _targetFn == _undefinedFn_target;
 
             public object Value
             {
@@ -623,7 +623,7 @@ namespace Brick
             /// assigned.
             /// </summary>
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public bool _valueIsUndefined => _valueFn == (Func<object>)_undefinedFn_value;
+            public bool _valueIsUndefined => _valueFn == _undefinedFn_value;
 
             public static new SetValue _preConstructor()
             {

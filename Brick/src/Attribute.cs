@@ -338,7 +338,7 @@ namespace Brick
         public bool _localTypeIsDefault => _localTypeModel == null || _localTypeModel.IsDefault;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public bool _localTypeIsUndefined => _localTypeFn == (Func<Type>)_undefinedFn_localType;
+        public bool _localTypeIsUndefined => _localTypeFn == _undefinedFn_localType;
 
         public static Attribute _preConstructor()
         {

@@ -121,7 +121,7 @@ namespace Brick
     {
       public Attribute filepath;
     }
-    public static TypePath ModelPath = new TypePath(Brick.Path.Unsafe("File"), (IEnumerable<TypePath>)null);
+    public static TypePath ModelPath = new TypePath(Brick.Path.Unsafe("File"), null);
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static ModelAttributes _ModelAttributes = new ModelAttributes();
     private static bool _isRegistered = false;

@@ -122,7 +122,7 @@ namespace Brick
     {
       public Attribute parameters;
     }
-    public static TypePath ModelPath = new TypePath(Path.Unsafe("Function"), (IEnumerable<TypePath>)null);
+    public static TypePath ModelPath = new TypePath(Path.Unsafe("Function"), null);
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static ModelAttributes _ModelAttributes = new ModelAttributes();
     private static bool _isRegistered = false;

@@ -82,7 +82,7 @@ namespace Brick {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Func<bool> _metaKeyFn;
 
-            public static TypePath ModelPath = new TypePath(Path.Unsafe("Keyboard.Event"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+            public static TypePath ModelPath = new TypePath(Path.Unsafe("Keyboard.Event"), null);
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -551,7 +551,7 @@ namespace Brick {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Func<Action> _onEndFn;
 
-            public static TypePath ModelPath = new TypePath(Path.Unsafe("Keyboard.KeyboardAction"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+            public static TypePath ModelPath = new TypePath(Path.Unsafe("Keyboard.KeyboardAction"), null);
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -993,7 +993,7 @@ namespace Brick {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Func<string> _nameFn;
 
-            public static TypePath ModelPath = new TypePath(Path.Unsafe("Keyboard.Key"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+            public static TypePath ModelPath = new TypePath(Path.Unsafe("Keyboard.Key"), null);
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public static ModelAttributes _ModelAttributes = new ModelAttributes();

@@ -855,7 +855,7 @@ namespace Brick
       OnInit();
     }
 
-    public static TypePath ModelPath = new TypePath(Path.Unsafe("TestSuite"), (IEnumerable<TypePath>)null);
+    public static TypePath ModelPath = new TypePath(Path.Unsafe("TestSuite"), null);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static TestSuite.ModelAttributes _ModelAttributes = new TestSuite.ModelAttributes();

@@ -149,7 +149,7 @@ namespace Brick
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] public bool _typeIsUndefined
-			{ get { return _typeFn == (Func<Type>)_undefinedFn_type; } }
+			{ get { return _typeFn == _undefinedFn_type; } }
 
 		new public static Value _preConstructor()
 		{
