@@ -121,7 +121,7 @@ public partial class Body1D : Body, IBody1D
   /// </summary>
   public static MassProperties1D _default_massProperties(Body1D _this, MassProperties1D _val)
   {
-    if ((object)_val == null) {
+    if (_val == null) {
       _val = MassProperties1D._preConstructor();
       _val._initialize();
     }
@@ -137,16 +137,16 @@ public partial class Body1D : Body, IBody1D
     if (_initialized)
       return;
     _initialized = true;
-    if ((object)_transform != null) {
+    if (_transform != null) {
       _transform._TriggerOnInit();
     }
-    if ((object)_localTransform != null) {
+    if (_localTransform != null) {
       _localTransform._TriggerOnInit();
     }
-    if ((object)_massProperties != null) {
+    if (_massProperties != null) {
       _massProperties._TriggerOnInit();
     }
-    if ((object)_kinematics != null) {
+    if (_kinematics != null) {
       _kinematics._TriggerOnInit();
     }
     _TriggerDynamicChildrenOnInit();

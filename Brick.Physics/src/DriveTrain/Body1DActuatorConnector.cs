@@ -163,7 +163,7 @@ public partial class Body1DActuatorConnector : Connector, IBody1DActuatorConnect
     _initialized = true;
     // Only an already evaluated body is initialised here. A body still behind a binding is not
     // forced into evaluation during init.
-    if ((object)_body1D != null) {
+    if (_body1D != null) {
       _body1D._TriggerOnInit();
     }
     _TriggerDynamicChildrenOnInit();

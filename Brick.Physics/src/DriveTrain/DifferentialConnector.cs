@@ -367,7 +367,7 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
 
   public static ObjList<GearAttachment> _default_outputAttachments(DifferentialConnector _this, ObjList<GearAttachment> _val)
   {
-    if ((object)_val == null) {
+    if (_val == null) {
       _val = new ObjList<GearAttachment>();
     }
     return _val;
@@ -375,7 +375,7 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
 
   public static DifferentialInteraction _default_interaction(DifferentialConnector _this, DifferentialInteraction _val)
   {
-    if ((object)_val == null) {
+    if (_val == null) {
       _val = DifferentialInteraction._preConstructor();
       _val._initialize();
     }
@@ -400,10 +400,10 @@ public partial class DifferentialConnector : Connector, IDifferentialConnector
     // Output attachments are not triggered here. Only the input, the interaction and dynamic
     // children are. The interaction's own OnInit therefore runs before this connector's OnInit
     // copies the outputs into it.
-    if ((object)_inputAttachment != null) {
+    if (_inputAttachment != null) {
       _inputAttachment._TriggerOnInit();
     }
-    if ((object)_interaction != null) {
+    if (_interaction != null) {
       _interaction._TriggerOnInit();
     }
     _TriggerDynamicChildrenOnInit();

@@ -90,16 +90,16 @@ namespace Brick.Physics.DriveTrain
             t.CompiledPreConstructor = typeof(DifferentialInteraction).GetMethod("_preConstructor", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static);
             t.CompiledPreInitializer = typeof(DifferentialInteraction).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
             t.CompiledInitializer = typeof(DifferentialInteraction).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            (t.DefaultValue as Value).ValFn = _constructor;
-            (t.DefaultValue as Value).Scope = t.Scope;
-            (t.DefaultValue as Value).Origin = (t.Origin.DefaultValue as Value);
-            (t.DefaultValue as Value).LinqDataInitializer = Expression.Call(t.CompiledConstructor);
+            t.DefaultValue.ValFn = _constructor;
+            t.DefaultValue.Scope = t.Scope;
+            t.DefaultValue.Origin = t.Origin.DefaultValue;
+            t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
 
             {
                 var a = new Attribute
                 {
                     Name = Brick.Name.Unsafe("inputAttachment"),
-                    Type = Brick.Physics.DriveTrain.GearAttachment.ModelType as Type
+                    Type = GearAttachment.ModelType
                 };
                 _ModelAttributes.inputAttachment = a;
                 // The input attachment defaults to a typed null, so a fresh differential has no
@@ -113,7 +113,7 @@ namespace Brick.Physics.DriveTrain
                 var a = new Attribute
                 {
                     Name = Brick.Name.Unsafe("outputAttachments"),
-                    Type = _List.ModelType.GetGenericInstance(new Type[] { Brick.Physics.DriveTrain.GearAttachment.ModelType }) as Type
+                    Type = _List.ModelType.GetGenericInstance(new Type[] { Brick.Physics.DriveTrain.GearAttachment.ModelType })
                 };
                 _ModelAttributes.outputAttachments = a;
                 // The output list defaults to an empty list value of GearAttachment, matching the
@@ -183,7 +183,7 @@ namespace Brick.Physics.DriveTrain
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _inputAttachmentIsDefault => (_inputAttachmentModel == null) || _inputAttachmentModel.IsDefault;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public bool _inputAttachmentIsUndefined => _inputAttachmentFn == (Func<GearAttachment>)_undefinedFn_inputAttachment;
+        public bool _inputAttachmentIsUndefined => _inputAttachmentFn == _undefinedFn_inputAttachment;
         /// <summary>
         /// Used only as an identity marker; the _IsUndefined check compares delegates against this
         /// method and never calls it.
@@ -234,7 +234,7 @@ namespace Brick.Physics.DriveTrain
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _outputAttachmentsIsDefault => (_outputAttachmentsModel == null) || _outputAttachmentsModel.IsDefault;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public bool _outputAttachmentsIsUndefined => _outputAttachmentsFn == (Func<ObjList<GearAttachment>>)_undefinedFn_outputAttachments;
+        public bool _outputAttachmentsIsUndefined => _outputAttachmentsFn == _undefinedFn_outputAttachments;
         public static ObjList<GearAttachment> _undefinedFn_outputAttachments() => throw new Exception("Physics.DriveTrain.DifferentialInteraction.outputAttachments is undefined");
 
         new public class ModelAttributes : Interaction.ModelAttributes
@@ -285,7 +285,7 @@ namespace Brick.Physics.DriveTrain
         {
             // Only the undefined marker is replaced; a function or value set after _preInitialize
             // is kept, so defaults never overwrite explicit data.
-            if (_outputAttachmentsFn == (Func<ObjList<GearAttachment>>)_undefinedFn_outputAttachments)
+            if (_outputAttachmentsFn == _undefinedFn_outputAttachments)
             {
                 _outputAttachmentsFn = null;
                 // With a null _val this always yields a new empty list, so every instance gets its

@@ -611,22 +611,22 @@ namespace Brick.Physics.DriveTrain
       // Children are triggered before this object's own OnInit, so OnInit can rely on them being
       // initialized; null children are skipped.
       if(_transform != null)
-		((Brick.Object)_transform)._TriggerOnInit();
+		_transform._TriggerOnInit();
 				if(_localTransform != null)
-		((Brick.Object)_localTransform)._TriggerOnInit();
+		_localTransform._TriggerOnInit();
 				if(_massProperties != null)
-		((Brick.Object)_massProperties)._TriggerOnInit();
+		_massProperties._TriggerOnInit();
 				if(_kinematics != null)
 		_kinematics._TriggerOnInit();
 				if(_outputAttachment != null)
-		((Brick.Object)_outputAttachment)._TriggerOnInit();
+		_outputAttachment._TriggerOnInit();
 			//lPClassicPostInitializerTriggerOnInit
       _TriggerDynamicChildrenOnInit();
       OnInit();
     }
 
     //lModelPathDefinition
-    public static new TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.Engine"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+    public static new TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.Engine"), null);
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public static new Engine.ModelAttributes _ModelAttributes = new Engine.ModelAttributes();

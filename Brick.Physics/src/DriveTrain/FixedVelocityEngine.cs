@@ -44,7 +44,7 @@ namespace Brick.Physics.DriveTrain {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _targetRPMIsDefault {      get {        return _targetRPMModel == null || _targetRPMModel.IsDefault;      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _targetRPMIsUndefined {      get {        return _targetRPMFn == (Func<double>)_undefinedFn_targetRPM;      }    }
+    public bool _targetRPMIsUndefined {      get {        return _targetRPMFn == _undefinedFn_targetRPM;      }    }
     /// <summary>
     /// Same evaluate-with-sentinel rule as TargetRPM. The default of 1000000 acts as a very loose
     /// acceleration limit until a model sets a real one.
@@ -55,7 +55,7 @@ namespace Brick.Physics.DriveTrain {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _maxAccelerationIsDefault {      get {        return _maxAccelerationModel == null || _maxAccelerationModel.IsDefault;      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _maxAccelerationIsUndefined {      get {        return _maxAccelerationFn == (Func<double>)_undefinedFn_maxAcceleration;      }    }
+    public bool _maxAccelerationIsUndefined {      get {        return _maxAccelerationFn == _undefinedFn_maxAcceleration;      }    }
     /// <summary>
     /// Same evaluate-with-sentinel rule as TargetRPM; the 1000000 default leaves torque close to
     /// unbounded unless a model lowers it.
@@ -66,7 +66,7 @@ namespace Brick.Physics.DriveTrain {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _maxTorqueIsDefault {      get {        return _maxTorqueModel == null || _maxTorqueModel.IsDefault;      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _maxTorqueIsUndefined {      get {        return _maxTorqueFn == (Func<double>)_undefinedFn_maxTorque;      }    }
+    public bool _maxTorqueIsUndefined {      get {        return _maxTorqueFn == _undefinedFn_maxTorque;      }    }
     /// <summary>
     /// Until _initialize runs, the bound function is the undefined thrower, so reading this
     /// property on a pre-initialized engine throws rather than returning null.
@@ -77,7 +77,7 @@ namespace Brick.Physics.DriveTrain {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _outputAttachmentIsDefault {      get {        return _outputAttachmentModel == null || _outputAttachmentModel.IsDefault;      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _outputAttachmentIsUndefined {      get {        return _outputAttachmentFn == (Func<GearAttachment>)_undefinedFn_outputAttachment;      }    }
+    public bool _outputAttachmentIsUndefined {      get {        return _outputAttachmentFn == _undefinedFn_outputAttachment;      }    }
     /// <summary>
     /// Plain auto-property with no update event, so writing it each step does not notify listeners
     /// the way the model attributes do.
@@ -147,11 +147,11 @@ namespace Brick.Physics.DriveTrain {
     /// </summary>
     public new void _initialize() {
       // Initialize outputAttachment if not set
-      if(_outputAttachmentFn == (Func<GearAttachment>)_undefinedFn_outputAttachment) {
+      if(_outputAttachmentFn == _undefinedFn_outputAttachment) {
         _outputAttachmentFn = null;
         // A null argument makes the helper build a fresh gear; sign 1 and name "outputAttachment"
         // then override whatever the gear's own defaults were.
-        _outputAttachment = _default_outputAttachment((FixedVelocityEngine)this, null);
+        _outputAttachment = _default_outputAttachment(this, null);
       }
 
       base._initialize();

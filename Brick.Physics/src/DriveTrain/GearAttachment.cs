@@ -39,7 +39,7 @@ namespace Brick.Physics.DriveTrain {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _signIsDefault {      get {        return _signModel == null || _signModel.IsDefault;      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _signIsUndefined {      get {        return _signFn == (Func<double>)_undefinedFn_sign;      }    }
+    public bool _signIsUndefined {      get {        return _signFn == _undefinedFn_sign;      }    }
     public static Brick.TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.GearAttachment"));          public class ModelAttributes : Charge.ModelAttributes {
       public Attribute sign;    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -14,19 +14,19 @@ public partial class GearBoxConnector : Connector, IGearBoxConnector
     /// </summary>
     private static void _initModel(EntityType t)
     {
-        ((Node)t).lDebug("Register compiled model");
-        ((Model)t).LoadState = LoadState.Loading;
-        ((Node)t).Doc = "Gear box connecor with multiple gears";
+        t.lDebug("Register compiled model");
+        t.LoadState = LoadState.Loading;
+        t.Doc = "Gear box connecor with multiple gears";
         // Origin must be set before DefaultValue.Origin below, which reads t.Origin.DefaultValue.
         t.Origin = (EntityType)Connector.ModelType;
-        ((Brick.Type)t).CompiledConstructor = typeof(GearBoxConnector).GetMethod("_constructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-        ((Brick.Type)t).CompiledPreConstructor = typeof(GearBoxConnector).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-        ((Brick.Type)t).CompiledPreInitializer = typeof(GearBoxConnector).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-        ((Brick.Type)t).CompiledInitializer = typeof(GearBoxConnector).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-        ((Value)t.DefaultValue).ValFn = _constructor;
-        ((Node)t.DefaultValue).Scope = ((Node)t).Scope;
-        ((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
-        ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call((MethodInfo)((Brick.Type)t).CompiledConstructor, Array.Empty<System.Linq.Expressions.Expression>());
+        t.CompiledConstructor = typeof(GearBoxConnector).GetMethod("_constructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+        t.CompiledPreConstructor = typeof(GearBoxConnector).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+        t.CompiledPreInitializer = typeof(GearBoxConnector).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        t.CompiledInitializer = typeof(GearBoxConnector).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        t.DefaultValue.ValFn = _constructor;
+        t.DefaultValue.Scope = t.Scope;
+        t.DefaultValue.Origin = t.Origin.DefaultValue;
+        t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor, Array.Empty<System.Linq.Expressions.Expression>());
         // attachment1 and attachment2 default to a typed Null rather than an undefined marker, so
         // a connector with no attachments still builds; readers get null until something is set.
         Brick.Attribute attribute_0 = new Brick.Attribute { Name = Brick.Name.Unsafe("attachment1"), Type = GearAttachment.ModelType };
@@ -45,7 +45,7 @@ public partial class GearBoxConnector : Connector, IGearBoxConnector
         _ModelAttributes.interaction = attribute_2;
         attribute_2.Value = GearBoxInteraction.ModelType.CreateValue();
         attribute_2.Value.Name = Brick.Name.Unsafe("interaction");
-        attribute_2.Value.Origin = (Value)GearBoxInteraction.ModelType.DefaultValue;
+        attribute_2.Value.Origin = GearBoxInteraction.ModelType.DefaultValue;
         attribute_2.Value.LinqCompiledInitializer = new Func<GearBoxInteraction>(GearBoxInteraction._constructor);
         // The interaction's attachments are references to this connector's own attributes.
         // Changing the connector's attachments therefore changes what the interaction sees, with
@@ -73,7 +73,7 @@ public partial class GearBoxConnector : Connector, IGearBoxConnector
         value_2.Name = Brick.Name.Unsafe("name");
         ((EntityValue)attribute_2.Value).Set("name", value_2);
         t.AddAttribute(attribute_2);
-        ((Model)t).LoadState = LoadState.Loaded;
+        t.LoadState = LoadState.Loaded;
     }
     /// <summary>
     /// Guard flag for registerModel, which is called on every ModelType read before the load-state

@@ -13,18 +13,18 @@ public partial class GearBoxInteraction : Interaction, IGearBoxInteraction
     /// </summary>
     private static void _initModel(EntityType t)
     {
-        ((Node)t).lDebug("Register compiled model");
-        ((Model)t).LoadState = LoadState.Loading;
-        ((Node)t).Doc = "Gear box contains muliple gear ratios to switch between";
+        t.lDebug("Register compiled model");
+        t.LoadState = LoadState.Loading;
+        t.Doc = "Gear box contains muliple gear ratios to switch between";
         t.Origin = (EntityType)Interaction.ModelType;
-        ((Brick.Type)t).CompiledConstructor = typeof(GearBoxInteraction).GetMethod("_constructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-        ((Brick.Type)t).CompiledPreConstructor = typeof(GearBoxInteraction).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-        ((Brick.Type)t).CompiledPreInitializer = typeof(GearBoxInteraction).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-        ((Brick.Type)t).CompiledInitializer = typeof(GearBoxInteraction).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-        ((Value)t.DefaultValue).ValFn = _constructor;
-        ((Node)t.DefaultValue).Scope = ((Node)t).Scope;
-        ((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
-        ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call((MethodInfo)((Brick.Type)t).CompiledConstructor, Array.Empty<System.Linq.Expressions.Expression>());
+        t.CompiledConstructor = typeof(GearBoxInteraction).GetMethod("_constructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+        t.CompiledPreConstructor = typeof(GearBoxInteraction).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+        t.CompiledPreInitializer = typeof(GearBoxInteraction).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        t.CompiledInitializer = typeof(GearBoxInteraction).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        t.DefaultValue.ValFn = _constructor;
+        t.DefaultValue.Scope = t.Scope;
+        t.DefaultValue.Origin = t.Origin.DefaultValue;
+        t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor, Array.Empty<System.Linq.Expressions.Expression>());
         Brick.Attribute attribute_0 = new Brick.Attribute { Name = Brick.Name.Unsafe("attachment1"), Type = GearAttachment.ModelType };
         _ModelAttributes.attachment1 = attribute_0;
         t.AddAttribute(attribute_0);
@@ -51,7 +51,7 @@ public partial class GearBoxInteraction : Interaction, IGearBoxInteraction
         // interactionType is set on the inherited default value rather than added as an attribute,
         // because it belongs to the base Interaction type.
         t.DefaultValue.Set("interactionType", value_0);
-        ((Model)t).LoadState = LoadState.Loaded;
+        t.LoadState = LoadState.Loaded;
     }
     private static bool _isRegistered = false;
     internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("DriveTrain.GearBoxInteraction", "GearBoxInteraction", typeof(GearBoxInteraction), ModelPath, _initModel); }

@@ -497,7 +497,7 @@ namespace Brick.Physics.DriveTrain
             OnInit();
         }
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.GearInteraction"), (IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.GearInteraction"), null);
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static GearInteraction.ModelAttributes _ModelAttributes = new GearInteraction.ModelAttributes();

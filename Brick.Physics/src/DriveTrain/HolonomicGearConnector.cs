@@ -180,7 +180,7 @@ namespace Brick.Physics.DriveTrain
             OnInit();
         }
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.HolonomicGearConnector"), (IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.HolonomicGearConnector"), null);
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static HolonomicGearConnector.ModelAttributes _ModelAttributes = new HolonomicGearConnector.ModelAttributes();

@@ -135,7 +135,7 @@ namespace Brick.Physics.DriveTrain
             OnInit();
         }
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.HolonomicGearInteraction"), (IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.HolonomicGearInteraction"), null);
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static HolonomicGearInteraction.ModelAttributes _ModelAttributes = new HolonomicGearInteraction.ModelAttributes();

@@ -322,7 +322,7 @@ double Torque { get; set; }
     }
 
     //lModelPathDefinition
-    public static new TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.Engine.RPMTorquePair"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+    public static new TypePath ModelPath = new TypePath(Path.Unsafe("Physics.DriveTrain.Engine.RPMTorquePair"), null);
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public static new RPMTorquePair.ModelAttributes _ModelAttributes = new RPMTorquePair.ModelAttributes();

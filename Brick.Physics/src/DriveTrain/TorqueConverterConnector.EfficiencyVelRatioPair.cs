@@ -163,7 +163,7 @@ namespace Brick.Physics.DriveTrain
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool _efficiencyIsUndefined
       {
-        get => _efficiencyFn == (Func<System.Double>) _undefinedFn_efficiency ; 
+        get => _efficiencyFn == _undefinedFn_efficiency; 
       }
       public System.Double VelRatio
       {
@@ -184,7 +184,7 @@ namespace Brick.Physics.DriveTrain
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool _velRatioIsUndefined
       {
-        get => _velRatioFn == (Func<System.Double>) _undefinedFn_velRatio ; 
+        get => _velRatioFn == _undefinedFn_velRatio; 
       }
       #endregion
       
@@ -222,9 +222,9 @@ namespace Brick.Physics.DriveTrain
       public new void _preInitialize() {    
        base._preInitialize();
         // These literals must match the model defaults of 0 set in _initModel.
-        _efficiency = (System.Double)(0D);
+        _efficiency = 0D;
         _efficiencyFn = null;
-        _velRatio = (System.Double)(0D);
+        _velRatio = 0D;
         _velRatioFn = null;
         }
       

@@ -161,7 +161,7 @@ namespace Brick.Physics.DriveTrain
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool _geometryFactorIsUndefined
       {
-        get => _geometryFactorFn == (Func<System.Double>) _undefinedFn_geometryFactor ; 
+        get => _geometryFactorFn == _undefinedFn_geometryFactor; 
       }
       public System.Double VelRatio
       {
@@ -182,7 +182,7 @@ namespace Brick.Physics.DriveTrain
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public bool _velRatioIsUndefined
       {
-        get => _velRatioFn == (Func<System.Double>) _undefinedFn_velRatio ; 
+        get => _velRatioFn == _undefinedFn_velRatio; 
       }
       #endregion
       
@@ -220,9 +220,9 @@ namespace Brick.Physics.DriveTrain
       public new void _preInitialize() {    
        base._preInitialize();
         // These literals must match the model defaults of 0.
-        _geometryFactor = (System.Double)(0D);
+        _geometryFactor = 0D;
         _geometryFactorFn = null;
-        _velRatio = (System.Double)(0D);
+        _velRatio = 0D;
         _velRatioFn = null;
         }
       

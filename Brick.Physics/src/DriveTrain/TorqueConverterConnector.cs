@@ -360,7 +360,7 @@ namespace Brick.Physics.DriveTrain
     {
       // This is true only between _preInitialize and _initialize, while the undefined placeholder
       // is still in place. Reading the property in that window throws.
-      get => _efficiencyListFn == (Func<ObjList<TorqueConverterConnector.EfficiencyVelRatioPair>>) _undefinedFn_efficiencyList ; 
+      get => _efficiencyListFn == _undefinedFn_efficiencyList; 
     }
     public ObjList<Brick.Physics.DriveTrain.TorqueConverterConnector.GeometryFactorVelRatioPair> GeometryFactorList
     {
@@ -381,7 +381,7 @@ namespace Brick.Physics.DriveTrain
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _geometryFactorListIsUndefined
     {
-      get => _geometryFactorListFn == (Func<ObjList<TorqueConverterConnector.GeometryFactorVelRatioPair>>) _undefinedFn_geometryFactorList ; 
+      get => _geometryFactorListFn == _undefinedFn_geometryFactorList; 
     }
     public System.Double PumpDiameter
     {
@@ -402,7 +402,7 @@ namespace Brick.Physics.DriveTrain
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _pumpDiameterIsUndefined
     {
-      get => _pumpDiameterFn == (Func<System.Double>) _undefinedFn_pumpDiameter ; 
+      get => _pumpDiameterFn == _undefinedFn_pumpDiameter; 
     }
     public System.Double OilDensity
     {
@@ -423,7 +423,7 @@ namespace Brick.Physics.DriveTrain
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _oilDensityIsUndefined
     {
-      get => _oilDensityFn == (Func<System.Double>) _undefinedFn_oilDensity ; 
+      get => _oilDensityFn == _undefinedFn_oilDensity; 
     }
     public System.Boolean LockUpEnable
     {
@@ -444,7 +444,7 @@ namespace Brick.Physics.DriveTrain
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _lockUpEnableIsUndefined
     {
-      get => _lockUpEnableFn == (Func<System.Boolean>) _undefinedFn_lockUpEnable ; 
+      get => _lockUpEnableFn == _undefinedFn_lockUpEnable; 
     }
     public System.Double LockUpTime
     {
@@ -465,7 +465,7 @@ namespace Brick.Physics.DriveTrain
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _lockUpTimeIsUndefined
     {
-      get => _lockUpTimeFn == (Func<System.Double>) _undefinedFn_lockUpTime ; 
+      get => _lockUpTimeFn == _undefinedFn_lockUpTime; 
     }
     public Brick.Physics.DriveTrain.GearAttachment InputAttachment
     {
@@ -486,7 +486,7 @@ namespace Brick.Physics.DriveTrain
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _inputAttachmentIsUndefined
     {
-      get => _inputAttachmentFn == (Func<Brick.Physics.DriveTrain.GearAttachment>) _undefinedFn_inputAttachment ; 
+      get => _inputAttachmentFn == _undefinedFn_inputAttachment; 
     }
     public Brick.Physics.DriveTrain.GearAttachment OutputAttachment
     {
@@ -507,7 +507,7 @@ namespace Brick.Physics.DriveTrain
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _outputAttachmentIsUndefined
     {
-      get => _outputAttachmentFn == (Func<Brick.Physics.DriveTrain.GearAttachment>) _undefinedFn_outputAttachment ; 
+      get => _outputAttachmentFn == _undefinedFn_outputAttachment; 
     }
     public Brick.Physics.DriveTrain.TorqueConverterInteraction Interaction
     {
@@ -528,7 +528,7 @@ namespace Brick.Physics.DriveTrain
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _interactionIsUndefined
     {
-      get => _interactionFn == (Func<TorqueConverterInteraction>) _undefinedFn_interaction ; 
+      get => _interactionFn == _undefinedFn_interaction; 
     }
     #endregion
     
@@ -574,13 +574,13 @@ namespace Brick.Physics.DriveTrain
       // concrete defaults straight away.
       _efficiencyListFn = _undefinedFn_efficiencyList;
       _geometryFactorListFn = _undefinedFn_geometryFactorList;
-      _pumpDiameter = (System.Double)(0.12);
+      _pumpDiameter = 0.12;
       _pumpDiameterFn = null;
-      _oilDensity = (System.Double)(890D);
+      _oilDensity = 890D;
       _oilDensityFn = null;
-      _lockUpEnable = (System.Boolean)false;
+      _lockUpEnable = false;
       _lockUpEnableFn = null;
-      _lockUpTime = (System.Double)(0.2);
+      _lockUpTime = 0.2;
       _lockUpTimeFn = null;
       _inputAttachment = null;
       _inputAttachmentFn = null;
@@ -594,17 +594,17 @@ namespace Brick.Physics.DriveTrain
      
       // A placeholder is replaced only if it is still there. A value or function assigned between
       // pre-init and init is kept as it is.
-      if(_efficiencyListFn == (Func<ObjList<TorqueConverterConnector.EfficiencyVelRatioPair>>) _undefinedFn_efficiencyList)
+      if(_efficiencyListFn == _undefinedFn_efficiencyList)
       {
         _efficiencyListFn = null;
         _efficiencyList = _default_efficiencyList(this, null);
       }
-      if(_geometryFactorListFn == (Func<ObjList<TorqueConverterConnector.GeometryFactorVelRatioPair>>) _undefinedFn_geometryFactorList)
+      if(_geometryFactorListFn == _undefinedFn_geometryFactorList)
       {
         _geometryFactorListFn = null;
         _geometryFactorList = _default_geometryFactorList(this, null);
       }
-      if(_interactionFn == (Func<TorqueConverterInteraction>) _undefinedFn_interaction)
+      if(_interactionFn == _undefinedFn_interaction)
       {
         _interactionFn = null;
         _interaction = _default_interaction(this, null);
