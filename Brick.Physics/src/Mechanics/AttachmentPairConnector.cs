@@ -689,7 +689,7 @@ namespace Brick.Physics.Mechanics
 
             foreach(Component localComponentIt in localComponents)
             {
-                Component localRootComponent = FindRootComponent(localComponentIt as Component);
+                Component localRootComponent = FindRootComponent(localComponentIt);
                 
                 var localComponentAttachments = FindExternalAttachments(localComponentIt, localRootComponent);
 

@@ -33,7 +33,7 @@ namespace Brick.Physics.Mechanics
         registerModel();
         // Registration runs once per process: the first access fills the type's fields, and later
         // accesses find a state other than Uninitialized and return the cached type.
-        if ((_modelType as Model).LoadState == LoadState.Uninitialized)
+        if (_modelType.LoadState == LoadState.Uninitialized)
         {
           _initModel(_modelType as EntityType);
         }
@@ -101,7 +101,7 @@ namespace Brick.Physics.Mechanics
       t.CompiledInitializer = typeof(HingeAttachment).GetMethod("_initialize", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 
       // Create the default value
-      t.DefaultValue.ValFn = (Func<object>)_constructor;
+      t.DefaultValue.ValFn = _constructor;
       t.DefaultValue.Scope = t.Scope;
       // The default value chains to the parent's default value, so keys not set below resolve
       // through RotationFreeAttachment's default.
@@ -109,7 +109,7 @@ namespace Brick.Physics.Mechanics
       t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
 
       Value devaxCts = _String.ModelType.CreateValue();
-      devaxCts.Val = (object)"Hinge";
+      devaxCts.Val = "Hinge";
       devaxCts.Name = Brick.Name.Unsafe("connectType");
       // Overrides the inherited connectType on the default value only; instances get the same
       // value again in _preInitialize.

@@ -419,7 +419,7 @@ _expr_attrib_mainInteraction_name.Name = Brick.Name.Unsafe("name");
     }
 		#endregion lifecycle
 
-		public static Brick.TypePath ModelPath = new Brick.TypePath(Brick.Path.Unsafe("Physics.Mechanics.HingeConnector"), (IEnumerable<Brick.TypePath>)null);
+		public static Brick.TypePath ModelPath = new Brick.TypePath(Brick.Path.Unsafe("Physics.Mechanics.HingeConnector"), null);
 		[RDebug(RDBS.Never)]
 		public static new HingeConnector.ModelAttributes _ModelAttributes = new HingeConnector.ModelAttributes();
 		private static bool _isRegistered = false;
@@ -761,7 +761,7 @@ _expr_actuatorAttrib_name.Name = Brick.Name.Unsafe("name");
 	    }
 			#endregion lifecycle
 
-			public static new Brick.TypePath ModelPath = new Brick.TypePath(Brick.Path.Unsafe("Physics.Mechanics.HingeConnector.RotationalActuatorHingeConnector"), (IEnumerable<Brick.TypePath>)null);
+			public static new Brick.TypePath ModelPath = new Brick.TypePath(Brick.Path.Unsafe("Physics.Mechanics.HingeConnector.RotationalActuatorHingeConnector"), null);
 			[RDebug(RDBS.Never)]
 			public static new HingeConnector.RotationalActuatorHingeConnector.ModelAttributes _ModelAttributes = new HingeConnector.RotationalActuatorHingeConnector.ModelAttributes();
 			private static new bool _isRegistered = false;

@@ -17,7 +17,7 @@ namespace Brick.Physics.Mechanics {
 			get { return base[name]; }
 			set { base[name] = value; }
 		}
-		public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.HingeInteraction"), (IEnumerable<TypePath>)null);
+		public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.HingeInteraction"), null);
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public override Type _ModelType => HingeInteraction.ModelType;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -76,7 +76,7 @@ namespace Brick.Physics.Mechanics {
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         #endregion defaultvalue
-            { var p__ = _String.ModelType.CreateValue(); ((Brick.Value)p__).Val = "Lock"; p__.Name = Brick.Name.Unsafe("connectType"); t.DefaultValue.Set(Brick.Name.Unsafe("connectType"), p__); }
+            { var p__ = _String.ModelType.CreateValue(); p__.Val = "Lock"; p__.Name = Brick.Name.Unsafe("connectType"); t.DefaultValue.Set(Brick.Name.Unsafe("connectType"), p__); }
 // Loaded is set only after every default has been registered; an exception above leaves the type
 // stuck at Loading.
 ; t.LoadState = LoadState.Loaded;
@@ -129,10 +129,10 @@ namespace Brick.Physics.Mechanics {
             if (_initialized) return;
             _initialized = true;
             // Child transforms get their OnInit before this object's own OnInit runs.
-            if( _transform != null ) { ((Brick.Object)this._transform)._TriggerOnInit(); }
-            if( _localTransform != null ) { ((Brick.Object)this._localTransform)._TriggerOnInit(); }
+            if( _transform != null ) { _transform._TriggerOnInit(); }
+            if( _localTransform != null ) { _localTransform._TriggerOnInit(); }
             base._TriggerDynamicChildrenOnInit();
-            ((Brick.Object)this).OnInit();
+            this.OnInit();
         }
     
     }

@@ -64,7 +64,7 @@ namespace Brick.Physics.Mechanics {
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         #endregion defaultvalue
-            { var p__ = LockJointInteraction.ModelType.CreateValue();  p__.Name = Brick.Name.Unsafe("mainInteraction"); p__.Origin = LockJointInteraction.ModelType.DefaultValue; p__.LinqCompiledInitializer = new System.Func<LockJointInteraction>(LockJointInteraction._constructor); { var p2__ = _String.ModelType.CreateValue(); ((Brick.Value)p2__).Val = "mainInteraction"; p2__.Name = Brick.Name.Unsafe("name"); ((Brick.EntityValue)(object)p__).Set(Brick.Name.Unsafe("name"), p2__); } t.DefaultValue.Set(Brick.Name.Unsafe("mainInteraction"), p__); }
+            { var p__ = LockJointInteraction.ModelType.CreateValue();  p__.Name = Brick.Name.Unsafe("mainInteraction"); p__.Origin = LockJointInteraction.ModelType.DefaultValue; p__.LinqCompiledInitializer = new System.Func<LockJointInteraction>(LockJointInteraction._constructor); { var p2__ = _String.ModelType.CreateValue(); p2__.Val = "mainInteraction"; p2__.Name = Brick.Name.Unsafe("name"); ((Brick.EntityValue)(object)p__).Set(Brick.Name.Unsafe("name"), p2__); } t.DefaultValue.Set(Brick.Name.Unsafe("mainInteraction"), p__); }
 ; t.LoadState = LoadState.Loaded;
         }
     
@@ -126,9 +126,9 @@ namespace Brick.Physics.Mechanics {
             _initialized = true;
             // Attachments and the interaction get OnInit before the connector, so OnInit may rely
             // on its children being initialised.
-            if( _attachment1 != null ) { ((Brick.Object)this._attachment1)._TriggerOnInit(); }
-            if( _attachment2 != null ) { ((Brick.Object)this._attachment2)._TriggerOnInit(); }
-            if (_mainInteraction != null) { ((Brick.Object)(this._mainInteraction))._TriggerOnInit(); }
+            if( _attachment1 != null ) { _attachment1._TriggerOnInit(); }
+            if( _attachment2 != null ) { _attachment2._TriggerOnInit(); }
+            if (_mainInteraction != null) { this._mainInteraction._TriggerOnInit(); }
             base._TriggerDynamicChildrenOnInit();
             OnInit();
         }

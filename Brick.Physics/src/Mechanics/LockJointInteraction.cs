@@ -64,7 +64,7 @@ namespace Brick.Physics.Mechanics {
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         #endregion defaultvalue
-            { var p__ = _String.ModelType.CreateValue(); ((Brick.Value)p__).Val = "Lock"; p__.Name = Brick.Name.Unsafe("interactionType"); t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), p__); }
+            { var p__ = _String.ModelType.CreateValue(); p__.Val = "Lock"; p__.Name = Brick.Name.Unsafe("interactionType"); t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), p__); }
 ; t.LoadState = LoadState.Loaded;
         }
     
@@ -112,8 +112,8 @@ namespace Brick.Physics.Mechanics {
             if (_initialized) return;
             _initialized = true;
             // Damping and stiffness children are initialised before this interaction's own OnInit.
-            if( _damping6D != null ) { ((Brick.Object)this._damping6D)._TriggerOnInit(); }
-            if( _stiffness6D != null ) { ((Brick.Object)this._stiffness6D)._TriggerOnInit(); }
+            if( _damping6D != null ) { _damping6D._TriggerOnInit(); }
+            if( _stiffness6D != null ) { _stiffness6D._TriggerOnInit(); }
             base._TriggerDynamicChildrenOnInit();
             OnInit();
         }

@@ -1223,8 +1223,8 @@ namespace Brick.Physics.Mechanics {
       // OnInit, and null children are skipped.
       if (_initialized) return;
       _initialized = true;
-      if (_attachment1 != null) ((Object)_attachment1)._TriggerOnInit();
-      if (_attachment2 != null) ((Object)_attachment2)._TriggerOnInit();
+      if (_attachment1 != null) _attachment1._TriggerOnInit();
+      if (_attachment2 != null) _attachment2._TriggerOnInit();
       if (_mainInteraction != null) _mainInteraction._TriggerOnInit();
       if (_frictionTranslational != null) _frictionTranslational._TriggerOnInit();
       if (_staticFrictionTranslational != null) _staticFrictionTranslational._TriggerOnInit();
@@ -1683,15 +1683,15 @@ namespace Brick.Physics.Mechanics {
         // repeated here, so a child added to the base override must be added here too.
         if (_initialized) return;
         _initialized = true;
-        if (_attachment1 != null) ((Object)_attachment1)._TriggerOnInit();
-        if (_attachment2 != null) ((Object)_attachment2)._TriggerOnInit();
+        if (_attachment1 != null) _attachment1._TriggerOnInit();
+        if (_attachment2 != null) _attachment2._TriggerOnInit();
         if (_mainInteraction != null) _mainInteraction._TriggerOnInit();
         if (_frictionTranslational != null) _frictionTranslational._TriggerOnInit();
         if (_staticFrictionTranslational != null) _staticFrictionTranslational._TriggerOnInit();
         if (_motor != null) _motor._TriggerOnInit();
         if (_range != null) _range._TriggerOnInit();
         if (_lock != null) _lock._TriggerOnInit();
-        if (_shaft != null) ((Object)_shaft)._TriggerOnInit();
+        if (_shaft != null) _shaft._TriggerOnInit();
         if (_actuator != null) _actuator._TriggerOnInit();
         _TriggerDynamicChildrenOnInit();
         OnInit();

@@ -155,7 +155,7 @@ namespace Brick.Physics.Mechanics
             OnInit();
         }
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.RotationFreeAttachment"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.RotationFreeAttachment"), null);
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();

@@ -951,10 +951,10 @@ namespace Brick.Physics.Mechanics
             t.CompiledPreConstructor = typeof(RotationalPairConnector).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
             t.CompiledPreInitializer = typeof(RotationalPairConnector).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
             t.CompiledInitializer = typeof(RotationalPairConnector).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
-            ((Value)t.DefaultValue).ValFn = new System.Func<object>(_constructor);
-            ((Value)t.DefaultValue).Scope = t.Scope;
-            ((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
-            ((Value)t.DefaultValue).LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor, System.Array.Empty<System.Linq.Expressions.Expression>());
+            t.DefaultValue.ValFn = new System.Func<object>(_constructor);
+            t.DefaultValue.Scope = t.Scope;
+            t.DefaultValue.Origin = t.Origin.DefaultValue;
+            t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor, System.Array.Empty<System.Linq.Expressions.Expression>());
 
             Attribute angleAttribute = new Attribute { Name = Brick.Name.Unsafe("angle"), Type = _Real.ModelType };
             _ModelAttributes.angle = angleAttribute;
@@ -1451,7 +1451,7 @@ namespace Brick.Physics.Mechanics
             OnInit();
         }
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.RotationalPairConnector"), (IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.RotationalPairConnector"), null);
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();

@@ -144,7 +144,7 @@ namespace Brick.Physics.Mechanics
             OnInit();
         }
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.SpringJointAttachment"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.SpringJointAttachment"), null);
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();

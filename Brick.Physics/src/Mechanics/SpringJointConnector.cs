@@ -177,7 +177,7 @@ namespace Brick.Physics.Mechanics
             OnInit();
         }
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.SpringJointConnector"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.SpringJointConnector"), null);
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();

@@ -147,7 +147,7 @@ namespace Brick.Physics.Mechanics
             OnInit();
         }
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.SpringJointInteraction"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.SpringJointInteraction"), null);
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -279,7 +279,7 @@ namespace Brick.Physics.Mechanics
                 OnInit();
             }
 
-            public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.SpringJointInteraction.SpringJointMotorInteraction"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+            public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.SpringJointInteraction.SpringJointMotorInteraction"), null);
 
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public static ModelAttributes _ModelAttributes = new ModelAttributes();

@@ -33,7 +33,7 @@ TransformRelativeConnector : AttachmentPairConnector, ITransformRelativeConnecto
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public Func<double> _relativeValueFn;
 
-	public new static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.TransformRelativeConnector"), (IEnumerable<TypePath>)null);
+	public new static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.TransformRelativeConnector"), null);
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public new static ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -287,7 +287,7 @@ TransformRelativeConnector : AttachmentPairConnector, ITransformRelativeConnecto
 		t.CompiledInitializer = typeof(TransformRelativeConnector).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
 		t.DefaultValue.ValFn = new Func<object>(_constructor);
 		t.DefaultValue.Scope = t.Scope;
-		((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
+		t.DefaultValue.Origin = t.Origin.DefaultValue;
 		t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
 
 		var relativeValueAttribute = new Attribute();

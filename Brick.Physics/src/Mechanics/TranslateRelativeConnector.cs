@@ -14,7 +14,7 @@ public partial class
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	private static Type _modelType;
 
-	public new static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.TranslateRelativeConnector"), (IEnumerable<TypePath>)null);
+	public new static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.TranslateRelativeConnector"), null);
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public new static ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -244,7 +244,7 @@ public partial class
 		t.CompiledInitializer = typeof(TranslateRelativeConnector).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
 		t.DefaultValue.ValFn = new Func<object>(_constructor);
 		t.DefaultValue.Scope = t.Scope;
-		((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
+		t.DefaultValue.Origin = t.Origin.DefaultValue;
 		t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
 		t.LoadState = LoadState.Loaded;
 	}

@@ -20,7 +20,7 @@ TranslateRelativeLockConnector : TranslateRelativeConnector, ITranslateRelativeL
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public Func<AttachmentPairInteraction.TranslationalLockInteraction1D> _interactionFn;
 
-	public new static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.TranslateRelativeLockConnector"), (IEnumerable<TypePath>)null);
+	public new static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Mechanics.TranslateRelativeLockConnector"), null);
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public new static ModelAttributes _ModelAttributes = new ModelAttributes();
@@ -163,7 +163,7 @@ TranslateRelativeLockConnector : TranslateRelativeConnector, ITranslateRelativeL
 		t.CompiledInitializer = typeof(TranslateRelativeLockConnector).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
 		t.DefaultValue.ValFn = new Func<object>(_constructor);
 		t.DefaultValue.Scope = t.Scope;
-		((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
+		t.DefaultValue.Origin = t.Origin.DefaultValue;
 		t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
 
 		var interactionAttribute = new Attribute();
