@@ -32,7 +32,7 @@ public partial class Geometry
                 // Registration is required before the load-state check reads _modelType.
                 registerModel();
 
-                if ((_modelType as Model).LoadState == LoadState.Uninitialized)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     _initModel((EntityType)_modelType);
                 }
@@ -45,24 +45,24 @@ public partial class Geometry
             // Marked unfinished while attributes are added, so reentrant ModelType reads do not
             // initialise the model twice.
             t.lDebug("Register compiled model");
-            (t as Model).LoadState = LoadState.Loading;
+            t.LoadState = LoadState.Loading;
             t.Doc = "";
             t.Origin = (EntityType)Geometry.ModelType;
-            (t as Type).CompiledConstructor = typeof(Geometry.Capsule).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
-            (t as Type).CompiledPreConstructor = typeof(Geometry.Capsule).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
-            (t as Type).CompiledPreInitializer = typeof(Geometry.Capsule).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
-            (t as Type).CompiledInitializer = typeof(Geometry.Capsule).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            t.CompiledConstructor = typeof(Geometry.Capsule).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            t.CompiledPreConstructor = typeof(Geometry.Capsule).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            t.CompiledPreInitializer = typeof(Geometry.Capsule).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            t.CompiledInitializer = typeof(Geometry.Capsule).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
             t.DefaultValue.ValFn = _constructor;
             t.DefaultValue.Scope = t.Scope;
             t.DefaultValue.Origin = t.Origin.DefaultValue;
-            t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call((t as Type).CompiledConstructor);
+            t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
             Attribute attr;
             // Unlike Convex, length and radius get no default value in the model.
             _ModelAttributes.length = attr = new Attribute{Name = Brick.Name.Unsafe("length"), Type=_Real.ModelType};
             t.AddAttribute(attr);
             _ModelAttributes.radius = attr = new Attribute{Name = Brick.Name.Unsafe("radius"), Type=_Real.ModelType};
             t.AddAttribute(attr);
-            (t as Model).LoadState = LoadState.Loaded;
+            t.LoadState = LoadState.Loaded;
         }
 
         public Capsule(Object._OnlyAllocate a) : base(a) {}
@@ -104,7 +104,7 @@ public partial class Geometry
                     try {
                         // Rethrown with this attribute's model value to build a chain of the
                         // attributes involved.
-                        _length = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_lengthModel, (object)e.Value != null ? e : null); } finally { _lengthFn = fn; } }
+                        _length = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_lengthModel, e.Value != null ? e : null); } finally { _lengthFn = fn; } }
                 return _length;
             }
             set {
@@ -133,7 +133,7 @@ public partial class Geometry
                     // Same sentinel guard as Length, for radius.
                     _radiusFn = Object._circularEvaluationSentinel<double>;
                     try {
-                        _radius = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_radiusModel, (object)e.Value != null ? e : null); } finally { _radiusFn = fn; } }
+                        _radius = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_radiusModel, e.Value != null ? e : null); } finally { _radiusFn = fn; } }
                 return _radius;
             }
             set {
@@ -203,11 +203,11 @@ public partial class Geometry
             _initialized = true;
             if (_transform != null)
             {
-                (_transform as Brick.Object)._TriggerOnInit();
+                _transform._TriggerOnInit();
             }
             if (_localTransform != null)
             {
-                (_localTransform as Brick.Object)._TriggerOnInit();
+                _localTransform._TriggerOnInit();
             }
             if (_material != null)
             {

@@ -34,12 +34,12 @@ namespace Brick.Physics
         
         public static Component CreateFromFile(string filepath, string modelname)
         {
-            return (Component)ComponentLoader.CreateComponentFromFile(filepath, modelname);
+            return ComponentLoader.CreateComponentFromFile(filepath, modelname);
         }
 
         public static Component CreateFromPath(TypePath path)
         {
-            return (Component)ComponentLoader.CreateComponentFromPath(path);
+            return ComponentLoader.CreateComponentFromPath(path);
         }
 
         public void InitializePosition()
@@ -685,7 +685,7 @@ namespace Brick.Physics
                         // they do not start on top of each other. With 4 bodies the positions are
                         // 0, 0.25, 0.5 and 0.75. The index i counts every body, rigid or not, so
                         // gaps follow where non-rigid bodies sit.
-                        double f = ((double)i)/((double)numBodies);
+                        double f = ((double)i)/numBodies;
                         bdy.LocalTransform.Position = dirVec*f;
                         bdy.LocalTransform.Rotation = new Quat();
                     }

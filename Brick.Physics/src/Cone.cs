@@ -57,7 +57,7 @@ public partial class Geometry
 
                 // Attributes are initialised only on first access while the model is unloaded,
                 // after registration.
-                if ((_modelType as Model).LoadState == LoadState.Uninitialized)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     // Cone's _initModel is called here; reading ModelType triggers it on first
                     // use.

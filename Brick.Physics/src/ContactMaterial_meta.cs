@@ -77,20 +77,20 @@ namespace Brick.Physics
 		/// </summary>
 		private static void _initModel(EntityType t)
 		{
-			(t as Node).lDebug("Register compiled model");
+			t.lDebug("Register compiled model");
 			// The type is marked Loading before attributes are added, so reading ModelType again
 			// during this setup does not start a second initialisation.
 			t.LoadState = LoadState.Loading;
 			t.Doc = "";
-			((Type)t).CompiledConstructor = typeof(ContactMaterial).GetMethod("_constructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-			((Type)t).CompiledPreConstructor = typeof(ContactMaterial).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-			((Type)t).CompiledPreInitializer = typeof(ContactMaterial).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-			((Type)t).CompiledInitializer = typeof(ContactMaterial).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+			t.CompiledConstructor = typeof(ContactMaterial).GetMethod("_constructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+			t.CompiledPreConstructor = typeof(ContactMaterial).GetMethod("_preConstructor", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+			t.CompiledPreInitializer = typeof(ContactMaterial).GetMethod("_preInitialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+			t.CompiledInitializer = typeof(ContactMaterial).GetMethod("_initialize", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 			// The default value of the type is produced by _constructor, so every default instance
 			// is fully initialised.
 			t.DefaultValue.ValFn = _constructor;
 			t.DefaultValue.Scope = t.Scope;
-			t.DefaultValue.LinqDataInitializer = Expression.Call(((Type)t).CompiledConstructor);
+			t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
 
 			var a_name = new Attribute {
 				Name = Brick.Name.Unsafe("name"),
@@ -163,7 +163,7 @@ namespace Brick.Physics
 			ContactMaterial._ModelAttributes.damping = a_damping;
 			// Damping's model default is an expression rather than a constant. It must give the
 			// same result as the lambda installed in _initialize.
-			a_damping.Value = ExpressionValue.Parse(_Real.ModelType, "this.youngsModulus / 20.0", (Node)t);
+			a_damping.Value = ExpressionValue.Parse(_Real.ModelType, "this.youngsModulus / 20.0", t);
 			a_damping.Value.Declaration = "this.youngsModulus / 20.0";
 			((ValueRef)a_damping.Value).Binding = a_damping.Value;
 			a_damping.Value.Name = Brick.Name.Unsafe("damping");
@@ -409,11 +409,11 @@ namespace Brick.Physics
 			_initialized = true;
 			// The backing fields are read directly, not through the getters, so no expressions are
 			// evaluated and undefined materials do not throw.
-			if((object)_material1 != null)
+			if(_material1 != null)
 			  _material1._TriggerOnInit();
-			if((object)_material2 != null)
+			if(_material2 != null)
 			  _material2._TriggerOnInit();
-			if((object)_frictionReferenceNode != null)
+			if(_frictionReferenceNode != null)
 			  _frictionReferenceNode._TriggerOnInit();
 			
 			base._TriggerDynamicChildrenOnInit();

@@ -183,7 +183,7 @@ public partial class Geometry
                 // _modelType through a cast.
                 registerModel();
 
-                if ((_modelType as Model).LoadState == LoadState.Uninitialized)
+                if (_modelType.LoadState == LoadState.Uninitialized)
                 {
                     // Attributes are built only once, on first access while the model is still
                     // unloaded.
@@ -196,17 +196,17 @@ public partial class Geometry
         static void _initModel(EntityType t)
         {
             t.lDebug("Register compiled model");
-            (t as Model).LoadState = LoadState.Loading;
+            t.LoadState = LoadState.Loading;
             t.Doc = "";
             t.Origin = (EntityType)Geometry.ModelType;
-            (t as Type).CompiledConstructor = typeof(Geometry.Convex).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
-            (t as Type).CompiledPreConstructor = typeof(Geometry.Convex).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
-            (t as Type).CompiledPreInitializer = typeof(Geometry.Convex).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
-            (t as Type).CompiledInitializer = typeof(Geometry.Convex).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            t.CompiledConstructor = typeof(Geometry.Convex).GetMethod("_constructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            t.CompiledPreConstructor = typeof(Geometry.Convex).GetMethod("_preConstructor", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            t.CompiledPreInitializer = typeof(Geometry.Convex).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            t.CompiledInitializer = typeof(Geometry.Convex).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
             t.DefaultValue.ValFn = _constructor;
             t.DefaultValue.Scope = t.Scope;
             t.DefaultValue.Origin = t.Origin.DefaultValue;
-            t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call((t as Type).CompiledConstructor);
+            t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
             Attribute attr;
             // The vertices default is an empty list of Vec3, not undefined.
             _ModelAttributes.vertices = attr = new Attribute { Name = Brick.Name.Unsafe("vertices"), Type = _List.ModelType.GetGenericInstance(Brick.Math.Vec3.ModelType) };
@@ -225,7 +225,7 @@ public partial class Geometry
             attr.Value.Val = false;
             attr.Value.Name = Brick.Name.Unsafe("asTrimesh");
             t.AddAttribute(attr);
-            (t as Model).LoadState = LoadState.Loaded;
+            t.LoadState = LoadState.Loaded;
         }
 
         //--------- accessors --------
@@ -248,7 +248,7 @@ public partial class Geometry
                         // Wraps the inner circular error with this attribute's model value to give
                         // a chain of the attributes involved; the inner error is attached only
                         // when it carries a value.
-                        _vertices = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_verticesModel, (object)e.Value != null ? e : null); } finally { _verticesFn = fn; } }
+                        _vertices = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_verticesModel, e.Value != null ? e : null); } finally { _verticesFn = fn; } }
                 return _vertices;
             }
             set {
@@ -277,7 +277,7 @@ public partial class Geometry
                     var fn = _scaleFn;
                     _scaleFn = Object._circularEvaluationSentinel<double>;
                     try {
-                        _scale = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_scaleModel, (object)e.Value != null ? e : null); } finally { _scaleFn = fn; } }
+                        _scale = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_scaleModel, e.Value != null ? e : null); } finally { _scaleFn = fn; } }
                 return _scale;
             }
             set {
@@ -304,7 +304,7 @@ public partial class Geometry
                     var fn = _asTrimeshFn;
                     _asTrimeshFn = Object._circularEvaluationSentinel<bool>;
                     try {
-                        _asTrimesh = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_asTrimeshModel, (object)e.Value != null ? e : null); } finally { _asTrimeshFn = fn; } }
+                        _asTrimesh = fn(); } catch (Brick.CircularEvaluationException e) { throw new Brick.CircularEvaluationException(_asTrimeshModel, e.Value != null ? e : null); } finally { _asTrimeshFn = fn; } }
                 return _asTrimesh;
             }
             set {
@@ -392,11 +392,11 @@ public partial class Geometry
             // ready when it runs.
             if (_transform != null)
             {
-                (_transform as Brick.Object)._TriggerOnInit();
+                _transform._TriggerOnInit();
             }
             if (_localTransform != null)
             {
-                (_localTransform as Brick.Object)._TriggerOnInit();
+                _localTransform._TriggerOnInit();
             }
             if (_material != null)
             {

@@ -95,14 +95,14 @@ public partial class ExperimentFactorialDimension : ExperimentDimension, IExperi
 			t.LoadState = Brick.LoadState.Loading;
 			t.Doc = "Dimension where the value is updated depending such that every possible value in this dimension is tried with every possible value of any other ExperimentFactorialDimension in the current ExperimentParameterSpace.\n  The value starts a the start value and stops at the stop value. In between there are numStep steps.";
 			t.Origin = (Brick.EntityType)ExperimentDimension.ModelType;
-			((Brick.Type)t).CompiledConstructor = typeof(ExperimentFactorialDimension).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
-			((Brick.Type)t).CompiledPreConstructor = typeof(ExperimentFactorialDimension).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
-			((Brick.Type)t).CompiledPreInitializer = typeof(ExperimentFactorialDimension).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
-			((Brick.Type)t).CompiledInitializer = typeof(ExperimentFactorialDimension).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+			t.CompiledConstructor = typeof(ExperimentFactorialDimension).GetMethod("_constructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+			t.CompiledPreConstructor = typeof(ExperimentFactorialDimension).GetMethod("_preConstructor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+			t.CompiledPreInitializer = typeof(ExperimentFactorialDimension).GetMethod("_preInitialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+			t.CompiledInitializer = typeof(ExperimentFactorialDimension).GetMethod("_initialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
 			t.DefaultValue.ValFn = ExperimentFactorialDimension._constructor;
 			t.DefaultValue.Scope = t.Scope;
-			t.DefaultValue.Origin = (Brick.Value)t.Origin.DefaultValue;
-			t.DefaultValue.LinqDataInitializer =  System.Linq.Expressions.Expression.Call(((Brick.Type)t).CompiledConstructor);
+			t.DefaultValue.Origin = t.Origin.DefaultValue;
+			t.DefaultValue.LinqDataInitializer =  System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
 			// The attribute names must match the strings passed to LocateElement in the slot model
 			// properties.
 			var att0 = new Brick.Attribute() { Name = Brick.Name.Unsafe("start"), Type=Brick._Real.ModelType};

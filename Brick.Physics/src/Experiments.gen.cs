@@ -236,7 +236,7 @@ namespace Brick.Physics{
         public bool _uniformRandomDimensionsIsDefault{get{ return _uniformRandomDimensionsModel == null || _uniformRandomDimensionsModel.IsDefault;}}
         /// <summary>Is the attribute undefined currently? False if uninitialized.</summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public bool _uniformRandomDimensionsIsUndefined{get{ return _uniformRandomDimensionsFn == (System.Func<ObjList<ExperimentUniformRandomDimension>>)_undefinedFn_uniformRandomDimensions;}}
+        public bool _uniformRandomDimensionsIsUndefined{get{ return _uniformRandomDimensionsFn == _undefinedFn_uniformRandomDimensions;}}
         
         public ObjList<ExperimentFactorialDimension> FactorialDimensions{
             get{
@@ -267,7 +267,7 @@ namespace Brick.Physics{
         public bool _factorialDimensionsIsDefault{get{ return _factorialDimensionsModel == null || _factorialDimensionsModel.IsDefault;}}
         /// <summary>Is the attribute undefined currently? False if uninitialized.</summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public bool _factorialDimensionsIsUndefined{get{ return _factorialDimensionsFn == (System.Func<ObjList<ExperimentFactorialDimension>>)_undefinedFn_factorialDimensions;}}
+        public bool _factorialDimensionsIsUndefined{get{ return _factorialDimensionsFn == _undefinedFn_factorialDimensions;}}
         
         public ObjList<ExperimentCurriculumDimension> CurriculumDimensions{
             get{
@@ -298,7 +298,7 @@ namespace Brick.Physics{
         public bool _curriculumDimensionsIsDefault{get{ return _curriculumDimensionsModel == null || _curriculumDimensionsModel.IsDefault;}}
         /// <summary>Is the attribute undefined currently? False if uninitialized.</summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public bool _curriculumDimensionsIsUndefined{get{ return _curriculumDimensionsFn == (System.Func<ObjList<ExperimentCurriculumDimension>>)_undefinedFn_curriculumDimensions;}}
+        public bool _curriculumDimensionsIsUndefined{get{ return _curriculumDimensionsFn == _undefinedFn_curriculumDimensions;}}
         
         /// <summary>Seed used for a parameter space.</summary>
         public long Seed{
@@ -330,7 +330,7 @@ namespace Brick.Physics{
         public bool _seedIsDefault{get{ return _seedModel == null || _seedModel.IsDefault;}}
         /// <summary>Is the attribute undefined currently? False if uninitialized.</summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public bool _seedIsUndefined{get{ return _seedFn == (System.Func<long>)_undefinedFn_seed;}}
+        public bool _seedIsUndefined{get{ return _seedFn == _undefinedFn_seed;}}
         
         /// <summary> &lt;<b>Pre</b>Constructor/&gt;</summary>
         new public static ExperimentParameterSpace _preConstructor(){
@@ -434,7 +434,7 @@ namespace Brick.Physics{
     }
         
         ///<summary>Model path to this type from <see cref="Brick.Core">root</see></summary>
-        public static Brick.TypePath ModelPath = new Brick.TypePath(Path.Unsafe("Physics.ExperimentParameterSpace"), (System.Collections.Generic.IEnumerable<Brick.TypePath>)null);
+        public static Brick.TypePath ModelPath = new Brick.TypePath(Path.Unsafe("Physics.ExperimentParameterSpace"), null);
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
         private static bool _isRegistered = false;
@@ -528,7 +528,7 @@ namespace Brick.Physics{
             t.DefaultValue.Scope = t.Scope; // Ensure scope is set to same as this model entity
             // The default value takes its origin from the base type's default, so values missing
             // here are looked up there.
-            t.DefaultValue.Origin = (Brick.Value)t.Origin.DefaultValue;
+            t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
             
             
@@ -576,7 +576,7 @@ namespace Brick.Physics{
         public bool _minIsDefault{get{ return _minModel == null || _minModel.IsDefault;}}
         /// <summary>Is the attribute undefined currently? False if uninitialized.</summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public bool _minIsUndefined{get{ return _minFn == (System.Func<double>)_undefinedFn_min;}}
+        public bool _minIsUndefined{get{ return _minFn == _undefinedFn_min;}}
         
         new public double Max{
             get{
@@ -607,7 +607,7 @@ namespace Brick.Physics{
         public bool _maxIsDefault{get{ return _maxModel == null || _maxModel.IsDefault;}}
         /// <summary>Is the attribute undefined currently? False if uninitialized.</summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public bool _maxIsUndefined{get{ return _maxFn == (System.Func<double>)_undefinedFn_max;}}
+        public bool _maxIsUndefined{get{ return _maxFn == _undefinedFn_max;}}
         
         /// <summary> &lt;<b>Pre</b>Constructor/&gt;</summary>
         new public static ExperimentUniformRandomDimension _preConstructor(){
@@ -657,7 +657,7 @@ namespace Brick.Physics{
     }
         
         ///<summary>Model path to this type from <see cref="Brick.Core">root</see></summary>
-        public static Brick.TypePath ModelPath = new Brick.TypePath(Path.Unsafe("Physics.ExperimentUniformRandomDimension"), (System.Collections.Generic.IEnumerable<Brick.TypePath>)null);
+        public static Brick.TypePath ModelPath = new Brick.TypePath(Path.Unsafe("Physics.ExperimentUniformRandomDimension"), null);
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
         private static bool _isRegistered = false;

@@ -13,8 +13,8 @@ public Attribute innerRadius;
 public Attribute thickness;
 }
 [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-public static  ModelAttributes _ModelAttributes = (ModelAttributes)new ModelAttributes();
-public static  TypePath ModelPath = ((TypePath)(new TypePath(((Path)Path.Unsafe("Physics.Geometry.HollowCylinder")))));
+public static  ModelAttributes _ModelAttributes = new ModelAttributes();
+public static  TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Geometry.HollowCylinder"));
 static bool _isRegistered = false;
 internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "HollowCylinder", typeof(HollowCylinder), ModelPath, _initModel, isDefault: false); }
 public double Length
@@ -329,12 +329,12 @@ return;
 _initialized = true;
 if (_transform != null)
 {
-((Object)_transform)._TriggerOnInit();
+_transform._TriggerOnInit();
 }
 
 if (_localTransform != null)
 {
-((Object)_localTransform)._TriggerOnInit();
+_localTransform._TriggerOnInit();
 }
 
 if (_material != null)
@@ -350,7 +350,7 @@ _renderMaterial._TriggerOnInit();
 // Children are initialized before this node's own OnInit, so that handler sees initialized
 // transform, material and children.
 _TriggerDynamicChildrenOnInit();
-((Object)this).OnInit();
+this.OnInit();
 }
 }
 public partial class Line : Geometry, ILine
@@ -361,8 +361,8 @@ public Attribute point1;
 public Attribute point2;
 }
 [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-public static  ModelAttributes _ModelAttributes = (ModelAttributes)new ModelAttributes();
-public static  TypePath ModelPath = ((TypePath)(new TypePath(((Path)Path.Unsafe("Physics.Geometry.Line")))));
+public static  ModelAttributes _ModelAttributes = new ModelAttributes();
+public static  TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Geometry.Line"));
 static bool _isRegistered = false;
 internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Geometry", "Line", typeof(Line), ModelPath, _initModel, isDefault: false); }
 /** <summary>Point1 variable local to instance</summary>*/
@@ -620,12 +620,12 @@ return;
 _initialized = true;
 if (_transform != null)
 {
-((Object)_transform)._TriggerOnInit();
+_transform._TriggerOnInit();
 }
 
 if (_localTransform != null)
 {
-((Object)_localTransform)._TriggerOnInit();
+_localTransform._TriggerOnInit();
 }
 
 if (_material != null)
@@ -639,7 +639,7 @@ _renderMaterial._TriggerOnInit();
 }
 
 _TriggerDynamicChildrenOnInit();
-((Object)this).OnInit();
+this.OnInit();
 }
 [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 private static Type _modelType;

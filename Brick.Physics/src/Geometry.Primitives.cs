@@ -34,7 +34,7 @@ namespace Brick.Physics
 					// recursing without end; the caught CircularEvaluationException is rethrown
 					// against this value's model element so the reported cycle names each property
 					// it passed through.
-					try { _radius = ((Func<double>)(_fn))(); }
+					try { _radius = _fn(); }
 					catch (CircularEvaluationException _ex) { throw new CircularEvaluationException(this._radiusModel, _ex.Value != null ? _ex : null); }
 					finally { _radiusFn = _fn; }
 					// The result is cached in the field, but the function stays in place, so every
@@ -58,7 +58,7 @@ namespace Brick.Physics
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public bool _radiusIsDefault => this._radiusModel == null || this._radiusModel.IsDefault;
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-			public bool _radiusIsUndefined => _radiusFn == (Func<double>)_undefinedFn_radius;
+			public bool _radiusIsUndefined => _radiusFn == _undefinedFn_radius;
 			public override void WriteYml(string folderPath, System.IO.TextWriter writer, Indentation indent)
 			{
 				// Returning before base.WriteYml writes nothing at all for this node, including
@@ -231,7 +231,7 @@ namespace Brick.Physics
 					// The sentinel guard for Length works like the one for Radius below; a length
 					// defined through radius and a radius defined through length are reported as a
 					// circular evaluation instead of overflowing the stack.
-					try { _length = ((Func<double>)(_fn))(); }
+					try { _length = _fn(); }
 					catch (CircularEvaluationException _ex) { throw new CircularEvaluationException(this._lengthModel, _ex.Value != null ? _ex : null); }
 					finally { _lengthFn = _fn; }
 					return this._length;
@@ -250,7 +250,7 @@ namespace Brick.Physics
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public bool _lengthIsDefault => this._lengthModel == null || this._lengthModel.IsDefault;
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-			public bool _lengthIsUndefined => _lengthFn == (Func<double>)_undefinedFn_length;
+			public bool _lengthIsUndefined => _lengthFn == _undefinedFn_length;
 			public double Radius
 			{
 				get
@@ -259,7 +259,7 @@ namespace Brick.Physics
 						return this._radius;
 					var _fn = _radiusFn;
 					_radiusFn = _circularEvaluationSentinel<double>;
-					try { _radius = ((Func<double>)(_fn))(); }
+					try { _radius = _fn(); }
 					catch (CircularEvaluationException _ex) { throw new CircularEvaluationException(this._radiusModel, _ex.Value != null ? _ex : null); }
 					finally { _radiusFn = _fn; }
 					return this._radius;
@@ -278,7 +278,7 @@ namespace Brick.Physics
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public bool _radiusIsDefault => this._radiusModel == null || this._radiusModel.IsDefault;
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-			public bool _radiusIsUndefined => _radiusFn == (Func<double>)_undefinedFn_radius;
+			public bool _radiusIsUndefined => _radiusFn == _undefinedFn_radius;
 			public override void WriteYml(string folderPath, System.IO.TextWriter writer, Indentation indent)
 			{
 				if (!this.shouldBeWrittenToFile) return;
@@ -440,7 +440,7 @@ namespace Brick.Physics
 						return this._a;
 					var _fn = _aFn;
 					_aFn = _circularEvaluationSentinel<double>;
-					try { _a = ((Func<double>)(_fn))(); }
+					try { _a = _fn(); }
 					catch (CircularEvaluationException _ex) { throw new CircularEvaluationException(this._aModel, _ex.Value != null ? _ex : null); }
 					finally { _aFn = _fn; }
 					return this._a;
@@ -459,7 +459,7 @@ namespace Brick.Physics
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public bool _aIsDefault => this._aModel == null || this._aModel.IsDefault;
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-			public bool _aIsUndefined => _aFn == (Func<double>)_undefinedFn_a;
+			public bool _aIsUndefined => _aFn == _undefinedFn_a;
 			public double B
 			{
 				get
@@ -468,7 +468,7 @@ namespace Brick.Physics
 						return this._b;
 					var _fn = _bFn;
 					_bFn = _circularEvaluationSentinel<double>;
-					try { _b = ((Func<double>)(_fn))(); }
+					try { _b = _fn(); }
 					catch (CircularEvaluationException _ex) { throw new CircularEvaluationException(this._bModel, _ex.Value != null ? _ex : null); }
 					finally { _bFn = _fn; }
 					return this._b;
@@ -487,7 +487,7 @@ namespace Brick.Physics
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public bool _bIsDefault => this._bModel == null || this._bModel.IsDefault;
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-			public bool _bIsUndefined => _bFn == (Func<double>)_undefinedFn_b;
+			public bool _bIsUndefined => _bFn == _undefinedFn_b;
 			public double C
 			{
 				get
@@ -496,7 +496,7 @@ namespace Brick.Physics
 						return this._c;
 					var _fn = _cFn;
 					_cFn = _circularEvaluationSentinel<double>;
-					try { _c = ((Func<double>)(_fn))(); }
+					try { _c = _fn(); }
 					catch (CircularEvaluationException _ex) { throw new CircularEvaluationException(this._cModel, _ex.Value != null ? _ex : null); }
 					finally { _cFn = _fn; }
 					return this._c;
@@ -515,7 +515,7 @@ namespace Brick.Physics
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public bool _cIsDefault => this._cModel == null || this._cModel.IsDefault;
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-			public bool _cIsUndefined => _cFn == (Func<double>)_undefinedFn_c;
+			public bool _cIsUndefined => _cFn == _undefinedFn_c;
 			public double D
 			{
 				get
@@ -524,7 +524,7 @@ namespace Brick.Physics
 						return this._d;
 					var _fn = _dFn;
 					_dFn = _circularEvaluationSentinel<double>;
-					try { _d = ((Func<double>)(_fn))(); }
+					try { _d = _fn(); }
 					catch (CircularEvaluationException _ex) { throw new CircularEvaluationException(this._dModel, _ex.Value != null ? _ex : null); }
 					finally { _dFn = _fn; }
 					return this._d;
@@ -543,7 +543,7 @@ namespace Brick.Physics
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public bool _dIsDefault => this._dModel == null || this._dModel.IsDefault;
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-			public bool _dIsUndefined => _dFn == (Func<double>)_undefinedFn_d;
+			public bool _dIsUndefined => _dFn == _undefinedFn_d;
 			public override void WriteYml(string folderPath, System.IO.TextWriter writer, Indentation indent)
 			{
 				if (!this.shouldBeWrittenToFile) return;

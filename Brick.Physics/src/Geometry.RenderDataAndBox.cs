@@ -31,8 +31,8 @@ namespace Brick.Physics
 					// literal returned in _initialize, which is (0.7, 0.7, 0.7).
 					a.Value = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0.7,0.7,0.7)", t);
 					((ExpressionValue)a.Value).Declaration = "Vec3(0.7,0.7,0.7)";
-					((ValueRef)(ExpressionValue)a.Value).Binding = a.Value;
-					((Value)a.Value).Name = Brick.Name.Unsafe("defaultColor");
+					((ExpressionValue)a.Value).Binding = a.Value;
+					a.Value.Name = Brick.Name.Unsafe("defaultColor");
 					t.AddAttribute(a);
 				}
 				
@@ -45,7 +45,7 @@ namespace Brick.Physics
 					// which mirrors the lazy getter set up in _initialize.
 					a.Value = new ValueRef{ Target = "this.defaultColor",  Type = Brick.Math.Vec3.ModelType};
 					a.Value.Declaration = "this.defaultColor";
-					((Value)a.Value).Name = Brick.Name.Unsafe("ambientColor");
+					a.Value.Name = Brick.Name.Unsafe("ambientColor");
 					t.AddAttribute(a);
 				}
 				
@@ -56,7 +56,7 @@ namespace Brick.Physics
 					a.Type = Brick.Math.Vec3.ModelType;
 					a.Value = new ValueRef{ Target = "this.defaultColor",  Type = Brick.Math.Vec3.ModelType};
 					a.Value.Declaration = "this.defaultColor";
-					((Value)a.Value).Name = Brick.Name.Unsafe("emissiveColor");
+					a.Value.Name = Brick.Name.Unsafe("emissiveColor");
 					t.AddAttribute(a);
 				}
 				
@@ -67,7 +67,7 @@ namespace Brick.Physics
 					a.Type = Brick.Math.Vec3.ModelType;
 					a.Value = new ValueRef{ Target = "this.defaultColor",  Type = Brick.Math.Vec3.ModelType};
 					a.Value.Declaration = "this.defaultColor";
-					((Value)a.Value).Name = Brick.Name.Unsafe("specularColor");
+					a.Value.Name = Brick.Name.Unsafe("specularColor");
 					t.AddAttribute(a);
 				}
 				
@@ -78,7 +78,7 @@ namespace Brick.Physics
 					a.Type = Brick.Math.Vec3.ModelType;
 					a.Value = new ValueRef{ Target = "this.defaultColor",  Type = Brick.Math.Vec3.ModelType};
 					a.Value.Declaration = "this.defaultColor";
-					((Value)a.Value).Name = Brick.Name.Unsafe("diffuseColor");
+					a.Value.Name = Brick.Name.Unsafe("diffuseColor");
 					t.AddAttribute(a);
 				}
 				
@@ -89,7 +89,7 @@ namespace Brick.Physics
 					a.Type = Brick._Real.ModelType;
 					a.Value = Brick._Real.ModelType.CreateValue();
 					(a.Value).Val = 1;
-					((Value)a.Value).Name = Brick.Name.Unsafe("opacity");
+					a.Value.Name = Brick.Name.Unsafe("opacity");
 					t.AddAttribute(a);
 				}
 				
@@ -100,7 +100,7 @@ namespace Brick.Physics
 					a.Type = Brick._String.ModelType;
 					a.Value = Brick._String.ModelType.CreateValue();
 					(a.Value).Val = "";
-					((Value)a.Value).Name = Brick.Name.Unsafe("texture");
+					a.Value.Name = Brick.Name.Unsafe("texture");
 					t.AddAttribute(a);
 				}
 				
@@ -111,7 +111,7 @@ namespace Brick.Physics
 					a.Type = Brick._String.ModelType;
 					a.Value = Brick._String.ModelType.CreateValue();
 					(a.Value).Val = "";
-					((Value)a.Value).Name = Brick.Name.Unsafe("name");
+					a.Value.Name = Brick.Name.Unsafe("name");
 					t.AddAttribute(a);
 				}
 				
@@ -721,8 +721,8 @@ namespace Brick.Physics
 				_initialized = true;
 				// The owned sub-objects are initialised before this object's own OnInit, so
 				// handlers can rely on them being ready.
-				if (_transform != null) {((Object)_transform)._TriggerOnInit();}
-				if (_localTransform != null) {((Object)_localTransform)._TriggerOnInit();}
+				if (_transform != null) {_transform._TriggerOnInit();}
+				if (_localTransform != null) {_localTransform._TriggerOnInit();}
 				if (_material != null) {_material._TriggerOnInit();}
 				if (_renderMaterial != null) {_renderMaterial._TriggerOnInit();}
 				_TriggerDynamicChildrenOnInit();

@@ -178,7 +178,7 @@ public static class ImplicitConnectorGenerator
         {
             if (body is not null)
             {
-                Body bBody = body as Body;
+                Body bBody = body;
                 if (bBody is not null)
                 {
                     CollectChargesGroups(bBody, chargeListMap);

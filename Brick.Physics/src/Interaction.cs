@@ -104,7 +104,7 @@ namespace Brick.Physics
       // The type's default value is built by _constructor, so each default gets the same preinit
       // defaults and OnInit trigger as Create.
       t.DefaultValue.ValFn = _constructor;
-      ((Node)t.DefaultValue).Scope = t.Scope;
+      t.DefaultValue.Scope = t.Scope;
       // A compiled call to the parameterless _constructor, for callers that build defaults through
       // LINQ expressions.
       t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor, new System.Linq.Expressions.Expression[0]);

@@ -58,8 +58,8 @@ public partial class KinematicsData : Object, IKinematicsData
     /// <summary>
     /// Until OnInit or SetInitialState runs, a reset restores zero velocities.
     /// </summary>
-    private Brick.Math.Vec3 _initialLinearVelocity = new Brick.Math.Vec3( (double)0, (double)0, (double)0);
-    private Brick.Math.Vec3 _initialAngularVelocity = new Brick.Math.Vec3( (double)0, (double)0, (double)0);
+    private Brick.Math.Vec3 _initialLinearVelocity = new Brick.Math.Vec3(0, 0, 0);
+    private Brick.Math.Vec3 _initialAngularVelocity = new Brick.Math.Vec3(0, 0, 0);
     #endregion
 
     #region Model
@@ -75,7 +75,7 @@ public partial class KinematicsData : Object, IKinematicsData
             // Unloaded. _initModel marks it Loading at once, so a re-entrant access during setup
             // does not start a second build.
             registerModel();
-            if(((Model)_modelType).LoadState == LoadState.Uninitialized)
+            if(_modelType.LoadState == LoadState.Uninitialized)
                 _initModel((EntityType)_modelType);
             return _modelType;
         }
@@ -91,34 +91,34 @@ public partial class KinematicsData : Object, IKinematicsData
     /// </summary>
     private static void _initModel(EntityType t)
     {
-    ((Node)t).lDebug("Register compiled model");
-    ((Model)t).LoadState = LoadState.Loading;
-    ((Node)t).Doc = @"";
+    t.lDebug("Register compiled model");
+    t.LoadState = LoadState.Loading;
+    t.Doc = @"";
             #pragma warning disable 0219
-    ((Type)t).CompiledConstructor = typeof(KinematicsData).GetMethod("_constructor");
-    ((Type)t).CompiledPreConstructor = typeof(KinematicsData).GetMethod("_preConstructor");
-    ((Type)t).CompiledPreInitializer = typeof(KinematicsData).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-    ((Type)t).CompiledInitializer = typeof(KinematicsData).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-    ((Value)t.DefaultValue).ValFn = new System.Func<object>(_constructor);
-    ((Node)t.DefaultValue).Scope = ((Node)t).Scope;
-    ((Value)t.DefaultValue).LinqDataInitializer = Expression.Call(((Type)t).CompiledConstructor);
+    t.CompiledConstructor = typeof(KinematicsData).GetMethod("_constructor");
+    t.CompiledPreConstructor = typeof(KinematicsData).GetMethod("_preConstructor");
+    t.CompiledPreInitializer = typeof(KinematicsData).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+    t.CompiledInitializer = typeof(KinematicsData).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+    t.DefaultValue.ValFn = new System.Func<object>(_constructor);
+    t.DefaultValue.Scope = t.Scope;
+    t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
             var dimensionAttribute = new Attribute();
-            ((Node)dimensionAttribute).Name = Name.Unsafe("dimension");
+            dimensionAttribute.Name = Name.Unsafe("dimension");
             dimensionAttribute.Type = _Int.ModelType;
             _ModelAttributes.dimension = dimensionAttribute;
             t.AddAttribute(dimensionAttribute);
             var linearVelocityAttribute = new Attribute();
-            ((Node)linearVelocityAttribute).Name = Name.Unsafe("linearVelocity");
+            linearVelocityAttribute.Name = Name.Unsafe("linearVelocity");
             linearVelocityAttribute.Type = Brick.Math.Vec3.ModelType;
             _ModelAttributes.linearVelocity = linearVelocityAttribute;
             t.AddAttribute(linearVelocityAttribute);
             var angularVelocityAttribute = new Attribute();
-            ((Node)angularVelocityAttribute).Name = Name.Unsafe("angularVelocity");
+            angularVelocityAttribute.Name = Name.Unsafe("angularVelocity");
             angularVelocityAttribute.Type = Brick.Math.Vec3.ModelType;
             _ModelAttributes.angularVelocity = angularVelocityAttribute;
             t.AddAttribute(angularVelocityAttribute);
             #pragma warning restore 0219
-    ((Model)t).LoadState = LoadState.Loaded;
+    t.LoadState = LoadState.Loaded;
     }
     
     new public static KinematicsData Create() => ModelType.CreateInstance() as KinematicsData;
@@ -144,7 +144,7 @@ public partial class KinematicsData : Object, IKinematicsData
         {
             if(_dimensionFn == null) 
                 return _dimension;
-            var fn = _dimensionFn as System.Func<long>;
+            var fn = _dimensionFn;
             // Before calling the stored function, the field is swapped for the cycle sentinel. If
             // evaluating dimension reaches this getter again, it hits the sentinel and throws
             // CircularEvaluationException, not endless recursion.
@@ -168,11 +168,11 @@ public partial class KinematicsData : Object, IKinematicsData
     }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _dimensionModel => _ModelValue?.LocateElement(Name.Unsafe("dimension")) as Value;
+    public Value _dimensionModel => _ModelValue?.LocateElement(Name.Unsafe("dimension"));
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _dimensionIsDefault => _dimensionModel == null || _dimensionModel.IsDefault;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _dimensionIsUndefined => _dimensionFn == (System.Func<long>)_undefinedFn_dimension;
+    public bool _dimensionIsUndefined => _dimensionFn == _undefinedFn_dimension;
     #endregion
 
     
@@ -185,7 +185,7 @@ public partial class KinematicsData : Object, IKinematicsData
         {
             if(_linearVelocityFn == null) 
                 return _linearVelocity;
-            var fn = _linearVelocityFn as System.Func<Brick.Math.Vec3>;
+            var fn = _linearVelocityFn;
             // Same cycle guard as Dimension: the sentinel stands in while the function runs, and
             // the finally block restores it.
             _linearVelocityFn = _circularEvaluationSentinel<Brick.Math.Vec3>;
@@ -206,11 +206,11 @@ public partial class KinematicsData : Object, IKinematicsData
     }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _linearVelocityModel => _ModelValue?.LocateElement(Name.Unsafe("linearVelocity")) as Value;
+    public Value _linearVelocityModel => _ModelValue?.LocateElement(Name.Unsafe("linearVelocity"));
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _linearVelocityIsDefault => _linearVelocityModel == null || _linearVelocityModel.IsDefault;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _linearVelocityIsUndefined => _linearVelocityFn == (System.Func<Brick.Math.Vec3>)_undefinedFn_linearVelocity;
+    public bool _linearVelocityIsUndefined => _linearVelocityFn == _undefinedFn_linearVelocity;
     #endregion
 
     
@@ -223,7 +223,7 @@ public partial class KinematicsData : Object, IKinematicsData
         {
             if(_angularVelocityFn == null) 
                 return _angularVelocity;
-            var fn = _angularVelocityFn as System.Func<Brick.Math.Vec3>;
+            var fn = _angularVelocityFn;
             // Same cycle guard as Dimension and LinearVelocity.
             _angularVelocityFn = _circularEvaluationSentinel<Brick.Math.Vec3>;
             try { _angularVelocity = fn(); }
@@ -241,11 +241,11 @@ public partial class KinematicsData : Object, IKinematicsData
     }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _angularVelocityModel => _ModelValue?.LocateElement(Name.Unsafe("angularVelocity")) as Value;
+    public Value _angularVelocityModel => _ModelValue?.LocateElement(Name.Unsafe("angularVelocity"));
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _angularVelocityIsDefault => _angularVelocityModel == null || _angularVelocityModel.IsDefault;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public bool _angularVelocityIsUndefined => _angularVelocityFn == (System.Func<Brick.Math.Vec3>)_undefinedFn_angularVelocity;
+    public bool _angularVelocityIsUndefined => _angularVelocityFn == _undefinedFn_angularVelocity;
     #endregion
 
     #endregion
@@ -370,7 +370,7 @@ public partial class KinematicsData : Object, IKinematicsData
             get
             {
                 registerModel();
-                if(((Model)_modelType).LoadState == LoadState.Uninitialized)
+                if(_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }
@@ -381,41 +381,41 @@ public partial class KinematicsData : Object, IKinematicsData
         private static Type _modelType = null;
         private static void _initModel(EntityType t)
         {
-        ((Node)t).lDebug("Register compiled model");
-        ((Model)t).LoadState = LoadState.Loading;
-        ((Node)t).Doc = @"";
+        t.lDebug("Register compiled model");
+        t.LoadState = LoadState.Loading;
+        t.Doc = @"";
         // The base model type is resolved, and built if needed, before this derived type copies it
         // as its origin.
         t.Origin = (EntityType)KinematicsData.ModelType;
                 #pragma warning disable 0219
-        ((Type)t).CompiledConstructor = typeof(KinematicsData.Kinematics1D).GetMethod("_constructor");
-        ((Type)t).CompiledPreConstructor = typeof(KinematicsData.Kinematics1D).GetMethod("_preConstructor");
-        ((Type)t).CompiledPreInitializer = typeof(KinematicsData.Kinematics1D).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-        ((Type)t).CompiledInitializer = typeof(KinematicsData.Kinematics1D).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-        ((Value)t.DefaultValue).ValFn = new System.Func<object>(_constructor);
-        ((Node)t.DefaultValue).Scope = ((Node)t).Scope;
-        ((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
-        ((Value)t.DefaultValue).LinqDataInitializer = Expression.Call(((Type)t).CompiledConstructor);
+        t.CompiledConstructor = typeof(KinematicsData.Kinematics1D).GetMethod("_constructor");
+        t.CompiledPreConstructor = typeof(KinematicsData.Kinematics1D).GetMethod("_preConstructor");
+        t.CompiledPreInitializer = typeof(KinematicsData.Kinematics1D).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+        t.CompiledInitializer = typeof(KinematicsData.Kinematics1D).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+        t.DefaultValue.ValFn = new System.Func<object>(_constructor);
+        t.DefaultValue.Scope = t.Scope;
+        t.DefaultValue.Origin = t.Origin.DefaultValue;
+        t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
             // The default value for dimension is set to 1 in the model, matching the field that
             // _preInitialize sets.
             var dimensionValue1 = _Int.ModelType.CreateValue();
             dimensionValue1.Val = 1;
-            ((Node)dimensionValue1).Name = Name.Unsafe("dimension");
+            dimensionValue1.Name = Name.Unsafe("dimension");
             t.DefaultValue.Set((string)Name.Unsafe("dimension"), dimensionValue1);
             // The default velocities are stored as parsed expressions and keep their declaration
             // text. The instance-side default comes from _initialize, not from this expression.
-            Value linearVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", (Node)t);
-            ((Model)linearVelocityValue2).Declaration = "Vec3(0,0,0)";
-            ((ValueRef)(ExpressionValue)linearVelocityValue2).Binding = linearVelocityValue2;
-            ((Node)linearVelocityValue2).Name = Name.Unsafe("linearVelocity");
+            Value linearVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", t);
+            linearVelocityValue2.Declaration = "Vec3(0,0,0)";
+            ((ExpressionValue)linearVelocityValue2).Binding = linearVelocityValue2;
+            linearVelocityValue2.Name = Name.Unsafe("linearVelocity");
             t.DefaultValue.Set((string)Name.Unsafe("linearVelocity"), linearVelocityValue2);
-            Value angularVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", (Node)t);
-            ((Model)angularVelocityValue2).Declaration = "Vec3(0,0,0)";
-            ((ValueRef)(ExpressionValue)angularVelocityValue2).Binding = angularVelocityValue2;
-            ((Node)angularVelocityValue2).Name = Name.Unsafe("angularVelocity");
+            Value angularVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", t);
+            angularVelocityValue2.Declaration = "Vec3(0,0,0)";
+            ((ExpressionValue)angularVelocityValue2).Binding = angularVelocityValue2;
+            angularVelocityValue2.Name = Name.Unsafe("angularVelocity");
             t.DefaultValue.Set((string)Name.Unsafe("angularVelocity"), angularVelocityValue2);
                     #pragma warning restore 0219
-        ((Model)t).LoadState = LoadState.Loaded;
+        t.LoadState = LoadState.Loaded;
         }
         
         new public static KinematicsData.Kinematics1D Create() => ModelType.CreateInstance() as KinematicsData.Kinematics1D;
@@ -479,7 +479,7 @@ public partial class KinematicsData : Object, IKinematicsData
             base._preInitialize();
             // Dimension is stored directly and its function is cleared, so reads never hit the
             // undefined function. The velocities stay undefined until _initialize.
-            _dimension = (long)1;
+            _dimension = 1;
             this._dimensionFn = null;
             this._linearVelocityFn = _undefinedFn_linearVelocity;
             this._angularVelocityFn = _undefinedFn_angularVelocity;
@@ -494,11 +494,11 @@ public partial class KinematicsData : Object, IKinematicsData
             // so callers never share one instance.
             if(this._linearVelocityFn == _undefinedFn_linearVelocity)
             {
-                this._linearVelocityFn = ()=> { return new Brick.Math.Vec3( (double)0, (double)0, (double)0); };
+                this._linearVelocityFn = ()=> { return new Brick.Math.Vec3(0, 0, 0); };
             }
             if(this._angularVelocityFn == _undefinedFn_angularVelocity)
             {
-                this._angularVelocityFn = ()=> { return new Brick.Math.Vec3( (double)0, (double)0, (double)0); };
+                this._angularVelocityFn = ()=> { return new Brick.Math.Vec3(0, 0, 0); };
             }
             base._initialize();
         }
@@ -533,7 +533,7 @@ public partial class KinematicsData : Object, IKinematicsData
             get
             {
                 registerModel();
-                if(((Model)_modelType).LoadState == LoadState.Uninitialized)
+                if(_modelType.LoadState == LoadState.Uninitialized)
                     _initModel((EntityType)_modelType);
                 return _modelType;
             }
@@ -544,36 +544,36 @@ public partial class KinematicsData : Object, IKinematicsData
         private static Type _modelType = null;
         private static void _initModel(EntityType t)
         {
-        ((Node)t).lDebug("Register compiled model");
-        ((Model)t).LoadState = LoadState.Loading;
-        ((Node)t).Doc = @"";
+        t.lDebug("Register compiled model");
+        t.LoadState = LoadState.Loading;
+        t.Doc = @"";
         t.Origin = (EntityType)KinematicsData.ModelType;
                 #pragma warning disable 0219
-        ((Type)t).CompiledConstructor = typeof(KinematicsData.Kinematics3D).GetMethod("_constructor");
-        ((Type)t).CompiledPreConstructor = typeof(KinematicsData.Kinematics3D).GetMethod("_preConstructor");
-        ((Type)t).CompiledPreInitializer = typeof(KinematicsData.Kinematics3D).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-        ((Type)t).CompiledInitializer = typeof(KinematicsData.Kinematics3D).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-        ((Value)t.DefaultValue).ValFn = new System.Func<object>(_constructor);
-        ((Node)t.DefaultValue).Scope = ((Node)t).Scope;
-        ((Value)t.DefaultValue).Origin = (Value)t.Origin.DefaultValue;
-        ((Value)t.DefaultValue).LinqDataInitializer = Expression.Call(((Type)t).CompiledConstructor);
+        t.CompiledConstructor = typeof(KinematicsData.Kinematics3D).GetMethod("_constructor");
+        t.CompiledPreConstructor = typeof(KinematicsData.Kinematics3D).GetMethod("_preConstructor");
+        t.CompiledPreInitializer = typeof(KinematicsData.Kinematics3D).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+        t.CompiledInitializer = typeof(KinematicsData.Kinematics3D).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+        t.DefaultValue.ValFn = new System.Func<object>(_constructor);
+        t.DefaultValue.Scope = t.Scope;
+        t.DefaultValue.Origin = t.Origin.DefaultValue;
+        t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
             var dimensionValue1 = _Int.ModelType.CreateValue();
             // The default value for dimension is 3, matching the field set in _preInitialize.
             dimensionValue1.Val = 3;
-            ((Node)dimensionValue1).Name = Name.Unsafe("dimension");
+            dimensionValue1.Name = Name.Unsafe("dimension");
             t.DefaultValue.Set((string)Name.Unsafe("dimension"), dimensionValue1);
-            Value linearVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", (Node)t);
-            ((Model)linearVelocityValue2).Declaration = "Vec3(0,0,0)";
-            ((ValueRef)(ExpressionValue)linearVelocityValue2).Binding = linearVelocityValue2;
-            ((Node)linearVelocityValue2).Name = Name.Unsafe("linearVelocity");
+            Value linearVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", t);
+            linearVelocityValue2.Declaration = "Vec3(0,0,0)";
+            ((ExpressionValue)linearVelocityValue2).Binding = linearVelocityValue2;
+            linearVelocityValue2.Name = Name.Unsafe("linearVelocity");
             t.DefaultValue.Set((string)Name.Unsafe("linearVelocity"), linearVelocityValue2);
-            Value angularVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", (Node)t);
-            ((Model)angularVelocityValue2).Declaration = "Vec3(0,0,0)";
-            ((ValueRef)(ExpressionValue)angularVelocityValue2).Binding = angularVelocityValue2;
-            ((Node)angularVelocityValue2).Name = Name.Unsafe("angularVelocity");
+            Value angularVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", t);
+            angularVelocityValue2.Declaration = "Vec3(0,0,0)";
+            ((ExpressionValue)angularVelocityValue2).Binding = angularVelocityValue2;
+            angularVelocityValue2.Name = Name.Unsafe("angularVelocity");
             t.DefaultValue.Set((string)Name.Unsafe("angularVelocity"), angularVelocityValue2);
                     #pragma warning restore 0219
-        ((Model)t).LoadState = LoadState.Loaded;
+        t.LoadState = LoadState.Loaded;
         }
         
         new public static KinematicsData.Kinematics3D Create() => ModelType.CreateInstance() as KinematicsData.Kinematics3D;
@@ -636,7 +636,7 @@ public partial class KinematicsData : Object, IKinematicsData
         {
             base._preInitialize();
             // Same as the 1D variant, but dimension is fixed at 3.
-            _dimension = (long)3;
+            _dimension = 3;
             this._dimensionFn = null;
             this._linearVelocityFn = _undefinedFn_linearVelocity;
             this._angularVelocityFn = _undefinedFn_angularVelocity;
@@ -650,11 +650,11 @@ public partial class KinematicsData : Object, IKinematicsData
             // undefined, and base._initialize runs after them.
             if(this._linearVelocityFn == _undefinedFn_linearVelocity)
             {
-                this._linearVelocityFn = ()=> { return new Brick.Math.Vec3( (double)0, (double)0, (double)0); };
+                this._linearVelocityFn = ()=> { return new Brick.Math.Vec3(0, 0, 0); };
             }
             if(this._angularVelocityFn == _undefinedFn_angularVelocity)
             {
-                this._angularVelocityFn = ()=> { return new Brick.Math.Vec3( (double)0, (double)0, (double)0); };
+                this._angularVelocityFn = ()=> { return new Brick.Math.Vec3(0, 0, 0); };
             }
             base._initialize();
         }

@@ -418,7 +418,7 @@ public partial class SurfaceMaterial : Object, Material.ISurfaceMaterial {
     }
 
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Material.SurfaceMaterial"), null as IEnumerable<TypePath>);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Material.SurfaceMaterial"), null);
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
@@ -749,7 +749,7 @@ public partial class BulkMaterial : Object, Material.IBulkMaterial {
     }
 
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Material.BulkMaterial"), null as IEnumerable<TypePath>);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Material.BulkMaterial"), null);
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 
@@ -1132,7 +1132,7 @@ public class ModelAttributes {
     }
 
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Material"), null as IEnumerable<TypePath>);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Physics.Material"), null);
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();
 

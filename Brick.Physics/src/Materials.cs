@@ -64,7 +64,7 @@ namespace Brick.Physics
                     // Registration runs at most once per load state. _initModel moves the type out
                     // of Unregistered_, so later reads return the cached type without rebuilding
                     // the default value tree.
-                    if (_modelType.LoadState == (LoadState)LoadState.Uninitialized)
+                    if (_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -94,21 +94,21 @@ namespace Brick.Physics
 
                 t.DefaultValue.ValFn = new global::System.Func<object>(Steel._constructor);
                 t.DefaultValue.Scope = t.Scope;
-                t.DefaultValue.Origin = (Value)t.Origin.DefaultValue;
+                t.DefaultValue.Origin = t.Origin.DefaultValue;
                 // The expression calls the method found by reflection above, so _constructor must
                 // stay a parameterless static method for this call to build.
                 t.DefaultValue.LinqDataInitializer = global::System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
                 (Name? name, Value value) value2;
                 var value3 = _String.ModelType.CreateValue();
-                value3.Val = (System.String)@"Steel";
+                value3.Val = @"Steel";
                 value3.Name = global::Brick.Name.Unsafe(@"name");
-                value2 = (global::Brick.Name.Unsafe(@"name"), (Value)value3);
+                value2 = (global::Brick.Name.Unsafe(@"name"), value3);
                 t.DefaultValue.Set((string)value2.Item1, value2.value);
                 (Name? name, Value value) value4;
                 var value5 = _Bool.ModelType.CreateValue();
-                value5.Val = (System.Boolean)false;
+                value5.Val = false;
                 value5.Name = global::Brick.Name.Unsafe(@"locallyDefined");
-                value4 = (global::Brick.Name.Unsafe(@"locallyDefined"), (Value)value5);
+                value4 = (global::Brick.Name.Unsafe(@"locallyDefined"), value5);
                 t.DefaultValue.Set((string)value4.Item1, value4.value);
                 (Name name, Value value) value7;
                 var value8 = Material.SurfaceMaterial.ModelType.CreateValue();
@@ -121,29 +121,29 @@ namespace Brick.Physics
                 value8.LinqCompiledInitializer = new global::System.Func<Materials.Steel, Material.SurfaceMaterial, Material.SurfaceMaterial>(Steel._default_surface);
                 (Name? name, Value value) value9;
                 var value10 = _Real.ModelType.CreateValue();
-                value10.Val = (System.Double)0.2;
+                value10.Val = 0.2;
                 value10.Name = global::Brick.Name.Unsafe(@"roughness");
-                value9 = (global::Brick.Name.Unsafe(@"roughness"), (Value)value10);
+                value9 = (global::Brick.Name.Unsafe(@"roughness"), value10);
                 ((EntityValue)value8).Set((string)value9.Item1, value9.value);
                 (Name? name, Value value) value11;
                 var value12 = _Real.ModelType.CreateValue();
-                value12.Val = (System.Double)0.000000005;
+                value12.Val = 0.000000005;
                 value12.Name = global::Brick.Name.Unsafe(@"viscosity");
-                value11 = (global::Brick.Name.Unsafe(@"viscosity"), (Value)value12);
+                value11 = (global::Brick.Name.Unsafe(@"viscosity"), value12);
                 ((EntityValue)value8).Set((string)value11.Item1, value11.value);
                 (Name? name, Value value) value13;
                 var value14 = _Real.ModelType.CreateValue();
                 value14.Val = 0;
                 value14.Name = global::Brick.Name.Unsafe(@"adhesiveForce");
-                value13 = (global::Brick.Name.Unsafe(@"adhesiveForce"), (Value)value14);
+                value13 = (global::Brick.Name.Unsafe(@"adhesiveForce"), value14);
                 ((EntityValue)value8).Set((string)value13.Item1, value13.value);
                 (Name? name, Value value) value15;
                 var value16 = _Real.ModelType.CreateValue();
                 value16.Val = 0;
                 value16.Name = global::Brick.Name.Unsafe(@"adhesiveOverlap");
-                value15 = (global::Brick.Name.Unsafe(@"adhesiveOverlap"), (Value)value16);
+                value15 = (global::Brick.Name.Unsafe(@"adhesiveOverlap"), value16);
                 ((EntityValue)value8).Set((string)value15.Item1, value15.value);
-                value7 = (global::Brick.Name.Unsafe(@"surface"), (Value)value8);
+                value7 = (global::Brick.Name.Unsafe(@"surface"), value8);
                 t.DefaultValue.Set((string)value7.name, value7.value);
                 (Name name, Value value) value18;
                 var value19 = Material.BulkMaterial.ModelType.CreateValue();
@@ -156,13 +156,13 @@ namespace Brick.Physics
                 var value21 = _Real.ModelType.CreateValue();
                 value21.Val = 7700;
                 value21.Name = global::Brick.Name.Unsafe(@"density");
-                value20 = (global::Brick.Name.Unsafe(@"density"), (Value)value21);
+                value20 = (global::Brick.Name.Unsafe(@"density"), value21);
                 ((EntityValue)value19).Set((string)value20.Item1, value20.value);
                 (Name? name, Value value) value22;
                 var value23 = _Real.ModelType.CreateValue();
-                value23.Val = (System.Double)0.5;
+                value23.Val = 0.5;
                 value23.Name = global::Brick.Name.Unsafe(@"viscosity");
-                value22 = (global::Brick.Name.Unsafe(@"viscosity"), (Value)value23);
+                value22 = (global::Brick.Name.Unsafe(@"viscosity"), value23);
                 ((EntityValue)value19).Set((string)value22.Item1, value22.value);
                 (Name? name, Value value) value24;
                 var value25 = _Real.ModelType.CreateValue();
@@ -170,9 +170,9 @@ namespace Brick.Physics
                 // 000 000 000 (2e11).
                 value25.Val = 200000000000;
                 value25.Name = global::Brick.Name.Unsafe(@"youngsModulus");
-                value24 = (global::Brick.Name.Unsafe(@"youngsModulus"), (Value)value25);
+                value24 = (global::Brick.Name.Unsafe(@"youngsModulus"), value25);
                 ((EntityValue)value19).Set((string)value24.Item1, value24.value);
-                value18 = (global::Brick.Name.Unsafe(@"bulk"), (Value)value19);
+                value18 = (global::Brick.Name.Unsafe(@"bulk"), value19);
                 t.DefaultValue.Set((string)value18.name, value18.value);
 
                 // Reached only if every Set above succeeded. An exception leaves the state at
@@ -231,7 +231,7 @@ namespace Brick.Physics
                 // The sentinel set in _preInitialize marks "no value supplied yet". If anything
                 // between pre-construction and this call replaced _surfaceFn, that value is kept
                 // and the Steel default is skipped.
-                if (_surfaceFn == (global::System.Func<Material.SurfaceMaterial>)Material._undefinedFn_surface)
+                if (_surfaceFn == _undefinedFn_surface)
                 {
                     _surfaceFn = null;
                     // The default builder is called with a null _val, so Material._default_surface
@@ -242,7 +242,7 @@ namespace Brick.Physics
 
                 // Uses the same sentinel test as surface. An externally assigned _bulkFn survives,
                 // and only an untouched one is replaced by the Steel bulk defaults.
-                if (_bulkFn == (global::System.Func<Material.BulkMaterial>)Material._undefinedFn_bulk)
+                if (_bulkFn == _undefinedFn_bulk)
                 {
                     _bulkFn = null;
                     _bulk = Steel._default_bulk(this, null);
@@ -257,18 +257,18 @@ namespace Brick.Physics
             {
                 // The base builder runs first so that inherited fields get their defaults. The
                 // Steel values below then overwrite the four surface fields.
-                _val = (Material.SurfaceMaterial)Material._default_surface(_this, _val);
+                _val = Material._default_surface(_this, _val);
                 {
                     // Each Fn is cleared before its value is set, so the plain field is used
                     // instead of a computed one.
                     _val._roughnessFn = null;
-                    _val._roughness = (System.Double)0.2;
+                    _val._roughness = 0.2;
                     _val._viscosityFn = null;
-                    _val._viscosity = (System.Double)0.000000005;
+                    _val._viscosity = 0.000000005;
                     _val._adhesiveForceFn = null;
-                    _val._adhesiveForce = (System.Double)0;
+                    _val._adhesiveForce = 0;
                     _val._adhesiveOverlapFn = null;
-                    _val._adhesiveOverlap = (System.Double)0;
+                    _val._adhesiveOverlap = 0;
                 }
 
                 return _val;
@@ -276,14 +276,14 @@ namespace Brick.Physics
 
             public new static Material.BulkMaterial _default_bulk(Materials.Steel _this, Material.BulkMaterial _val)
             {
-                _val = (Material.BulkMaterial)Material._default_bulk(_this, _val);
+                _val = Material._default_bulk(_this, _val);
                 {
                     _val._densityFn = null;
-                    _val._density = (System.Double)7700;
+                    _val._density = 7700;
                     _val._viscosityFn = null;
-                    _val._viscosity = (System.Double)0.5;
+                    _val._viscosity = 0.5;
                     _val._youngsModulusFn = null;
-                    _val._youngsModulus = (System.Double)200000000000;
+                    _val._youngsModulus = 200000000000;
                 }
 
                 return _val;
@@ -398,7 +398,7 @@ namespace Brick.Physics
                     registerModel();
                     // Same one-time registration as Steel: the type is rebuilt only while it is
                     // Unregistered_.
-                    if (_modelType.LoadState == (LoadState)LoadState.Uninitialized)
+                    if (_modelType.LoadState == LoadState.Uninitialized)
                     {
                         _initModel((EntityType)_modelType);
                     }
@@ -420,19 +420,19 @@ namespace Brick.Physics
 
                 t.DefaultValue.ValFn = new global::System.Func<object>(DefaultMaterial._constructor);
                 t.DefaultValue.Scope = t.Scope;
-                t.DefaultValue.Origin = (Value)t.Origin.DefaultValue;
+                t.DefaultValue.Origin = t.Origin.DefaultValue;
                 t.DefaultValue.LinqDataInitializer = global::System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
                 (Name? name, Value value) value2;
                 var value3 = _Bool.ModelType.CreateValue();
-                value3.Val = (System.Boolean)false;
+                value3.Val = false;
                 value3.Name = global::Brick.Name.Unsafe(@"locallyDefined");
-                value2 = (global::Brick.Name.Unsafe(@"locallyDefined"), (Value)value3);
+                value2 = (global::Brick.Name.Unsafe(@"locallyDefined"), value3);
                 t.DefaultValue.Set((string)value2.Item1, value2.value);
                 (Name? name, Value value) value4;
                 var value5 = _String.ModelType.CreateValue();
-                value5.Val = (System.String)@"DefaultMaterial";
+                value5.Val = @"DefaultMaterial";
                 value5.Name = global::Brick.Name.Unsafe(@"name");
-                value4 = (global::Brick.Name.Unsafe(@"name"), (Value)value5);
+                value4 = (global::Brick.Name.Unsafe(@"name"), value5);
                 t.DefaultValue.Set((string)value4.Item1, value4.value);
                 (Name name, Value value) value7;
                 var value8 = Material.SurfaceMaterial.ModelType.CreateValue();
@@ -441,29 +441,29 @@ namespace Brick.Physics
                 value8.LinqCompiledInitializer = new global::System.Func<Materials.DefaultMaterial, Material.SurfaceMaterial, Material.SurfaceMaterial>(DefaultMaterial._default_surface);
                 (Name? name, Value value) value9;
                 var value10 = _Real.ModelType.CreateValue();
-                value10.Val = (System.Double)0.2;
+                value10.Val = 0.2;
                 value10.Name = global::Brick.Name.Unsafe(@"roughness");
-                value9 = (global::Brick.Name.Unsafe(@"roughness"), (Value)value10);
+                value9 = (global::Brick.Name.Unsafe(@"roughness"), value10);
                 ((EntityValue)value8).Set((string)value9.Item1, value9.value);
                 (Name? name, Value value) value11;
                 var value12 = _Real.ModelType.CreateValue();
-                value12.Val = (System.Double)0.000000005;
+                value12.Val = 0.000000005;
                 value12.Name = global::Brick.Name.Unsafe(@"viscosity");
-                value11 = (global::Brick.Name.Unsafe(@"viscosity"), (Value)value12);
+                value11 = (global::Brick.Name.Unsafe(@"viscosity"), value12);
                 ((EntityValue)value8).Set((string)value11.Item1, value11.value);
                 (Name? name, Value value) value13;
                 var value14 = _Real.ModelType.CreateValue();
                 value14.Val = 0;
                 value14.Name = global::Brick.Name.Unsafe(@"adhesiveForce");
-                value13 = (global::Brick.Name.Unsafe(@"adhesiveForce"), (Value)value14);
+                value13 = (global::Brick.Name.Unsafe(@"adhesiveForce"), value14);
                 ((EntityValue)value8).Set((string)value13.Item1, value13.value);
                 (Name? name, Value value) value15;
                 var value16 = _Real.ModelType.CreateValue();
                 value16.Val = 0;
                 value16.Name = global::Brick.Name.Unsafe(@"adhesiveOverlap");
-                value15 = (global::Brick.Name.Unsafe(@"adhesiveOverlap"), (Value)value16);
+                value15 = (global::Brick.Name.Unsafe(@"adhesiveOverlap"), value16);
                 ((EntityValue)value8).Set((string)value15.Item1, value15.value);
-                value7 = (global::Brick.Name.Unsafe(@"surface"), (Value)value8);
+                value7 = (global::Brick.Name.Unsafe(@"surface"), value8);
                 t.DefaultValue.Set((string)value7.name, value7.value);
                 (Name name, Value value) value18;
                 var value19 = Material.BulkMaterial.ModelType.CreateValue();
@@ -476,22 +476,22 @@ namespace Brick.Physics
                 var value21 = _Real.ModelType.CreateValue();
                 value21.Val = 1000;
                 value21.Name = global::Brick.Name.Unsafe(@"density");
-                value20 = (global::Brick.Name.Unsafe(@"density"), (Value)value21);
+                value20 = (global::Brick.Name.Unsafe(@"density"), value21);
                 ((EntityValue)value19).Set((string)value20.Item1, value20.value);
                 (Name? name, Value value) value22;
                 var value23 = _Real.ModelType.CreateValue();
-                value23.Val = (System.Double)0.5;
+                value23.Val = 0.5;
                 value23.Name = global::Brick.Name.Unsafe(@"viscosity");
-                value22 = (global::Brick.Name.Unsafe(@"viscosity"), (Value)value23);
+                value22 = (global::Brick.Name.Unsafe(@"viscosity"), value23);
                 ((EntityValue)value19).Set((string)value22.Item1, value22.value);
                 (Name? name, Value value) value24;
                 var value25 = _Real.ModelType.CreateValue();
                 // Fits in int, so it stays an int literal: 1 000 000 000 (1e9).
                 value25.Val = 1000000000;
                 value25.Name = global::Brick.Name.Unsafe(@"youngsModulus");
-                value24 = (global::Brick.Name.Unsafe(@"youngsModulus"), (Value)value25);
+                value24 = (global::Brick.Name.Unsafe(@"youngsModulus"), value25);
                 ((EntityValue)value19).Set((string)value24.Item1, value24.value);
-                value18 = (global::Brick.Name.Unsafe(@"bulk"), (Value)value19);
+                value18 = (global::Brick.Name.Unsafe(@"bulk"), value19);
                 t.DefaultValue.Set((string)value18.name, value18.value);
 
                 t.LoadState = LoadState.Loaded;
@@ -543,13 +543,13 @@ namespace Brick.Physics
             {
                 // A surface assigned between pre-construction and this call is kept. Only the
                 // sentinel leads to the default being applied.
-                if (_surfaceFn == (global::System.Func<Material.SurfaceMaterial>)Material._undefinedFn_surface)
+                if (_surfaceFn == _undefinedFn_surface)
                 {
                     _surfaceFn = null;
                     _surface = Materials.DefaultMaterial._default_surface(this, null);
                 }
 
-                if (_bulkFn == (global::System.Func<Material.BulkMaterial>)Material._undefinedFn_bulk)
+                if (_bulkFn == _undefinedFn_bulk)
                 {
                     _bulkFn = null;
                     _bulk = Materials.DefaultMaterial._default_bulk(this, null);
@@ -562,16 +562,16 @@ namespace Brick.Physics
             {
                 // The base default is built first, then the four surface fields are overwritten
                 // with the same values as Steel.
-                _val = (Material.SurfaceMaterial)Material._default_surface(_this, _val);
+                _val = Material._default_surface(_this, _val);
                 {
                     _val._roughnessFn = null;
-                    _val._roughness = (System.Double)0.2;
+                    _val._roughness = 0.2;
                     _val._viscosityFn = null;
-                    _val._viscosity = (System.Double)0.000000005;
+                    _val._viscosity = 0.000000005;
                     _val._adhesiveForceFn = null;
-                    _val._adhesiveForce = (System.Double)0;
+                    _val._adhesiveForce = 0;
                     _val._adhesiveOverlapFn = null;
-                    _val._adhesiveOverlap = (System.Double)0;
+                    _val._adhesiveOverlap = 0;
                 }
 
                 return _val;
@@ -581,14 +581,14 @@ namespace Brick.Physics
             {
                 // The base bulk default is built first. Density and Young's modulus then differ
                 // from Steel: 1000 and 1e9.
-                _val = (Material.BulkMaterial)Material._default_bulk(_this, _val);
+                _val = Material._default_bulk(_this, _val);
                 {
                     _val._densityFn = null;
-                    _val._density = (System.Double)1000;
+                    _val._density = 1000;
                     _val._viscosityFn = null;
-                    _val._viscosity = (System.Double)0.5;
+                    _val._viscosity = 0.5;
                     _val._youngsModulusFn = null;
-                    _val._youngsModulus = (System.Double)1000000000;
+                    _val._youngsModulus = 1000000000;
                 }
 
                 return _val;

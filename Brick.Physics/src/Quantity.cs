@@ -82,7 +82,7 @@ public partial class Quantity : Brick.Object, IQuantity {
   public bool _nameIsDefault => (_nameModel == null) || _nameModel.IsDefault;
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public bool _nameIsUndefined => (_nameFn == (Func<string>) _undefinedFn_name);
+  public bool _nameIsUndefined => (_nameFn == _undefinedFn_name);
         
   public string Symbol {
     get { if (_symbolFn == null) return _symbol; var fn = _symbolFn; _symbolFn = _circularEvaluationSentinel<string>; try { _symbol = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_symbolModel, e.Value != null ? e : null); } finally { _symbolFn = fn; } return _symbol; }
@@ -98,7 +98,7 @@ public partial class Quantity : Brick.Object, IQuantity {
   public bool _symbolIsDefault => (_symbolModel == null) || _symbolModel.IsDefault;
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public bool _symbolIsUndefined => (_symbolFn == (Func<string>) _undefinedFn_symbol);
+  public bool _symbolIsUndefined => (_symbolFn == _undefinedFn_symbol);
         
   public Unit SI_unit {
     // SI_unit follows the same lazy pattern as Name, holding a Unit object rather than a string.
@@ -115,7 +115,7 @@ public partial class Quantity : Brick.Object, IQuantity {
   public bool _sI_unitIsDefault => (_sI_unitModel == null) || _sI_unitModel.IsDefault;
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public bool _sI_unitIsUndefined => (_sI_unitFn == (Func<Unit>) _undefinedFn_SI_unit);
+  public bool _sI_unitIsUndefined => (_sI_unitFn == _undefinedFn_SI_unit);
         
   public ObjList<Unit> Units {
     // The list itself is replaced on set; changes made inside the list do not pass through this
@@ -133,7 +133,7 @@ public partial class Quantity : Brick.Object, IQuantity {
   public bool _unitsIsDefault => (_unitsModel == null) || _unitsModel.IsDefault;
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public bool _unitsIsUndefined => (_unitsFn == (Func<ObjList<Unit>>) _undefinedFn_units);
+  public bool _unitsIsUndefined => (_unitsFn == _undefinedFn_units);
         
   public string Dimension {
     get { if (_dimensionFn == null) return _dimension; var fn = _dimensionFn; _dimensionFn = _circularEvaluationSentinel<string>; try { _dimension = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_dimensionModel, e.Value != null ? e : null); } finally { _dimensionFn = fn; } return _dimension; }
@@ -149,7 +149,7 @@ public partial class Quantity : Brick.Object, IQuantity {
   public bool _dimensionIsDefault => (_dimensionModel == null) || _dimensionModel.IsDefault;
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public bool _dimensionIsUndefined => (_dimensionFn == (Func<string>) _undefinedFn_dimension);
+  public bool _dimensionIsUndefined => (_dimensionFn == _undefinedFn_dimension);
         
   #endregion
   #region Constructors

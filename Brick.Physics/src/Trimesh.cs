@@ -361,9 +361,9 @@ namespace Brick.Physics
         
         // Child objects get their OnInit before this object's own OnInit runs.
         var __OnInit_Transform = _transform;
-        if(__OnInit_Transform!=null) ((Object)__OnInit_Transform)._TriggerOnInit();
+        if(__OnInit_Transform!=null) __OnInit_Transform._TriggerOnInit();
         var __OnInit_LocalTransform = _localTransform;
-        if(__OnInit_LocalTransform!=null) ((Object)__OnInit_LocalTransform)._TriggerOnInit();
+        if(__OnInit_LocalTransform!=null) __OnInit_LocalTransform._TriggerOnInit();
         var __OnInit_Material = _material;
         if(__OnInit_Material!=null) __OnInit_Material._TriggerOnInit();
         var __OnInit_RenderMaterial = _renderMaterial;

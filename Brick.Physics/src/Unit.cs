@@ -66,7 +66,7 @@ public partial class Unit : Brick.Object, IUnit {
   /// True only while the throwing placeholder from _preInitialize is still in place.
   /// </summary>
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public bool _nameIsUndefined => (_nameFn == (Func<string>) _undefinedFn_name);
+  public bool _nameIsUndefined => (_nameFn == _undefinedFn_name);
         
   public string Symbol {
     get { if (_symbolFn == null) return _symbol; var fn = _symbolFn; _symbolFn = _circularEvaluationSentinel<string>; try { _symbol = fn(); } catch (CircularEvaluationException e) { throw new CircularEvaluationException(_symbolModel, e.Value != null ? e : null); } finally { _symbolFn = fn; } return _symbol; }
@@ -82,7 +82,7 @@ public partial class Unit : Brick.Object, IUnit {
   public bool _symbolIsDefault => (_symbolModel == null) || _symbolModel.IsDefault;
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public bool _symbolIsUndefined => (_symbolFn == (Func<string>) _undefinedFn_symbol);
+  public bool _symbolIsUndefined => (_symbolFn == _undefinedFn_symbol);
         
   #endregion
   #region Constructors
