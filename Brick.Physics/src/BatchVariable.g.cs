@@ -114,7 +114,7 @@ namespace Brick
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Brick.Value _nameModel
             {
-                get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("name")); }
+                get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("name")); }
             }
 
             public static double _undefinedFn_default() { throw new Exception(@"Physics.BatchVariable.default is undefined"); }
@@ -177,7 +177,7 @@ namespace Brick
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Brick.Value _defaultModel
             {
-                get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("default")); }
+                get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("default")); }
             }
 
             public static double _undefinedFn_step() { throw new Exception(@"Physics.BatchVariable.step is undefined"); }
@@ -240,7 +240,7 @@ namespace Brick
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Brick.Value _stepModel
             {
-                get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("step")); }
+                get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("step")); }
             }
 
             public static long _undefinedFn_numStep() { throw new Exception(@"Physics.BatchVariable.numStep is undefined"); }
@@ -303,7 +303,7 @@ namespace Brick
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Brick.Value _numStepModel
             {
-                get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("numStep")); }
+                get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("numStep")); }
             }
 
             public static Brick.Path _undefinedFn_target() { throw new Exception(@"Physics.BatchVariable.target is undefined"); }
@@ -366,7 +366,7 @@ namespace Brick
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Brick.Value _targetModel
             {
-                get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("target")); }
+                get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("target")); }
             }
 
             public static Brick.Physics.Component _undefinedFn_model() { throw new Exception(@"Physics.BatchVariable.model is undefined"); }
@@ -429,7 +429,7 @@ namespace Brick
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Brick.Value _modelModel
             {
-                get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("model")); }
+                get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("model")); }
             }
 
             #endregion

@@ -293,7 +293,7 @@ namespace Brick.Physics {
       }
     }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _nameModel => _ModelValue?.LocateElement(((string)Brick.Name.Unsafe("name")));
+    public Value _nameModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("name"));
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _nameIsDefault => (_nameModel == null || _nameModel.IsDefault);
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -326,7 +326,7 @@ namespace Brick.Physics {
       }
     }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _motionControlModel => _ModelValue?.LocateElement(((string)Brick.Name.Unsafe("motionControl")));
+    public Value _motionControlModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("motionControl"));
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _motionControlIsDefault => (_motionControlModel == null || _motionControlModel.IsDefault);
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -359,7 +359,7 @@ namespace Brick.Physics {
       }
     }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _massPropertiesModel => _ModelValue?.LocateElement(((string)Brick.Name.Unsafe("massProperties")));
+    public Value _massPropertiesModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("massProperties"));
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _massPropertiesIsDefault => (_massPropertiesModel == null || _massPropertiesModel.IsDefault);
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -392,7 +392,7 @@ namespace Brick.Physics {
       }
     }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _kinematicsModel => _ModelValue?.LocateElement(((string)Brick.Name.Unsafe("kinematics")));
+    public Value _kinematicsModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("kinematics"));
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _kinematicsIsDefault => (_kinematicsModel == null || _kinematicsModel.IsDefault);
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -425,7 +425,7 @@ namespace Brick.Physics {
       }
     }
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _externalReferenceModel => _ModelValue?.LocateElement(((string)Brick.Name.Unsafe("externalReference")));
+    public Value _externalReferenceModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("externalReference"));
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _externalReferenceIsDefault => (_externalReferenceModel == null || _externalReferenceModel.IsDefault);
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]

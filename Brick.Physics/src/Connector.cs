@@ -393,7 +393,7 @@ namespace Brick.Physics {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Brick.Value _nameModel {
 			get {
-				return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("name"));
+				return _ModelValue?.LocateElement(Brick.Name.Unsafe("name"));
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -436,7 +436,7 @@ namespace Brick.Physics {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Brick.Value _enabledPositioningModel {
 			get {
-				return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("enabledPositioning"));
+				return _ModelValue?.LocateElement(Brick.Name.Unsafe("enabledPositioning"));
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -477,7 +477,7 @@ namespace Brick.Physics {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Brick.Value _enabledInteractionsModel {
 			get {
-				return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("enabledInteractions"));
+				return _ModelValue?.LocateElement(Brick.Name.Unsafe("enabledInteractions"));
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -518,7 +518,7 @@ namespace Brick.Physics {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Brick.Value _constrainDofsModel {
 			get {
-				return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("constrainDofs"));
+				return _ModelValue?.LocateElement(Brick.Name.Unsafe("constrainDofs"));
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -559,7 +559,7 @@ namespace Brick.Physics {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Brick.Value _positioningResultStringModel {
 			get {
-				return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("positioningResultString"));
+				return _ModelValue?.LocateElement(Brick.Name.Unsafe("positioningResultString"));
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

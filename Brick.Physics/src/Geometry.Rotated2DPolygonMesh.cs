@@ -389,7 +389,7 @@ namespace Brick.Physics
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _resolutionModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("resolution"));
+            public Value _resolutionModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("resolution"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _resolutionIsDefault => _resolutionModel is null || _resolutionModel.IsDefault;
@@ -435,7 +435,7 @@ namespace Brick.Physics
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _innerRadiusModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("innerRadius"));
+            public Value _innerRadiusModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("innerRadius"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _innerRadiusIsDefault => _innerRadiusModel is null || _innerRadiusModel.IsDefault;
@@ -477,7 +477,7 @@ namespace Brick.Physics
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _numInnerCogsModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("numInnerCogs"));
+            public Value _numInnerCogsModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("numInnerCogs"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _numInnerCogsIsDefault => _numInnerCogsModel is null || _numInnerCogsModel.IsDefault;
@@ -519,7 +519,7 @@ namespace Brick.Physics
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _numOuterCogsModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("numOuterCogs"));
+            public Value _numOuterCogsModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("numOuterCogs"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _numOuterCogsIsDefault => _numOuterCogsModel is null || _numOuterCogsModel.IsDefault;
@@ -561,7 +561,7 @@ namespace Brick.Physics
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _outerCogTypeModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("outerCogType"));
+            public Value _outerCogTypeModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("outerCogType"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _outerCogTypeIsDefault => _outerCogTypeModel is null || _outerCogTypeModel.IsDefault;
@@ -603,7 +603,7 @@ namespace Brick.Physics
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _innerCogTypeModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("innerCogType"));
+            public Value _innerCogTypeModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("innerCogType"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _innerCogTypeIsDefault => _innerCogTypeModel is null || _innerCogTypeModel.IsDefault;
@@ -645,7 +645,7 @@ namespace Brick.Physics
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _outerCogHeightModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("outerCogHeight"));
+            public Value _outerCogHeightModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("outerCogHeight"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _outerCogHeightIsDefault => _outerCogHeightModel is null || _outerCogHeightModel.IsDefault;
@@ -687,7 +687,7 @@ namespace Brick.Physics
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _innerCogHeightModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("innerCogHeight"));
+            public Value _innerCogHeightModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("innerCogHeight"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _innerCogHeightIsDefault => _innerCogHeightModel is null || _innerCogHeightModel.IsDefault;
@@ -730,7 +730,7 @@ namespace Brick.Physics
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _pointsModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("points"));
+            public Value _pointsModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("points"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _pointsIsDefault => _pointsModel is null || _pointsModel.IsDefault;
@@ -772,7 +772,7 @@ namespace Brick.Physics
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _scaleModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("scale"));
+            public Value _scaleModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("scale"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _scaleIsDefault => _scaleModel is null || _scaleModel.IsDefault;

@@ -181,7 +181,7 @@ namespace Brick.Physics {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public System.Func<string> _nameFn;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _nameModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("name")); } }
+        public Value _nameModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("name")); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _nameIsDefault { get { return _nameModel == null || _nameModel.IsDefault; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -211,7 +211,7 @@ namespace Brick.Physics {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public System.Func<bool> _enableCollisionsFn;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _enableCollisionsModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("enableCollisions")); } }
+        public Value _enableCollisionsModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("enableCollisions")); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _enableCollisionsIsDefault { get { return _enableCollisionsModel == null || _enableCollisionsModel.IsDefault; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -241,7 +241,7 @@ namespace Brick.Physics {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public System.Func<Material> _materialFn;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _materialModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("material")); } }
+        public Value _materialModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("material")); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _materialIsDefault { get { return _materialModel == null || _materialModel.IsDefault; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -271,7 +271,7 @@ namespace Brick.Physics {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public System.Func<RenderData> _renderMaterialFn;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _renderMaterialModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("renderMaterial")); } }
+        public Value _renderMaterialModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("renderMaterial")); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _renderMaterialIsDefault { get { return _renderMaterialModel == null || _renderMaterialModel.IsDefault; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -301,7 +301,7 @@ namespace Brick.Physics {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public System.Func<bool> _isSensorFn;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _isSensorModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("isSensor")); } }
+        public Value _isSensorModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("isSensor")); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _isSensorIsDefault { get { return _isSensorModel == null || _isSensorModel.IsDefault; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -331,7 +331,7 @@ namespace Brick.Physics {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public System.Func<string> _externalReferenceFn;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _externalReferenceModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("externalReference")); } }
+        public Value _externalReferenceModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("externalReference")); } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _externalReferenceIsDefault { get { return _externalReferenceModel == null || _externalReferenceModel.IsDefault; } }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

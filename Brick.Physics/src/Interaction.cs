@@ -242,7 +242,7 @@ namespace Brick.Physics
 		// Type: _String
 		//
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _nameModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("name")); } }
+		public Value _nameModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("name")); } }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _nameIsDefault { get { return _nameModel == null || _nameModel.IsDefault; } }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -291,7 +291,7 @@ namespace Brick.Physics
 		// Type: _Bool
 		//
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _enabledModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("enabled")); } }
+		public Value _enabledModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("enabled")); } }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _enabledIsDefault { get { return _enabledModel == null || _enabledModel.IsDefault; } }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -340,7 +340,7 @@ namespace Brick.Physics
 		// Type: _Real
 		//
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _stiffnessModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("stiffness")); } }
+		public Value _stiffnessModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("stiffness")); } }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _stiffnessIsDefault { get { return _stiffnessModel == null || _stiffnessModel.IsDefault; } }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -389,7 +389,7 @@ namespace Brick.Physics
 		// Type: _Real
 		//
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _dampingModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("damping")); } }
+		public Value _dampingModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("damping")); } }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _dampingIsDefault { get { return _dampingModel == null || _dampingModel.IsDefault; } }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -437,7 +437,7 @@ namespace Brick.Physics
 		// Type: _String
 		//
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _interactionTypeModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("interactionType")); } }
+		public Value _interactionTypeModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("interactionType")); } }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _interactionTypeIsDefault { get { return _interactionTypeModel == null || _interactionTypeModel.IsDefault; } }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

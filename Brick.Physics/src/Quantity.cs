@@ -75,7 +75,7 @@ public partial class Quantity : Brick.Object, IQuantity {
   public Value _nameModel {
     // Looks up the "name" element of the backing model value; gives null when no model value is
     // attached.
-    get => _ModelValue?.LocateElement((string) Brick.Name.Unsafe("name"));
+    get => _ModelValue?.LocateElement(Brick.Name.Unsafe("name"));
   }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -91,7 +91,7 @@ public partial class Quantity : Brick.Object, IQuantity {
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _symbolModel {
-    get => _ModelValue?.LocateElement((string) Brick.Name.Unsafe("symbol"));
+    get => _ModelValue?.LocateElement(Brick.Name.Unsafe("symbol"));
   }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -108,7 +108,7 @@ public partial class Quantity : Brick.Object, IQuantity {
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _sI_unitModel {
-    get => _ModelValue?.LocateElement((string) Brick.Name.Unsafe("SI_unit"));
+    get => _ModelValue?.LocateElement(Brick.Name.Unsafe("SI_unit"));
   }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -126,7 +126,7 @@ public partial class Quantity : Brick.Object, IQuantity {
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _unitsModel {
-    get => _ModelValue?.LocateElement((string) Brick.Name.Unsafe("units"));
+    get => _ModelValue?.LocateElement(Brick.Name.Unsafe("units"));
   }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -142,7 +142,7 @@ public partial class Quantity : Brick.Object, IQuantity {
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _dimensionModel {
-    get => _ModelValue?.LocateElement((string) Brick.Name.Unsafe("dimension"));
+    get => _ModelValue?.LocateElement(Brick.Name.Unsafe("dimension"));
   }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]

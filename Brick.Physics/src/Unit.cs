@@ -56,7 +56,7 @@ public partial class Unit : Brick.Object, IUnit {
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _nameModel {
-    get => _ModelValue?.LocateElement((string) Brick.Name.Unsafe("name"));
+    get => _ModelValue?.LocateElement(Brick.Name.Unsafe("name"));
   }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -75,7 +75,7 @@ public partial class Unit : Brick.Object, IUnit {
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _symbolModel {
-    get => _ModelValue?.LocateElement((string) Brick.Name.Unsafe("symbol"));
+    get => _ModelValue?.LocateElement(Brick.Name.Unsafe("symbol"));
   }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -186,7 +186,7 @@ namespace Brick.Physics.DriveTrain
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _attachment1Model
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("attachment1")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment1")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -238,7 +238,7 @@ namespace Brick.Physics.DriveTrain
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _attachment2Model
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("attachment2")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment2")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -288,7 +288,7 @@ namespace Brick.Physics.DriveTrain
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _gearRatioModel
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("gearRatio")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("gearRatio")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -338,7 +338,7 @@ namespace Brick.Physics.DriveTrain
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _minTorqueModel
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("minTorque")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("minTorque")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -388,7 +388,7 @@ namespace Brick.Physics.DriveTrain
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _maxTorqueModel
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("maxTorque")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("maxTorque")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

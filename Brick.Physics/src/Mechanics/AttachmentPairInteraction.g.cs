@@ -134,7 +134,7 @@ namespace Brick.Physics.Mechanics
             }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Value _damping6DModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("damping6D"));
+        public Value _damping6DModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("damping6D"));
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _damping6DIsDefault => _damping6DModel == null || _damping6DModel.IsDefault;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -163,7 +163,7 @@ namespace Brick.Physics.Mechanics
             }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Value _stiffness6DModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("stiffness6D"));
+        public Value _stiffness6DModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("stiffness6D"));
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool _stiffness6DIsDefault => _stiffness6DModel == null || _stiffness6DModel.IsDefault;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -396,7 +396,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _constrainDofModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("constrainDof"));
+            public Value _constrainDofModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("constrainDof"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _constrainDofIsDefault => _constrainDofModel == null || _constrainDofModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -426,7 +426,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _minForceModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("minForce"));
+            public Value _minForceModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("minForce"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _minForceIsDefault => _minForceModel == null || _minForceModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -456,7 +456,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _maxForceModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("maxForce"));
+            public Value _maxForceModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("maxForce"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _maxForceIsDefault => _maxForceModel == null || _maxForceModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -623,7 +623,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _minValueModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("minValue"));
+            public Value _minValueModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("minValue"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _minValueIsDefault => _minValueModel == null || _minValueModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -653,7 +653,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _maxValueModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("maxValue"));
+            public Value _maxValueModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("maxValue"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _maxValueIsDefault => _maxValueModel == null || _maxValueModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -833,7 +833,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _lockAtZeroSpeedModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("lockAtZeroSpeed"));
+            public Value _lockAtZeroSpeedModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("lockAtZeroSpeed"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _lockAtZeroSpeedIsDefault => _lockAtZeroSpeedModel == null || _lockAtZeroSpeedModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -864,7 +864,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _speedModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("speed"));
+            public Value _speedModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("speed"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _speedIsDefault => _speedModel == null || _speedModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -894,7 +894,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _constantForceModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("constantForce"));
+            public Value _constantForceModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("constantForce"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _constantForceIsDefault => _constantForceModel == null || _constantForceModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -924,7 +924,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _enableConstantForceModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("enableConstantForce"));
+            public Value _enableConstantForceModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("enableConstantForce"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _enableConstantForceIsDefault => _enableConstantForceModel == null || _enableConstantForceModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1082,7 +1082,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _maxSpeedModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("maxSpeed"));
+            public Value _maxSpeedModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("maxSpeed"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _maxSpeedIsDefault => _maxSpeedModel == null || _maxSpeedModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1221,7 +1221,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _coefficientModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("coefficient"));
+            public Value _coefficientModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("coefficient"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _coefficientIsDefault => _coefficientModel == null || _coefficientModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1373,7 +1373,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _internalInertiaModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("internalInertia"));
+            public Value _internalInertiaModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("internalInertia"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _internalInertiaIsDefault => _internalInertiaModel == null || _internalInertiaModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1403,7 +1403,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _inputShaftModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("inputShaft"));
+            public Value _inputShaftModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("inputShaft"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _inputShaftIsDefault => _inputShaftModel == null || _inputShaftModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1556,7 +1556,7 @@ namespace Brick.Physics.Mechanics
                 }
             }
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-            public Value _positionModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("position"));
+            public Value _positionModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("position"));
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public bool _positionIsDefault => _positionModel == null || _positionModel.IsDefault;
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -180,7 +180,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _nameModel
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("name")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("name")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -231,7 +231,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _parentNodeModel
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("parentNode")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("parentNode")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -281,7 +281,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _normalLocalModel
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("normalLocal")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("normalLocal")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -331,7 +331,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _positionLocalModel
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("positionLocal")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("positionLocal")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -381,7 +381,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _attachmentModel
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("attachment")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -431,7 +431,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _relativeAttachmentModel
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("relativeAttachment")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("relativeAttachment")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -481,7 +481,7 @@ namespace Brick.Physics.Mechanics
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _thresholdModel
         {
-            get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("threshold")); }
+            get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("threshold")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -736,7 +736,7 @@ namespace Brick.Physics.Mechanics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Value _rangeModel
             {
-                get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("range")); }
+                get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("range")); }
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -943,7 +943,7 @@ namespace Brick.Physics.Mechanics
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Value _rangeModel
             {
-                get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("range")); }
+                get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("range")); }
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -630,7 +630,7 @@ namespace Brick.Physics.Mechanics {
     /// <summary>Points to the model values of the attribute distance, or return null if no model is set. </summary>
     // ReSharper disable once InconsistentNaming
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _distanceModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("distance"));
+    public Value _distanceModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("distance"));
     /// <summary>
     /// Returns true if the value of the attribute distance is the default value for this class. This value
     /// is either the value set by the model or the created from there of from a specific override.
@@ -684,7 +684,7 @@ namespace Brick.Physics.Mechanics {
     /// <summary>Points to the model values of the attribute distanceConstrainDof, or return null if no model is set. </summary>
     // ReSharper disable once InconsistentNaming
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _distanceConstrainDofModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("distanceConstrainDof"));
+    public Value _distanceConstrainDofModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("distanceConstrainDof"));
     /// <summary>
     /// Returns true if the value of the attribute distanceConstrainDof is the default value for this class. This value
     /// is either the value set by the model or the created from there of from a specific override.
@@ -737,7 +737,7 @@ namespace Brick.Physics.Mechanics {
     /// <summary>Points to the model values of the attribute translationalFrictionCoefficient, or return null if no model is set. </summary>
     // ReSharper disable once InconsistentNaming
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _translationalFrictionCoefficientModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("translationalFrictionCoefficient"));
+    public Value _translationalFrictionCoefficientModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("translationalFrictionCoefficient"));
     /// <summary>
     /// Returns true if the value of the attribute translationalFrictionCoefficient is the default value for this class. This value
     /// is either the value set by the model or the created from there of from a specific override.
@@ -789,7 +789,7 @@ namespace Brick.Physics.Mechanics {
     /// <summary>Points to the model values of the attribute frictionTranslational, or return null if no model is set. </summary>
     // ReSharper disable once InconsistentNaming
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _frictionTranslationalModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("frictionTranslational"));
+    public Value _frictionTranslationalModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("frictionTranslational"));
     /// <summary>
     /// Returns true if the value of the attribute frictionTranslational is the default value for this class. This value
     /// is either the value set by the model or the created from there of from a specific override.
@@ -841,7 +841,7 @@ namespace Brick.Physics.Mechanics {
     /// <summary>Points to the model values of the attribute staticFrictionTranslational, or return null if no model is set. </summary>
     // ReSharper disable once InconsistentNaming
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _staticFrictionTranslationalModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("staticFrictionTranslational"));
+    public Value _staticFrictionTranslationalModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("staticFrictionTranslational"));
     /// <summary>
     /// Returns true if the value of the attribute staticFrictionTranslational is the default value for this class. This value
     /// is either the value set by the model or the created from there of from a specific override.
@@ -894,7 +894,7 @@ namespace Brick.Physics.Mechanics {
     /// <summary>Points to the model values of the attribute motor, or return null if no model is set. </summary>
     // ReSharper disable once InconsistentNaming
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _motorModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("motor"));
+    public Value _motorModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("motor"));
     /// <summary>
     /// Returns true if the value of the attribute motor is the default value for this class. This value
     /// is either the value set by the model or the created from there of from a specific override.
@@ -951,7 +951,7 @@ namespace Brick.Physics.Mechanics {
     /// <summary>Points to the model values of the attribute range, or return null if no model is set. </summary>
     // ReSharper disable once InconsistentNaming
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _rangeModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("range"));
+    public Value _rangeModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("range"));
     /// <summary>
     /// Returns true if the value of the attribute range is the default value for this class. This value
     /// is either the value set by the model or the created from there of from a specific override.
@@ -1005,7 +1005,7 @@ namespace Brick.Physics.Mechanics {
     /// <summary>Points to the model values of the attribute lock, or return null if no model is set. </summary>
     // ReSharper disable once InconsistentNaming
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _lockModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("lock"));
+    public Value _lockModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("lock"));
     /// <summary>
     /// Returns true if the value of the attribute _lock is the default value for this class. This value
     /// is either the value set by the model or the created from there of from a specific override.
@@ -1456,7 +1456,7 @@ namespace Brick.Physics.Mechanics {
       /// <summary>Points to the model values of the attribute shaft, or return null if no model is set. </summary>
       // ReSharper disable once InconsistentNaming
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public Value _shaftModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("shaft"));
+      public Value _shaftModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("shaft"));
       /// <summary>
       /// Returns true if the value of the attribute shaft is the default value for this class. This value
       /// is either the value set by the model or the created from there of from a specific override.
@@ -1509,7 +1509,7 @@ namespace Brick.Physics.Mechanics {
       /// <summary>Points to the model values of the attribute internalInertia, or return null if no model is set. </summary>
       // ReSharper disable once InconsistentNaming
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public Value _internalInertiaModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("internalInertia"));
+      public Value _internalInertiaModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("internalInertia"));
       /// <summary>
       /// Returns true if the value of the attribute internalInertia is the default value for this class. This value
       /// is either the value set by the model or the created from there of from a specific override.
@@ -1561,7 +1561,7 @@ namespace Brick.Physics.Mechanics {
       /// <summary>Points to the model values of the attribute actuator, or return null if no model is set. </summary>
       // ReSharper disable once InconsistentNaming
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public Value _actuatorModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("actuator"));
+      public Value _actuatorModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("actuator"));
       /// <summary>
       /// Returns true if the value of the attribute actuator is the default value for this class. This value
       /// is either the value set by the model or the created from there of from a specific override.

@@ -1058,7 +1058,7 @@ namespace Brick.Physics.Mechanics
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public Value _angleModel
         {
-            get { return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("angle")); }
+            get { return base._ModelValue?.LocateElement(Brick.Name.Unsafe("angle")); }
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1108,7 +1108,7 @@ namespace Brick.Physics.Mechanics
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public Value _angleConstrainDofModel
         {
-            get { return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("angleConstrainDof")); }
+            get { return base._ModelValue?.LocateElement(Brick.Name.Unsafe("angleConstrainDof")); }
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1156,7 +1156,7 @@ namespace Brick.Physics.Mechanics
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public Value _rotationalFrictionCoefficientModel
         {
-            get { return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("rotationalFrictionCoefficient")); }
+            get { return base._ModelValue?.LocateElement(Brick.Name.Unsafe("rotationalFrictionCoefficient")); }
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1204,7 +1204,7 @@ namespace Brick.Physics.Mechanics
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public Value _staticFrictionRotationalModel
         {
-            get { return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("staticFrictionRotational")); }
+            get { return base._ModelValue?.LocateElement(Brick.Name.Unsafe("staticFrictionRotational")); }
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1252,7 +1252,7 @@ namespace Brick.Physics.Mechanics
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public Value _frictionRotationalModel
         {
-            get { return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("frictionRotational")); }
+            get { return base._ModelValue?.LocateElement(Brick.Name.Unsafe("frictionRotational")); }
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -1300,7 +1300,7 @@ namespace Brick.Physics.Mechanics
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         public Value _validAngleRangeModel
         {
-            get { return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("validAngleRange")); }
+            get { return base._ModelValue?.LocateElement(Brick.Name.Unsafe("validAngleRange")); }
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -143,7 +143,7 @@ TransformRelativeConnector : AttachmentPairConnector, ITransformRelativeConnecto
 	public Value _relativeValueModel
 	{
 		get {
-			return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("relativeValue"));
+			return _ModelValue?.LocateElement(Brick.Name.Unsafe("relativeValue"));
 		}
 	}
 

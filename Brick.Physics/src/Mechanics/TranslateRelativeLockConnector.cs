@@ -121,7 +121,7 @@ TranslateRelativeLockConnector : TranslateRelativeConnector, ITranslateRelativeL
 	public Value _interactionModel
 	{
 		get {
-			return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("interaction"));
+			return _ModelValue?.LocateElement(Brick.Name.Unsafe("interaction"));
 		}
 	}
 
