@@ -598,9 +598,7 @@ public static class ComponentLoader
                 throw new BrickException(string.Format("Unable to cast {0} to either EntityValue or EntityType", model.Path));
         }
 
-        Component component = modelValue.CreateInstance<Component>();
-
-        return component;
+        return modelValue.CreateInstance<Component>();
     }
 
     public static Component CreateComponentFromPath(TypePath path)

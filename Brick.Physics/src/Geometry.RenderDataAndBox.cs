@@ -592,8 +592,7 @@ namespace Brick.Physics
 				get { return Brick.Physics.Geometry.Box.ModelPath; }
 			}
 			public new static Box Create() {
-				var n = Brick.Physics.Geometry.Box.ModelType.CreateInstance() as Box;
-				return n;
+				return Brick.Physics.Geometry.Box.ModelType.CreateInstance() as Box;
 			}
 			[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 			public new static Type ModelType {

@@ -131,8 +131,7 @@ public partial class
 	protected override DegreeOfFreedom
 	GetConstrainedDof(RigidBodyAttachment rba, RigidBodyAttachment relAtt)
 	{
-		var constrainedDof = CreateNoTranslationalDof(rba,relAtt);
-		return constrainedDof;
+		return CreateNoTranslationalDof(rba,relAtt);
 	}
 
 	/// <inheritdoc/>
