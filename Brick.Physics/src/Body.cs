@@ -178,11 +178,10 @@ namespace Brick.Physics {
 
         // Attributes
         {
-          var _a = new Attribute {
+          var a = new Attribute {
             Name = Brick.Name.Unsafe("name"),
             Type = _String.ModelType,
           };
-          var a = _a;
 
           _ModelAttributes.name = a;
           a.Value = _String.ModelType.CreateValue();
@@ -192,11 +191,10 @@ namespace Brick.Physics {
         }
 
         {
-          var _a = new Attribute {
+          var a = new Attribute {
             Name = Brick.Name.Unsafe("motionControl"),
             Type = _MotionControl.ModelType,
           };
-          var a = _a;
 
           _ModelAttributes.motionControl = a;
           a.Value = _MotionControl.ModelType.CreateValue();
@@ -208,11 +206,10 @@ namespace Brick.Physics {
         }
 
         {
-          var _a = new Attribute {
+          var a = new Attribute {
             Name = Brick.Name.Unsafe("massProperties"),
             Type = MassProperties.ModelType,
           };
-          var a = _a;
 
           // massProperties gets no default value, which is consistent with it starting out
           // undefined on each instance.
@@ -221,11 +218,10 @@ namespace Brick.Physics {
         }
 
         {
-          var _a = new Attribute {
+          var a = new Attribute {
             Name = Brick.Name.Unsafe("kinematics"),
             Type = KinematicsData.Kinematics3D.ModelType,
           };
-          var a = _a;
 
           _ModelAttributes.kinematics = a;
           a.Value = KinematicsData.Kinematics3D.ModelType.CreateValue();
@@ -236,11 +232,10 @@ namespace Brick.Physics {
         }
 
         {
-          var _a = new Attribute {
+          var a = new Attribute {
             Name = Brick.Name.Unsafe("externalReference"),
             Type = _String.ModelType,
           };
-          var a = _a;
 
           _ModelAttributes.externalReference = a;
           // externalReference defaults to a typed null rather than an empty string, matching the

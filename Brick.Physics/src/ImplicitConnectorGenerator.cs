@@ -178,10 +178,9 @@ public static class ImplicitConnectorGenerator
         {
             if (body is not null)
             {
-                Body bBody = body;
-                if (bBody is not null)
+                if (body is not null)
                 {
-                    CollectChargesGroups(bBody, chargeListMap);
+                    CollectChargesGroups(body, chargeListMap);
                 }
             }
         }
@@ -190,8 +189,7 @@ public static class ImplicitConnectorGenerator
         // 1) create Connestor
         foreach (KeyValuePair<string, List<Charge>> kv in chargeListMap)
         {
-            var (k, v) = kv;
-            List<Charge> chargeList = v;
+            var (k, chargeList) = kv;
 
             // we require exactly 2 attachments at the moment
             if (chargeList != null && chargeList.Count == 2)

@@ -360,18 +360,13 @@ namespace Brick.Physics
         _initialized = true;
         
         // Child objects get their OnInit before this object's own OnInit runs.
-        var __OnInit_Transform = _transform;
-        if(__OnInit_Transform!=null) __OnInit_Transform._TriggerOnInit();
-        var __OnInit_LocalTransform = _localTransform;
-        if(__OnInit_LocalTransform!=null) __OnInit_LocalTransform._TriggerOnInit();
-        var __OnInit_Material = _material;
-        if(__OnInit_Material!=null) __OnInit_Material._TriggerOnInit();
-        var __OnInit_RenderMaterial = _renderMaterial;
-        if(__OnInit_RenderMaterial!=null) __OnInit_RenderMaterial._TriggerOnInit();
+        if(_transform!=null) _transform._TriggerOnInit();
+        if(_localTransform!=null) _localTransform._TriggerOnInit();
+        if(_material!=null) _material._TriggerOnInit();
+        if(_renderMaterial!=null) _renderMaterial._TriggerOnInit();
         
        _TriggerDynamicChildrenOnInit();
-       Geometry.Trimesh lv = this;
-       lv.OnInit();
+       OnInit();
       }
     }
   }

@@ -33,7 +33,7 @@ namespace Brick.Physics.DriveTrain {
     /// original function is restored afterwards; assigning a number drops the function. The sign of
     /// this value decides rotation direction, so 1 and -1 give opposite directions.
     /// </summary>
-    public double Sign { get {      if (_signFn != null) {        var __origFn = _signFn;        _signFn = _circularEvaluationSentinel<double>;        try {          _sign = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new CircularEvaluationException(_signModel, e);          else throw;        }        finally {          _signFn = __origFn;        }      }      return _sign;    } set {      _signFn = null;      {double v = value; _sign = v;}      _triggerUpdateEvent(_ModelAttributes?.sign);    } }
+    public double Sign { get {      if (_signFn != null) {        var __origFn = _signFn;        _signFn = _circularEvaluationSentinel<double>;        try {          _sign = __origFn();        }        catch (CircularEvaluationException e) {          if (e.Value != null) throw new CircularEvaluationException(_signModel, e);          else throw;        }        finally {          _signFn = __origFn;        }      }      return _sign;    } set {      _signFn = null;      _sign = value;      _triggerUpdateEvent(_ModelAttributes?.sign);    } }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public Value _signModel {      get {        return _ModelValue?.LocateElement(Brick.Name.Unsafe("sign"));      }    }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

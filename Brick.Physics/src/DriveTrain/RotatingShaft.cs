@@ -87,11 +87,10 @@ namespace Brick
                 {
                     ///////////////////////////////////////////////////
                     //   <RotatingShaft.inputAttachment>
-                    Attribute child_model = new Attribute();
-                    child_model.Name = Brick.Name.Unsafe("inputAttachment");
+                    Attribute attribute = new Attribute();
+                    attribute.Name = Brick.Name.Unsafe("inputAttachment");
 
-                    child_model.Type = Brick.Physics.DriveTrain.GearAttachment.ModelType;
-                    var attribute = child_model;
+                    attribute.Type = Brick.Physics.DriveTrain.GearAttachment.ModelType;
                     _ModelAttributes.inputAttachment = attribute;
                     
                     
@@ -128,11 +127,10 @@ namespace Brick
                 {
                     ///////////////////////////////////////////////////
                     //   <RotatingShaft.outputAttachment>
-                    Attribute child_model = new Attribute();
-                    child_model.Name = Brick.Name.Unsafe("outputAttachment");
+                    Attribute attribute = new Attribute();
+                    attribute.Name = Brick.Name.Unsafe("outputAttachment");
 
-                    child_model.Type = Brick.Physics.DriveTrain.GearAttachment.ModelType;
-                    var attribute = child_model;
+                    attribute.Type = Brick.Physics.DriveTrain.GearAttachment.ModelType;
                     _ModelAttributes.outputAttachment = attribute;
                     
                     

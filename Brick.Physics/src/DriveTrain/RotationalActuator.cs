@@ -68,13 +68,12 @@ namespace Brick
                 {
                     ///////////////////////////////////////////////////
                     //   <RotationalActuator.interaction>
-                    Attribute child_model = new Attribute();
-                    child_model.Name = Brick.Name.Unsafe("interaction");
+                    Attribute attribute = new Attribute();
+                    attribute.Name = Brick.Name.Unsafe("interaction");
 
                     // Interaction has a type but no default value, so it stays undefined until it
                     // is assigned.
-                    child_model.Type = Brick.Physics.Mechanics.AttachmentPairInteraction.ModelType;
-                    var attribute = child_model;
+                    attribute.Type = Brick.Physics.Mechanics.AttachmentPairInteraction.ModelType;
                     _ModelAttributes.interaction = attribute;
                     
                     
@@ -86,11 +85,10 @@ namespace Brick
                 {
                     ///////////////////////////////////////////////////
                     //   <RotationalActuator.inputAttachment>
-                    Attribute child_model = new Attribute();
-                    child_model.Name = Brick.Name.Unsafe("inputAttachment");
+                    Attribute attribute = new Attribute();
+                    attribute.Name = Brick.Name.Unsafe("inputAttachment");
 
-                    child_model.Type = Brick.Physics.DriveTrain.GearAttachment.ModelType;
-                    var attribute = child_model;
+                    attribute.Type = Brick.Physics.DriveTrain.GearAttachment.ModelType;
                     _ModelAttributes.inputAttachment = attribute;
                     
                     

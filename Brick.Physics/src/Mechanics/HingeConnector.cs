@@ -192,8 +192,7 @@ public partial class HingeConnector : RotationalPairConnector, IHingeConnector
       t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = RExpr.Call(t.CompiledConstructor);
       
-      var _mCmotorAttrib = new Attribute { Name = Brick.Name.Unsafe("motor"), Type = Mechanics.AttachmentPairInteraction.RotationalMotorInteraction1D.ModelType };
-      var motorAttrib = _mCmotorAttrib;
+      var motorAttrib = new Attribute { Name = Brick.Name.Unsafe("motor"), Type = Mechanics.AttachmentPairInteraction.RotationalMotorInteraction1D.ModelType };
       HingeConnector._ModelAttributes.motor = motorAttrib;
       // Motor, range and lock each default to a typed Null, so a new hinge starts with no motor,
       // range or lock, and WriteYml skips them.
@@ -202,16 +201,14 @@ public partial class HingeConnector : RotationalPairConnector, IHingeConnector
       t.AddAttribute(motorAttrib);
       
     
-      var _mCrangeAttrib = new Attribute { Name = Brick.Name.Unsafe("range"), Type = Mechanics.AttachmentPairInteraction.RotationalRangeMinMaxInteraction1D.ModelType };
-      var rangeAttrib = _mCrangeAttrib;
+      var rangeAttrib = new Attribute { Name = Brick.Name.Unsafe("range"), Type = Mechanics.AttachmentPairInteraction.RotationalRangeMinMaxInteraction1D.ModelType };
       HingeConnector._ModelAttributes.range = rangeAttrib;
       rangeAttrib.Value = new Null(Mechanics.AttachmentPairInteraction.RotationalRangeMinMaxInteraction1D.ModelType);
       rangeAttrib.Value.Name = Brick.Name.Unsafe("range");
       t.AddAttribute(rangeAttrib);
       
     
-      var _mClockAttrib = new Attribute { Name = Brick.Name.Unsafe("lock"), Type = Mechanics.AttachmentPairInteraction.RotationalLockInteraction1D.ModelType };
-      var _lockAttrib = _mClockAttrib;
+      var _lockAttrib = new Attribute { Name = Brick.Name.Unsafe("lock"), Type = Mechanics.AttachmentPairInteraction.RotationalLockInteraction1D.ModelType };
       HingeConnector._ModelAttributes._lock = _lockAttrib;
       _lockAttrib.Value = new Null(Mechanics.AttachmentPairInteraction.RotationalLockInteraction1D.ModelType);
       _lockAttrib.Value.Name = Brick.Name.Unsafe("lock");
@@ -530,16 +527,14 @@ public partial class HingeConnector
 	      t.DefaultValue.Origin = t.Origin.DefaultValue;
 	      t.DefaultValue.LinqDataInitializer = RExpr.Call(t.CompiledConstructor);
 	      
-	      var _mCshaftAttrib = new Attribute { Name = Brick.Name.Unsafe("shaft"), Type = Physics.DriveTrain.RotatingShaft.ModelType };
-	      var shaftAttrib = _mCshaftAttrib;
+	      var shaftAttrib = new Attribute { Name = Brick.Name.Unsafe("shaft"), Type = Physics.DriveTrain.RotatingShaft.ModelType };
 	      HingeConnector.RotationalActuatorHingeConnector._ModelAttributes.shaft = shaftAttrib;;
 	      
 	      t.AddAttribute(shaftAttrib);
 	      
 
 		  // [dt.start]
-	      var _mCinternalInertiaAttrib = new Attribute { Name = Brick.Name.Unsafe("internalInertia"), Type = Brick._Real.ModelType };
-	      var internalInertiaAttrib = _mCinternalInertiaAttrib;
+	      var internalInertiaAttrib = new Attribute { Name = Brick.Name.Unsafe("internalInertia"), Type = Brick._Real.ModelType };
 	      HingeConnector.RotationalActuatorHingeConnector._ModelAttributes.internalInertia = internalInertiaAttrib;
 	      internalInertiaAttrib.Value = Brick._Real.ModelType.CreateValue();
 		  // The default internal inertia is 0.01, and _preInitialize sets the same value on
@@ -550,8 +545,7 @@ public partial class HingeConnector
 	      
 	      // [dt.end]
 	    
-	      var _mCactuatorAttrib = new Attribute { Name = Brick.Name.Unsafe("actuator"), Type = Physics.Mechanics.AttachmentPairInteraction.Gear1DInteraction.ModelType };
-	      var actuatorAttrib = _mCactuatorAttrib;
+	      var actuatorAttrib = new Attribute { Name = Brick.Name.Unsafe("actuator"), Type = Physics.Mechanics.AttachmentPairInteraction.Gear1DInteraction.ModelType };
 	      HingeConnector.RotationalActuatorHingeConnector._ModelAttributes.actuator = actuatorAttrib;
 	      actuatorAttrib.Value = Physics.Mechanics.AttachmentPairInteraction.Gear1DInteraction.ModelType.CreateValue();
 	      actuatorAttrib.Value.Name = Brick.Name.Unsafe("actuator");
