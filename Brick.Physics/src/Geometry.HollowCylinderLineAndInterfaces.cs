@@ -29,11 +29,11 @@ return _length;
 // The pending function is held in a local while the field points at the sentinel, so a getter that
 // reaches Length again during its own evaluation hits the sentinel and throws
 // CircularEvaluationException instead of recursing without end.
-Func<double> currentEvaluationSentinel = _lengthFn;
+Func<double> fn = _lengthFn;
 _lengthFn = _circularEvaluationSentinel<double>;
 try
 {
-_length = currentEvaluationSentinel();
+_length = fn();
 return _length;
 }
 catch (CircularEvaluationException e)
@@ -46,7 +46,7 @@ finally
 {
 // The function is put back in finally, so Length is evaluated again on every read; the cached
 // _length is returned without a call only after the setter has cleared the function.
-_lengthFn = currentEvaluationSentinel;
+_lengthFn = fn;
 }
 }
 
@@ -114,11 +114,11 @@ if (_innerRadiusFn == null)
 return _innerRadius;
 }
 
-Func<double> currentEvaluationSentinel = _innerRadiusFn;
+Func<double> fn = _innerRadiusFn;
 _innerRadiusFn = _circularEvaluationSentinel<double>;
 try
 {
-_innerRadius = currentEvaluationSentinel();
+_innerRadius = fn();
 return _innerRadius;
 }
 catch (CircularEvaluationException e)
@@ -127,7 +127,7 @@ throw new CircularEvaluationException(_innerRadiusModel, (e.Value) != null ? e :
 }
 finally
 {
-_innerRadiusFn = currentEvaluationSentinel;
+_innerRadiusFn = fn;
 }
 }
 
@@ -183,11 +183,11 @@ if (_thicknessFn == null)
 return _thickness;
 }
 
-Func<double> currentEvaluationSentinel = _thicknessFn;
+Func<double> fn = _thicknessFn;
 _thicknessFn = _circularEvaluationSentinel<double>;
 try
 {
-_thickness = currentEvaluationSentinel();
+_thickness = fn();
 return _thickness;
 }
 catch (CircularEvaluationException e)
@@ -196,7 +196,7 @@ throw new CircularEvaluationException(_thicknessModel, (e.Value) != null ? e : n
 }
 finally
 {
-_thicknessFn = currentEvaluationSentinel;
+_thicknessFn = fn;
 }
 }
 
@@ -379,11 +379,11 @@ if (_point1Fn == null)
 return _point1;
 }
 
-Func<Brick.Math.Vec3> currentEvaluationSentinel = _point1Fn;
+Func<Brick.Math.Vec3> fn = _point1Fn;
 _point1Fn = _circularEvaluationSentinel<Brick.Math.Vec3>;
 try
 {
-_point1 = currentEvaluationSentinel();
+_point1 = fn();
 return _point1;
 }
 catch (CircularEvaluationException e)
@@ -392,7 +392,7 @@ throw new CircularEvaluationException(_point1Model, (e.Value) != null ? e : null
 }
 finally
 {
-_point1Fn = currentEvaluationSentinel;
+_point1Fn = fn;
 }
 }
 
@@ -453,11 +453,11 @@ if (_point2Fn == null)
 return _point2;
 }
 
-Func<Brick.Math.Vec3> currentEvaluationSentinel = _point2Fn;
+Func<Brick.Math.Vec3> fn = _point2Fn;
 _point2Fn = _circularEvaluationSentinel<Brick.Math.Vec3>;
 try
 {
-_point2 = currentEvaluationSentinel();
+_point2 = fn();
 return _point2;
 }
 catch (CircularEvaluationException e)
@@ -466,7 +466,7 @@ throw new CircularEvaluationException(_point2Model, (e.Value) != null ? e : null
 }
 finally
 {
-_point2Fn = currentEvaluationSentinel;
+_point2Fn = fn;
 }
 }
 
