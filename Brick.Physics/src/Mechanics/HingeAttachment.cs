@@ -108,12 +108,12 @@ namespace Brick.Physics.Mechanics
       t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
 
-      Value devaxCts = _String.ModelType.CreateValue();
-      devaxCts.Val = "Hinge";
-      devaxCts.Name = Brick.Name.Unsafe("connectType");
+      Value connectTypeValue = _String.ModelType.CreateValue();
+      connectTypeValue.Val = "Hinge";
+      connectTypeValue.Name = Brick.Name.Unsafe("connectType");
       // Overrides the inherited connectType on the default value only; instances get the same
       // value again in _preInitialize.
-      t.DefaultValue.Set(Brick.Name.Unsafe("connectType"), devaxCts);
+      t.DefaultValue.Set(Brick.Name.Unsafe("connectType"), connectTypeValue);
       
       // Register model
       t.LoadState = LoadState.Loaded;
