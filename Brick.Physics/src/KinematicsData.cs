@@ -401,19 +401,19 @@ public partial class KinematicsData : Object, IKinematicsData
             var dimensionValue1 = _Int.ModelType.CreateValue();
             dimensionValue1.Val = 1;
             dimensionValue1.Name = Name.Unsafe("dimension");
-            t.DefaultValue.Set((string)Name.Unsafe("dimension"), dimensionValue1);
+            t.DefaultValue.Set(Name.Unsafe("dimension"), dimensionValue1);
             // The default velocities are stored as parsed expressions and keep their declaration
             // text. The instance-side default comes from _initialize, not from this expression.
             Value linearVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", t);
             linearVelocityValue2.Declaration = "Vec3(0,0,0)";
             ((ExpressionValue)linearVelocityValue2).Binding = linearVelocityValue2;
             linearVelocityValue2.Name = Name.Unsafe("linearVelocity");
-            t.DefaultValue.Set((string)Name.Unsafe("linearVelocity"), linearVelocityValue2);
+            t.DefaultValue.Set(Name.Unsafe("linearVelocity"), linearVelocityValue2);
             Value angularVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", t);
             angularVelocityValue2.Declaration = "Vec3(0,0,0)";
             ((ExpressionValue)angularVelocityValue2).Binding = angularVelocityValue2;
             angularVelocityValue2.Name = Name.Unsafe("angularVelocity");
-            t.DefaultValue.Set((string)Name.Unsafe("angularVelocity"), angularVelocityValue2);
+            t.DefaultValue.Set(Name.Unsafe("angularVelocity"), angularVelocityValue2);
                     #pragma warning restore 0219
         t.LoadState = LoadState.Loaded;
         }
@@ -561,17 +561,17 @@ public partial class KinematicsData : Object, IKinematicsData
             // The default value for dimension is 3, matching the field set in _preInitialize.
             dimensionValue1.Val = 3;
             dimensionValue1.Name = Name.Unsafe("dimension");
-            t.DefaultValue.Set((string)Name.Unsafe("dimension"), dimensionValue1);
+            t.DefaultValue.Set(Name.Unsafe("dimension"), dimensionValue1);
             Value linearVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", t);
             linearVelocityValue2.Declaration = "Vec3(0,0,0)";
             ((ExpressionValue)linearVelocityValue2).Binding = linearVelocityValue2;
             linearVelocityValue2.Name = Name.Unsafe("linearVelocity");
-            t.DefaultValue.Set((string)Name.Unsafe("linearVelocity"), linearVelocityValue2);
+            t.DefaultValue.Set(Name.Unsafe("linearVelocity"), linearVelocityValue2);
             Value angularVelocityValue2 = ExpressionValue.Parse(Brick.Math.Vec3.ModelType, "Vec3(0,0,0)", t);
             angularVelocityValue2.Declaration = "Vec3(0,0,0)";
             ((ExpressionValue)angularVelocityValue2).Binding = angularVelocityValue2;
             angularVelocityValue2.Name = Name.Unsafe("angularVelocity");
-            t.DefaultValue.Set((string)Name.Unsafe("angularVelocity"), angularVelocityValue2);
+            t.DefaultValue.Set(Name.Unsafe("angularVelocity"), angularVelocityValue2);
                     #pragma warning restore 0219
         t.LoadState = LoadState.Loaded;
         }

@@ -136,7 +136,7 @@ namespace Brick.Physics.DriveTrain
             interactionType.Name = Brick.Name.Unsafe("interactionType");
             // The inherited interactionType is overridden to "Gear" here; _preInitialize sets the
             // same string on the instance, and the two must agree.
-            t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionType);
+            t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), interactionType);
             t.LoadState = LoadState.Loaded;
         }
 

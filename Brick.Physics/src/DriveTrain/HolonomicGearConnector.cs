@@ -84,19 +84,19 @@ namespace Brick.Physics.DriveTrain
             Value attachment1Ref = new ValueRef { Target = (TypePath)"this.attachment1", Type = GearAttachment.ModelType };
             attachment1Ref.Declaration = "this.attachment1";
             attachment1Ref.Name = Brick.Name.Unsafe("attachment1");
-            ((EntityValue)interaction).Set((string)Brick.Name.Unsafe("attachment1"), attachment1Ref);
+            ((EntityValue)interaction).Set(Brick.Name.Unsafe("attachment1"), attachment1Ref);
 
             Value attachment2Ref = new ValueRef { Target = (TypePath)"this.attachment2", Type = GearAttachment.ModelType };
             attachment2Ref.Declaration = "this.attachment2";
             attachment2Ref.Name = Brick.Name.Unsafe("attachment2");
-            ((EntityValue)interaction).Set((string)Brick.Name.Unsafe("attachment2"), attachment2Ref);
+            ((EntityValue)interaction).Set(Brick.Name.Unsafe("attachment2"), attachment2Ref);
 
             Value interactionName = _String.ModelType.CreateValue();
             interactionName.Val = "interaction";
             interactionName.Name = Brick.Name.Unsafe("name");
-            ((EntityValue)interaction).Set((string)Brick.Name.Unsafe("name"), interactionName);
+            ((EntityValue)interaction).Set(Brick.Name.Unsafe("name"), interactionName);
 
-            t.DefaultValue.Set((string)Brick.Name.Unsafe("interaction"), interaction);
+            t.DefaultValue.Set(Brick.Name.Unsafe("interaction"), interaction);
             t.LoadState = LoadState.Loaded;
         }
 

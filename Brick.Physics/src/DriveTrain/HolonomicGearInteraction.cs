@@ -77,7 +77,7 @@ namespace Brick.Physics.DriveTrain
             // must set the same value.
             interactionType.Val = "HolonomicGear";
             interactionType.Name = Brick.Name.Unsafe("interactionType");
-            t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionType);
+            t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), interactionType);
             t.LoadState = LoadState.Loaded;
         }
 

@@ -78,7 +78,7 @@ namespace Brick.Physics.Mechanics
             Value dampingRef = new ValueRef { Target = (TypePath)"this.damping", Type = _Real.ModelType };
             dampingRef.Declaration = "this.damping";
             dampingRef.Name = Brick.Name.Unsafe("defaultValue");
-            ((EntityValue)damping6D.Value).Set((string)Brick.Name.Unsafe("defaultValue"), dampingRef);
+            ((EntityValue)damping6D.Value).Set(Brick.Name.Unsafe("defaultValue"), dampingRef);
             t.AddAttribute(damping6D);
 
             Attribute stiffness6D = new Attribute { Name = Brick.Name.Unsafe("stiffness6D"), Type = InteractionData6D.Stiffness6D.ModelType };
@@ -91,7 +91,7 @@ namespace Brick.Physics.Mechanics
             Value stiffnessRef = new ValueRef { Target = (TypePath)"this.stiffness", Type = _Real.ModelType };
             stiffnessRef.Declaration = "this.stiffness";
             stiffnessRef.Name = Brick.Name.Unsafe("defaultValue");
-            ((EntityValue)stiffness6D.Value).Set((string)Brick.Name.Unsafe("defaultValue"), stiffnessRef);
+            ((EntityValue)stiffness6D.Value).Set(Brick.Name.Unsafe("defaultValue"), stiffnessRef);
             t.AddAttribute(stiffness6D);
 
             // Loaded is set only after every attribute has been added. If an exception is thrown
@@ -1345,7 +1345,7 @@ namespace Brick.Physics.Mechanics
                 interactionType.Name = Brick.Name.Unsafe("interactionType");
                 // interactionType is overridden on the default model value instead of being added
                 // as a new attribute.
-                t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionType);
+                t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), interactionType);
 
                 t.LoadState = LoadState.Loaded;
             }
@@ -1659,7 +1659,7 @@ namespace Brick.Physics.Mechanics
                 // set in _preInitialize.
                 interactionType.Val = "RelativeDistance";
                 interactionType.Name = Brick.Name.Unsafe("interactionType");
-                t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionType);
+                t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), interactionType);
 
                 t.LoadState = LoadState.Loaded;
             }
@@ -1847,7 +1847,7 @@ namespace Brick.Physics.Mechanics
                 // Must stay the same as _interactionType set in _preInitialize.
                 interactionType.Val = "RotationalLock";
                 interactionType.Name = Brick.Name.Unsafe("interactionType");
-                t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionType);
+                t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), interactionType);
 
                 t.LoadState = LoadState.Loaded;
             }
@@ -1945,7 +1945,7 @@ namespace Brick.Physics.Mechanics
                 // Must stay the same as _interactionType set in _preInitialize.
                 interactionType.Val = "RotationalMotor";
                 interactionType.Name = Brick.Name.Unsafe("interactionType");
-                t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionType);
+                t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), interactionType);
 
                 t.LoadState = LoadState.Loaded;
             }
@@ -2042,7 +2042,7 @@ namespace Brick.Physics.Mechanics
                 // Must stay the same as _interactionType set in _preInitialize.
                 interactionType.Val = "RotationalRange";
                 interactionType.Name = Brick.Name.Unsafe("interactionType");
-                t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionType);
+                t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), interactionType);
 
                 t.LoadState = LoadState.Loaded;
             }
@@ -2142,12 +2142,12 @@ namespace Brick.Physics.Mechanics
                 // applied until a limit is set.
                 minForce.Val = 0;
                 minForce.Name = Brick.Name.Unsafe("minForce");
-                t.DefaultValue.Set((string)Brick.Name.Unsafe("minForce"), minForce);
+                t.DefaultValue.Set(Brick.Name.Unsafe("minForce"), minForce);
 
                 Value maxForce = _Real.ModelType.CreateValue();
                 maxForce.Val = 0;
                 maxForce.Name = Brick.Name.Unsafe("maxForce");
-                t.DefaultValue.Set((string)Brick.Name.Unsafe("maxForce"), maxForce);
+                t.DefaultValue.Set(Brick.Name.Unsafe("maxForce"), maxForce);
 
                 t.LoadState = LoadState.Loaded;
             }
@@ -2515,7 +2515,7 @@ namespace Brick.Physics.Mechanics
                 // Must stay the same as _interactionType set in _preInitialize.
                 interactionType.Val = "TranslationalLock";
                 interactionType.Name = Brick.Name.Unsafe("interactionType");
-                t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionType);
+                t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), interactionType);
 
                 t.LoadState = LoadState.Loaded;
             }
@@ -2612,7 +2612,7 @@ namespace Brick.Physics.Mechanics
                 // Must stay the same as _interactionType set in _preInitialize.
                 interactionType.Val = "TranslationalMotor";
                 interactionType.Name = Brick.Name.Unsafe("interactionType");
-                t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionType);
+                t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), interactionType);
 
                 t.LoadState = LoadState.Loaded;
             }
@@ -2709,7 +2709,7 @@ namespace Brick.Physics.Mechanics
                 // Must stay the same as _interactionType set in _preInitialize.
                 interactionType.Val = "TranslationalRange";
                 interactionType.Name = Brick.Name.Unsafe("interactionType");
-                t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionType);
+                t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), interactionType);
 
                 t.LoadState = LoadState.Loaded;
             }

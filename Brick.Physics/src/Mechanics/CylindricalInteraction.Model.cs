@@ -68,7 +68,7 @@ namespace Brick.Physics.Mechanics
 			var interactionTypeV = _String.ModelType.CreateValue();
 			interactionTypeV.Val="Cylindrical";
 			interactionTypeV.Name=Brick.Name.Unsafe("interactionType");
-			t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"),interactionTypeV);
+			t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"),interactionTypeV);
 			// The state is set to Loading at the start and to Loaded only once the default
 			// value is fully built.
 			t.LoadState = LoadState.Loaded;

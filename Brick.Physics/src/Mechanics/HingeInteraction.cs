@@ -53,7 +53,7 @@ namespace Brick.Physics.Mechanics {
 			var dVinteractionType = _String.ModelType.CreateValue();
 			dVinteractionType.Val = "Hinge";
 			dVinteractionType.Name = Brick.Name.Unsafe("interactionType");
-			t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"),dVinteractionType);
+			t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"),dVinteractionType);
 			t.LoadState = LoadState.Loaded;
 		}
 		public class ModelAttributes : AttachmentPairInteraction.ModelAttributes {}

@@ -499,7 +499,7 @@ namespace Brick.Physics.Mechanics {
           new Func<AttachmentPairInteraction.TranslationalFrictionInteraction1D>(
             AttachmentPairInteraction.TranslationalFrictionInteraction1D._constructor);
       ((EntityValue)_ModelAttributes.frictionTranslational.Value).Set(
-        (string)Brick.Name.Unsafe("coefficient"),
+        Brick.Name.Unsafe("coefficient"),
         new ValueRef
         {
           Target = (TypePath)"this.translationalFrictionCoefficient",
@@ -511,7 +511,7 @@ namespace Brick.Physics.Mechanics {
       frictionTranslationalName.Val = @"frictionTranslational";
       frictionTranslationalName.Name = Brick.Name.Unsafe("name");
       ((EntityValue)_ModelAttributes.frictionTranslational.Value).Set(
-        (string)Brick.Name.Unsafe("name"), frictionTranslationalName);
+        Brick.Name.Unsafe("name"), frictionTranslationalName);
       t.AddAttribute(_ModelAttributes.frictionTranslational);
       _ModelAttributes.staticFrictionTranslational = new Attribute
       {
@@ -531,7 +531,7 @@ namespace Brick.Physics.Mechanics {
       staticFrictionTranslationalName.Val = "staticFrictionTranslational";
       staticFrictionTranslationalName.Name = Brick.Name.Unsafe("name");
       ((EntityValue)_ModelAttributes.staticFrictionTranslational.Value).Set(
-        (string)Brick.Name.Unsafe("name"), staticFrictionTranslationalName);
+        Brick.Name.Unsafe("name"), staticFrictionTranslationalName);
       t.AddAttribute(_ModelAttributes.staticFrictionTranslational);
       _ModelAttributes.motor = new Attribute
       {
@@ -573,9 +573,9 @@ namespace Brick.Physics.Mechanics {
       var mainInteractionName = _String.ModelType.CreateValue();
       mainInteractionName.Val = @"mainInteraction";
       mainInteractionName.Name = Brick.Name.Unsafe("name");
-      ((EntityValue)mainInteraction).Set((string)Brick.Name.Unsafe("name"), mainInteractionName);
+      ((EntityValue)mainInteraction).Set(Brick.Name.Unsafe("name"), mainInteractionName);
       t.DefaultValue.Set(
-        (string)Brick.Name.Unsafe("mainInteraction"), mainInteraction);
+        Brick.Name.Unsafe("mainInteraction"), mainInteraction);
 
       // Set last, so nothing sees a Loaded model whose attributes are still missing.
       t.LoadState = LoadState.Loaded;
@@ -1392,7 +1392,7 @@ namespace Brick.Physics.Mechanics {
           new Func<AttachmentPairInteraction.Gear1DInteraction>(
             AttachmentPairInteraction.Gear1DInteraction._constructor);
         ((EntityValue)_ModelAttributes.actuator.Value).Set(
-          (string)Brick.Name.Unsafe("internalInertia"),
+          Brick.Name.Unsafe("internalInertia"),
           new ValueRef
           {
             Target = (TypePath)"this.internalInertia",
@@ -1401,7 +1401,7 @@ namespace Brick.Physics.Mechanics {
             Name = Brick.Name.Unsafe("internalInertia"),
           });
         ((EntityValue)_ModelAttributes.actuator.Value).Set(
-          (string)Brick.Name.Unsafe("inputShaft"),
+          Brick.Name.Unsafe("inputShaft"),
           new ValueRef
           {
             Target = (TypePath)"this.shaft",
@@ -1413,7 +1413,7 @@ namespace Brick.Physics.Mechanics {
         actuatorName.Val = @"actuator";
         actuatorName.Name = Brick.Name.Unsafe("name");
         ((EntityValue)_ModelAttributes.actuator.Value).Set(
-          (string)Brick.Name.Unsafe("name"), actuatorName);
+          Brick.Name.Unsafe("name"), actuatorName);
         t.AddAttribute(_ModelAttributes.actuator);
 
         t.LoadState = LoadState.Loaded;

@@ -988,7 +988,7 @@ namespace Brick.Physics.Mechanics
             Value staticFrictionName = _String.ModelType.CreateValue();
             staticFrictionName.Val = "staticFrictionRotational";
             staticFrictionName.Name = Brick.Name.Unsafe("name");
-            ((EntityValue)staticFrictionAttribute.Value).Set((string)Brick.Name.Unsafe("name"), staticFrictionName);
+            ((EntityValue)staticFrictionAttribute.Value).Set(Brick.Name.Unsafe("name"), staticFrictionName);
             t.AddAttribute(staticFrictionAttribute);
 
             Attribute frictionAttribute = new Attribute { Name = Brick.Name.Unsafe("frictionRotational"), Type = AttachmentPairInteraction.RotationalFrictionInteraction1D.ModelType };
@@ -1000,11 +1000,11 @@ namespace Brick.Physics.Mechanics
             Value coefficientRef = new ValueRef { Target = (TypePath)"this.rotationalFrictionCoefficient", Type = _Real.ModelType };
             coefficientRef.Declaration = "this.rotationalFrictionCoefficient";
             coefficientRef.Name = Brick.Name.Unsafe("coefficient");
-            ((EntityValue)frictionAttribute.Value).Set((string)Brick.Name.Unsafe("coefficient"), coefficientRef);
+            ((EntityValue)frictionAttribute.Value).Set(Brick.Name.Unsafe("coefficient"), coefficientRef);
             Value frictionName = _String.ModelType.CreateValue();
             frictionName.Val = "frictionRotational";
             frictionName.Name = Brick.Name.Unsafe("name");
-            ((EntityValue)frictionAttribute.Value).Set((string)Brick.Name.Unsafe("name"), frictionName);
+            ((EntityValue)frictionAttribute.Value).Set(Brick.Name.Unsafe("name"), frictionName);
             t.AddAttribute(frictionAttribute);
 
             Attribute validAngleRangeAttribute = new Attribute { Name = Brick.Name.Unsafe("validAngleRange"), Type = AttachmentPairConnector.AttachmentPairRange.ModelType };

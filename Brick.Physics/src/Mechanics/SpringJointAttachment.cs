@@ -77,7 +77,7 @@ namespace Brick.Physics.Mechanics
             Value connectTypeValue = _String.ModelType.CreateValue();
             connectTypeValue.Val = "Spring";
             connectTypeValue.Name = Brick.Name.Unsafe("connectType");
-            t.DefaultValue.Set((string)Brick.Name.Unsafe("connectType"), connectTypeValue);
+            t.DefaultValue.Set(Brick.Name.Unsafe("connectType"), connectTypeValue);
             t.LoadState = LoadState.Loaded;
         }
 

@@ -70,7 +70,7 @@ namespace Brick.Physics.Mechanics
             Value enabledPositioningValue = _Bool.ModelType.CreateValue();
             enabledPositioningValue.Val = false;
             enabledPositioningValue.Name = Brick.Name.Unsafe("enabledPositioning");
-            t.DefaultValue.Set((string)Brick.Name.Unsafe("enabledPositioning"), enabledPositioningValue);
+            t.DefaultValue.Set(Brick.Name.Unsafe("enabledPositioning"), enabledPositioningValue);
             // The nested default for mainInteraction inherits from SpringJointInteraction's
             // default and is built by its compiled constructor.
             Value mainInteractionValue = SpringJointInteraction.ModelType.CreateValue();
@@ -82,8 +82,8 @@ namespace Brick.Physics.Mechanics
             Value nameValue = _String.ModelType.CreateValue();
             nameValue.Val = "mainInteraction";
             nameValue.Name = Brick.Name.Unsafe("name");
-            ((EntityValue)mainInteractionValue).Set((string)Brick.Name.Unsafe("name"), nameValue);
-            t.DefaultValue.Set((string)Brick.Name.Unsafe("mainInteraction"), mainInteractionValue);
+            ((EntityValue)mainInteractionValue).Set(Brick.Name.Unsafe("name"), nameValue);
+            t.DefaultValue.Set(Brick.Name.Unsafe("mainInteraction"), mainInteractionValue);
             t.LoadState = LoadState.Loaded;
         }
 

@@ -76,7 +76,7 @@ namespace Brick.Physics.Mechanics
             Value interactionTypeValue = _String.ModelType.CreateValue();
             interactionTypeValue.Val = "Spring";
             interactionTypeValue.Name = Brick.Name.Unsafe("interactionType");
-            t.DefaultValue.Set((string)Brick.Name.Unsafe("interactionType"), interactionTypeValue);
+            t.DefaultValue.Set(Brick.Name.Unsafe("interactionType"), interactionTypeValue);
             t.LoadState = LoadState.Loaded;
         }
 

@@ -179,7 +179,7 @@ TranslateRelativeLockConnector : TranslateRelativeConnector, ITranslateRelativeL
 		var nameValue = _String.ModelType.CreateValue();
 		nameValue.Val = "interaction";
 		nameValue.Name = Brick.Name.Unsafe("name");
-		((EntityValue)interactionAttribute.Value).Set((string)Brick.Name.Unsafe("name"), nameValue);
+		((EntityValue)interactionAttribute.Value).Set(Brick.Name.Unsafe("name"), nameValue);
 		t.AddAttribute(interactionAttribute);
 
 		t.LoadState = LoadState.Loaded;
