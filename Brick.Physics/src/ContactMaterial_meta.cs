@@ -66,7 +66,7 @@ namespace Brick.Physics
 			{
 				registerModel();
 				if(_modelType.LoadState == LoadState.Uninitialized)
-					_initModel((EntityType)(object)_modelType);
+					_initModel((EntityType)_modelType);
 				return _modelType;
 			}
 		}

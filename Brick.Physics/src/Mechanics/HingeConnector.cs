@@ -166,7 +166,7 @@ public partial class HingeConnector : RotationalPairConnector, IHingeConnector
       // while its LoadState is still Uninitialized, which makes repeated reads of ModelType cheap.
       registerModel();
       if (_modelType.LoadState == LoadState.Uninitialized) {
-        HingeConnector._initModel((EntityType)(object)_modelType);
+        HingeConnector._initModel((EntityType)_modelType);
       }
       return HingeConnector._modelType; } }
 
@@ -181,7 +181,7 @@ public partial class HingeConnector : RotationalPairConnector, IHingeConnector
       
       // The origin comes from the parent model type, which makes sure RotationalPairConnector is
       // registered before this model inherits its defaults.
-      t.Origin = (EntityType)(object)RotationalPairConnector.ModelType;
+      t.Origin = (EntityType)RotationalPairConnector.ModelType;
       t.CompiledConstructor = typeof(HingeConnector).GetMethod("_constructor");
       t.CompiledPreConstructor = typeof(HingeConnector).GetMethod("_preConstructor");
       t.CompiledPreInitializer = typeof(HingeConnector).GetMethod("_preInitialize");
@@ -225,7 +225,7 @@ public partial class HingeConnector : RotationalPairConnector, IHingeConnector
       var _expr_attrib_mainInteraction_name = Brick._String.ModelType.CreateValue();
     _expr_attrib_mainInteraction_name.Val = "mainInteraction";
 _expr_attrib_mainInteraction_name.Name = Brick.Name.Unsafe("name");
-      ((EntityValue)(object)_attrib_mainInteraction).Set(Brick.Name.Unsafe("name"), _expr_attrib_mainInteraction_name);
+      ((EntityValue)_attrib_mainInteraction).Set(Brick.Name.Unsafe("name"), _expr_attrib_mainInteraction_name);
       t.DefaultValue.Set(Brick.Name.Unsafe("mainInteraction"), _attrib_mainInteraction);
 
       t.LoadState = LoadState.Loaded;
@@ -338,7 +338,7 @@ _expr_attrib_mainInteraction_name.Name = Brick.Name.Unsafe("name");
         HingeConnector n = new HingeConnector(Brick.Object.OnlyAllocate);
         // The instance is tied to the shared default model value before _preInitialize, because
         // the attribute accessors use _ModelValue to find their model elements.
-        n._ModelValue = (EntityValue)(object)HingeConnector.ModelType.DefaultValue;
+        n._ModelValue = (EntityValue)HingeConnector.ModelType.DefaultValue;
         n._preInitialize();
         return n;
     }
@@ -506,7 +506,7 @@ public partial class HingeConnector
 	    public new static Type ModelType { get {
 	      registerModel();
 	      if (_modelType.LoadState == LoadState.Uninitialized) {
-	        _initModel((EntityType)(object)_modelType);
+	        _initModel((EntityType)_modelType);
 	      }
 	      return HingeConnector.RotationalActuatorHingeConnector._modelType; } }
 
@@ -516,7 +516,7 @@ public partial class HingeConnector
 	      
 	      t.Doc = @"";
 	      
-	      t.Origin = (EntityType)(object)HingeConnector.ModelType;
+	      t.Origin = (EntityType)HingeConnector.ModelType;
 	      t.CompiledConstructor = typeof(HingeConnector.RotationalActuatorHingeConnector).GetMethod("_constructor");
 	      t.CompiledPreConstructor = typeof(HingeConnector.RotationalActuatorHingeConnector).GetMethod("_preConstructor");
 	      t.CompiledPreInitializer = typeof(HingeConnector.RotationalActuatorHingeConnector).GetMethod("_preInitialize");
@@ -556,20 +556,20 @@ public partial class HingeConnector
 	      var _expr_actuatorAttrib_internalInertia = new ValueRef{ Target = "this.internalInertia", Type = Brick._Real.ModelType };
 	      _expr_actuatorAttrib_internalInertia.Declaration = "this.internalInertia";
 	      _expr_actuatorAttrib_internalInertia.Name = Brick.Name.Unsafe("internalInertia");
-	      ((EntityValue)(object)actuatorAttrib.Value).Set(Brick.Name.Unsafe("internalInertia"), _expr_actuatorAttrib_internalInertia);
+	      ((EntityValue)actuatorAttrib.Value).Set(Brick.Name.Unsafe("internalInertia"), _expr_actuatorAttrib_internalInertia);
 		  // [dt.end]
 
 	      var _expr_actuatorAttrib_inputShaft = new ValueRef{ Target = "this.shaft", Type = Physics.DriveTrain.RotatingShaft.ModelType };
 	      _expr_actuatorAttrib_inputShaft.Declaration = "this.shaft";
 	      _expr_actuatorAttrib_inputShaft.Name = Brick.Name.Unsafe("inputShaft");
-	      ((EntityValue)(object)actuatorAttrib.Value).Set(Brick.Name.Unsafe("inputShaft"), _expr_actuatorAttrib_inputShaft);
+	      ((EntityValue)actuatorAttrib.Value).Set(Brick.Name.Unsafe("inputShaft"), _expr_actuatorAttrib_inputShaft);
 
 
 	      // [dt.end]
 	      var _expr_actuatorAttrib_name = Brick._String.ModelType.CreateValue();
     _expr_actuatorAttrib_name.Val = "actuator";
 _expr_actuatorAttrib_name.Name = Brick.Name.Unsafe("name");
-	      ((EntityValue)(object)actuatorAttrib.Value).Set(Brick.Name.Unsafe("name"), _expr_actuatorAttrib_name);
+	      ((EntityValue)actuatorAttrib.Value).Set(Brick.Name.Unsafe("name"), _expr_actuatorAttrib_name);
 	      // [dt.end]
 
 	      t.AddAttribute(actuatorAttrib);
@@ -675,7 +675,7 @@ _expr_actuatorAttrib_name.Name = Brick.Name.Unsafe("name");
 	    #region _constructor
 	    public static Mechanics.HingeConnector.RotationalActuatorHingeConnector _preConstructor() {
 	        Mechanics.HingeConnector.RotationalActuatorHingeConnector n = new Mechanics.HingeConnector.RotationalActuatorHingeConnector(Brick.Object.OnlyAllocate);
-	        n._ModelValue = (EntityValue)(object)HingeConnector.RotationalActuatorHingeConnector.ModelType.DefaultValue;
+	        n._ModelValue = (EntityValue)HingeConnector.RotationalActuatorHingeConnector.ModelType.DefaultValue;
 	        n._preInitialize();
 	        return n;
 	    }

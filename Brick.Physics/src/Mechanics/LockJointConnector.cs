@@ -64,7 +64,7 @@ namespace Brick.Physics.Mechanics {
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
         #endregion defaultvalue
-            { var p__ = LockJointInteraction.ModelType.CreateValue();  p__.Name = Brick.Name.Unsafe("mainInteraction"); p__.Origin = LockJointInteraction.ModelType.DefaultValue; p__.LinqCompiledInitializer = new System.Func<LockJointInteraction>(LockJointInteraction._constructor); { var p2__ = _String.ModelType.CreateValue(); p2__.Val = "mainInteraction"; p2__.Name = Brick.Name.Unsafe("name"); ((Brick.EntityValue)(object)p__).Set(Brick.Name.Unsafe("name"), p2__); } t.DefaultValue.Set(Brick.Name.Unsafe("mainInteraction"), p__); }
+            { var p__ = LockJointInteraction.ModelType.CreateValue();  p__.Name = Brick.Name.Unsafe("mainInteraction"); p__.Origin = LockJointInteraction.ModelType.DefaultValue; p__.LinqCompiledInitializer = new System.Func<LockJointInteraction>(LockJointInteraction._constructor); { var p2__ = _String.ModelType.CreateValue(); p2__.Val = "mainInteraction"; p2__.Name = Brick.Name.Unsafe("name"); ((Brick.EntityValue)p__).Set(Brick.Name.Unsafe("name"), p2__); } t.DefaultValue.Set(Brick.Name.Unsafe("mainInteraction"), p__); }
 ; t.LoadState = LoadState.Loaded;
         }
     
