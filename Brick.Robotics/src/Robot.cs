@@ -1407,8 +1407,7 @@ namespace Brick.Robotics
                     }
                     catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.CircularEvaluationException;
-                        throw new Brick.CircularEvaluationException(_baseModel, _e);
+                        throw new Brick.CircularEvaluationException(_baseModel, e);
                     }
                     finally
                     {
@@ -1476,8 +1475,7 @@ namespace Brick.Robotics
                     }
                     catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.CircularEvaluationException;
-                        throw new Brick.CircularEvaluationException(_communicationProtocolModel, _e);
+                        throw new Brick.CircularEvaluationException(_communicationProtocolModel, e);
                     }
                     finally
                     {
@@ -1545,8 +1543,7 @@ namespace Brick.Robotics
                     }
                     catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.CircularEvaluationException;
-                        throw new Brick.CircularEvaluationException(_defaultInputSignalTypeModel, _e);
+                        throw new Brick.CircularEvaluationException(_defaultInputSignalTypeModel, e);
                     }
                     finally
                     {
@@ -1614,8 +1611,7 @@ namespace Brick.Robotics
                     }
                     catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.CircularEvaluationException;
-                        throw new Brick.CircularEvaluationException(_createJointSensorsOfExternalsModel, _e);
+                        throw new Brick.CircularEvaluationException(_createJointSensorsOfExternalsModel, e);
                     }
                     finally
                     {
@@ -1683,8 +1679,7 @@ namespace Brick.Robotics
                     }
                     catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.CircularEvaluationException;
-                        throw new Brick.CircularEvaluationException(_assistedControlTypeModel, _e);
+                        throw new Brick.CircularEvaluationException(_assistedControlTypeModel, e);
                     }
                     finally
                     {
@@ -1752,8 +1747,7 @@ namespace Brick.Robotics
                     }
                     catch (Brick.CircularEvaluationException e)
                     {
-                        var _e = e as Brick.CircularEvaluationException;
-                        throw new Brick.CircularEvaluationException(_assistedControlExternalsModel, _e);
+                        throw new Brick.CircularEvaluationException(_assistedControlExternalsModel, e);
                     }
                     finally
                     {
