@@ -21,7 +21,7 @@ namespace Brick.Tests
             var (filepath, nodepath) = ModelFilePathResolver.ResolvePathDeclaration(path + ":" + model);
             var sim = new BrickFileLoader().LoadFile(filepath, nodepath);
             sim.Duration = 0.1;
-            scene = (Brick.Physics.Component)sim.Scene;
+            scene = sim.Scene;
             return new SimulationApp(sim);
         }
 

@@ -115,7 +115,7 @@ namespace Brick.Tests
             // The component is named after the file; the bodies keep their names, shapes, materials
             // and poses (box lengths are twice the half extents), the hinge joins them.
             var yml = Path.Combine(dir, "model", "scene.yml");
-            var scene = (Brick.Physics.Component)new BrickFileLoader().LoadFile(yml, "scene").Scene;
+            var scene = new BrickFileLoader().LoadFile(yml, "scene").Scene;
             Assert.Equal(new[] { "ground", "box" }, scene.Bodies.Select(b => b.Name.ToString()));
             var ground = (RigidBody)scene.Bodies[0];
             var box = (RigidBody)scene.Bodies[1];

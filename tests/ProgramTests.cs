@@ -105,7 +105,7 @@ namespace Brick.Tests
             sim = new SimulationApp.SimulationOptions { File = Example, Duration = 0.5, DisablePython = true }.Get(sim);
             var app = new SimulationApp(sim);
 
-            var ball = ((Brick.Physics.Component)sim.Scene).Bodies.OfType<Brick.Physics.Mechanics.RigidBody>().Single();
+            var ball = sim.Scene.Bodies.OfType<Brick.Physics.Mechanics.RigidBody>().Single();
             var agxBodies = app.AgxSimulation.getRigidBodies();
             Assert.Equal(1, agxBodies.Count);
             var agxBall = agxBodies[0].get();

@@ -83,8 +83,8 @@ public static partial class R {
 
   static object In(object a) {
     switch (a) {
-      case HandleRef h: return h.Handle == IntPtr.Zero ? null : new H((long)h.Handle);
-      case IntPtr p: return p == IntPtr.Zero ? null : Known((long)p) ? new H((long)p) : p;
+      case HandleRef h: return h.Handle == IntPtr.Zero ? null : new H(h.Handle);
+      case IntPtr p: return p == IntPtr.Zero ? null : Known(p) ? new H(p) : p;
       case byte[] b: return FromUtf8(b);
       default: return a;
     }
@@ -138,7 +138,7 @@ public static partial class R {
             if (Is(child, T_EventListener) && a is int prio) child.P["$priority"] = prio;
           }
         }
-        return t == typeof(IntPtr) ? (object)child.Ref : ok;
+        return t == typeof(IntPtr) ? child.Ref : ok;
       }
     }
 
@@ -233,7 +233,7 @@ public static partial class R {
     if (outVec != null && (t == typeof(void) || t == typeof(bool) || t == typeof(uint) || t == typeof(ulong) || t == typeof(int))) {
       outVec.Items.Clear();
       outVec.Items.AddRange(Gather(self, ElemType(outVec.Type)));
-      return t == typeof(bool) ? (object)true : outVec.Items.Count;
+      return t == typeof(bool) ? true : outVec.Items.Count;
     }
 
     // finders: getRigidBody("name"), getHinge(uuid) ...
@@ -372,7 +372,7 @@ public static partial class R {
 
   static void Connect(object[] raw) {
     if (raw.Length == 0 || !(raw[0] is HandleRef hr)) return;
-    var o = Get(new H((long)hr.Handle));
+    var o = Get(new H(hr.Handle));
     if (o == null) return;
     lock (Gate) {
       o.Dir ??= new Dictionary<string, Delegate>();

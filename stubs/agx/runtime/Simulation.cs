@@ -91,7 +91,7 @@ public static partial class R {
         lock (Gate) auto = !self.P.TryGetValue("autostepping", out var a) || (bool)ConvTo(a, typeof(bool));
         if (!graphics || auto) Step(sim);
         if (graphics) GuiUpdate(sim);
-        return t == typeof(bool) ? (object)true : Default(t, e);
+        return t == typeof(bool) ? true : Default(t, e);
       }
     }
     return null;

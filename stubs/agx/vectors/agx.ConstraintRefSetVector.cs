@@ -275,7 +275,7 @@ public class ConstraintRefSetVector : CSBase, System.IDisposable, System.Collect
         currentIndex++;
         // Elements come from the non-owning getitem, so Current is only valid while the collection
         // still holds them.
-        currentObject = (ConstraintRef)collectionRef[currentIndex];
+        currentObject = collectionRef[currentIndex];
       } else {
         currentObject = null;
       }

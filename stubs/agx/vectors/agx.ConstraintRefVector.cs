@@ -245,7 +245,7 @@ public class ConstraintRefVector : CSBase, System.IDisposable, System.Collection
         // Dispose.
         if (!valid)
           throw new System.InvalidOperationException("Collection modified.");
-        return (ConstraintRef)currentObject;
+        return currentObject;
       }
     }
 
@@ -264,7 +264,7 @@ public class ConstraintRefVector : CSBase, System.IDisposable, System.Collection
       if (moveOkay) {
         currentIndex++;
         // A non-owning element view; it can dangle if the collection is modified or disposed.
-        currentObject = (ConstraintRef)collectionRef[currentIndex];
+        currentObject = collectionRef[currentIndex];
         valid = true;
       } else {
         valid = false;
