@@ -1082,7 +1082,7 @@ public abstract class BrickAssemblyBase
         {
             foreach (var nc in components)
             {
-                if (!cg.Members.Contains((Node)nc)) continue;
+                if (!cg.Members.Contains(nc)) continue;
                 foreach (var agxGeom in agxRb.getGeometries())
                 {
                     agxGeom.addGroup(cg.Name.ToString());

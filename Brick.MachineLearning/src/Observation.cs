@@ -591,7 +591,7 @@ using System.Runtime.CompilerServices;
       OnInit();
     }
 
-    public static TypePath ModelPath = new TypePath(Path.Unsafe("MachineLearning.ReinforcementLearning.Observation"), (IEnumerable<TypePath>)null);
+    public static TypePath ModelPath = new TypePath(Path.Unsafe("MachineLearning.ReinforcementLearning.Observation"), null);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static ModelAttributes _ModelAttributes = new ModelAttributes();

@@ -236,7 +236,7 @@ public partial class Observation
       OnInit();
     }
 
-    public static TypePath ModelPath = new TypePath(Path.Unsafe("MachineLearning.ReinforcementLearning.Observation.SensorObservation"), (IEnumerable<TypePath>)null);
+    public static TypePath ModelPath = new TypePath(Path.Unsafe("MachineLearning.ReinforcementLearning.Observation.SensorObservation"), null);
     internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("ReinforcementLearning.Observation", "SensorObservation", typeof(SensorObservation), ModelPath, _initModel, isDefault: false); }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -83,7 +83,7 @@ public partial class Easing : Object, IEasing, IObject {
     #region Model
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private static Type _modelType;
-    public static TypePath ModelPath = new TypePath(Path.Unsafe(@"Math.Easing"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+    public static TypePath ModelPath = new TypePath(Path.Unsafe(@"Math.Easing"), null);
     private static bool _isRegistered = false;
     internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("Easing", "Easing", typeof(Easing), ModelPath, _initModel); }
     /// <summary>
@@ -122,7 +122,7 @@ public partial class Easing : Object, IEasing, IObject {
                 t.CompiledPreConstructor = typeof(Easing).GetMethod(@"_preConstructor",System.Reflection.BindingFlags.Static |System.Reflection.BindingFlags.NonPublic |System.Reflection.BindingFlags.Public);
                 t.CompiledPreInitializer = typeof(Easing).GetMethod(@"_preInitialize",System.Reflection.BindingFlags.Instance |System.Reflection.BindingFlags.NonPublic |System.Reflection.BindingFlags.Public);
                 t.CompiledInitializer = typeof(Easing).GetMethod(@"_initialize",System.Reflection.BindingFlags.Instance |System.Reflection.BindingFlags.NonPublic |System.Reflection.BindingFlags.Public);
-                ((Value)t.DefaultValue).ValFn = _constructor;
+                t.DefaultValue.ValFn = _constructor;
                 t.DefaultValue.Scope = t.Scope;
                 // An expression tree calling the compiled constructor with no arguments, for hosts
                 // that build values from LINQ expressions.

@@ -477,7 +477,7 @@ namespace Brick.Math
             t.CompiledPreInitializer = typeof(Quat).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
             t.CompiledInitializer = typeof(Quat).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
             t.IsArrayPrimitive = true;
-            ((Value)t.DefaultValue).ValFn = _constructor;
+            t.DefaultValue.ValFn = _constructor;
             t.DefaultValue.Scope = t.Scope;
 
             t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);

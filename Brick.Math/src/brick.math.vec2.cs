@@ -25,7 +25,7 @@ namespace Brick.Math
     /// <summary>
     /// Model path under which this type is registered.
     /// </summary>
-    public static TypePath ModelPath = new TypePath(Path.Unsafe("Math.Vec2"), (IEnumerable<TypePath>)null);
+    public static TypePath ModelPath = new TypePath(Path.Unsafe("Math.Vec2"), null);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static ModelAttributes _ModelAttributes = new ModelAttributes();

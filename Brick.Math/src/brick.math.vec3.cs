@@ -56,7 +56,7 @@ namespace Brick.Math
     public static Vec3 Y_Axis = new Vec3(0.0, 1.0, 0.0);
     public static Vec3 Z_Axis = new Vec3(0.0, 0.0, 1.0);
 
-    public static TypePath ModelPath = new TypePath(Path.Unsafe("Math.Vec3"), (IEnumerable<TypePath>)null);
+    public static TypePath ModelPath = new TypePath(Path.Unsafe("Math.Vec3"), null);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static ModelAttributes _ModelAttributes = new ModelAttributes();

@@ -18,7 +18,7 @@ namespace Brick.Robotics
 public partial class HingeJoint : Joint, IHingeJoint
 {
 
-	public static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.HingeJoint"), (IEnumerable<TypePath>)null);
+	public static TypePath ModelPath = new TypePath(Path.Unsafe("Robotics.HingeJoint"), null);
 	internal static new void registerModel() { if (_isRegistered) return; _isRegistered = true; _modelType = _BrickModule.Instance.RegisterCompiledType("HingeJoint", "HingeJoint", typeof(HingeJoint), ModelPath, _initModel); }
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -22,7 +22,7 @@ namespace Brick.Robotics
             return;
          // The parent link is set before the attachment is added to the body's contents.
          Robot.SetAsParent(Body, attachment);
-         Body.Add(attachment as Charge);
+         Body.Add(attachment);
       }
       #endregion BaseInjections
 
@@ -122,8 +122,8 @@ namespace Brick.Robotics
          t.DefaultValue.Scope = t.Scope;
          // The default value's origin is the base component's default, so values not set here are
          // inherited from it.
-         t.DefaultValue.Origin = (t.Origin as EntityType).DefaultValue;
-         t.DefaultValue.LinqDataInitializer = Expression.Call(null, t.CompiledConstructor as MethodInfo);
+         t.DefaultValue.Origin = t.Origin.DefaultValue;
+         t.DefaultValue.LinqDataInitializer = Expression.Call(null, t.CompiledConstructor);
          Attribute _a0; // externalReference
          _a0 = new Attribute { Name = Brick.Name.Unsafe(@"externalReference"), Type = _String.ModelType };
          _ModelAttributes.externalReference = _a0;

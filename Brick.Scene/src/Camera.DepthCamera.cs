@@ -67,7 +67,7 @@ namespace Brick.Scene {
         t.DefaultValue.Scope = t.Scope;
         // The default value chains to Camera's default value, so unset attributes resolve through
         // the camera.
-        t.DefaultValue.Origin = (Value)t.Origin.DefaultValue;
+        t.DefaultValue.Origin = t.Origin.DefaultValue;
         t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
         t.LoadState = LoadState.Loaded;
       }

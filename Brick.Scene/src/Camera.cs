@@ -87,7 +87,7 @@ namespace Brick.Scene {
       t.CompiledInitializer = typeof(Camera).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
       t.DefaultValue.ValFn = _constructor;
       t.DefaultValue.Scope = t.Scope;
-      t.DefaultValue.Origin = (Value)t.Origin.DefaultValue;
+      t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = Expression.Call(t.CompiledConstructor);
       var projection = new Attribute {
         Name = Name.Unsafe("projection"),

@@ -282,7 +282,7 @@ namespace Brick.Scene
       t.CompiledInitializer = typeof(SceneDecorator).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
       t.DefaultValue.ValFn = _constructor;
       t.DefaultValue.Scope = t.Scope;
-      t.DefaultValue.Origin = (Value)t.Origin.DefaultValue;
+      t.DefaultValue.Origin = t.Origin.DefaultValue;
       t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
       var backgroundColor1 = new Attribute { Name = Name.Unsafe("backgroundColor1"), Type = Vec3.ModelType };
       _ModelAttributes.backgroundColor1 = backgroundColor1;

@@ -187,7 +187,7 @@ namespace Brick.Signal
       {
         // This compares the delegate with the method group, so it is true only between
         // _preInitialize and the first assignment or binding.
-        return this._cameraFn == (global::System.Func<global::Brick.Scene.Camera>)_undefinedFn_camera;
+        return this._cameraFn == _undefinedFn_camera;
       }
     }
 
@@ -262,7 +262,7 @@ namespace Brick.Signal
     {
       get
       {
-        return this._widthFn == (global::System.Func<long>)_undefinedFn_width;
+        return this._widthFn == _undefinedFn_width;
       }
     }
 
@@ -334,7 +334,7 @@ namespace Brick.Signal
     {
       get
       {
-        return this._heightFn == (global::System.Func<long>)_undefinedFn_height;
+        return this._heightFn == _undefinedFn_height;
       }
     }
 

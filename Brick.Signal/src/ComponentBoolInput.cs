@@ -168,7 +168,7 @@ namespace Brick.Signal
     {
       get
       {
-        return this._componentFn == (global::System.Func<global::Brick.Physics.Component>)_undefinedFn_component;
+        return this._componentFn == _undefinedFn_component;
       }
     }
 
@@ -239,7 +239,7 @@ namespace Brick.Signal
     {
       get
       {
-        return this._pathToBoolFn == (global::System.Func<global::Brick.Path>)_undefinedFn_pathToBool;
+        return this._pathToBoolFn == _undefinedFn_pathToBool;
       }
     }
 

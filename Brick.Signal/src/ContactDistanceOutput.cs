@@ -182,7 +182,7 @@ namespace Brick.Signal
         {
             // True only while the function is still the throwing placeholder set in
             // _preInitialize, meaning no value or binding has been given.
-            return this._localParentPositionFn == (Func<Vec3>) _undefinedFn_localParentPosition;
+            return this._localParentPositionFn == _undefinedFn_localParentPosition;
         }
     }
         
@@ -244,7 +244,7 @@ namespace Brick.Signal
     {
         get
         {
-            return this._maxReachFn == (Func<double>) _undefinedFn_maxReach;
+            return this._maxReachFn == _undefinedFn_maxReach;
         }
     }
  

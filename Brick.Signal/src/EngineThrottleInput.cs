@@ -158,7 +158,7 @@ namespace Brick.Signal
     {
         get
         {
-            return this._engineFn == (Func<Engine>) _undefinedFn_engine;
+            return this._engineFn == _undefinedFn_engine;
         }
     }
  

@@ -111,7 +111,7 @@ namespace Brick.Signal
        t.CompiledPreInitializer = typeof(FileLogger).GetMethod("_preInitialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
        t.CompiledInitializer = typeof(FileLogger).GetMethod("_initialize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
 
-       t.DefaultValue.ValFn = (System.Func<object>) _constructor;
+       t.DefaultValue.ValFn = _constructor;
        t.DefaultValue.Scope = t.Scope;
        
        t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);

@@ -147,7 +147,7 @@ namespace Brick.Signal
             t.DefaultValue.Origin = t.Origin.DefaultValue;
             
             // Assign LINQ Data Initializer
-            t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call((t as Brick.Type).CompiledConstructor);
+            t.DefaultValue.LinqDataInitializer = System.Linq.Expressions.Expression.Call(t.CompiledConstructor);
             
             
             Attribute gear = new Attribute {

@@ -246,7 +246,7 @@ namespace Brick.Signal
             OnInit();
         }
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.LockPositionInput"), (IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.LockPositionInput"), null);
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();

@@ -223,7 +223,7 @@ namespace Brick.Signal
             OnInit();
         }
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.MotorAngleOutput"), (IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.MotorAngleOutput"), null);
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();

@@ -314,7 +314,7 @@ namespace Brick.Signal
             OnInit();
         }
 
-        public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.MotorForceInput"), (IEnumerable<TypePath>)null);
+        public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.MotorForceInput"), null);
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public static ModelAttributes _ModelAttributes = new ModelAttributes();

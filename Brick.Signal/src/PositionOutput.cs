@@ -135,7 +135,7 @@ namespace Brick.Signal
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _nodeIsDefault => _nodeModel is null || _nodeModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public bool _nodeIsUndefined => _nodeFn == (Func<Brick.Scene.Node>)_undefinedFn_node;
+		public bool _nodeIsUndefined => _nodeFn == _undefinedFn_node;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Func<Brick.Scene.Node> _nodeFn;

@@ -169,7 +169,7 @@ namespace Brick.Signal
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _nodeIsDefault => _nodeModel is null || _nodeModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public bool _nodeIsUndefined => _nodeFn == (Func<Brick.Scene.Node>)_undefinedFn_node;
+		public bool _nodeIsUndefined => _nodeFn == _undefinedFn_node;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Brick.Scene.Node _referenceNode;
@@ -203,7 +203,7 @@ namespace Brick.Signal
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _referenceNodeIsDefault => _referenceNodeModel is null || _referenceNodeModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public bool _referenceNodeIsUndefined => _referenceNodeFn == (Func<Brick.Scene.Node>)_undefinedFn_referenceNode;
+		public bool _referenceNodeIsUndefined => _referenceNodeFn == _undefinedFn_referenceNode;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Vec3 _axis;
@@ -238,7 +238,7 @@ namespace Brick.Signal
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _axisIsDefault => _axisModel is null || _axisModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public bool _axisIsUndefined => _axisFn == (Func<Vec3>)_undefinedFn_axis;
+		public bool _axisIsUndefined => _axisFn == _undefinedFn_axis;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Func<Brick.Scene.Node> _nodeFn;

@@ -228,7 +228,7 @@ public partial class RelativePositionOutput : Output<Vec3>, IRelativePositionOut
 		OnInit();
 	}
 
-	public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.RelativePositionOutput"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+	public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.RelativePositionOutput"), null);
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public static RelativePositionOutput.ModelAttributes _ModelAttributes = new RelativePositionOutput.ModelAttributes();

@@ -193,7 +193,7 @@ public partial class RigidBodyAttachmentOutput : NodeVectorOutput, IRigidBodyAtt
 		OnInit();
 	}
 
-	public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.RigidBodyAttachmentOutput"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+	public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.RigidBodyAttachmentOutput"), null);
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public static RigidBodyAttachmentOutput.ModelAttributes _ModelAttributes = new RigidBodyAttachmentOutput.ModelAttributes();

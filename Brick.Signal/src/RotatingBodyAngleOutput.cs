@@ -171,7 +171,7 @@ public partial class RotatingBodyAngleOutput : PositionScalarOutput, IRotatingBo
         OnInit();
     }
 
-    public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.RotatingBodyAngleOutput"), (System.Collections.Generic.IEnumerable<TypePath>)null);
+    public static TypePath ModelPath = new TypePath(Path.Unsafe("Signal.RotatingBodyAngleOutput"), null);
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public static RotatingBodyAngleOutput.ModelAttributes _ModelAttributes = new RotatingBodyAngleOutput.ModelAttributes();

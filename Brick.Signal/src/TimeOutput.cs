@@ -191,7 +191,7 @@ namespace Brick.Signal
             base._preInitialize();
             // Starts at 0 with no binding, so Time reads 0 until something assigns or binds it;
             // the undefined placeholder is not installed for this attribute.
-            _time = (double)0;
+            _time = 0;
             _timeFn = null;
         }
 
