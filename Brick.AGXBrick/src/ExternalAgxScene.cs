@@ -130,7 +130,7 @@ Type = _String.ModelType
       public Brick.Value _entrypointModel
       {
           get {
-              return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("entrypoint"));
+              return _ModelValue?.LocateElement(Brick.Name.Unsafe("entrypoint"));
           }
       }
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

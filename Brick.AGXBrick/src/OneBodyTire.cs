@@ -150,7 +150,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return base._ModelValue?.LocateElement((string)Name.Unsafe("tireBody"));
+        return base._ModelValue?.LocateElement(Name.Unsafe("tireBody"));
       }
     }
 
@@ -214,7 +214,7 @@ namespace Brick.AGXBrick
     {
       get
       {
-        return base._ModelValue?.LocateElement((string)Name.Unsafe("tireRadius"));
+        return base._ModelValue?.LocateElement(Name.Unsafe("tireRadius"));
       }
     }
 

@@ -144,7 +144,7 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 	public Func<ObjList<Brick.Math.Vec3>> _pointsFn;
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-	public Value _pointsModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("points")); } }
+	public Value _pointsModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("points")); } }
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 	public bool _pointsIsDefault { get { return _pointsModel == null || _pointsModel.IsDefault; } }
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -177,7 +177,7 @@ public partial class SurfaceVelocityConveyorBox : Box, ISurfaceVelocityConveyorB
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 	public Func<double> _speedFn;
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-	public Value _speedModel { get { return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("speed")); } }
+	public Value _speedModel { get { return _ModelValue?.LocateElement(Brick.Name.Unsafe("speed")); } }
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 	public bool _speedIsDefault { get { return _speedModel == null || _speedModel.IsDefault; } }
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -108,7 +108,7 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Value _directionModel => _ModelValue?.LocateElement((string)Name.Unsafe("direction"));
+		public Brick.Value _directionModel => _ModelValue?.LocateElement(Name.Unsafe("direction"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _directionIsDefault => _directionModel is null || _directionModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -154,7 +154,7 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Value _worldModel => _ModelValue?.LocateElement((string)Name.Unsafe("world"));
+		public Brick.Value _worldModel => _ModelValue?.LocateElement(Name.Unsafe("world"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _worldIsDefault => _worldModel is null || _worldModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -182,7 +182,7 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Value _localModel => _ModelValue?.LocateElement((string)Name.Unsafe("local"));
+		public Brick.Value _localModel => _ModelValue?.LocateElement(Name.Unsafe("local"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _localIsDefault => _localModel is null || _localModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -210,7 +210,7 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Value _parentModel => _ModelValue?.LocateElement((string)Name.Unsafe("parent"));
+		public Brick.Value _parentModel => _ModelValue?.LocateElement(Name.Unsafe("parent"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _parentIsDefault => _parentModel is null || _parentModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -238,7 +238,7 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Value _childrenModel => _ModelValue?.LocateElement((string)Name.Unsafe("children"));
+		public Brick.Value _childrenModel => _ModelValue?.LocateElement(Name.Unsafe("children"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _childrenIsDefault => _childrenModel is null || _childrenModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

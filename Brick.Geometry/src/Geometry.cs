@@ -100,7 +100,7 @@ namespace Brick.Geometry {
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Brick.Value _frameModel => _ModelValue?.LocateElement((string)Name.Unsafe("frame"));
+		public Brick.Value _frameModel => _ModelValue?.LocateElement(Name.Unsafe("frame"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _frameIsDefault => _frameModel is null || _frameModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -212,7 +212,7 @@ namespace Brick.MachineLearning.ReinforcementLearning
         {
             get
             {
-                return base._ModelValue?.LocateElement((string)Name.Unsafe("observations"));
+                return base._ModelValue?.LocateElement(Name.Unsafe("observations"));
             }
         }
 
@@ -268,7 +268,7 @@ namespace Brick.MachineLearning.ReinforcementLearning
         {
             get
             {
-                return base._ModelValue?.LocateElement((string)Name.Unsafe("actions"));
+                return base._ModelValue?.LocateElement(Name.Unsafe("actions"));
             }
         }
 
@@ -322,7 +322,7 @@ namespace Brick.MachineLearning.ReinforcementLearning
         {
             get
             {
-                return base._ModelValue?.LocateElement((string)Name.Unsafe("stackedObservations"));
+                return base._ModelValue?.LocateElement(Name.Unsafe("stackedObservations"));
             }
         }
 
@@ -375,7 +375,7 @@ namespace Brick.MachineLearning.ReinforcementLearning
         {
             get
             {
-                return base._ModelValue?.LocateElement((string)Name.Unsafe("maxSteps"));
+                return base._ModelValue?.LocateElement(Name.Unsafe("maxSteps"));
             }
         }
 
@@ -429,7 +429,7 @@ namespace Brick.MachineLearning.ReinforcementLearning
         {
             get
             {
-                return base._ModelValue?.LocateElement((string)Name.Unsafe("scaleActions"));
+                return base._ModelValue?.LocateElement(Name.Unsafe("scaleActions"));
             }
         }
 

@@ -267,7 +267,7 @@ using System.Runtime.CompilerServices;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _signalModel {
     get {
-      return _ModelValue?.LocateElement((string)Name.Unsafe("signal"));
+      return _ModelValue?.LocateElement(Name.Unsafe("signal"));
     }
   }
   /// <summary>Check if <b>signal</b> is default.</summary>
@@ -324,7 +324,7 @@ using System.Runtime.CompilerServices;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _maxValueModel {
     get {
-      return _ModelValue?.LocateElement((string)Name.Unsafe("maxValue"));
+      return _ModelValue?.LocateElement(Name.Unsafe("maxValue"));
     }
   }
   /// <summary>Check if <b>maxValue</b> is default.</summary>
@@ -379,7 +379,7 @@ using System.Runtime.CompilerServices;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _minValueModel {
     get {
-      return _ModelValue?.LocateElement((string)Name.Unsafe("minValue"));
+      return _ModelValue?.LocateElement(Name.Unsafe("minValue"));
     }
   }
   /// <summary>Check if <b>minValue</b> is default.</summary>
@@ -434,7 +434,7 @@ using System.Runtime.CompilerServices;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _normalizeModel {
     get {
-      return _ModelValue?.LocateElement((string)Name.Unsafe("normalize"));
+      return _ModelValue?.LocateElement(Name.Unsafe("normalize"));
     }
   }
   /// <summary>Check if <b>normalize</b> is default.</summary>
@@ -489,7 +489,7 @@ using System.Runtime.CompilerServices;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _clampModel {
     get {
-      return _ModelValue?.LocateElement((string)Name.Unsafe("clamp"));
+      return _ModelValue?.LocateElement(Name.Unsafe("clamp"));
     }
   }
   /// <summary>Check if <b>clamp</b> is default.</summary>

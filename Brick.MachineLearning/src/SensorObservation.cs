@@ -121,7 +121,7 @@ public partial class Observation
       {
         Name = Name.Unsafe("signal")
       };
-      t.DefaultValue.Set((string)Name.Unsafe("signal"), _v);
+      t.DefaultValue.Set(Name.Unsafe("signal"), _v);
 
       t.LoadState = LoadState.Loaded;
     }
@@ -163,7 +163,7 @@ public partial class Observation
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public Value _sensorModel {
     get {
-      return _ModelValue?.LocateElement((string)Name.Unsafe("sensor"));
+      return _ModelValue?.LocateElement(Name.Unsafe("sensor"));
     }
   }
   /// <summary>Check if <b>sensor</b> is default.</summary>

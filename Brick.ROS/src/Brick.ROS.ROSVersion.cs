@@ -205,7 +205,7 @@ namespace Brick.ROS
 				// model default and the compiled field are written separately.
 				_version.Val = "ROS";
 				_version.Name = bC.Name.Unsafe("version");
-				t.DefaultValue.Set((string)Name.Unsafe("version"), _version);
+				t.DefaultValue.Set(Name.Unsafe("version"), _version);
 				
 				t.LoadState = bC.LoadState.Loaded;
 			}
@@ -298,7 +298,7 @@ namespace Brick.ROS
 				// Keep this default in step with the value set in pre-initialization below.
 				_version.Val = "ROS2";
 				_version.Name = bC.Name.Unsafe("version");
-				t.DefaultValue.Set((string)Name.Unsafe("version"), _version);
+				t.DefaultValue.Set(Name.Unsafe("version"), _version);
 				
 				t.LoadState = bC.LoadState.Loaded;
 			}

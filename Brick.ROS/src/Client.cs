@@ -469,7 +469,7 @@ namespace Brick.ROS
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Value _uriModel
 		{
-			get { return base._ModelValue?.LocateElement((string)Name.Unsafe("uri")); }
+			get { return base._ModelValue?.LocateElement(Name.Unsafe("uri")); }
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -139,7 +139,7 @@ namespace Brick.ROS
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _messageTypeModel => _ModelValue?.LocateElement((string)Name.Unsafe("messageType"));
+            public Value _messageTypeModel => _ModelValue?.LocateElement(Name.Unsafe("messageType"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _messageTypeIsDefault => _messageTypeModel is null || _messageTypeModel.IsDefault;
@@ -180,7 +180,7 @@ namespace Brick.ROS
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _signalsModel => _ModelValue?.LocateElement((string)Name.Unsafe("signals"));
+            public Value _signalsModel => _ModelValue?.LocateElement(Name.Unsafe("signals"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _signalsIsDefault => _signalsModel is null || _signalsModel.IsDefault;
@@ -392,7 +392,7 @@ namespace Brick.ROS
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _signalModel => _ModelValue?.LocateElement((string)Name.Unsafe("signal"));
+            public Value _signalModel => _ModelValue?.LocateElement(Name.Unsafe("signal"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _signalIsDefault => _signalModel is null || _signalModel.IsDefault;
@@ -433,7 +433,7 @@ namespace Brick.ROS
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _stampedModel => _ModelValue?.LocateElement((string)Name.Unsafe("stamped"));
+            public Value _stampedModel => _ModelValue?.LocateElement(Name.Unsafe("stamped"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _stampedIsDefault => _stampedModel is null || _stampedModel.IsDefault;
@@ -660,7 +660,7 @@ namespace Brick.ROS
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _topicModel => _ModelValue?.LocateElement((string)Name.Unsafe("topic"));
+        public Value _topicModel => _ModelValue?.LocateElement(Name.Unsafe("topic"));
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _topicIsDefault => _topicModel is null || _topicModel.IsDefault;
@@ -701,7 +701,7 @@ namespace Brick.ROS
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _frequencyModel => _ModelValue?.LocateElement((string)Name.Unsafe("frequency"));
+        public Value _frequencyModel => _ModelValue?.LocateElement(Name.Unsafe("frequency"));
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _frequencyIsDefault => _frequencyModel is null || _frequencyModel.IsDefault;
@@ -742,7 +742,7 @@ namespace Brick.ROS
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _rosVersionModel => _ModelValue?.LocateElement((string)Name.Unsafe("rosVersion"));
+        public Value _rosVersionModel => _ModelValue?.LocateElement(Name.Unsafe("rosVersion"));
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _rosVersionIsDefault => _rosVersionModel is null || _rosVersionModel.IsDefault;

@@ -183,7 +183,7 @@ _triggerUpdateEvent(_ModelAttributes?.enableSteppingTopic);}
         {
             get 
             {
-    return _ModelValue?.LocateElement((string)Name.Unsafe("enableSteppingTopic"));}
+    return _ModelValue?.LocateElement(Name.Unsafe("enableSteppingTopic"));}
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _enableSteppingTopicIsDefault
@@ -249,7 +249,7 @@ _triggerUpdateEvent(_ModelAttributes?.quitApplicationTopic);}
         {
             get 
             {
-    return _ModelValue?.LocateElement((string)Name.Unsafe("quitApplicationTopic"));}
+    return _ModelValue?.LocateElement(Name.Unsafe("quitApplicationTopic"));}
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _quitApplicationTopicIsDefault
@@ -309,7 +309,7 @@ _triggerUpdateEvent(_ModelAttributes?.reloadApplicationTopic);}
         {
             get 
             {
-    return _ModelValue?.LocateElement((string)Name.Unsafe("reloadApplicationTopic"));}
+    return _ModelValue?.LocateElement(Name.Unsafe("reloadApplicationTopic"));}
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _reloadApplicationTopicIsDefault
@@ -369,7 +369,7 @@ _triggerUpdateEvent(_ModelAttributes?.simulationReadyTopic);}
         {
             get 
             {
-    return _ModelValue?.LocateElement((string)Name.Unsafe("simulationReadyTopic"));}
+    return _ModelValue?.LocateElement(Name.Unsafe("simulationReadyTopic"));}
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _simulationReadyTopicIsDefault

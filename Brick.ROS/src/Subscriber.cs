@@ -245,7 +245,7 @@ namespace Brick.ROS
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _signalModel => _ModelValue?.LocateElement((string)Name.Unsafe("signal"));
+            public Value _signalModel => _ModelValue?.LocateElement(Name.Unsafe("signal"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _signalIsDefault => _signalModel is null || _signalModel.IsDefault;
@@ -492,7 +492,7 @@ namespace Brick.ROS
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _messageTypeModel => _ModelValue?.LocateElement((string)Name.Unsafe("messageType"));
+            public Value _messageTypeModel => _ModelValue?.LocateElement(Name.Unsafe("messageType"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _messageTypeIsDefault => _messageTypeModel is null || _messageTypeModel.IsDefault;
@@ -535,7 +535,7 @@ namespace Brick.ROS
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _signalsModel => _ModelValue?.LocateElement((string)Name.Unsafe("signals"));
+            public Value _signalsModel => _ModelValue?.LocateElement(Name.Unsafe("signals"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _signalsIsDefault => _signalsModel is null || _signalsModel.IsDefault;
@@ -735,7 +735,7 @@ namespace Brick.ROS
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _topicModel => _ModelValue?.LocateElement((string)Name.Unsafe("topic"));
+        public Value _topicModel => _ModelValue?.LocateElement(Name.Unsafe("topic"));
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _topicIsDefault => _topicModel is null || _topicModel.IsDefault;
@@ -777,7 +777,7 @@ namespace Brick.ROS
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _rosVersionModel => _ModelValue?.LocateElement((string)Name.Unsafe("rosVersion"));
+        public Value _rosVersionModel => _ModelValue?.LocateElement(Name.Unsafe("rosVersion"));
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _rosVersionIsDefault => _rosVersionModel is null || _rosVersionModel.IsDefault;

@@ -126,7 +126,7 @@ namespace Brick.Robotics
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _nameModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("name"));
+        public Value _nameModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("name"));
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _nameIsDefault => _nameModel is null || _nameModel.IsDefault;
@@ -270,7 +270,7 @@ namespace Brick.Robotics
                 nameValue.Name = Brick.Name.Unsafe("name");
                 // The model default for name is set to match the value _preInitialize stores, so
                 // the model and a fresh instance agree.
-                type.DefaultValue.Set((string)Brick.Name.Unsafe("name"), nameValue);
+                type.DefaultValue.Set(Brick.Name.Unsafe("name"), nameValue);
                 type.LoadState = LoadState.Loaded;
             }
 
@@ -395,7 +395,7 @@ namespace Brick.Robotics
                 nameValue.Name = Brick.Name.Unsafe("name");
                 // The model default for name is set to match the value _preInitialize stores, so
                 // the model and a fresh instance agree.
-                type.DefaultValue.Set((string)Brick.Name.Unsafe("name"), nameValue);
+                type.DefaultValue.Set(Brick.Name.Unsafe("name"), nameValue);
                 type.LoadState = LoadState.Loaded;
             }
 

@@ -95,7 +95,7 @@ namespace Brick.Robotics
             positioningValue.Name = Brick.Name.Unsafe("wantInternalPositioning");
             // The model default for wantInternalPositioning must agree with the field value set in
             // _preInitialize.
-            type.DefaultValue.Set((string)Brick.Name.Unsafe("wantInternalPositioning"), positioningValue);
+            type.DefaultValue.Set(Brick.Name.Unsafe("wantInternalPositioning"), positioningValue);
             type.LoadState = LoadState.Loaded;
         }
 

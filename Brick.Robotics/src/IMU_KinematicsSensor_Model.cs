@@ -99,7 +99,7 @@ public new static Brick.Type ModelType{get{
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Value _frameModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("frame"));}}
+    public Brick.Value _frameModel{get{return _ModelValue?.LocateElement(Brick.Name.Unsafe("frame"));}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _frameIsDefault{get{return _frameModel==null||_frameModel.IsDefault;}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -129,7 +129,7 @@ public new static Brick.Type ModelType{get{
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Value _kinematicsSignalModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("kinematicsSignal"));}}
+    public Brick.Value _kinematicsSignalModel{get{return _ModelValue?.LocateElement(Brick.Name.Unsafe("kinematicsSignal"));}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _kinematicsSignalIsDefault{get{return _kinematicsSignalModel==null||_kinematicsSignalModel.IsDefault;}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

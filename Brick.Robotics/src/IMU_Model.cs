@@ -61,7 +61,7 @@ public new static Brick.Type ModelType{get{
           // Instances made from this default run the sensor's full constructor, including its init
           // event.
           linearAccelerationAttribute.Value.LinqCompiledInitializer=Brick.Robotics.Sensor.LinearAccelerationSensor._constructor;
-          ((EntityValue)linearAccelerationAttribute.Value).Set((string)Brick.Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
+          ((EntityValue)linearAccelerationAttribute.Value).Set(Brick.Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
             Declaration="this.attachment",Name=Brick.Name.Unsafe("attachment"),
           });
           // The name must match the string set in _default_linearAcceleration so compiled and
@@ -69,7 +69,7 @@ public new static Brick.Type ModelType{get{
           var linearAccelerationName=_String.ModelType.CreateValue();
           linearAccelerationName.Val="linearAcceleration";
           linearAccelerationName.Name=Brick.Name.Unsafe("name");
-          ((EntityValue)linearAccelerationAttribute.Value).Set((string)Brick.Name.Unsafe("name"),linearAccelerationName);
+          ((EntityValue)linearAccelerationAttribute.Value).Set(Brick.Name.Unsafe("name"),linearAccelerationName);
           t.AddAttribute(linearAccelerationAttribute);
       var angularVelocityAttribute = new Attribute(){Name=Brick.Name.Unsafe("angularVelocity"),Type=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType};
           _ModelAttributes.angularVelocity=angularVelocityAttribute;
@@ -79,14 +79,14 @@ public new static Brick.Type ModelType{get{
           angularVelocityAttribute.Value.Name=Brick.Name.Unsafe("angularVelocity");
           angularVelocityAttribute.Value.Origin=Brick.Robotics.Sensor.AngularVelocitySensor.ModelType.DefaultValue;
           angularVelocityAttribute.Value.LinqCompiledInitializer=Brick.Robotics.Sensor.AngularVelocitySensor._constructor;
-          ((EntityValue)angularVelocityAttribute.Value).Set((string)Brick.Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
+          ((EntityValue)angularVelocityAttribute.Value).Set(Brick.Name.Unsafe("attachment"),new ValueRef(){Target=(TypePath)"this.attachment",Type=Brick.Physics.Mechanics.RigidBodyAttachment.ModelType,
             Declaration="this.attachment",Name=Brick.Name.Unsafe("attachment"),
           });
           // The name must match the string set in _default_angularVelocity.
           var angularVelocityName=_String.ModelType.CreateValue();
           angularVelocityName.Val="angularVelocity";
           angularVelocityName.Name=Brick.Name.Unsafe("name");
-          ((EntityValue)angularVelocityAttribute.Value).Set((string)Brick.Name.Unsafe("name"),angularVelocityName);
+          ((EntityValue)angularVelocityAttribute.Value).Set(Brick.Name.Unsafe("name"),angularVelocityName);
           t.AddAttribute(angularVelocityAttribute);
       t.LoadState=LoadState.Loaded;
     }
@@ -127,7 +127,7 @@ public new static Brick.Type ModelType{get{
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Value _attachmentModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("attachment"));}}
+    public Brick.Value _attachmentModel{get{return _ModelValue?.LocateElement(Brick.Name.Unsafe("attachment"));}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _attachmentIsDefault{get{return _attachmentModel==null||_attachmentModel.IsDefault;}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -157,7 +157,7 @@ public new static Brick.Type ModelType{get{
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Value _linearAccelerationModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("linearAcceleration"));}}
+    public Brick.Value _linearAccelerationModel{get{return _ModelValue?.LocateElement(Brick.Name.Unsafe("linearAcceleration"));}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _linearAccelerationIsDefault{get{return _linearAccelerationModel==null||_linearAccelerationModel.IsDefault;}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -187,7 +187,7 @@ public new static Brick.Type ModelType{get{
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Brick.Value _angularVelocityModel{get{return _ModelValue?.LocateElement((string)Brick.Name.Unsafe("angularVelocity"));}}
+    public Brick.Value _angularVelocityModel{get{return _ModelValue?.LocateElement(Brick.Name.Unsafe("angularVelocity"));}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _angularVelocityIsDefault{get{return _angularVelocityModel==null||_angularVelocityModel.IsDefault;}}
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -170,7 +170,7 @@ namespace Brick.Scene {
     } }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _generateShadowModel { get => _ModelValue?.LocateElement((string)Name.Unsafe("generateShadow")); }
+    public Value _generateShadowModel { get => _ModelValue?.LocateElement(Name.Unsafe("generateShadow")); }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _generateShadowIsDefault { get => _generateShadowModel == null || _generateShadowModel.IsDefault; }
@@ -205,7 +205,7 @@ namespace Brick.Scene {
     } }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _positionModel { get => _ModelValue?.LocateElement((string)Name.Unsafe("position")); }
+    public Value _positionModel { get => _ModelValue?.LocateElement(Name.Unsafe("position")); }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _positionIsDefault { get => _positionModel == null || _positionModel.IsDefault; }
@@ -236,7 +236,7 @@ namespace Brick.Scene {
     } }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _ambientModel { get => _ModelValue?.LocateElement((string)Name.Unsafe("ambient")); }
+    public Value _ambientModel { get => _ModelValue?.LocateElement(Name.Unsafe("ambient")); }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _ambientIsDefault { get => _ambientModel == null || _ambientModel.IsDefault; }
@@ -267,7 +267,7 @@ namespace Brick.Scene {
     } }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _specularModel { get => _ModelValue?.LocateElement((string)Name.Unsafe("specular")); }
+    public Value _specularModel { get => _ModelValue?.LocateElement(Name.Unsafe("specular")); }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _specularIsDefault { get => _specularModel == null || _specularModel.IsDefault; }
@@ -298,7 +298,7 @@ namespace Brick.Scene {
     } }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _diffuseModel { get => _ModelValue?.LocateElement((string)Name.Unsafe("diffuse")); }
+    public Value _diffuseModel { get => _ModelValue?.LocateElement(Name.Unsafe("diffuse")); }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _diffuseIsDefault { get => _diffuseModel == null || _diffuseModel.IsDefault; }
@@ -329,7 +329,7 @@ namespace Brick.Scene {
     } }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _quadraticAttenuationModel { get => _ModelValue?.LocateElement((string)Name.Unsafe("quadraticAttenuation")); }
+    public Value _quadraticAttenuationModel { get => _ModelValue?.LocateElement(Name.Unsafe("quadraticAttenuation")); }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _quadraticAttenuationIsDefault { get => _quadraticAttenuationModel == null || _quadraticAttenuationModel.IsDefault; }
@@ -360,7 +360,7 @@ namespace Brick.Scene {
     } }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _linearAttenuationModel { get => _ModelValue?.LocateElement((string)Name.Unsafe("linearAttenuation")); }
+    public Value _linearAttenuationModel { get => _ModelValue?.LocateElement(Name.Unsafe("linearAttenuation")); }
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public bool _linearAttenuationIsDefault { get => _linearAttenuationModel == null || _linearAttenuationModel.IsDefault; }

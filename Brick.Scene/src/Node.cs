@@ -355,7 +355,7 @@ namespace Brick.Scene
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value? _transformModel => _ModelValue?.LocateElement((string)Name.Unsafe("transform"));
+        public Value? _transformModel => _ModelValue?.LocateElement(Name.Unsafe("transform"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _transformIsDefault => _transformModel == null || _transformModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -431,7 +431,7 @@ namespace Brick.Scene
             }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value? _localTransformModel => _ModelValue?.LocateElement((string)Name.Unsafe("localTransform"));
+        public Value? _localTransformModel => _ModelValue?.LocateElement(Name.Unsafe("localTransform"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _localTransformIsDefault => _localTransformModel == null || _localTransformModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -141,7 +141,7 @@ namespace Brick.Signal
             set { _engineFn = null;  _engine = value; _triggerUpdateEvent(_ModelAttributes?.engine); } 
           }
           [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-          public Value _engineModel { get => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("engine")); }
+          public Value _engineModel { get => _ModelValue?.LocateElement(Brick.Name.Unsafe("engine")); }
           [DebuggerBrowsable(DebuggerBrowsableState.Never)]
           public bool _engineIsDefault { get => _engineModel==null || _engineModel.IsDefault; }
           [DebuggerBrowsable(DebuggerBrowsableState.Never)]

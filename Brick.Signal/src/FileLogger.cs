@@ -147,7 +147,7 @@ namespace Brick.Signal
                set { _filepathFn = null;  _filepath = value; _triggerUpdateEvent(_ModelAttributes?.filepath); } 
              }
              [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-             public Value _filepathModel { get => _ModelValue?.LocateElement((string)Name.Unsafe("filepath")); }
+             public Value _filepathModel { get => _ModelValue?.LocateElement(Name.Unsafe("filepath")); }
              [DebuggerBrowsable(DebuggerBrowsableState.Never)]
              public bool _filepathIsDefault { get => _filepathModel==null || _filepathModel.IsDefault; }
              [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -170,7 +170,7 @@ namespace Brick.Signal
                set { _signalFn = null;  _signal = value; _triggerUpdateEvent(_ModelAttributes?.signal); } 
              }
              [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-             public Value _signalModel { get => _ModelValue?.LocateElement((string)Name.Unsafe("signal")); }
+             public Value _signalModel { get => _ModelValue?.LocateElement(Name.Unsafe("signal")); }
              [DebuggerBrowsable(DebuggerBrowsableState.Never)]
              public bool _signalIsDefault { get => _signalModel==null || _signalModel.IsDefault; }
              [DebuggerBrowsable(DebuggerBrowsableState.Never)]

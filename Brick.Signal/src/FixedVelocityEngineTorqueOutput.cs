@@ -142,7 +142,7 @@ namespace Brick.Signal{
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public Value _engineModel{
       get{
-        return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("engine"));
+        return base._ModelValue?.LocateElement(Brick.Name.Unsafe("engine"));
       }
     }
 

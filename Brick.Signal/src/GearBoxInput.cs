@@ -138,7 +138,7 @@ namespace Brick.Signal{
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public Value _gearBoxModel{
       get{
-        return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("gearBox"));
+        return base._ModelValue?.LocateElement(Brick.Name.Unsafe("gearBox"));
       }
     }
 

@@ -163,7 +163,7 @@ namespace Brick.Signal
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _lockModel
         {
-            get { return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("lock")); }
+            get { return base._ModelValue?.LocateElement(Brick.Name.Unsafe("lock")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -148,7 +148,7 @@ namespace Brick.Signal
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _motorModel
         {
-            get { return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("motor")); }
+            get { return base._ModelValue?.LocateElement(Brick.Name.Unsafe("motor")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -178,7 +178,7 @@ namespace Brick.Signal
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _motorModel
         {
-            get { return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("motor")); }
+            get { return base._ModelValue?.LocateElement(Brick.Name.Unsafe("motor")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -236,7 +236,7 @@ namespace Brick.Signal
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _setRangeModel
         {
-            get { return base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("setRange")); }
+            get { return base._ModelValue?.LocateElement(Brick.Name.Unsafe("setRange")); }
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -131,7 +131,7 @@ namespace Brick.Signal
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _nodeModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("node"));
+		public Value _nodeModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("node"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _nodeIsDefault => _nodeModel is null || _nodeModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

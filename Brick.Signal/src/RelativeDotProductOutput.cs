@@ -165,7 +165,7 @@ namespace Brick.Signal
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _nodeModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("node"));
+		public Value _nodeModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("node"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _nodeIsDefault => _nodeModel is null || _nodeModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -199,7 +199,7 @@ namespace Brick.Signal
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _referenceNodeModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("referenceNode"));
+		public Value _referenceNodeModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("referenceNode"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _referenceNodeIsDefault => _referenceNodeModel is null || _referenceNodeModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -234,7 +234,7 @@ namespace Brick.Signal
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _axisModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("axis"));
+		public Value _axisModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("axis"));
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _axisIsDefault => _axisModel is null || _axisModel.IsDefault;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -125,7 +125,7 @@ public partial class RelativePositionOutput : Output<Vec3>, IRelativePositionOut
 	}
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	public Value _nodeModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("node"));
+	public Value _nodeModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("node"));
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public bool _nodeIsDefault => _nodeModel is null || _nodeModel.IsDefault;
@@ -163,7 +163,7 @@ public partial class RelativePositionOutput : Output<Vec3>, IRelativePositionOut
 	}
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	public Value _referenceNodeModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("referenceNode"));
+	public Value _referenceNodeModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("referenceNode"));
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public bool _referenceNodeIsDefault => _referenceNodeModel is null || _referenceNodeModel.IsDefault;

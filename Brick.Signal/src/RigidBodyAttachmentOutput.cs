@@ -80,12 +80,12 @@ public partial class RigidBodyAttachmentOutput : NodeVectorOutput, IRigidBodyAtt
 		Value nodeValue = new ValueRef { Target = (TypePath)"this.attachment", Type = RigidBodyAttachment.ModelType };
 		nodeValue.Declaration = "this.attachment";
 		nodeValue.Name = Brick.Name.Unsafe("node");
-		t.DefaultValue.Set((string)Brick.Name.Unsafe("node"), nodeValue);
+		t.DefaultValue.Set(Brick.Name.Unsafe("node"), nodeValue);
 
 		Value referenceNodeValue = new ValueRef { Target = (TypePath)"this.attachment", Type = RigidBodyAttachment.ModelType };
 		referenceNodeValue.Declaration = "this.attachment";
 		referenceNodeValue.Name = Brick.Name.Unsafe("referenceNode");
-		t.DefaultValue.Set((string)Brick.Name.Unsafe("referenceNode"), referenceNodeValue);
+		t.DefaultValue.Set(Brick.Name.Unsafe("referenceNode"), referenceNodeValue);
 
 		t.LoadState = LoadState.Loaded;
 	}
@@ -115,7 +115,7 @@ public partial class RigidBodyAttachmentOutput : NodeVectorOutput, IRigidBodyAtt
 	}
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	public Value _attachmentModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("attachment"));
+	public Value _attachmentModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("attachment"));
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	public bool _attachmentIsDefault => _attachmentModel is null || _attachmentModel.IsDefault;

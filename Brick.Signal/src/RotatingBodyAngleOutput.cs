@@ -113,7 +113,7 @@ public partial class RotatingBodyAngleOutput : PositionScalarOutput, IRotatingBo
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _rotatingBodyModel => base._ModelValue?.LocateElement((string)Brick.Name.Unsafe("rotatingBody"));
+    public Value _rotatingBodyModel => base._ModelValue?.LocateElement(Brick.Name.Unsafe("rotatingBody"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _rotatingBodyIsDefault => _rotatingBodyModel is null || _rotatingBodyModel.IsDefault;

@@ -163,7 +163,7 @@ namespace Brick.Signal
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _nodeModel
         {
-            get => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("node"));
+            get => _ModelValue?.LocateElement(Brick.Name.Unsafe("node"));
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _nodeIsDefault

@@ -156,7 +156,7 @@ namespace Brick.Signal
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Value _bodyModel
         {
-            get => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("body"));
+            get => _ModelValue?.LocateElement(Brick.Name.Unsafe("body"));
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _bodyIsDefault

@@ -139,7 +139,7 @@ public partial class SceneFile : Brick.Physics.Component, ISceneFile
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _filepathModel => this._ModelValue?.LocateElement((string)Brick.Name.Unsafe("filepath"));
+    public Value _filepathModel => this._ModelValue?.LocateElement(Brick.Name.Unsafe("filepath"));
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public Boolean _filepathIsDefault => this._filepathModel is null || this._filepathModel.IsDefault;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -173,7 +173,7 @@ public partial class SceneFile : Brick.Physics.Component, ISceneFile
       }
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Value _kindModel => this._ModelValue?.LocateElement((string)Brick.Name.Unsafe("kind"));
+    public Value _kindModel => this._ModelValue?.LocateElement(Brick.Name.Unsafe("kind"));
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public Boolean _kindIsDefault => this._kindModel is null || this._kindModel.IsDefault;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

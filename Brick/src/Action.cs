@@ -329,7 +329,7 @@ namespace Brick
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _countModel => _ModelValue?.LocateElement((string)Name.Unsafe("count"));
+            public Value _countModel => _ModelValue?.LocateElement(Name.Unsafe("count"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _countIsDefault => _countModel == null || _countModel.IsDefault;
@@ -568,7 +568,7 @@ namespace Brick
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _targetModel => _ModelValue?.LocateElement((string)Name.Unsafe("target"));
+            public Value _targetModel => _ModelValue?.LocateElement(Name.Unsafe("target"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _targetIsDefault => _targetModel == null || _targetModel.IsDefault;
@@ -613,7 +613,7 @@ namespace Brick
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _valueModel => _ModelValue?.LocateElement((string)Name.Unsafe("value"));
+            public Value _valueModel => _ModelValue?.LocateElement(Name.Unsafe("value"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _valueIsDefault => _valueModel == null || _valueModel.IsDefault;

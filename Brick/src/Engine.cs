@@ -43,7 +43,7 @@ namespace Brick {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Func<string> _hostFn;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _hostModel => _ModelValue?.LocateElement((string)Name.Unsafe("host"));
+        public Value _hostModel => _ModelValue?.LocateElement(Name.Unsafe("host"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _hostIsDefault => _hostModel == null || _hostModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -86,7 +86,7 @@ namespace Brick {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public Func<long> _portFn;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public Value _portModel => _ModelValue?.LocateElement((string)Name.Unsafe("port"));
+        public Value _portModel => _ModelValue?.LocateElement(Name.Unsafe("port"));
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public bool _portIsDefault => _portModel == null || _portModel.IsDefault;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -257,7 +257,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _keyModel => _ModelValue?.LocateElement((string)Name.Unsafe("key"));
+            public Value _keyModel => _ModelValue?.LocateElement(Name.Unsafe("key"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _keyIsDefault => _keyModel == null || _keyModel.IsDefault;
@@ -292,7 +292,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _altKeyModel => _ModelValue?.LocateElement((string)Name.Unsafe("altKey"));
+            public Value _altKeyModel => _ModelValue?.LocateElement(Name.Unsafe("altKey"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _altKeyIsDefault => _altKeyModel == null || _altKeyModel.IsDefault;
@@ -323,7 +323,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _shiftKeyModel => _ModelValue?.LocateElement((string)Name.Unsafe("shiftKey"));
+            public Value _shiftKeyModel => _ModelValue?.LocateElement(Name.Unsafe("shiftKey"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _shiftKeyIsDefault => _shiftKeyModel == null || _shiftKeyModel.IsDefault;
@@ -354,7 +354,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _ctrlKeyModel => _ModelValue?.LocateElement((string)Name.Unsafe("ctrlKey"));
+            public Value _ctrlKeyModel => _ModelValue?.LocateElement(Name.Unsafe("ctrlKey"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _ctrlKeyIsDefault => _ctrlKeyModel == null || _ctrlKeyModel.IsDefault;
@@ -385,7 +385,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _metaKeyModel => _ModelValue?.LocateElement((string)Name.Unsafe("metaKey"));
+            public Value _metaKeyModel => _ModelValue?.LocateElement(Name.Unsafe("metaKey"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _metaKeyIsDefault => _metaKeyModel == null || _metaKeyModel.IsDefault;
@@ -700,7 +700,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _keyModel => _ModelValue?.LocateElement((string)Name.Unsafe("key"));
+            public Value _keyModel => _ModelValue?.LocateElement(Name.Unsafe("key"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _keyIsDefault => _keyModel == null || _keyModel.IsDefault;
@@ -731,7 +731,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _beginDateModel => _ModelValue?.LocateElement((string)Name.Unsafe("beginDate"));
+            public Value _beginDateModel => _ModelValue?.LocateElement(Name.Unsafe("beginDate"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _beginDateIsDefault => _beginDateModel == null || _beginDateModel.IsDefault;
@@ -762,7 +762,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _isActiveModel => _ModelValue?.LocateElement((string)Name.Unsafe("isActive"));
+            public Value _isActiveModel => _ModelValue?.LocateElement(Name.Unsafe("isActive"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _isActiveIsDefault => _isActiveModel == null || _isActiveModel.IsDefault;
@@ -793,7 +793,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _durationModel => _ModelValue?.LocateElement((string)Name.Unsafe("duration"));
+            public Value _durationModel => _ModelValue?.LocateElement(Name.Unsafe("duration"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _durationIsDefault => _durationModel == null || _durationModel.IsDefault;
@@ -824,7 +824,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _onBeginModel => _ModelValue?.LocateElement((string)Name.Unsafe("onBegin"));
+            public Value _onBeginModel => _ModelValue?.LocateElement(Name.Unsafe("onBegin"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _onBeginIsDefault => _onBeginModel == null || _onBeginModel.IsDefault;
@@ -855,7 +855,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _onStepModel => _ModelValue?.LocateElement((string)Name.Unsafe("onStep"));
+            public Value _onStepModel => _ModelValue?.LocateElement(Name.Unsafe("onStep"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _onStepIsDefault => _onStepModel == null || _onStepModel.IsDefault;
@@ -886,7 +886,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _onEndModel => _ModelValue?.LocateElement((string)Name.Unsafe("onEnd"));
+            public Value _onEndModel => _ModelValue?.LocateElement(Name.Unsafe("onEnd"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _onEndIsDefault => _onEndModel == null || _onEndModel.IsDefault;
@@ -1096,7 +1096,7 @@ namespace Brick {
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            public Value _nameModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("name"));
+            public Value _nameModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("name"));
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool _nameIsDefault => _nameModel == null || _nameModel.IsDefault;

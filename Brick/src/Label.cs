@@ -178,7 +178,7 @@ public class Label: Object, ILabel
   }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public Value _nameModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("name"));
+  public Value _nameModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("name"));
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public bool _nameIsDefault => _nameModel == null || _nameModel.IsDefault;
@@ -223,7 +223,7 @@ public class Label: Object, ILabel
   }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public Value _valueModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("value"));
+  public Value _valueModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("value"));
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public bool _valueIsDefault => _valueModel == null || _valueModel.IsDefault;

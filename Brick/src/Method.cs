@@ -172,7 +172,7 @@ public class Method: Function, IMethod
   }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  public Value _isStaticModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("isStatic"));
+  public Value _isStaticModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("isStatic"));
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   public bool _isStaticIsDefault => _isStaticModel == null || _isStaticModel.IsDefault;

@@ -394,7 +394,7 @@ namespace Brick
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _nameModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("name"));
+    public Value _nameModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("name"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _nameIsDefault => _nameModel == null || _nameModel.IsDefault;
@@ -426,7 +426,7 @@ namespace Brick
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _moduleModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("module"));
+    public Value _moduleModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("module"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _moduleIsDefault => _moduleModel == null || _moduleModel.IsDefault;
@@ -458,7 +458,7 @@ namespace Brick
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _startTimeModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("startTime"));
+    public Value _startTimeModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("startTime"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _startTimeIsDefault => _startTimeModel == null || _startTimeModel.IsDefault;
@@ -490,7 +490,7 @@ namespace Brick
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _endTimeModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("endTime"));
+    public Value _endTimeModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("endTime"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _endTimeIsDefault => _endTimeModel == null || _endTimeModel.IsDefault;
@@ -522,7 +522,7 @@ namespace Brick
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _durationModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("duration"));
+    public Value _durationModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("duration"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _durationIsDefault => _durationModel == null || _durationModel.IsDefault;
@@ -554,7 +554,7 @@ namespace Brick
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _numPassedTestsModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("numPassedTests"));
+    public Value _numPassedTestsModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("numPassedTests"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _numPassedTestsIsDefault => _numPassedTestsModel == null || _numPassedTestsModel.IsDefault;
@@ -586,7 +586,7 @@ namespace Brick
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _numFailedTestsModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("numFailedTests"));
+    public Value _numFailedTestsModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("numFailedTests"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _numFailedTestsIsDefault => _numFailedTestsModel == null || _numFailedTestsModel.IsDefault;
@@ -618,7 +618,7 @@ namespace Brick
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _numSkippedTestsModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("numSkippedTests"));
+    public Value _numSkippedTestsModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("numSkippedTests"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _numSkippedTestsIsDefault => _numSkippedTestsModel == null || _numSkippedTestsModel.IsDefault;
@@ -650,7 +650,7 @@ namespace Brick
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _numPassedAssertionsModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("numPassedAssertions"));
+    public Value _numPassedAssertionsModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("numPassedAssertions"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _numPassedAssertionsIsDefault => _numPassedAssertionsModel == null || _numPassedAssertionsModel.IsDefault;
@@ -682,7 +682,7 @@ namespace Brick
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _numFailedAssertionsModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("numFailedAssertions"));
+    public Value _numFailedAssertionsModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("numFailedAssertions"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _numFailedAssertionsIsDefault => _numFailedAssertionsModel == null || _numFailedAssertionsModel.IsDefault;
@@ -714,7 +714,7 @@ namespace Brick
     }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public Value _testsModel => _ModelValue?.LocateElement((string)Brick.Name.Unsafe("tests"));
+    public Value _testsModel => _ModelValue?.LocateElement(Brick.Name.Unsafe("tests"));
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public bool _testsIsDefault => _testsModel == null || _testsModel.IsDefault;

@@ -199,7 +199,7 @@ namespace Brick {
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _skipModel => _ModelValue?.LocateElement((string)Name.Unsafe("skip"));
+		public Value _skipModel => _ModelValue?.LocateElement(Name.Unsafe("skip"));
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _skipIsDefault => ( _skipModel == null || _skipModel.IsDefault);
@@ -241,7 +241,7 @@ namespace Brick {
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _startTimeModel => _ModelValue?.LocateElement((string)Name.Unsafe("startTime"));
+		public Value _startTimeModel => _ModelValue?.LocateElement(Name.Unsafe("startTime"));
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _startTimeIsDefault => ( _startTimeModel == null || _startTimeModel.IsDefault);
@@ -280,7 +280,7 @@ namespace Brick {
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _endTimeModel => _ModelValue?.LocateElement((string)Name.Unsafe("endTime"));
+		public Value _endTimeModel => _ModelValue?.LocateElement(Name.Unsafe("endTime"));
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _endTimeIsDefault => ( _endTimeModel == null || _endTimeModel.IsDefault);
@@ -319,7 +319,7 @@ namespace Brick {
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _durationModel => _ModelValue?.LocateElement((string)Name.Unsafe("duration"));
+		public Value _durationModel => _ModelValue?.LocateElement(Name.Unsafe("duration"));
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _durationIsDefault => ( _durationModel == null || _durationModel.IsDefault);
@@ -358,7 +358,7 @@ namespace Brick {
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _stateModel => _ModelValue?.LocateElement((string)Name.Unsafe("state"));
+		public Value _stateModel => _ModelValue?.LocateElement(Name.Unsafe("state"));
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _stateIsDefault => ( _stateModel == null || _stateModel.IsDefault);
@@ -397,7 +397,7 @@ namespace Brick {
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _numPassedModel => _ModelValue?.LocateElement((string)Name.Unsafe("numPassed"));
+		public Value _numPassedModel => _ModelValue?.LocateElement(Name.Unsafe("numPassed"));
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _numPassedIsDefault => ( _numPassedModel == null || _numPassedModel.IsDefault);
@@ -436,7 +436,7 @@ namespace Brick {
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		public Value _numFailedModel => _ModelValue?.LocateElement((string)Name.Unsafe("numFailed"));
+		public Value _numFailedModel => _ModelValue?.LocateElement(Name.Unsafe("numFailed"));
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public bool _numFailedIsDefault => ( _numFailedModel == null || _numFailedModel.IsDefault);
