@@ -10,7 +10,7 @@ using Xunit;
 namespace Brick.Tests
 {
     /// <summary>
-    /// The program's start (011 Program.Main): the built agxBrickViewer, which the test project's
+    /// The program's start (agxBrickViewer's Program.Main): the built agxBrickViewer, which the test project's
     /// reference copies beside the test assembly, is started as a child process, so pythonnet,
     /// Serilog and SimulationApp's statics live in a process of its own. What a child process can't
     /// show (the engine's simulation) is checked in process through the classes Main hands the
@@ -105,7 +105,7 @@ namespace Brick.Tests
             sim = new SimulationApp.SimulationOptions { File = Example, Duration = 0.5, DisablePython = true }.Get(sim);
             var app = new SimulationApp(sim);
 
-            var ball = ((Brick.Physics.Component)sim.Scene).Bodies.OfType<Brick.Physics.Mechanics.RigidBody>().Single();
+            var ball = sim.Scene.Bodies.OfType<Brick.Physics.Mechanics.RigidBody>().Single();
             var agxBodies = app.AgxSimulation.getRigidBodies();
             Assert.Equal(1, agxBodies.Count);
             var agxBall = agxBodies[0].get();
