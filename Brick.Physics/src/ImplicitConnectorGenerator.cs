@@ -178,10 +178,7 @@ public static class ImplicitConnectorGenerator
         {
             if (body is not null)
             {
-                if (body is not null)
-                {
-                    CollectChargesGroups(body, chargeListMap);
-                }
+                CollectChargesGroups(body, chargeListMap);
             }
         }
 
