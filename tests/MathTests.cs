@@ -79,9 +79,12 @@ namespace Brick.Tests
         [Theory]
         // From 2 by a change of 8 over 4 time units: a quarter in, three quarters in, and at the end.
         // Quad: 2 + 8·2·(1/4)² = 3, symmetric 10 − 1 = 9. Cubic: 2 + 8·4·(1/4)³ = 2.5, then 9.5.
+        // Quart: 2 + 8·8·(1/4)⁴ = 2.25, then 9.75. Quint: 2 + 8·16·(1/4)⁵ = 2.125, then 9.875.
         [InlineData(EaseStyle.QuadEaseInOut, 3f, 9f)]
         [InlineData(EaseStyle.LinearEaseInOut, 3f, 9f)]
         [InlineData(EaseStyle.CubicEaseInOut, 2.5f, 9.5f)]
+        [InlineData(EaseStyle.QuartEaseInOut, 2.25f, 9.75f)]
+        [InlineData(EaseStyle.QuintEaseInOut, 2.125f, 9.875f)]
         public void InOutEasingsRunFromStartToEndSymmetrically(EaseStyle style, float quarter, float threeQuarters)
         {
             var ease = Easing.SelectEase(style);
@@ -90,6 +93,23 @@ namespace Brick.Tests
             Assert.Equal(6f, ease(2, 2, 8, 4), 5);
             Assert.Equal(threeQuarters, ease(3, 2, 8, 4), 5);
             Assert.Equal(10f, ease(4, 2, 8, 4), 5);
+        }
+
+        [Theory]
+        // From 2 by a change of 8 over 4 time units, halfway: t⁴ and t⁵ in, 1 − (1 − t)⁴ and
+        // 1 − (1 − t)⁵ out, 1 − cos(πt/2) for Sine in and √(1 − (1 − t)²) for Circle out.
+        [InlineData(EaseStyle.QuartEaseIn, 2.5f)]
+        [InlineData(EaseStyle.QuartEaseOut, 9.5f)]
+        [InlineData(EaseStyle.QuintEaseIn, 2.25f)]
+        [InlineData(EaseStyle.QuintEaseOut, 9.75f)]
+        [InlineData(EaseStyle.SineEaseIn, 4.343146f)]
+        [InlineData(EaseStyle.CircleEaseOut, 8.928203f)]
+        public void InAndOutEasingsRunFromStartToEndAlongTheirCurve(EaseStyle style, float half)
+        {
+            var ease = Easing.SelectEase(style);
+            Assert.Equal(2f, ease(0, 2, 8, 4), 4);
+            Assert.Equal(half, ease(2, 2, 8, 4), 4);
+            Assert.Equal(10f, ease(4, 2, 8, 4), 4);
         }
 
         [Fact]

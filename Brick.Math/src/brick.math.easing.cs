@@ -149,9 +149,9 @@ namespace Brick.Math
     {
         // Divides current by duration in place, so later uses see normalized time in [0, 1].
         if ((current /= duration) < 1)
-            return initialValue + (float)System.Math.Sqrt(1 - (totalChange * current * (current - 2)));
+            return initialValue + totalChange * (float)System.Math.Sqrt(-current * (current - 2));
         else
-            return -1 * (float)System.Math.Sqrt(1 - (totalChange * --current * (current - 2))) + initialValue;
+            return totalChange * (float)System.Math.Sqrt(1 - --current * current) + initialValue;
     }
  
     public static float CircleEaseIn(float current, float initialValue, float totalChange, float duration)
@@ -221,46 +221,46 @@ namespace Brick.Math
  
     public static float QuartEaseIn(float current, float initialValue, float totalChange, float duration)
     {
-        // t times t squared, a cubic in t.
-        return totalChange * (current /= duration) * Square(current) + initialValue;
+        // t times t squared times t, t to the fourth.
+        return totalChange * (current /= duration) * Square(current) * current + initialValue;
     }
  
     public static float QuartEaseOut(float current, float initialValue, float totalChange, float duration)
     {
         // current becomes t - 1, so the value reaches totalChange when t = 1.
-        return -totalChange * (Square(current = current / duration - 1) - 1) + initialValue;
+        return -totalChange * (Square(Square(current = current / duration - 1)) - 1) + initialValue;
     }
  
     public static float QuartEaseInOut(float current, float initialValue, float totalChange, float duration)
     {
-        // Scaled t in [0, 2]; the second branch shifts t by -2 before squaring.
+        // Scaled t in [0, 2]; the second branch shifts t by -2 before taking the fourth power.
         if ((current /= duration / 2) < 1)
-            return totalChange / 2 * current * Square(current) + initialValue;
+            return totalChange / 2 * current * Square(current) * current + initialValue;
         else
-            return -totalChange / 2 * ((Square(current -= 2)) - 2) + initialValue;
+            return -totalChange / 2 * ((Square(Square(current -= 2))) - 2) + initialValue;
     }
  
     // Quintic
  
     public static float QuintEaseIn(float current, float initialValue, float totalChange, float duration)
     {
-        // t * t^2 * t gives t to the fourth.
-        return totalChange * (current /= duration) * Square(current) * current + initialValue;
+        // t * t^2 * t^2 gives t to the fifth.
+        return totalChange * (current /= duration) * Square(current) * Square(current) + initialValue;
     }
  
     public static float QuintEaseOut(float current, float initialValue, float totalChange, float duration)
     {
         // t - 1 is stored first, so every later factor sees the shifted value.
-        return totalChange * ((current = current / duration - 1) * Square(current) * current + 1) + initialValue;
+        return totalChange * ((current = current / duration - 1) * Square(current) * Square(current) + 1) + initialValue;
     }
  
     public static float QuintEaseInOut(float current, float initialValue, float totalChange, float duration)
     {
         // Halves are split at t = 1 on the doubled time scale.
         if ((current /= duration / 2) < 1)
-            return totalChange / 2 * current * Square(current) * current + initialValue;
+            return totalChange / 2 * current * Square(current) * Square(current) + initialValue;
         else
-            return totalChange / 2 * ((current -= 2) * Square(current) * current + 2) + initialValue;
+            return totalChange / 2 * ((current -= 2) * Square(current) * Square(current) + 2) + initialValue;
     }
  
     // Exponential
@@ -295,8 +295,8 @@ namespace Brick.Math
  
     public static float SineEaseIn(float current, float initialValue, float totalChange, float duration)
     {
-        // sin(pi/2*(t-1) + pi/2) is 0 at t = 0 and 1 at t = 1.
-        return totalChange * (float)System.Math.Sin(HalfPi * (current / duration - 1) + HalfPi) + initialValue;
+        // sin(pi/2*(t-1)) + 1 is 0 at t = 0 and 1 at t = 1.
+        return totalChange * (float)System.Math.Sin(HalfPi * (current / duration - 1)) + totalChange + initialValue;
     }
  
     public static float SineEaseOut(float current, float initialValue, float totalChange, float duration)
