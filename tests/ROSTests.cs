@@ -162,6 +162,15 @@ namespace Brick.Tests
         }
 
         [Fact]
+        public void ImageMessageStepIsOneRowOfPixelsInBytes()
+        {
+            var image = new Brick.Signal.Image { Width = 4, Height = 2, Encoding = Brick.Signal.Image.EncodingType.RGB24, Data = new byte[24] };
+            Assert.Equal(12u, new Brick.ROS.Messages.sensor_msgs.Image(image).step);
+            image.Encoding = Brick.Signal.Image.EncodingType.Mono16;
+            Assert.Equal(8u, new Brick.ROS.Messages.sensor_msgs.Image(image).step);
+        }
+
+        [Fact]
         public void PublishersAndSubscribersRefuseSignalsTheyCannotCarry()
         {
             // No message type carries an integer signal.

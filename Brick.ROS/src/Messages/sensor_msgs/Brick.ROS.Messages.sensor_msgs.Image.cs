@@ -22,9 +22,8 @@ namespace Brick.ROS.Messages.sensor_msgs
 			width = (uint) image.Width;
 			encoding = SignalHandler.GetEncodingString(image.Encoding);
 			is_bigendian = 0;
-			// Mono16 gives a step of 2 and every other encoding 3; step is not width times bytes per
-			// pixel.
-			step = (uint) ( (image.Encoding == Signal.Image.EncodingType.Mono16) ? 2 : 3);
+			// A row is width times bytes per pixel: 2 for Mono16, 3 for RGB24.
+			step = (uint) image.Width * image.BytesPerPixel;
 			// The array is shared with the source image, not copied.
 			data = image.Data;
 		}
