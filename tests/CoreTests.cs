@@ -67,6 +67,14 @@ namespace Brick.Tests
             Assert.Equal(1.0, r.Min);
         }
 
+        [Fact]
+        public void DocumentOfAnotherFormatIsScannedWithoutItsModels()
+        {
+            _BrickModule.Init();
+            var file = File.FromFilepath(TestEnvironment.WriteFile("m.yml", ".format: 3\nMyRange:\n  .extends: Range\n  min: 1\n"), allowImplicitModule: true);
+            Assert.Null(Model.Get(new TypePath("MyRange"), file));
+        }
+
         [Verb("run")]
         public class RunOptions : CommandLine.Options
         {

@@ -323,10 +323,11 @@ namespace Brick.Format.v4
                     }
                     else
                     {
-                        // For formats other than 4, m stays null here, and the assignment below
-                        // then throws.
+                        // Only format 4 has a model scanner; other formats' models are skipped.
                         if (Document.Format.Major == 4)
                             m = Node.Parse(new ModelScanner(Document), eModel, name);
+                        else
+                            continue;
                     }
 
                     m.Declaration = eModel;
