@@ -302,6 +302,15 @@ Sweep:
         }
 
         [Fact]
+        public void CurriculumDimensionWithoutTargetValuesHasNoLessonToApply()
+        {
+            Brick.Physics._BrickModule.Init();
+            var dim = ExperimentCurriculumDimension.Create();
+            Assert.True(dim.Update());
+            Assert.Equal(0, dim.Current);
+        }
+
+        [Fact]
         public void WriteYmlKeepsTheLockOfAPrismaticConnector()
         {
             var c = ComponentLoader.CreateComponentFromFile(Write(Arm

@@ -220,8 +220,6 @@ public partial class ExperimentCurriculumDimension : ExperimentDimension, IExper
     {
         var newObj = _preConstructor();
         newObj._initialize();
-        // OnInit reads TargetValues[_lessonNr], so construction throws when targetValues is still
-        // empty after initialization.
         newObj._TriggerOnInit();
         return newObj;
     }
@@ -300,7 +298,10 @@ namespace Brick.Physics
         public override void OnInit()
 		{
 			// Current is taken from the active lesson before it is written to the targets, so
-			// lesson 0 applies right after init.
+			// lesson 0 applies right after init. Without target values (the empty default) there
+			// is no lesson to apply.
+			if (TargetValues.Count == 0)
+				return;
 			_current = TargetValues[_lessonNr];
             AssignValues();
 		}
@@ -308,8 +309,9 @@ namespace Brick.Physics
 		public override bool Update(System.Random rand = null)
 		{
 			// The random source is ignored; Update always returns true and only re-reads the value
-			// of the active lesson, without writing it to the targets.
-			_current = TargetValues[_lessonNr];
+			// of the active lesson, if there is one, without writing it to the targets.
+			if (TargetValues.Count > 0)
+				_current = TargetValues[_lessonNr];
 			return true;
 		}
         public bool TestThresholdAndUpdateLesson(double currentValue){
