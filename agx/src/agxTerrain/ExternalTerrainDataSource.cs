@@ -109,10 +109,10 @@ public class ExternalTerrainDataSource : TerrainDataSource {
   }
 
   /// <summary>
-  /// raycastResult is taken by value here. Writes made by the ref overload are not seen by the
-  /// caller of this delegate.
+  /// raycastResult is passed by reference, so the hit point that the ref overload writes reaches
+  /// the caller of this delegate.
   /// </summary>
-  private bool SwigDirectorMethodraycast(agx.Vec3 start, agx.Vec3 end, agx.Vec3 raycastResult) {
+  private bool SwigDirectorMethodraycast(agx.Vec3 start, agx.Vec3 end, ref agx.Vec3 raycastResult) {
     return raycast(start, end, ref raycastResult);
   }
 
@@ -122,7 +122,7 @@ public class ExternalTerrainDataSource : TerrainDataSource {
 
   public delegate IntPtr SwigDelegateExternalTerrainDataSource_0(IntPtr ts, agx.Vec2i32 id);
   public delegate IntPtr SwigDelegateExternalTerrainDataSource_1(IntPtr ts, agx.Vec2i32 id, double maxHeight);
-  public delegate bool SwigDelegateExternalTerrainDataSource_2(agx.Vec3 start, agx.Vec3 end, agx.Vec3 raycastResult);
+  public delegate bool SwigDelegateExternalTerrainDataSource_2(agx.Vec3 start, agx.Vec3 end, ref agx.Vec3 raycastResult);
 }
 
 }
