@@ -279,7 +279,7 @@ class cylaRiaSWIGPINVOKE {
   public static extern void SubGraph_setName(HandleRef jarg1, byte[] jarg2);
 
   [DllImport("cylaRia", EntryPoint="CSharp_PowerLineSubGraph_getName")]
-  public static extern byte[] SubGraph_getName(HandleRef jarg1);
+  public static extern IntPtr SubGraph_getName(HandleRef jarg1);
 
   [DllImport("cylaRia", EntryPoint="CSharp_PowerLineSubGraph_getEnclosingGraph__SWIG_0")]
   public static extern IntPtr SubGraph_getEnclosingGraph__SWIG_0(HandleRef jarg1);
