@@ -458,9 +458,7 @@ public partial class HingeConnector
 			writer.WriteLine($"{indent}shaft: {WriteYmlUtils.AccumulateFullYmlPath(rootComponent, Shaft)}");
 			writer.WriteLine($"{indent}actuator:");
 			indent += 1;
-			// The stiffness written under actuator is taken from FrictionRotational. The
-			// FrictionRotational getter is not among the code shown.
-			writer.WriteLine(System.FormattableString.Invariant($"{indent}stiffness: {FrictionRotational.Stiffness}"));
+			writer.WriteLine(System.FormattableString.Invariant($"{indent}stiffness: {Actuator.Stiffness}"));
 			indent -= 1;
 			indent -= 1;
 		}
