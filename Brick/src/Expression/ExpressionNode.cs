@@ -37,8 +37,7 @@ public abstract class Expression : Node
     }
     catch (System.Exception e)
     {
-      // Casting assumes every thrown exception converts to Error. Otherwise the cast itself throws
-      // out of this method.
+      // The cast goes through Error's conversion from Exception, which wraps any exception.
       error = (Error)e;
       return false;
     }
